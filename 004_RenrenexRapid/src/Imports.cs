@@ -1,0 +1,2 @@
+using Csla;
+using Rapid.BusinessReporting;

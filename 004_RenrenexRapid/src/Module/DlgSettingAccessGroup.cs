@@ -1,0 +1,493 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Renrenex.Rapid.Base;
+using Renrenex.Rapid.Base.Security;
+using log4net;
+using System.Reflection;
+
+namespace Renrenex.Rapid.Module
+{
+    public partial class DlgSettingAccessGroup: IControlByEdition
+    {
+        private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+        private AccessGroup accessGroup;
+        private FmSetting fmSetting;
+
+        public DlgSettingAccessGroup()
+        {
+            InitializeComponent();
+
+            EditionControlsManager.RegisterEditionControls(this);
+        }
+
+        /// <summary>
+        /// Edits an existing template loaded by id; the overload without an id creates a new one.
+        /// </summary>
+        public void ShowDialog(FmSetting fmSetting, int accessGroupId)
+        {
+            this.fmSetting = fmSetting;
+            this.accessGroup = AccessGroup.GetAccessGroup(accessGroupId);
+            this.InitUIForAccessGroup();
+            base.ShowDialog(fmSetting);
+        }
+
+        public void ShowDialog(FmSetting fmSetting)
+        {
+            this.fmSetting = fmSetting;
+            this.accessGroup = AccessGroup.NewAccessGroup();
+            this.InitUIForAccessGroup();
+            base.ShowDialog(fmSetting);
+        }
+
+        private void InitUIForAccessGroup()
+        {
+            // Binds the name text box and error provider to this template; the checkboxes are
+            // filled by hand below because they are not data-bound.
+            accessGroupBindingSource.DataSource = accessGroup;
+            List<AccessRights> accessRightsList = accessGroup.AccessRights;
+            // Checking boxes here fires the linked CheckedChanged handlers, so dependent boxes get
+            // ticked too. For example, a stored Cost Info edit right also ticks Product view and
+            // edit, even if those rights were not stored.
+            foreach (AccessRights ar in accessRightsList)
+            {
+                switch (ar)
+                {
+                    case AccessRights.APP_MODULE_ADMIN_SALES_QUOTATION:
+                        ctrlSalesOrder_View.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_SALES_QUOTATION_EDIT:
+                        ctrlSalesOrder_Edit.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_CUSTOMER:
+                        ctrlCustomer_View.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_CUSTOMER_EDIT:
+                        ctrlCustomer_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_PURCHASE_ORDER:
+                        ctrlPurchaseOrder_View.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_PURCHASE_ORDER_EDIT:
+                        ctrlPurchaseOrder_Edit.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_VENDOR:
+                        ctrlVendor_View.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_VENDOR_EDIT:
+                        ctrlVendor_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_REORDER_STOCK_EDIT:
+                        ctrlReorderStock_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_COUNT_STOCK:
+                        ctrlCountStock_View.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_COUNT_STOCK_EDIT:
+                        ctrlCountStock_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_TRANSFER_STOCK_EDIT:
+                        ctrlTransferStock_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_ADJUST_STOCK_EDIT:
+                        ctrlAdjustStock_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_CURRENT_STOCK_LEVEL:
+                        ctrlCurrentStock_View.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_HISTORY:
+                        ctrlHistory_View.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_PRODUCT:
+                        ctrlProduct_View.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_PRODUCT_EDIT:
+                        ctrlProduct_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_PRODUCT_COST_NAME:
+                        ctrlCostInfo_View.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_PRODUCT_COST_NAME_EDIT:
+                        ctrlCostInfo_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_PRODUCT_CATEGORY:
+                        ctrlProductCategory_View.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_PRODUCT_CATEGORY_EDIT:
+                        ctrlProductCategory_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_COMPANY:
+                        ctrlCompany_View.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_COMPANY_EDIT:
+                        ctrlCompany_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_IMPORT_WIZARD_EDIT:
+                        ctrlImport_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_EXPORT_WIZARD_EDIT:
+                        ctrlExport_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_BACKUP_WIZARD_EDIT:
+                        ctrlBackup_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_RESTORE_WIZARD_EDIT:
+                        ctrlRestoreReset_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_SETUP_GENERAL_2:
+                        ctrlCustomization_View.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_SETUP_GENERAL_2_EDIT:
+                        ctrlCustomization_Edit.Checked = true;
+                        break;
+
+                    case AccessRights.APP_MODULE_ADMIN_REPORTS:
+                        ctrlReports_View.Checked = true;
+                        break;
+                    case AccessRights.APP_MODULE_ADMIN_REPORTS_EDIT:
+                        ctrlCustomizeReports_Edit.Checked = true;
+                        break;
+                    default:
+                        // Every right in a template must map to a checkbox here; an unmapped right
+                        // aborts loading the dialog rather than being silently dropped on the next
+                        // save.
+                        ApplicationFlowException.ThrowNewApplicationFlowException("Cannot find the Access Right type.");
+                        break;
+                }
+            }
+        }
+
+        private void bttnSave_Click(object sender, EventArgs e)
+        {
+            // In the DataFiller edition saving does nothing and the dialog stays open;
+            // RefreshUIFromEdition shows the matching no-entry cursor on the button.
+            if (CurrentSession.CurrentEdition == EnumEdition.Enums.DataFiller)
+            {
+                return;
+            }
+            BaseUserControl.SaveStatus status = this.SaveAccessGroup();
+            // NoChange is accepted alongside ChangedAndSaved, although SaveAccessGroup as shown
+            // returns only ChangedAndSaved or NotSaved.
+            if (status == BaseUserControl.SaveStatus.NoChange || status == BaseUserControl.SaveStatus.ChangedAndSaved)
+            {
+                try
+                {
+                    // A failed listing refresh is only logged, because the template is already
+                    // saved and the dialog should still close.
+                    fmSetting.RefreshAccessGroupListing();
+                }
+                catch(Exception up) 
+                {
+                    log.Error("Error refreshing the Access Group listing after saving", up);
+                }
+                this.Close();
+            }
+
+        }
+
+        public BaseUserControl.SaveStatus SaveAccessGroup()
+        {
+            // Pushes any pending text-box value into the bound object before the rights are read
+            // and the object is cloned.
+            BaseCtrlForm.EndEditToDatabinding(this);
+
+            BaseUserControl.SaveStatus currSaveStatus = BaseUserControl.SaveStatus.NotSaved;
+
+            // List-changed events are muted while the edit is committed and the rights are
+            // replaced, so bound controls do not refresh against a half-updated object; the
+            // finally block always re-enables them.
+            accessGroupBindingSource.RaiseListChangedEvents = false;
+            accessGroupBindingSource.EndEdit();
+            // The rights list is rebuilt entirely from the checkboxes, so any right not
+            // represented by a checkbox is removed from the template when it is saved.
+            accessGroup.AccessRights = getAccessRightsListFromUI();
+
+            try
+            {
+                // Saving a clone leaves the bound object untouched if the save throws, so the
+                // user's edits stay in the dialog and can be retried.
+                AccessGroup accessGroupClone = accessGroup.Clone();
+
+                if (accessGroup.IsNew == true)
+                {
+                    // Save returns a new instance, which replaces the field and is rebound below;
+                    // keeping the old reference would leave the dialog bound to stale, unsaved
+                    // state.
+                    accessGroup = accessGroupClone.Save();
+                }
+                else
+                {
+                    accessGroup = accessGroupClone.Save(true);
+                }
+
+                accessGroupBindingSource.DataSource = accessGroup;
+                currSaveStatus = BaseUserControl.SaveStatus.ChangedAndSaved;
+            }
+            catch(Exception ea)
+            {
+                // On failure the status stays NotSaved, so the caller keeps the dialog open.
+                StandardExceptionHandler.PublicInstanceSave.HandleException(ea, accessGroup);
+            }
+            finally
+            {
+                accessGroupBindingSource.RaiseListChangedEvents = true;
+                // False means only values are refreshed, not the bound metadata.
+                accessGroupBindingSource.ResetBindings(false);
+            }
+
+            return currSaveStatus;
+        }
+
+        /// <summary>
+        /// The order of entries follows the checkbox layout; each checked box contributes exactly
+        /// one right, so the list has no duplicates.
+        /// </summary>
+        private List<AccessRights> getAccessRightsListFromUI()
+        {
+            List<AccessRights> accessRightsList = new List<AccessRights>();
+            if (ctrlSalesOrder_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_SALES_QUOTATION); }
+            if (ctrlSalesOrder_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_SALES_QUOTATION_EDIT); }
+            if (ctrlCustomer_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_CUSTOMER); }
+            if (ctrlCustomer_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_CUSTOMER_EDIT); }
+
+            if (ctrlPurchaseOrder_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PURCHASE_ORDER); }
+            if (ctrlPurchaseOrder_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PURCHASE_ORDER_EDIT); }
+            if (ctrlVendor_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_VENDOR); }
+            if (ctrlVendor_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_VENDOR_EDIT); }
+
+            if (ctrlReorderStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_REORDER_STOCK_EDIT); }
+
+            if (ctrlCountStock_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_COUNT_STOCK); }
+            if (ctrlCountStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_COUNT_STOCK_EDIT); }
+
+            if (ctrlAdjustStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_ADJUST_STOCK_EDIT); }
+
+            if (ctrlTransferStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_TRANSFER_STOCK_EDIT); }
+
+            if (ctrlCurrentStock_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_CURRENT_STOCK_LEVEL); }
+
+            if (ctrlHistory_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_HISTORY); }
+
+            if (ctrlProduct_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT); }
+            if (ctrlProduct_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT_EDIT); }
+
+            if (ctrlCostInfo_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT_COST_NAME); }
+            if (ctrlCostInfo_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT_COST_NAME_EDIT); }
+
+            if (ctrlProductCategory_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT_CATEGORY); }
+            if (ctrlProductCategory_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT_CATEGORY_EDIT); }
+
+            if (ctrlCompany_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_COMPANY); }
+            if (ctrlCompany_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_COMPANY_EDIT); }
+
+            if (ctrlImport_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_IMPORT_WIZARD_EDIT); }
+            if (ctrlExport_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_EXPORT_WIZARD_EDIT); }
+            if (ctrlBackup_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_BACKUP_WIZARD_EDIT); }
+            if (ctrlRestoreReset_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_RESTORE_WIZARD_EDIT); }
+
+            if (ctrlCustomization_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_SETUP_GENERAL_2); }
+            if (ctrlCustomization_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_SETUP_GENERAL_2_EDIT); }
+
+            if (ctrlReports_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_REPORTS); }
+            if (ctrlCustomizeReports_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_REPORTS_EDIT); }
+
+            return accessRightsList;
+        }
+
+        private void bttnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+
+        #region Check Box Events
+
+        /// <summary>
+        /// The checkbox handlers keep one rule: an edit right implies the matching view right, and
+        /// clearing a view right clears its edit right. Each handler sets the other box, which
+        /// fires that box's handler in turn, so the links chain.
+        /// </summary>
+        private void ctrlSalesOrder_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlSalesOrder_Edit.Checked == true) { this.ctrlSalesOrder_View.Checked = true; }
+        }
+
+        private void ctrlCustomer_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlCustomer_Edit.Checked == true) { this.ctrlCustomer_View.Checked = true; }
+        }
+
+        private void ctrlPurchaseOrder_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            // Reorder Stock edit depends on Purchase Order edit: clearing Purchase Order edit also
+            // clears Reorder Stock. Clearing Purchase Order view therefore clears both, one after
+            // the other.
+            if (this.ctrlPurchaseOrder_Edit.Checked == true) { this.ctrlPurchaseOrder_View.Checked = true; } else { this.ctrlReorderStock_Edit.Checked = false; }
+        }
+
+        private void ctrlVendor_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlVendor_Edit.Checked == true) { this.ctrlVendor_View.Checked = true; }
+        }
+
+        private void ctrlReorderStock_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            // The reverse link: ticking Reorder Stock ticks Purchase Order edit, and that handler
+            // then ticks Purchase Order view.
+            if (this.ctrlReorderStock_Edit.Checked == true) { this.ctrlPurchaseOrder_Edit.Checked = true; }
+        }
+
+        private void ctrlCountStock_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlCountStock_Edit.Checked == true) { this.ctrlCountStock_View.Checked = true; }
+        }
+
+        private void ctrlProduct_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            // Cost Info edit requires Product edit, so clearing Product edit also clears Cost Info
+            // edit, while Cost Info view stays ticked.
+            if (this.ctrlProduct_Edit.Checked == true) { this.ctrlProduct_View.Checked = true; } else { this.ctrlCostInfo_Edit.Checked = false; }
+        }
+
+        private void ctrlCostInfo_View_CheckedChanged(object sender, EventArgs e)
+        {
+            // Cost Info view requires Product view; clearing it also clears Cost Info edit.
+            if (this.ctrlCostInfo_View.Checked == true) { this.ctrlProduct_View.Checked = true; } else { this.ctrlCostInfo_Edit.Checked = false; }
+        }
+
+        private void ctrlCostInfo_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            // Cost Info edit needs all three boxes: Product view, Product edit and Cost Info view.
+            if (this.ctrlCostInfo_Edit.Checked == true) { this.ctrlProduct_View.Checked = true; this.ctrlProduct_Edit.Checked = true; this.ctrlCostInfo_View.Checked = true; }
+        }
+
+        private void ctrlProductCategory_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlProductCategory_Edit.Checked == true) { this.ctrlProductCategory_View.Checked = true; }
+        }
+
+        private void ctrlCompany_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlCompany_Edit.Checked == true) { this.ctrlCompany_View.Checked = true; }
+        }
+
+        private void ctrlImport_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void ctrlExport_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void ctrlBackup_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            // Restore/Reset depends on Backup, so clearing Backup also clears Restore/Reset, and
+            // ticking Restore/Reset ticks Backup.
+            if (this.ctrlBackup_Edit.Checked == false) { this.ctrlRestoreReset_Edit.Checked = false; }
+        }
+
+        private void ctrlRestoreReset_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlRestoreReset_Edit.Checked == true) { this.ctrlBackup_Edit.Checked = true; }
+        }
+
+        private void ctrlCustomization_Edit_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlCustomization_Edit.Checked == true) { this.ctrlCustomization_View.Checked = true; }
+        }
+
+        private void ctrlSalesOrder_View_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlSalesOrder_View.Checked == false) { this.ctrlSalesOrder_Edit.Checked = false; }
+        }
+
+        private void ctrlCustomer_View_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlCustomer_View.Checked == false) { this.ctrlCustomer_Edit.Checked = false; }
+        }
+
+        private void ctrlPurchaseOrder_View_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlPurchaseOrder_View.Checked == false) { this.ctrlPurchaseOrder_Edit.Checked = false; }
+        }
+
+        private void ctrlVendor_View_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlVendor_View.Checked == false) { this.ctrlVendor_Edit.Checked = false; }
+        }
+
+        private void ctrlCountStock_View_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlCountStock_View.Checked == false) { this.ctrlCountStock_Edit.Checked = false; }
+        }
+
+        private void ctrlProduct_View_CheckedChanged(object sender, EventArgs e)
+        {
+            // Clearing Product view clears every right in the product group. Each cleared box
+            // fires its own handler, but those handlers only clear boxes, so the chain stops.
+            if (this.ctrlProduct_View.Checked == false) { this.ctrlCostInfo_Edit.Checked = false; this.ctrlCostInfo_View.Checked = false; this.ctrlProduct_Edit.Checked = false; }
+        }
+
+        private void ctrlProductCategory_View_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlProductCategory_View.Checked == false) { this.ctrlProductCategory_Edit.Checked = false; }
+        }
+
+        private void ctrlCompany_View_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlCompany_View.Checked == false) { this.ctrlCompany_Edit.Checked = false; }
+        }
+
+        private void ctrlCustomization_View_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.ctrlCustomization_View.Checked == false) { this.ctrlCustomization_Edit.Checked = false; }
+        }
+
+        #endregion
+
+        public void RefreshUIFromEdition()
+        {
+            if (CurrentSession.CurrentEdition == EnumEdition.Enums.DataFiller)
+            {
+                this.bttnSave.Cursor = Cursors.No;
+            }
+            else
+            {
+                this.bttnSave.Cursor = Cursors.Default;
+            }
+
+            // Called after the cursor change, so the tooltip on the Save button matches the
+            // current edition.
+            EditionControlsManager.SetToolTipTitleByEdition(this.visualTipProvider1, this.bttnSave);
+            
+        }
+
+        /// <summary>
+        /// Explicit implementation so IControlByEdition can ask the edition manager whether the
+        /// form is disposed, using the form's own IsDisposed.
+        /// </summary>
+        bool IControlByEdition.IsDisposed
+        {
+            get
+            {
+                return this.IsDisposed;
+            }
+        }
+    }
+}

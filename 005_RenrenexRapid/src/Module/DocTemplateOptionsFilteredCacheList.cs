@@ -1,0 +1,24 @@
+using System.Data.SqlClient;
+using Csla;
+using Renrenex.Rapid.Base;
+
+namespace Renrenex.Rapid.Module
+{
+    public class DocTemplateOptionsFilteredCacheList : GenDocTemplateOptionsFilteredCacheList
+    {
+        public DocTemplateOptionsFilteredCacheList(CompoundFilterProvider filter)
+        : base(filter)
+        {
+        }
+        
+        /// <summary>
+        /// Empty filter, so every template options row is kept.
+        /// </summary>
+        public static CompoundFilterProvider GetAllFilter()
+		{
+			CompoundFilterProvider filter = new CompoundFilterProvider();
+			
+			return filter;
+		}
+    }
+}

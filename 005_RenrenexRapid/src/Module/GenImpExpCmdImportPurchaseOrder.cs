@@ -1,0 +1,18 @@
+using System;
+using System.Data.SqlClient;
+using System.Reflection;
+using Renrenex.Rapid.Base;
+using Renrenex.Rapid.DataPortal.Security;
+using Csla;
+using Csla.Data;
+
+namespace Renrenex.Rapid.Module
+{
+    /// <summary>
+    /// Has no members, so it does nothing yet.
+    /// </summary>
+    [Serializable()]
+    public class GenImpExpCmdImportPurchaseOrder
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Renrenex.Rapid.Module {
+    public class PurchaseOrderListingSearchCriteria : GenPurchaseOrderListingSearchCriteria
+    {
+        public PurchaseOrderListingSearchCriteria() { }
+    }
+}

@@ -1,0 +1,31 @@
+using Csla;
+using Csla.Core;
+using Csla.Validation;
+using Renrenex.Rapid.Base;
+
+namespace Renrenex.Rapid.Module
+{
+    #region ReceivingAddressFilteredCacheList
+    public class ReceivingAddressFilteredCacheList : GenReceivingAddressFilteredCacheList
+    {
+
+        #region Static 
+
+        public ReceivingAddressFilteredCacheList(CompoundFilterProvider filter)
+            : base(filter)
+        { }
+
+        /// <summary>
+        /// No filters are added, so the list built with this provider is unfiltered.
+        /// </summary>
+        public static CompoundFilterProvider GetAllFilter()
+        {
+            CompoundFilterProvider allFilter = new CompoundFilterProvider();
+            return allFilter;
+        }
+
+        #endregion
+
+    }
+    #endregion
+}

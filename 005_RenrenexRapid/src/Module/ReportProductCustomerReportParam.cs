@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using Csla.Validation;
+using Csla;
+using Csla.Data;
+using System.Xml.Serialization;
+using Renrenex.Rapid.Base;
+using System.ComponentModel;
+
+namespace Renrenex.Rapid.Module {
+    [Serializable()]
+    public class ReportProductCustomerReportParam : GenReportProductCustomerReportParam {
+
+        #region security instance
+        /// <summary>
+        /// This hides the base static field, so this parameter type caches its own permission
+        /// instance.
+        /// </summary>
+        protected new static ReportProductCustomerReportParam securityInstance = null;
+        public static new ReportProductCustomerReportParam SecurityInstance {
+            get {
+                if (securityInstance == null) {
+                    securityInstance = new ReportProductCustomerReportParam();
+                }
+                return securityInstance;
+            }
+        }
+        #endregion
+
+        #region Factory Methods
+        public static ReportProductCustomerReportParam GetReportProductCustomerReportParam(int id) {
+            ReportProductCustomerReportParam item = DataPortal.Fetch<ReportProductCustomerReportParam>(new Criteria(id));
+            return item;
+        }
+
+        public static ReportProductCustomerReportParam GetReportProductCustomerReportParam(SavedReportSettings s) {
+            ReportProductCustomerReportParam item = DataPortal.Fetch<ReportProductCustomerReportParam>(new Criteria(s));
+            return item;
+        }
+        #endregion
+
+        #region constructor
+        public ReportProductCustomerReportParam() {
+        }
+        #endregion
+
+        protected override PropertyChangedEventHandler DoGetPropertyChangedEventHandler() {
+            return delegate(object sender, PropertyChangedEventArgs e) {
+                // The description follows the invoice date filter, not the order date filter that
+                // is shown by default. Changing only the order date does not refresh it.
+                if (e.PropertyName == "FilterByInvoiceDate") {
+                    if (string.IsNullOrEmpty(this.ReportDescription) || IsManualDescription == false) {
+                        this.SetAutoDescription(this.DefaultReportDescription());
+                    }
+                }
+            };
+        }
+
+        #region Show filter child property
+
+        public string DefaultReportDescription() {
+            return StringUtil.GetDateRangeDescription(base.FilterByInvoiceDate.CslaFromDate, base.FilterByInvoiceDate.CslaToDate);
+        }
+        #endregion
+
+        public override System.Collections.Generic.List<string> GetDefaultFilterByOptions() {
+            // The strings must match the filter property names exactly. The order date is listed,
+            // but the description is built from the invoice date.
+            return new List<string>(new string[] { "FilterByOrderDate", "FilterByProdId", "FilterByCategoryId", "FilterByOrderStatus" });
+        }
+
+        protected override void SetStaticDefaultValues() {
+            base.SetStaticDefaultValues();
+            // By default only orders whose status is in the sales valid order list are included.
+            this.FilterByOrderStatus = EnumDisplay.ConvertToList(EnumSalesOrderStatus.ValidOrderList);
+            this.IsLandscape = true;
+        }
+    }
+}

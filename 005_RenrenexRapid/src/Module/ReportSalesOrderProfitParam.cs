@@ -1,0 +1,16 @@
+using System;
+using Renrenex.Rapid.Base;
+
+namespace Renrenex.Rapid.Module
+{
+	/// <summary>
+	/// The view model used when choosing the parameters for the Sales Order Profit report
+	/// </summary>
+	[Serializable]
+	public class ReportSalesOrderProfitParam : GenReportSalesOrderProfitParam
+	{
+		protected ReportSalesOrderProfitParam() : base()
+		{
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using System.Data.SqlClient;
+
+using Csla;
+using Csla.Data;
+using Csla.Core;
+using Csla.Validation;
+
+using Renrenex.Rapid.Base;
+using Renrenex.Rapid.Base.Security;
+using inFlowTools;
+using log4net;
+
+namespace Renrenex.Rapid.Module
+{
+    /// <summary>
+    /// inFlowMessageListFilteredCacheList
+    /// </summary>
+    public class inFlowMessageListFilteredCacheList : GeninFlowMessageListFilteredCacheList
+    {
+
+        public inFlowMessageListFilteredCacheList(CompoundFilterProvider filter)
+            : base(filter)
+        {
+        }
+
+
+        /// <summary>
+        /// Returns a new compound filter with no conditions added. Each call builds a fresh filter.
+        /// </summary>
+        public static CompoundFilterProvider GetAllFilter()
+        {
+            CompoundFilterProvider filter = new CompoundFilterProvider();
+            return filter;
+        }
+
+
+    }
+}
