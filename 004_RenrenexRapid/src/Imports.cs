@@ -1,2 +1,1 @@
 using Csla;
-using Rapid.BusinessReporting;

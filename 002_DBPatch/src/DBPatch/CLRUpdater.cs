@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using Renrenex.Rapid.Base;
-using ConnectionTroubleshooter.DataAccess.Entities;
 using System.Data.SqlClient;
 
 namespace DBPatch

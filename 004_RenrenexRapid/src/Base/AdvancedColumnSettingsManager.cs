@@ -1,5 +1,4 @@
 using System;
-using Renrenex.Rapid.UI;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;

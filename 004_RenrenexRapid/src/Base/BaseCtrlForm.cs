@@ -4,7 +4,6 @@ using Renrenex.Rapid.Base;
 using log4net;
 using Renrenex.Rapid.Module;
 using System.Diagnostics;
-using PrtGenericDocBL;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Reflection;

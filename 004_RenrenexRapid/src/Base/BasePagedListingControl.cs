@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Renrenex.Rapid;
 using Renrenex.Rapid.Module;
 
-using Renrenex.Rapid.Controls;
 
 using log4net;
 

@@ -3,7 +3,6 @@
 
 using System.Windows.Forms;
 
-using Renrenex.RapidDotNetClient;
 
 #endregion
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 
-using Renrenex.RapidDotNetClient;
 
 using Renrenex.Rapid.Module;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Csla;
-using EnumEntities;
 using Renrenex.Rapid.Module;
 
 namespace Renrenex.Rapid.Base

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Csla;
-using EnumEntities;
 using Renrenex.Rapid.Module;
 
 

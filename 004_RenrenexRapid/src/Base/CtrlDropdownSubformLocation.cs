@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Data;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.UI;
-using Renrenex.WinClientBase;
 
 namespace Renrenex.Rapid.Base
 {

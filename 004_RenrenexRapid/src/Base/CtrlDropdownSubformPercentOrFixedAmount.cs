@@ -3,7 +3,6 @@ using Renrenex.Rapid.Module;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Renrenex.Rapid.Class;
 using Renrenex.Rapid.Base;
 using System.Globalization;
 

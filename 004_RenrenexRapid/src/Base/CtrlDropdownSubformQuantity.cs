@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using Renrenex.Rapid.Presenter;
 using Renrenex.Rapid.Module;
 
 namespace Renrenex.Rapid.Base

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Csla;
-using Renrenex.ServiceBridgeInterop;
 using Renrenex.Rapid.Base.Properties;
 
 namespace Renrenex.Rapid.Base {

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using log4net;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.Library;
-using Renrenex.Rapid.Common;
 using Renrenex.Rapid.Base.Properties;
 using Renrenex.Rapid.Base;
 

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base.Properties;
-using Renrenex.ServiceBridgeInterop;
 
 namespace Renrenex.Rapid.Base
 {

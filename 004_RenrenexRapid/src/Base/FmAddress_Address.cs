@@ -1,8 +1,6 @@
 using System.Data.SqlClient;
 using Csla;
 using Csla.Validation;
-using Renrenex.Rapid.Library;
-using Renrenex.Rapid.Report;
 using System.Windows.Forms;
 
 namespace Renrenex.Rapid.Base

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Renrenex.Rapid.Base.Controls;
 using Renrenex.Rapid.Base.Properties;
 using Renrenex.Rapid.Module;
 using CrystalDecisions.CrystalReports.Engine;

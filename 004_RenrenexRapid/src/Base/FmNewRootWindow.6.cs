@@ -3,10 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using Renrenex.Base;
-using Renrenex.Rapid.Event;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.Printing;
 
 namespace Renrenex.Rapid.Base
 {

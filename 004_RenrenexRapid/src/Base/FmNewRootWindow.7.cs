@@ -12,7 +12,6 @@ using Renrenex.Rapid.Base;
 using RapidBase = Renrenex.Rapid.Base;
 
 using log4net.Config;
-using RenrenexBase;
 
 namespace Renrenex.Rapid.Base
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using log4net;
-using inFlowTools;
 
 namespace Renrenex.Rapid.Base
 {

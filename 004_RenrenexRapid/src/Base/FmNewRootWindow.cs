@@ -3,16 +3,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using Renrenex.Rapid.Module;
 using System.Threading;
-using Security;
 using System.Reflection;
 using System.Collections.Generic;
-using Renrenex.Rapid.WinClient;
 using Renrenex.Rapid;
 using System.Diagnostics;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Renrenex.Rapid.Base.Properties;
-using Renrenex.Rapid.Shared;
 using System.Linq;
 using System.Net.Mail;
 

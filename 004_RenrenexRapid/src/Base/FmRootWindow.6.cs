@@ -4,13 +4,8 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 
-using Rapid.WinClientBase;
 using Csla.Core;
-using RenrenexControlLibrary;
-using Renrenex.Rapid.Domain;
 using Renrenex.Rapid.Module;
-using Security;
-using ErrorMessages;
 using Skybound.VisualTips;
 
 namespace Renrenex.Rapid.Base

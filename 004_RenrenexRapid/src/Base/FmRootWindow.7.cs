@@ -8,13 +8,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.Util;
-using Rapid.OL.Business;
-using Rapid.OL.Cache;
-using Rapid.OL.DataAccess.Others;
-using Rapid.OL.Session;
 using Csla;
-using Renrenex.Rapid.Library;
 
 #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
-using inFlow.BusinessObject;
 using log4net;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using System;
 using Renrenex.Rapid.Base.Properties;
-using Rapid.RMI;
 using System.Threading;
 using Renrenex.Rapid.Module;
 using System.IO;

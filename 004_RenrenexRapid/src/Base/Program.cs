@@ -1,12 +1,8 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Renrenex.Rapid.UIInterface;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Library;
-using Renrenex.Rapid.WebClient;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.UI;
 using log4net;
 using System.Reflection;
 using System.Diagnostics;

@@ -9,7 +9,6 @@ using Renrenex.Rapid;
 using System.Reflection;
 using Renrenex.Rapid.Module;
 using System.ComponentModel;
-using Renrenex.Rapid.UI;
 using System.Linq;
 
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Renrenex.Rapid.WinClientBase;
-using Rapid.WinClientBase;
 
 namespace Renrenex.Rapid.Base
 {

@@ -2,13 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Renrenex.Rapid.Pres;
-using Renrenex.Rapid.Lib;
 using System.Reflection;
 using log4net;
-using Renrenex.Rapid.Library;
-using Renrenex.Rapid.Property;
-using Renrenex.Rapid.Janus;
 
 namespace Renrenex.Rapid.Base
 {

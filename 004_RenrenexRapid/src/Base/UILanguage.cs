@@ -7,7 +7,6 @@ using log4net;
 using System.ComponentModel;
 using Renrenex.Rapid.Module;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Security;
 
 namespace Renrenex.Rapid.Base
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 namespace Renrenex.Rapid.Module
 {
 	public partial class CtrlCustomerForm : BaseCtrlForm, ICtrlDetails, IAllowNavigateAway, ISecuredControl, IControlByOptions, ISavedWithNewObject {

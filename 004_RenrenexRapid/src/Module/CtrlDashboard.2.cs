@@ -5,7 +5,6 @@ using System.Threading;
 using System.Drawing;
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.Module.Search;
 using log4net;
 
 namespace Renrenex.Rapid.Module {

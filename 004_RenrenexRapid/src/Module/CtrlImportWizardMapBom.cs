@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Business;
 using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module

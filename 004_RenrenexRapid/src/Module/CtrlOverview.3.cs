@@ -2,18 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Reflection;
 using Renrenex.Rapid.Base;
-using Rapid.Library.ModuleBase.UserControl;
-using Rapid.Library.Data;
-using Rapid.Library.ObjectModel;
-using Rapid.Library.Utility;
-using Rapid.Library.ModuleBase.Interface;
-using Rapid.Library.ModuleBase.UserControl.Edition;
-using Rapid.Library.ObjectModel.Command;
 using log4net;
-using Rapid.Library.ModuleBase.Widget;
-using Rapid.Library.Printing;
-using Renrenex.Rapid.Base.Request;
-using Renrenex.Rapid.Base.FmBaseMethod;
 using ZedGraph;
 
 namespace Renrenex.Rapid.Module

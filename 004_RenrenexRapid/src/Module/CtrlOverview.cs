@@ -9,7 +9,6 @@ using System.Globalization;
 
 using Renrenex.Rapid.Base;
 
-using inFlow;
 
 namespace Renrenex.Rapid.Module
 {

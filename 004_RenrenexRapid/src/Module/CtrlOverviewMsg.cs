@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.FmBaseMethod;
 using log4net;
 using System.Reflection;
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Renrenex.Rapid.Base;
 using CrystalDecisions.CrystalReports.Engine;
 using log4net;
-using Renrenex.Rapid.Base.Security;
-using Renrenex.Rapid.Base.SQLHelper;
 
 //------------------------------------------------------------------------------
 namespace Renrenex.Rapid.Module

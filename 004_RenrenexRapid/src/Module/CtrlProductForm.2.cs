@@ -9,7 +9,6 @@ namespace Renrenex.Rapid.Module
 	using Csla.Core;
 
 	using Renrenex.Rapid.Base;
-	using Renrenex.Rapid.Base.Collections;
 
 	public partial class CtrlProductForm:
 			BaseCtrlForm,

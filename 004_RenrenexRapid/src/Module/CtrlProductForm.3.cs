@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using System.ComponentModel;
 using System.Drawing;
 using Csla.Validation;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Base.CustomDocument;
-using Renrenex.Rapid.Base.Security;
 using Csla;
 namespace Renrenex.Rapid.Module
 {

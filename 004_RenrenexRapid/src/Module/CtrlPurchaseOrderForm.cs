@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Library;
 using CrystalDecisions.CrystalReports.Engine;
 using Csla;
 using Csla.Core;
 using Csla.Data;
-using Rapid.Library.Util;
-using Rapid.WinClientBase;
 
 
 namespace Renrenex.Rapid.Module

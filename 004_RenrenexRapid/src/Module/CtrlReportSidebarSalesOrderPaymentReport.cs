@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Csla.Data;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.ExceptionHandler;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 

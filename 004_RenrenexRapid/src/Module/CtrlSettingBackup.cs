@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Threading;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 
 namespace Renrenex.Rapid.Module
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using log4net;
 using Csla;
 using Renrenex.Rapid.LocalWebServices;

@@ -15,7 +15,6 @@ namespace Renrenex.Rapid.Module
 	using System.Resources;
 
 	using Renrenex.Rapid.Base;
-	using Renrenex.Rapid.Base.Security;
 	using log4net;
 
 	#endregion

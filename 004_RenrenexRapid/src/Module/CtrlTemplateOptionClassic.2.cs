@@ -1,11 +1,6 @@
 using System.Windows.Forms;
 
 using Renrenex.Rapid;
-using Renrenex.Rapid.Template;
-using Rapid.Library;
-using Rapid.Library.Util;
-using Rapid.Module;
-using Rapid.WinClientBase;
 
 using ZedGraph;
 

@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 
 #endregion
 

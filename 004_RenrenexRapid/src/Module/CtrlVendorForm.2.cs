@@ -1,6 +1,5 @@
 using Renrenex.Rapid;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 
 namespace Renrenex.Rapid.Module
 {

@@ -4,13 +4,8 @@ using System.Windows.Forms;
 using Renrenex.Rapid.Base;
 using System.Drawing;
 using System.Collections.Generic;
-using MozBar;
-using Renrenex.Rapid.CSLA.Library;
 using Csla;
-using Renrenex.Rapid.Report.Lib;
-using Renrenex.Rapid.Module.UI.Company;
 using System.Drawing.Drawing2D;
-using Renrenex.Rapid.Base.EnumEntities;
 
 
 namespace Renrenex.Rapid.Module {

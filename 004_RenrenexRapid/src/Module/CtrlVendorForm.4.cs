@@ -2,7 +2,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using log4net;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Library;
 using RenrenexBase = Renrenex.Rapid.Base;
 
 namespace Renrenex.Rapid.Module

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
-using Renrenex.Rapid.Library.InFlow;
 using Csla.Security;
 
 namespace Renrenex.Rapid.Module

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Renrenex.Rapid.Data;
-using Renrenex.Rapid.Data.CustomFields;
 using System.Linq;
-using Renrenex.Rapid.Library;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 
 namespace Renrenex.Rapid.Module
 {

@@ -1,15 +1,9 @@
 using System.Reflection;
 using System.Windows.Forms;
-using Renrenex.Library;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Entity;
-using Renrenex.UIToolbox;
-using Renrenex.UIToolbox.Barcode;
 using Csla;
 using CrystalDecisions.Windows.Forms;
 using log4net;
-using Renrenex.Rapid.Report;
-using RenrenexGather;
 
 namespace Renrenex.Rapid.Module
 {

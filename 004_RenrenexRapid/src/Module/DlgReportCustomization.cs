@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Library;
 
 namespace Renrenex.Rapid.Module
 {

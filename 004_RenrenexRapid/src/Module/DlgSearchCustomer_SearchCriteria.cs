@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Bpm;
 using Csla;
 using Csla.Validation;
 using Csla.Data;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Csla;
-using Csla.Server;
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
-using Rapid.Library;
 
 namespace Renrenex.Rapid.Module
 {

@@ -5,8 +5,6 @@ using Csla;
 
 using Renrenex.Rapid;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Controls;
-using Renrenex.Rapid.Library;
 
 namespace Renrenex.Rapid.Module
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using log4net;
 using System.Reflection;
 

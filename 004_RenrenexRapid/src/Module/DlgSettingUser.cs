@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 
 using log4net;
 using Skybound.VisualTips;

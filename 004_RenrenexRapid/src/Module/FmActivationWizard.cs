@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.InfoObjects;
 using Renrenex.Rapid.LocalWebServices;
 
 namespace Renrenex.Rapid.Module

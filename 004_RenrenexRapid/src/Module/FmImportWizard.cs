@@ -5,10 +5,8 @@ using System.Reflection;
 using System.ComponentModel;
 
 
-using Rapid.Library;
 
 using Renrenex.Rapid.Base;
-using ImpExpManager;
 
 namespace Renrenex.Rapid.Module
 {

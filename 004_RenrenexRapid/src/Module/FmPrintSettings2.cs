@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Renrenex.Rapid.Library;
 using Renrenex.Rapid.Base;
-using LogUtil;
 using Pabo.MozBar;
 using System.Drawing;
 using Csla;

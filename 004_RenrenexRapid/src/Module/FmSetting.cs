@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using Pabo.MozBar;
 
 #endregion

@@ -6,7 +6,6 @@ using System.Security;
 using System.Security.Principal;
 using Renrenex.Rapid;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Data;
 
 namespace Renrenex.Rapid.Module
 {

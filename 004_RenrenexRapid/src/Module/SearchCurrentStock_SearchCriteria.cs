@@ -1,6 +1,5 @@
 using Renrenex.Rapid.Base;
 using System;
-using Renrenex.Rapid.Base.Services;
 
 namespace Renrenex.Rapid.Module
 {

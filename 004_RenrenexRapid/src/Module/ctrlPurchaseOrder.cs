@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Rapid.Library;
 using System.ComponentModel;
 using System.Threading;
 using Renrenex.Rapid.Base;

@@ -9,9 +9,7 @@ using Renrenex.Rapid.Base;
 using Csla;
 using Csla.Core;
 using Csla.Validation;
-using RenrenexCommon;
 using log4net;
-using Renrenex.Rapid.Module.PurchaseOrderLocalReport;
 
 namespace Renrenex.Rapid.Module
 {

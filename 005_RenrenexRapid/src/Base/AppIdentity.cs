@@ -9,7 +9,6 @@ using Csla.Data;
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
 using System.Security.Principal;
-using Csla.DataPortalClient;
 using System.Windows.Forms;
 
 #endregion

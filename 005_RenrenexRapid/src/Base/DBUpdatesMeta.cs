@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using Renrenex.Rapid.Library;
 
 namespace Renrenex.Rapid.Base
 {

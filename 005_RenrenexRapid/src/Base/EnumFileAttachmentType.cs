@@ -1,6 +1,5 @@
 #region References
 using System.Collections.Generic;
-using Renrenex.Rapid.Resource_Files;
 #endregion
 
 namespace Renrenex.Rapid.Base {

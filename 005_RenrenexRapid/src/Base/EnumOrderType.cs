@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using inFlow.Base.Global;
 using System.ComponentModel;
 
 namespace Renrenex.Rapid.Base

@@ -7,7 +7,6 @@ using System.Resources;
 using System.Threading;
 using CrystalDecisions.CrystalReports.Engine;
 using Renrenex.Rapid.Module;
-using Renrenex.Component.UI.Util;
 
 namespace Renrenex.Rapid.Base
 {

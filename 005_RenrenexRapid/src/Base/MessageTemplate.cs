@@ -1,4 +1,3 @@
-using inFlow.Base.Global;
 
 namespace Renrenex.Rapid.Base
 {

@@ -1,5 +1,4 @@
 #region References
-using Renrenex.Rapid.Resource_Files;
 #endregion
 
 namespace Renrenex.Rapid.Base

@@ -1,14 +1,12 @@
 using System;
 using System.Linq;
 using System.Drawing;
-using inFlow.Base.Global;
 using System.IO;
 using System.Drawing.Imaging;
 using log4net;
 using System.Reflection;
 using System.Data.SqlClient;
 using Renrenex.Rapid.Module;
-using inFlow.DbServices;
 
 namespace Renrenex.Rapid.Base
 {

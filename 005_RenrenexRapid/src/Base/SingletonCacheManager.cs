@@ -6,7 +6,6 @@ using log4net;
 using Csla;
 using Csla.Data;
 using Csla.Core;
-using Csla.Windows;
 
 using Renrenex.Rapid;
 using Renrenex.Rapid.Module;

@@ -1,11 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Renrenex.Rapid.UserMgmt;
-using Renrenex.Rapid.Data;
-using Renrenex.Rapid.Orders;
-using Renrenex.Rapid.Warehouse.Shipping;
-using Renrenex.Rapid.Warehouse.Receiving;
 
 namespace Renrenex.Rapid.Base
 {

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using log4net;
 
 namespace Renrenex.Rapid.Module

@@ -8,7 +8,6 @@ using Csla.Core;
 using Csla.Validation;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using log4net;
 
 

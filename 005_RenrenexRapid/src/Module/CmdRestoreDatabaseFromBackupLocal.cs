@@ -3,7 +3,6 @@ using System.Linq;
 using Csla;
 using Csla.Data;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Exceptions;
 using System.Data.SqlClient;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;

@@ -2,7 +2,6 @@ using System;
 using Csla;
 using Csla.Data;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Exceptions;
 using System.Data.SqlClient;
 using System.Reflection;
 

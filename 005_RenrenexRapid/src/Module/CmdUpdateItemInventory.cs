@@ -1,5 +1,4 @@
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.BusinessObjects.Services;
 
 using Csla;
 using System.Data.SqlClient;

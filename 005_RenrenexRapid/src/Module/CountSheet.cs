@@ -12,7 +12,6 @@ using System.ComponentModel;
 using Csla.Security;
 using Csla.Validation;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Permission;
 
 namespace Renrenex.Rapid.Module
 {

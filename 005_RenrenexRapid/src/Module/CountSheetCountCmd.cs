@@ -5,7 +5,6 @@ namespace Renrenex.Rapid.Module
     using System.Data.SqlClient;
     using Csla;
     using Csla.Data;
-    using Renrenex.Rapid.DataModel;
     using Renrenex.Rapid.Base;
 
     /// <summary>

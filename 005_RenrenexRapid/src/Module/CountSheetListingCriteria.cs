@@ -4,7 +4,6 @@ namespace Renrenex.Rapid.Module
     using System.Data.SqlClient;
     using Csla;
     using System.Collections.Generic;
-    using Renrenex.Rapid.DataModel;
     using Renrenex.Rapid.Base;
     using Csla.Data;
 

@@ -7,7 +7,6 @@ namespace Renrenex.Rapid.Module
     using Csla;
     using Csla.Data;
     using Renrenex.Rapid.Base;
-    using Renrenex.Rapid.DataModel;
     using log4net;
 
     /// <summary>

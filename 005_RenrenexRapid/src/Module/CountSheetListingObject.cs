@@ -5,7 +5,6 @@ namespace Renrenex.Rapid.Module
     using Csla;
     using Csla.Data;
     using Renrenex.Rapid.Base;
-    using Renrenex.Rapid.DataModel;
 
     /// <summary>
     /// CountSheetListingObject (read only object).

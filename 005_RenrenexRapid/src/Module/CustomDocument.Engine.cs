@@ -1,12 +1,10 @@
 using System;
 using System.IO;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Library.Base;
 using Csla;
 using Csla.Data;
 using System.Security;
 using System.Data.SqlClient;
-using Csla.Reflection;
 
 namespace Renrenex.Rapid.Module
 { 

@@ -2,7 +2,6 @@
    using Csla;
    using Renrenex.Rapid.Base;
    using Csla.Data;
-   using Renrenex.Rapid.Library.Base;
    using System.Data.SqlClient;
    
    namespace Renrenex.Rapid.Module

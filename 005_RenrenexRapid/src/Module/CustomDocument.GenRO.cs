@@ -6,7 +6,6 @@
    using Csla;
    using Renrenex.Rapid.Base;
    using Csla.Data;
-   using Renrenex.Rapid.Library.Base;
    
    
    namespace Renrenex.Rapid.Module

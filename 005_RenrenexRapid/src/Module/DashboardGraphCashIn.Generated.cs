@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using Csla;
 using Csla.Data;
-using Csla.Properties;
 using Renrenex.Rapid.Base;
 using log4net;
 

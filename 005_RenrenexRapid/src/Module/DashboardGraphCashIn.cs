@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Reflection;
 using Csla;
 using Csla.Data;
-using Csla.Properties;
 using Renrenex.Rapid.Base;
 
 namespace Renrenex.Rapid.Module

@@ -6,7 +6,6 @@ using log4net;
 using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
-using Csla.Serialization;
 using System.Collections.Generic;
 
 #endregion

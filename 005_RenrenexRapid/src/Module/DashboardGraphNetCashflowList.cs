@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
-using Csla.Serialization;
 using System.Collections.Generic;
 
 #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Manager;
 using Csla;
 using Csla.Data;
 

@@ -1,7 +1,6 @@
 using System;
 using log4net;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Manager;
 using Csla;
 using Csla.Data;
 using System.Data.SqlClient;

@@ -5,7 +5,6 @@ using Csla;
 using Csla.Data;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Security;
 
 namespace Renrenex.Rapid.Module
 {

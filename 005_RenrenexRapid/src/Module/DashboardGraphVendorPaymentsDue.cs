@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Csla.Data;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Security;
 
 namespace Renrenex.Rapid.Module
 {

@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using System.ComponentModel;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Resource_Files;
 #endregion
 
 namespace Renrenex.Rapid.Module {

@@ -7,10 +7,7 @@ using System.ComponentModel;
 
 using System.Security;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using Csla.Core;
-using Csla.DataPortalClient;
-using Csla.Serialization;
 
 
 

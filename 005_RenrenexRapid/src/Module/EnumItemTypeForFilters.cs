@@ -1,7 +1,6 @@
 #region References
 using System;
 using System.Collections.Generic;
-using Renrenex.Rapid.Resource_Files;
 #endregion
 
 namespace Renrenex.Rapid.Module

@@ -6,7 +6,6 @@ using System.Reflection;
 
 using Renrenex.Rapid;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.DataClass;
 
 namespace Renrenex.Rapid.Module
 {

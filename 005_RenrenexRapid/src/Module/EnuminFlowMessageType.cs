@@ -2,10 +2,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using Csla.Core;
-using Csla.DataPortalClient;
-using Csla.Serialization;
 
 
 

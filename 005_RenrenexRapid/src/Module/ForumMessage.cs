@@ -1,6 +1,5 @@
 using System;
 using Csla;
-using Csla.Serialization;
 using Csla.Data;
 using System.Data.SqlClient;
 using System.Reflection;

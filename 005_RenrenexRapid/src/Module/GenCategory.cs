@@ -12,8 +12,6 @@ using Csla;
 using Csla.Validation;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
-using Renrenex.Rapid.Base.BusinessRules;
 using System.Runtime.Serialization;
 
 #endregion

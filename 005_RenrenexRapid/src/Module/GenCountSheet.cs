@@ -13,7 +13,6 @@ using Csla.Data;
 using Csla.Validation;
 using log4net;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 
 namespace Renrenex.Rapid.Module
 {

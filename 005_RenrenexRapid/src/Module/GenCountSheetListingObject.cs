@@ -6,7 +6,6 @@ namespace Renrenex.Rapid.Module
     using Csla;
     using Csla.Data;
     using System.Text;
-    using Renrenex.Rapid.DataModel;
     using Renrenex.Rapid.Base;
 
     /// <summary>

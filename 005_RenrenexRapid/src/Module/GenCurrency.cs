@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Text;
 using Csla;
 using Csla.Security;
-using Csla.DataPortalClient;
 using Csla.Data;
 using System.Data;
 using System.Data.SqlClient;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using log4net;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Manager;
 using Csla;
 using Csla.Data;
 using Csla.Validation;

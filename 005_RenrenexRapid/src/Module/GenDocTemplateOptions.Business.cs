@@ -7,7 +7,6 @@ using Csla;
 using Csla.Data;
 using System.Security;
 using Csla.Core;
-using Csla.Serialization;
 using Csla.Validation;
 using Renrenex.Rapid.Base;
 

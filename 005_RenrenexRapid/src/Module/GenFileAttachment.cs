@@ -8,7 +8,6 @@ using Csla;
 using Csla.Validation;
 using System.Reflection;
 using log4net;
-using Csla.Reflection;
 using System.Runtime.Serialization;
 using System.Data.SqlClient;
 using System.Data;

@@ -10,7 +10,6 @@ using Renrenex.Rapid.Base;
 using Csla;
 using Csla.Core;
 using Csla.Data;
-using Csla.Serialization.Mobile;
 using Csla.Validation;
 using System.ComponentModel;
 using log4net;

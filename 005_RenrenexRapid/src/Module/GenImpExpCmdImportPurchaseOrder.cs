@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Reflection;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.DataPortal.Security;
 using Csla;
 using Csla.Data;
 

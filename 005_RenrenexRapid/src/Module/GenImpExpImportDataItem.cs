@@ -1,8 +1,6 @@
 using System.Reflection;
 using Csla;
-using Csla.Serialization;
 using Csla.Validation;
-using Renrenex.Rapid.DataPortal.Security;
 using Renrenex.Rapid.Base;
 using Csla.Data;
 

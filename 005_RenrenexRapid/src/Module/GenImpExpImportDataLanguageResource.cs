@@ -2,8 +2,6 @@ using System;
 
 using Csla;
 using Csla.Data;
-using RenrenexBase.Library;
-using Renrenex.Rapid.DB;
 
 namespace Renrenex.Rapid.Module
 {

@@ -2,12 +2,8 @@ using System.Collections.Generic;
 using Csla;
 using Csla.Core;
 using Csla.Data;
-using RenrenexFramework;
 using log4net;
 
-using Rapid.Module.DAL;
-using Rapid.Shared;
-using Rapid.Shared.ImpExp;
 
 namespace Renrenex.Rapid.Module
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Renrenex.Rapid.Module;
-using CP.Extensions;
-using Renrenex.Rapid.Library;
 using Csla;
 using log4net;
 

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Csla;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Utilities;
 
 namespace Renrenex.Rapid.Module
 {

@@ -8,9 +8,7 @@ using Csla.Data;
 
 using Renrenex.Rapid;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Library;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.Util;
 
 namespace Renrenex.Rapid.Module
 {

@@ -1,15 +1,10 @@
 using System.Collections.Generic;
 using Csla;
-using Renrenex.Rapid.Library;
-using DataJunction = inFlow.DataJunction;
-using CSLALib = inFlow.CSLALib;
 #if ENABLE_SILVERLIGHT
 #else
 using System.Data.SqlClient;
-using Renrenex.DataJunction.Library;
 #endif
 
-using Rapid.Lib;
 using log4net;
 
 namespace Renrenex.Rapid.Module

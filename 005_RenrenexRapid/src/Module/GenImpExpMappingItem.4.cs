@@ -8,10 +8,7 @@ using System.Reflection;
 using Csla;
 using Csla.Data;
 using Csla.Validation;
-using RenrenexBase.Data;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Core;
-using Renrenex.Library;
 using log4net;
 
 #endregion

@@ -8,7 +8,6 @@ using System.Timers;
 using System.Security.Permissions;
 using System.Web.Services.Protocols;
 using System.Web.Services;
-using inFlowTools;
 
 namespace Renrenex.Rapid.Module
 {

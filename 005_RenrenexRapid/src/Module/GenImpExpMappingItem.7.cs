@@ -5,13 +5,6 @@ using System.Data.SqlClient;
 using Csla;
 
 using Renrenex.Rapid.Base;
-using iFT = Renrenex.inFlowTools;
-using dr = Renrenex.Rapid.DataRelay;
-using rapEnum = Renrenex.Rapid.Enums;
-using rapException = Renrenex.Rapid.Exception;
-using rapMsg = Renrenex.Rapid.Message;
-using rapUI = Renrenex.Rapid.UI;
-using rapHelper = Renrenex.Rapid.Helper;
 
 namespace Renrenex.Rapid.Module
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RenrenexBase.Data;
-using RenrenexBase.Data.Criteria;
-using RenrenexBase.Exceptions;
 
 namespace Renrenex.Rapid.Module
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Csla;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Data;
-using Renrenex.Rapid.Objects;
 
 namespace Renrenex.Rapid.Module
 {

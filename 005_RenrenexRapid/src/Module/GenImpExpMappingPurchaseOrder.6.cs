@@ -3,7 +3,6 @@ using System.Web;
 using System.Data;
 using System.Data.SqlClient;
 using Csla;
-using Csla.Rules;
 
 namespace Renrenex.Rapid.Module
 {

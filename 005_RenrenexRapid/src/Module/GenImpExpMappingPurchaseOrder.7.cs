@@ -1,8 +1,6 @@
-using Renrenex.Rapid.Library;
 using Renrenex.Rapid.Base;
 using Csla;
 using System.Data.SqlClient;
-using Renrenex.Rapid.Library.Validator;
 
 namespace Renrenex.Rapid.Module
 {

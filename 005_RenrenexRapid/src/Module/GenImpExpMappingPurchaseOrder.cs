@@ -3,8 +3,6 @@
 using Csla.Data;
 using Csla;
 using Csla.Security;
-using Renrenex.Rapid.DataAccess;
-using Csla.Serialization;
 
 namespace Renrenex.Rapid.Module
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Renrenex.Rapid.ImpExp;
 
 namespace Renrenex.Rapid.Module
 {

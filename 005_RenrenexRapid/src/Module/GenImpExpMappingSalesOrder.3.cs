@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Renrenex.CCTools;
-using Renrenex.CCTools.Import;
 using Csla;
 using System.Data.SqlClient;
 using Csla.Data;

@@ -7,9 +7,6 @@ using Csla;
 using System.Data.SqlClient;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.BusinessObjects;
-using ImpExpManager;
-using Lzma;
 
 
 namespace Renrenex.Rapid.Module

@@ -2,7 +2,6 @@ namespace Renrenex.Rapid.Module
 {
     using System;
     using System.Collections.Generic;
-    using Renrenex.Rapid.Business;
     using Csla;
 
     public partial class GenImpExpMappingSalesOrder : IImpExpMapping

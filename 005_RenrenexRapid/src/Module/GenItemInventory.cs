@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Threading;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Infrastructure.RapidConfiguration;
 using Csla;
 using Csla.Data;
 using Csla.Validation;

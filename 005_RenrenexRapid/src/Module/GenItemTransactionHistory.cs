@@ -9,7 +9,6 @@ using Csla.Data;
 using System.Text;
 using log4net;
 using Csla.Security;
-using Csla.Serialization;
 using Renrenex.Rapid.Base;
 using Csla.Validation;
 

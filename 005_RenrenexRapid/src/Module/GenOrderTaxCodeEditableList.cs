@@ -5,7 +5,6 @@ using Csla;
 using Csla.Core;
 using System.Security;
 using Csla.Validation;
-using Renrenex.Rapid.Exceptions;
 using Renrenex.Rapid.Base;
 using System.Collections.Generic;
 using System.Linq.Expressions;

@@ -6,7 +6,6 @@ using Csla;
 using Csla.Core;
 using Csla.Security;
 using Csla.Validation;
-using Renrenex.Rapid.Exceptions;
 using Renrenex.Rapid.Base;
 using System.Collections.Generic;
 

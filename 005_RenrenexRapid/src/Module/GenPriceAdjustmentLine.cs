@@ -4,7 +4,6 @@ using Csla;
 using Csla.Core;
 using Csla.Data;
 using Csla.Validation;
-using inFlow.Utilities;
 using log4net;
 using System;
 using System.Collections.Generic;

@@ -14,7 +14,6 @@ using Csla.Validation;
 using log4net;
 using System.Security;
 using System.Reflection;
-using Renrenex.Rapid.Base.Resources;
 using System.Data.Common;
 using System.Data;
 namespace Renrenex.Rapid.Module

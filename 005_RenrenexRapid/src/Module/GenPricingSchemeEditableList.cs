@@ -12,7 +12,6 @@ using System.Security;
 using log4net;
 using System.Reflection;
 using Csla.Validation;
-using Renrenex.Rapid.Base.Resources;
 using System.Data.Common;
 using System.Data;
 

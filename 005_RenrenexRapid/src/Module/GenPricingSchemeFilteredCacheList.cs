@@ -2,7 +2,6 @@ namespace Renrenex.Rapid.Module
 {
 	using System;
 	using System.Collections;
-	using Renrenex.DataStore.Attributes;
 	using Renrenex.Rapid.Base;
 
 

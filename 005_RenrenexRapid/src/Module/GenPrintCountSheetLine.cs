@@ -6,9 +6,6 @@ using System.Reflection;
 using Csla;
 using Csla.Validation;
 using Csla.Data;
-using Renrenex.Library;
-using Renrenex.Library.Security;
-using Renrenex.Rapid.Module.Security;
 
 namespace Renrenex.Rapid.Module
 {

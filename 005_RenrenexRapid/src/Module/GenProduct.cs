@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using Csla;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using Csla.Validation;
 using log4net;
 

@@ -8,8 +8,6 @@ using System.Runtime.Serialization;
 using System.Security;
 using Renrenex.Rapid.Base;
 using Csla;
-using Csla.Serialization;
-using Csla.Serialization.Mobile;
 using Csla.Core;
 using Csla.Data;
 using log4net;

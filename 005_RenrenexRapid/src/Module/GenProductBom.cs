@@ -19,7 +19,6 @@ using Csla.Validation;
 
 using Renrenex.Rapid;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Interface;
 
 namespace Renrenex.Rapid.Module
 {

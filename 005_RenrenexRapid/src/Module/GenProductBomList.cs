@@ -11,7 +11,6 @@ using Csla.Core;
 using Csla.Security;
 using Renrenex.Rapid;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Interface;
 
 namespace Renrenex.Rapid.Module
 {

@@ -11,7 +11,6 @@ using Csla.Data;
 using Csla.Core;
 using Csla.Security;
 
-using inFlowTools.Base;
 using Renrenex.Rapid.Base;
 using System.Collections.Generic;
 using System.ComponentModel;

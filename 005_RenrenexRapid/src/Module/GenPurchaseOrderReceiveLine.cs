@@ -11,7 +11,6 @@ using log4net;
 using Csla;
 using Csla.Core;
 using Csla.Data;
-using Csla.Serialization;
 using Csla.Security;
 using Csla.Validation;
 using Renrenex.Rapid.Module;

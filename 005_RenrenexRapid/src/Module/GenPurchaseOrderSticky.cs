@@ -16,7 +16,6 @@ using log4net;
 using Csla;
 using Csla.Data;
 using Csla.Validation;
-using Lzma;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
 

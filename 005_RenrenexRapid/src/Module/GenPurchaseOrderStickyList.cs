@@ -14,7 +14,6 @@ using Csla;
 using Csla.Core;
 using Csla.Validation;
 using Renrenex.Rapid.Base;
-using Lzma;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Renrenex.Rapid.Base;
-using Renrenex.Base;
 using log4net;
 using CrystalDecisions.Shared;
 using System.ComponentModel;

@@ -7,13 +7,10 @@ using System.IO;
 using System.Text;
 using System.Linq;
 using System.Data.SqlClient;
-using inFlow;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Library;
 using Csla;
 using Csla.Core;
 using Csla.Validation;
-using Renrenex.Rapid.Lookups;
 using log4net;
 
 namespace Renrenex.Rapid.Module {

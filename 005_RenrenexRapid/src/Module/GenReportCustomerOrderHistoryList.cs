@@ -6,21 +6,9 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Renrenex.Rapid;
-using Renrenex.Rapid.Async;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.DataSets;
-using Renrenex.Rapid.Import;
-using Renrenex.Rapid.Interface;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.Module.Core;
-using Renrenex.Rapid.Protocol;
 using Renrenex.Rapid.Reports;
-using Renrenex.Rapid.ReportTemplate;
-using Renrenex.Rapid.Serialization;
-using Renrenex.Rapid.ViewModel;
-using Renrenex.Rapid.Webservices;
-using Renrenex.Rapid.XmlSerialization;
-using Lzma;
 using Microsoft.Win32;
 namespace Renrenex.Rapid.Module {
 	/// <summary>

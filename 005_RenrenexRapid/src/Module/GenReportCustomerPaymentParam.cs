@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.CriteriaEditors;
 using Csla;
 using Csla.Data;
 

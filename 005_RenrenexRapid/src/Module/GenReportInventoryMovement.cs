@@ -7,8 +7,6 @@ using Csla.Core;
 using Csla.Data;
 using log4net;
 using Csla.Validation;
-using Renrenex.Rapid.Admin;
-using Renrenex.Rapid.Sys;
 using CommonRules = Renrenex.Rapid.Base.CommonValidationRules;
 
 namespace Renrenex.Rapid.Module

@@ -13,9 +13,7 @@ using Renrenex.Rapid.Base;
 using Csla;
 using Csla.Core;
 using Csla.Data;
-using Csla.Reflection;
 using Csla.Security;
-using Csla.Serialization;
 using Csla.Validation;
 using log4net;
 

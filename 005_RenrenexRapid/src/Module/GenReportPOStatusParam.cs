@@ -12,8 +12,6 @@ using Csla.Security;
 using log4net;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Library;
-using Renrenex.Rapid.Library.UDV_Core;
 
 namespace Renrenex.Rapid.Module
 {

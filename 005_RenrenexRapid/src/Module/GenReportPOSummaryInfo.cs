@@ -4,7 +4,6 @@ using log4net;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Framework;
 using System.ComponentModel;
 
 namespace Renrenex.Rapid.Module

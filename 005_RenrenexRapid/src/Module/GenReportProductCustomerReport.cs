@@ -1,7 +1,5 @@
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.Module.Field;
-using Renrenex.Rapid.ReportGenerator;
 using Csla;
 using Csla.Data;
 using Csla.Validation;

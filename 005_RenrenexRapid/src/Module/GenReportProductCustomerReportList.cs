@@ -7,8 +7,6 @@ using Renrenex.Rapid.Base;
 using Csla;
 using Csla.Data;
 using Csla.Security;
-using Csla.Serialization;
-using Csla.Serialization.Mobile;
 namespace Renrenex.Rapid.Module{
 	#region " Generated Business Object "
 

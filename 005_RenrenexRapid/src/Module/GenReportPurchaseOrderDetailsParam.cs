@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Csla;
 using Csla.Data;
-using Csla.Serialization;
 using Csla.Validation;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using log4net;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Dao;
-using Renrenex.Rapid.Factory;
-using Renrenex.Rapid.Ado;
 
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;

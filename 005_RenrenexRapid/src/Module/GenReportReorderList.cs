@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using Renrenex.Rapid.Base;
 using Csla;
-using Csla.Rules;
 using Csla.Validation;
-using Renrenex.Rapid.Property;
 
 namespace Renrenex.Rapid.Module {
 	#region Business Class

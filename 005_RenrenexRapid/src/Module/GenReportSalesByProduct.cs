@@ -5,12 +5,9 @@ using System.Text;
 using System.Data.SqlClient;
 using System.Reflection;
 using Renrenex.Rapid.Base;
-using Renrenex.ModuleRapid.WebServices;
-using inFlowTools;
 using Csla;
 using Csla.Validation;
 using Csla.Data;
-using Renrenex.Rapid.Business;
 
 namespace Renrenex.Rapid.Module
 {

@@ -8,7 +8,6 @@ using System.Linq;
 
 using Csla;
 
-using inFlowTools;
 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
@@ -16,7 +15,6 @@ using CrystalDecisions.Shared;
 using log4net;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Metadata;
 using Renrenex.Rapid.Module;
  
  
@@ -25,7 +23,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions.Shared;
 
-using Renrenex.Rapid.Report;
 
 
 namespace Renrenex.Rapid.Module

@@ -5,12 +5,9 @@ using System.Data.SqlClient;
 using log4net;
 using Csla;
 using Csla.Data;
-using Csla.Serialization;
 using Csla.Validation;
 using Csla.Security;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Security;
-using Renrenex.Rapid.BusinessRules;
 
 namespace Renrenex.Rapid.Module
 {

@@ -4,10 +4,7 @@ using System.Data.SqlClient;
 using log4net;
 using Csla;
 using Csla.Data;
-using Csla.Serialization;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Security;
-using Renrenex.Rapid.BusinessRules;
 
 namespace Renrenex.Rapid.Module
 {

@@ -8,10 +8,8 @@ using System.ComponentModel;
 using System.Xml;
 using Csla;
 using Csla.Validation;
-using Csla.Serialization;
 using Csla.Data;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.BusinessRules;
 
 namespace Renrenex.Rapid.Module
 {

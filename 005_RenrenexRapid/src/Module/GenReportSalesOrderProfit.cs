@@ -1,7 +1,5 @@
 using Renrenex.Rapid.Base;
 using Csla;
-using Csla.Reflection;
-using Csla.Serialization;
 using Csla.Validation;
 using Csla.Data;
 using System;

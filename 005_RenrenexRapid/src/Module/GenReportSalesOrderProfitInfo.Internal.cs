@@ -1,6 +1,5 @@
 using Renrenex.Rapid.Base; //ReportTooManyColumnsException
 using System.ComponentModel;
-using Renrenex.Rapid.Report;
 namespace Renrenex.Rapid.Module
 {
     public abstract partial class GenReportSalesOrderProfitInfo

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Renrenex.Data;
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using log4net;
-using Renrenex.Rapid.Report;
 namespace Renrenex.Rapid.Module
 {
     public abstract partial class GenReportSalesOrderProfitInfo : IReportInfo

@@ -10,8 +10,6 @@ using Csla.Security;
 using Renrenex.Rapid.Module;
 using System.Security.Principal;
 using System.Web;
-using inFlow.Css;
-using Resources;
 using Csla.Validation;
 using System.Reflection;
 using log4net;

@@ -4,8 +4,6 @@ using Csla.Validation;
 using System.Data.SqlClient;
 using log4net;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Library;
-using Renrenex.Rapid.Component;
 namespace Renrenex.Rapid.Module
 {
     #region GenReportSalesRepReport

@@ -5,7 +5,6 @@ using Csla;
 using Csla.Core;
 using System.Linq;
 using System.Collections.Generic;
-using Csla.Serialization;
 using System.Runtime.Serialization;
 using log4net;
 using System.Text;

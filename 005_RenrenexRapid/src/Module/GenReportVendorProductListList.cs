@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using Csla;
 using Renrenex.Rapid.Base;
-using Csla.Serialization;
 using Csla.Data;
 #if LINQ
 #endif

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
 using Csla.Validation;
-using Renrenex.Rapid.Base.Attributes;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Reflection;

@@ -5,7 +5,6 @@ using log4net;
 using Csla;
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
-using Csla.Serialization;
 using Csla.Validation;
 using System.Data.SqlClient;
 using System.Collections.Generic;

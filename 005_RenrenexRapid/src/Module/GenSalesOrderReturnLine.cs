@@ -8,7 +8,6 @@ using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
 using System.Security.Principal;
 using System.Runtime.Serialization;
-using Csla.Serialization;
 using System.ComponentModel;
 using Csla.Validation;
 using System.Data.SqlClient;

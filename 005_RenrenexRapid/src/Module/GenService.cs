@@ -9,7 +9,6 @@ using Csla.Validation;
 using System.Runtime.Serialization;
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.Base.Security;
 
 namespace Renrenex.Rapid.Module
 {

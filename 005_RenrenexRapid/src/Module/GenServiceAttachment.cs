@@ -10,7 +10,6 @@ using log4net;
 
 using Csla;
 using Csla.Validation;
-using Csla.Serialization;
 
 using Renrenex.Rapid.Base;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Csla;
 using System.Data.SqlClient;
 using Csla.Data;
-using Renrenex.Rapid.Data;
 using Renrenex.Rapid.Base;
 namespace Renrenex.Rapid.Module
 {

@@ -8,8 +8,6 @@ namespace Renrenex.Rapid.Module
     using System.Security;
     using System.Transactions;
 
-    using Rapid.Base;
-    using Rapid.Base.Security;
 
     using Csla;
     using Csla.Data;

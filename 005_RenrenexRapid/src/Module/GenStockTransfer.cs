@@ -7,7 +7,6 @@ using System.Security.Permissions;
 using Csla;
 using Csla.Data;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using Csla.Core;
 using Csla.Validation;
 using System.Data.SqlClient;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Csla;
-using Csla.DataPortalClient;
 using Csla.Validation;
 using System.Runtime.Serialization;
 using System.ComponentModel;

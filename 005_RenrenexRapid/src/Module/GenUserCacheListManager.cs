@@ -5,7 +5,6 @@ using System.Management;
 using System.Threading;
 using Renrenex.Rapid.Base;
 using log4net;
-using Renrenex.Rapid.Module.SystemLogBOs;
 
 namespace Renrenex.Rapid.Module {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Renrenex.Rapid.Base;
 using Csla;
-using Renrenex.Rapid.Base.Security;
 
 using System.Runtime.Serialization;
 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Security.Principal;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Enum;
 using System.Security;
 using Csla.Validation;
 

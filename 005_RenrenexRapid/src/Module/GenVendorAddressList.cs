@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Csla.Data;
 using Csla;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Enum;
 
 
 namespace Renrenex.Rapid.Module 

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Security;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using Csla;
 using Csla.Core;
 using Csla.Data;

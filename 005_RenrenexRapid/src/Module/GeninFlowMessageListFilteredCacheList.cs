@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using Renrenex.Rapid.Base;
-using inFlowTools.Diagnostics;
 namespace Renrenex.Rapid.Module {
 /// <summary>
 /// Keeps a filtered, sorted copy of the shared message cache and rebuilds it whenever the manager

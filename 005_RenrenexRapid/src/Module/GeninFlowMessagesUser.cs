@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Renrenex.Rapid.Base;
-using inFlowTools.Diagnostics;
 namespace Renrenex.Rapid.Module {
 
 /// <summary>

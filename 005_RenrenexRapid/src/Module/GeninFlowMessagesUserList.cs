@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using Renrenex.Rapid.Base;
-using inFlowTools.Diagnostics;
 namespace Renrenex.Rapid.Module {
 /// <summary>
 /// GeninFlowMessagesUserList (Editable root list).<br/>

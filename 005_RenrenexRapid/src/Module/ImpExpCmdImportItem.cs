@@ -1,13 +1,10 @@
 using System;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.BusinessObjects.Services;
-using Renrenex.Rapid.BusinessObjects;
 using log4net;
 
 
 using System.Collections.Generic;
-using ImpExpManager;
 
 
 namespace Renrenex.Rapid.Module

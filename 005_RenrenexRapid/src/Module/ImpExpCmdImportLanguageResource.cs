@@ -4,9 +4,7 @@ using System.Data.SqlClient;
 using Renrenex.Rapid.Base;
 using Csla;
 
-using LumenWorks.Framework.IO.Csv;
 
-using ImpExpManager;
 using log4net;
 
 

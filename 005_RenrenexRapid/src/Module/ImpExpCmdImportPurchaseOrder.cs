@@ -6,7 +6,6 @@ namespace Renrenex.Rapid.Module
 
     using Csla;
     using Csla.Data;
-    using RenrenexBase.Library;
     using Renrenex.Rapid.Base;
 
 	/// <summary>

@@ -5,7 +5,6 @@ namespace Renrenex.Rapid.Module
 
     using Csla;
     using Csla.Data;
-    using RenrenexBase.Library;
     using Renrenex.Rapid.Base;
 	/// <summary>
 	/// A component-based command class which inherits

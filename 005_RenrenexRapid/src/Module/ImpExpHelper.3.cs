@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LumenWorks.Framework.IO.Csv;
 using Renrenex.Rapid.Base;
 
 namespace Renrenex.Rapid.Module

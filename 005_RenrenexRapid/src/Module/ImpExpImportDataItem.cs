@@ -1,7 +1,5 @@
 using Csla;
 using Csla.Data;
-using RenrenexBase.Library;
-using Renrenex.Rapid.DB;
 
 namespace Renrenex.Rapid.Module
 {

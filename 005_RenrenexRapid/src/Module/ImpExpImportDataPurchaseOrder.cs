@@ -3,10 +3,7 @@ namespace Renrenex.Rapid.Module
 	using System.Xml.Serialization;
 
     using Csla;
-    using RenrenexBase.Library;
-    using Renrenex.Rapid.DB;
     using Renrenex.Rapid.Base;
-    using Renrenex.Rapid.Exceptions;
 
 	/// <summary>
 	/// A component-based class which inherits

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Data;
-using Renrenex.Rapid.Data.Business;
 using log4net;
-using Renrenex.Rapid.Data.Core;
 
 namespace Renrenex.Rapid.Module
 {

@@ -4,12 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
 using log4net;
-using ImpExpManager;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Validation;
 using Csla;
-using Csla.Serialization;
-using inFlowTools.Library;
 
 namespace Renrenex.Rapid.Module
 {

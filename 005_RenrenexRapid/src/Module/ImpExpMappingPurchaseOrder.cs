@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Database;
 using Csla;
-using Renrenex.Rapid.Base.Validation;
 
 namespace Renrenex.Rapid.Module
 {

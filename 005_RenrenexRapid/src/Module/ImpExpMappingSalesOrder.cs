@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
 using System.Runtime.CompilerServices;
-using LumenWorks.Framework.IO.Csv;
 using Csla;
 using Csla.Validation;
 using Renrenex.Rapid.Base;

@@ -3,7 +3,6 @@ namespace Renrenex.Rapid.Module
   using System;
   using Renrenex.Rapid.Base;
   using Csla;
-  using Csla.Web;
 
   /// <summary>
   /// A cost log row for the listing, adding display helpers over the generated fields.

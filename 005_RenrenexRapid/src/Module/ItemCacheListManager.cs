@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Renrenex.Rapid.Base;
 using System.Data.SqlClient;
-using Renrenex.Rapid.DataAccess.DataTransferObjects;
-using Renrenex.Rapid.DataAccess.DataAccessObjects;
 using log4net;
 
 namespace Renrenex.Rapid.Module

@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using Renrenex.Rapid.DataAccess.DataTransferObjects;
-using Renrenex.Rapid.DataAccess.DataAccessObjects;
 using Csla;
 using Renrenex.Rapid.Base;
 

@@ -1,5 +1,3 @@
-using Renrenex.Rapid.DataAccess.DataTransferObjects;
-using Renrenex.Rapid.DataAccess.DataAccessObjects;
 using Renrenex.Rapid.Base;
 
 namespace Renrenex.Rapid.Module

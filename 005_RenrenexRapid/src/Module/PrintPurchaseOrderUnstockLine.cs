@@ -7,7 +7,6 @@ using System.Data.Common;
 using Csla;
 using Csla.Validation;
 
-using Renrenex.Rapid.Library;
 
 using Renrenex.Rapid.Base;
 

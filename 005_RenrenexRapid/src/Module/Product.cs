@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using Csla;
 using Csla.Validation;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 
 namespace Renrenex.Rapid.Module
 {

@@ -6,7 +6,6 @@ using Csla.Validation;
 using log4net;
 using Renrenex.Rapid.Base;
 using System.Data.SqlClient;
-using Renrenex.Rapid.Base.Lists;
 using System.Security;
 
 namespace Renrenex.Rapid.Module

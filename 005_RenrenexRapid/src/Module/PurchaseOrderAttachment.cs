@@ -3,10 +3,7 @@ using System;
 using Csla;
 using Csla.Validation;
 
-using Renrenex.Rapid.Resource;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Common.CrystalReport;
-using Renrenex.Rapid.Common;
 using Renrenex.Rapid.Module;
 
 namespace Renrenex.Rapid.Module

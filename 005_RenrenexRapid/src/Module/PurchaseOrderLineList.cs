@@ -6,7 +6,6 @@ using System.ComponentModel;
 using Csla;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Common;
 using Renrenex.Rapid.Module;
 
 namespace Renrenex.Rapid.Module

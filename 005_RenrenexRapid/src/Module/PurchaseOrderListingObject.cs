@@ -1,7 +1,6 @@
 using System;
 using Csla;
 using Renrenex.Rapid.Base;
-using Csla.Serialization;
 using System.Data.SqlClient;
 
 

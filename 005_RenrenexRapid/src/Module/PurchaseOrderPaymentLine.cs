@@ -1,7 +1,6 @@
 using System;
 using Csla;
 using Renrenex.Rapid.Base;
-using inFlowTools;
 
 namespace Renrenex.Rapid.Module
 {

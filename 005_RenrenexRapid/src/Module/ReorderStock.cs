@@ -10,7 +10,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Csla;
-using Csla.DataPortalClient;
 using Csla.Validation;
 namespace Renrenex.Rapid.Module
 {

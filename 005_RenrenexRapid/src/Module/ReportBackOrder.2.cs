@@ -3,8 +3,6 @@ using System.Data.SqlClient;
 using System.Reflection;
 using System.ComponentModel;
 using Csla;
-using Csla.Rules;
-using Csla.Rules.CommonRules;
 using Renrenex.Rapid.Base;
 
 namespace Renrenex.Rapid.Module

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Csla;
-using Csla.Serialization;
 using Csla.Core;
 using Csla.Data;
 using Renrenex.Rapid.Base;

@@ -8,8 +8,6 @@ using Csla.Data;
 using Csla.Validation;
 using log4net;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Library.Module;
-using Renrenex.Rapid.Security;
 
 namespace Renrenex.Rapid.Module
 {

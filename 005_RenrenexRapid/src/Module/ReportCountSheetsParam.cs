@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Csla;
-using Csla.Serialization;
 using Csla.Core;
 using Csla.Data;
 using Renrenex.Rapid.Base;

@@ -1,7 +1,5 @@
 using System;
 using Csla;
-using Csla.Rules;
-using Csla.Rules.CommonRules;
 using Renrenex.Rapid.Base;
 using Csla.Data;
 

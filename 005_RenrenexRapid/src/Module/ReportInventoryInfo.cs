@@ -1,7 +1,6 @@
 namespace Renrenex.Rapid.Module
 {
     using Renrenex.Rapid.Base;
-    using Renrenex.Rapid.Base.Security;
 
     /// <summary>
     /// Inventory report source. Cost columns follow the user's cost-view right; the sublocation

@@ -1,5 +1,4 @@
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 
 using CrystalDecisions.CrystalReports.Engine;
 

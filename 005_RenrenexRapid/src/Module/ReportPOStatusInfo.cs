@@ -1,7 +1,6 @@
 namespace Renrenex.Rapid.Module
 {
     using Renrenex.Rapid.Base;
-    using Renrenex.Rapid.Base.Security;
 
     /// <summary>
     /// PO status report source. Both subtotal columns depend on the cost-view right.

@@ -1,7 +1,6 @@
 namespace Renrenex.Rapid.Module
 {
     using Renrenex.Rapid.Base;
-    using Renrenex.Rapid.Base.Security;
 
     /// <summary>
     /// PO summary report source. It filters only by PO and vendor fields and has no product

@@ -1,7 +1,6 @@
 namespace Renrenex.Rapid.Module
 {
     using Renrenex.Rapid.Base;
-    using Renrenex.Rapid.Base.Security;
   
     /// <summary>
     /// Product cost report source. Every CuF and CuH cost column below depends on the same

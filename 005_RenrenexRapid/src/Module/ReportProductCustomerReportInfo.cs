@@ -1,7 +1,6 @@
 namespace Renrenex.Rapid.Module
 {
     using Renrenex.Rapid.Base;
-    using Renrenex.Rapid.Base.Security;
 
     /// <summary>
     /// Product and customer sales report source. Sales cost and profit columns follow the cost-view

@@ -1,5 +1,4 @@
 using System;
-using Renrenex.Rapid.Base.DAL;
 using Csla;
 using Csla.Data;
 using Csla.Validation;

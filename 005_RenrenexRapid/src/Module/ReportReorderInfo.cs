@@ -1,7 +1,6 @@
 namespace Renrenex.Rapid.Module
 {
     using Renrenex.Rapid.Base;
-    using Renrenex.Rapid.Base.Security;
 
     /// <summary>
     /// Reorder report source. It has no Instance accessor, so callers create it; only the cost

@@ -6,7 +6,6 @@ using Csla.Validation;
 using Csla.Data;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.DAL;
 using Renrenex.Rapid.Module;
 using System.Xml.Serialization;
 using System.Security.Principal;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Renrenex.Rapid.Base.DAL;
 using Csla;
 using Csla.Data;
 using Csla.Validation;

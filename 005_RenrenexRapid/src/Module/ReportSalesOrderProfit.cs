@@ -3,7 +3,6 @@ using System.Linq;
 using Renrenex.Rapid.Base;
 using Csla;
 using Csla.Data;
-using Csla.Serialization;
 using Csla.Validation;
 using System.Xml.Serialization;
 

@@ -1,11 +1,9 @@
 using System;
 using Csla;
-using Csla.Webhost;
 using Renrenex.Rapid.Base;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.Base.Activity;
 
 namespace Renrenex.Rapid.Module
 {

@@ -2,7 +2,6 @@ using System;
 using Renrenex.Rapid.Base;
 using Csla;
 using Csla.Data;
-using Csla.Serialization;
 using Csla.Validation;
 using System.Xml.Serialization;
 

@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using Csla;
-using Csla.Webhost;
 using Renrenex.Rapid.Base;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 using Renrenex.Rapid.Module;
-using Renrenex.Rapid.Base.Activity;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace Renrenex.Rapid.Module

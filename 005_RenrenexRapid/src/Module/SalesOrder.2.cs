@@ -4,7 +4,6 @@ using Csla;
 using RapidReports = Renrenex.Rapid.Reports;
 using System.Linq;
 using System.Transactions;
-using Renrenex.Rapid.Module.Security;
 using Cost = Renrenex.Rapid.Base.QuantityCostStruct;
 
 namespace Renrenex.Rapid.Module {

@@ -3,11 +3,8 @@ using System.Data;
 
 using Csla;
 using Csla.Validation;
-using Csla.Properties;
-using Csla.Serialization;
 using Csla.Core;
 using System.Collections.Generic;
-using Csla.Serialization.Mobile;
 using System.Xml.Serialization;
 using System.Linq;
 using Renrenex.Rapid.Base;

@@ -7,7 +7,6 @@ using System.Linq;
 using Csla;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Business;
 
 namespace Renrenex.Rapid.Module
 {

@@ -2,19 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Localization;
 using Csla;
 using Csla.Data;
-using LumenWorks.Framework.IO.Csv;
 using System.Data.SqlClient;
-using Renrenex.Rapid.Module.SalesOrderSearch;
 using System.Xml;
-using Renrenex.Rapid.Localization.Module;
 using System.Collections;
 using System.Data;
 using System.Data.Common;
 using Csla.Validation;
-using Csla.Server;
 
 namespace Renrenex.Rapid.Module
 {

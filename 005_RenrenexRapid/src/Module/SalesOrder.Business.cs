@@ -8,7 +8,6 @@ using System.Transactions;
 using Csla.Security;
 using Renrenex.Rapid.Base;
 
-using t = Renrenex.Rapid.Resources.TranslationResources;
 
 namespace Renrenex.Rapid.Module
 {

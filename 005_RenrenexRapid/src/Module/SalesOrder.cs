@@ -6,8 +6,6 @@ using System.ComponentModel;
 using Renrenex.Rapid.Base;
 using System.Linq;
 using System.Security;
-using Renrenex.Rapid.DataSource;
-using Renrenex.Rapid.Logging;
 
 namespace Renrenex.Rapid.Module
 {

@@ -1,8 +1,6 @@
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
 using Csla;
-using Csla.Rules;
-using Csla.Rules.CommonRules;
 using System;
 using System.Data.SqlClient;
 

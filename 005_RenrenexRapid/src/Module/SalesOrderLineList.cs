@@ -1,7 +1,6 @@
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
 using Csla;
-using inFlowTools;
 using System;
 using System.Data.SqlClient;
 

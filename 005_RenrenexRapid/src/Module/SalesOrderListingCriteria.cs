@@ -2,7 +2,6 @@ using System;
 using Renrenex.Rapid.Base;
 using Csla;
 using System.Collections.Generic;
-using Renrenex.Rapid.Base.Controls;
 
 namespace Renrenex.Rapid.Module
 {

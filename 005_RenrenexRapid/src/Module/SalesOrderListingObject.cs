@@ -3,7 +3,6 @@ using Renrenex.Rapid.Base;
 using Csla;
 using Csla.Core;
 using Csla.Validation;
-using Csla.Serialization;
 
 namespace Renrenex.Rapid.Module
 {

@@ -3,7 +3,6 @@ using System.Data.SqlTypes;
 using Csla;
 using Csla.Data;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Security;
 
 namespace Renrenex.Rapid.Module
 {

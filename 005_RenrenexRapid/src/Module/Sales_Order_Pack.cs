@@ -4,7 +4,6 @@ using Renrenex.Rapid.Base;
 using Csla;
 using Csla.Validation;
 using Csla.Core;
-using Csla.Serialization;
 
 namespace Renrenex.Rapid.Module
 {

@@ -3,7 +3,6 @@ using Csla;
 using System.IO;
 using Renrenex.Rapid.Base;
 using System.Data.SqlClient;
-using Csla.Serialization;
 
 namespace Renrenex.Rapid.Module
 {

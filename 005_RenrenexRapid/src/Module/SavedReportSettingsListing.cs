@@ -11,9 +11,6 @@ using System.Transactions;
 using Csla;
 using Csla.Core;
 using Csla.Data;
-using Csla.Properties;
-using Csla.Serialization;
-using Csla.Serialization.Mobile;
 using System.Web.Script.Serialization;
 using Renrenex.Rapid.Base;
 

@@ -3,7 +3,6 @@ using System;
 using Csla;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Data;
 
 using System.Data.SqlClient;
 using System.Security;

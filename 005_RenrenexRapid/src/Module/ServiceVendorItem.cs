@@ -2,8 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Security.Principal;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Main;
-using Renrenex.Rapid.Security;
 using Csla;
 using Csla.Validation;
 

@@ -8,7 +8,6 @@ using Csla;
 using Csla.Validation;
 using Csla.Data;
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
 using System.Security;
 using System.Security.Principal;
 

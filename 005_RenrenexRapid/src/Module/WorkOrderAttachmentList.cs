@@ -4,7 +4,6 @@ using Csla;
 using Csla.Data;
 using Csla.Security;
 using Renrenex.Rapid.Base;
-using Csla.Serialization;
 
 namespace Renrenex.Rapid.Module
 {

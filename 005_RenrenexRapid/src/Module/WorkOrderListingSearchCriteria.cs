@@ -1,5 +1,4 @@
 using Csla;
-using inFlowTools;
 
 namespace Renrenex.Rapid.Module 
 {

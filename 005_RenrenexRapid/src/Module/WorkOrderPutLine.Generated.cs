@@ -12,7 +12,6 @@ using System.Data;
 using Csla.Core;
 using System.Transactions;
 using System.ServiceProcess;
-using Renrenex.Rapid.Library;
 
 
 namespace Renrenex.Rapid.Module

@@ -6,8 +6,6 @@ using Csla.Core;
 using Csla.Validation;
 
 using Renrenex.Rapid.Base;
-using Renrenex.Rapid.Base.Security;
-using inFlowTools;
 using log4net;
 
 namespace Renrenex.Rapid.Module

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Security;
 using Renrenex.Rapid.Base;
-using inFlowTools;
 
 namespace Renrenex.Rapid.Module
 {
