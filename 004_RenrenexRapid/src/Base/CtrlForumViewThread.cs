@@ -356,7 +356,7 @@ namespace Renrenex.Rapid.Base
             PopupDialogResult result = DlgPopupDialog.ShowDialog(this.ParentForm,
                 PopupDialogType.Warning,
                 UIString_DialogStrings.Warning_DeleteForumThread);
-            if (result==PopupDialogResult.DialogOKYes)
+            if (result==PopupDialogResult.Proceed)
             {
                 // The forum id is read before the delete so the parent form can return to that
                 // forum's listing afterwards.

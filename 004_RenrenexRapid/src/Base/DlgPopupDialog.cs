@@ -12,7 +12,11 @@ namespace Renrenex.Rapid.Base
     public enum PopupDialogResult
     {
         /// <summary>
-        /// Proceed and Bttn3 follow as 888126 and 888127, so no member equals 0.
+        /// The result of a dialog closed without a choice.
+        /// </summary>
+        None = 0,
+        /// <summary>
+        /// Proceed and Bttn3 follow as 888126 and 888127.
         /// </summary>
         Cancel = 888125,
         Proceed,

@@ -149,7 +149,7 @@ namespace Renrenex.Rapid.Base {
 
 			PopupDialogResult result = DlgPopupDialog.ShowDialog(this, PopupDialogType.Question, 
 				"Change Connection", "Cancel", "Cannot connect to the database.  Do you want to change connection?");
-			if (result == PopupDialogResult.OK) {
+			if (result == PopupDialogResult.Proceed) {
 				Hide();
 				using (ConnectionSettingsForm f = new ConnectionSettingsForm()) {
 					f.ShowDialog(this);

@@ -32,7 +32,7 @@ namespace Renrenex.Rapid.Base
 				editionCurrentDisplayText = "Regular";
             }
             var rc = DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Question, "Upgrade Now", "Later", "Sorry, this feature is not available in " + editionCurrentDisplayText + " Edition.\nDo you want to upgrade to inFlow Inventory now?", true);
-            if (rc == PopupDialogResult.OK)
+            if (rc == PopupDialogResult.Proceed)
             {
                 ActionUpgradeToStandardEdition();
             }
@@ -112,7 +112,7 @@ namespace Renrenex.Rapid.Base
         private void ActionDowngradeToFreeEdition()
         {
             PopupDialogResult rc = DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Question, "This will de-activate your copy of inFlow and downgrade it to Free Edition.  Proceed?");
-            if (rc == PopupDialogResult.OK)
+            if (rc == PopupDialogResult.Proceed)
             {
                 // The license is checked out before deactivation and checked in again afterwards.
                 // The session is then registered under the edition that applies after the

@@ -369,7 +369,7 @@ namespace Renrenex.Rapid.Base
                         {
                         }
                     })
-                == PopupDialogResult.Button1)
+                == PopupDialogResult.Proceed)
 
 
                 {

@@ -112,7 +112,7 @@ namespace Renrenex.Rapid.Base {
             // dialog just leaves the status text in place.
             if (DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Question, "Upgrade Now", "Later",
                     "Sorry, this feature is not available in Free Edition.\nDo you want to upgrade to inFlow Inventory Standard Edition now?", true) ==
-                PopupDialogResult.First) {
+                PopupDialogResult.Proceed) {
                 ActionUpgradeToStandardEdition();
             }
         }
@@ -330,7 +330,7 @@ namespace Renrenex.Rapid.Base {
                 "This will de-activate your copy of inFlow and downgrade it to Free Edition.  Proceed?");
             // Any answer other than the first button, including closing the dialog, leaves the
             // license unchanged.
-            if (result != PopupDialogResult.First) {
+            if (result != PopupDialogResult.Proceed) {
                 return;
             }
 

@@ -41,35 +41,6 @@ namespace Renrenex.Rapid.Base
 
     public enum NavigationResult { Cancelled, OK, Failed }
 
-    /// <summary>
-    /// The enum is based on int and its members carry no explicit values, so Info is 0 and each
-    /// later member is one higher; adding a member anywhere but the end renumbers the ones after
-    /// it.
-    /// </summary>
-    public enum PopupDialogType : int
-    {
-        Info, Error, Warning, Warning3Bttns, Question, Question3Bttns
-    }
-    /// <summary>
-    /// Proceed, Cancel and Bttn3 are 0, 1 and 2; Bttn3 applies to the three-button dialog kinds.
-    /// </summary>
-    public enum PopupDialogResult : int
-    {
-        Proceed, Cancel, Bttn3
-    }
-
-    public enum UIString_DialogStrings : int
-    {
-        Info_RestartNow,
-        Question_ChangeUser,
-        Warning_DeleteForumThread,
-        Warning_RestoreBackup,
-        Warning_ResetDatabase,
-        Error_CannotAddProductsToCategory,
-        Error_RestoreFailed,
-        Error_MustHaveAtLeastOneAdmin,
-        Error_CouldNotEstablishDatabaseConnection
-    }
     #endregion
 
     #region ErrorHandler

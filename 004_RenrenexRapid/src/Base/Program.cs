@@ -119,7 +119,7 @@ namespace Renrenex.Rapid.Base
 						}
 						else
 						{
-							if (DlgPopupDialog.ShowDialog(Form.ActiveForm, PopupDialogType.Warning, "Yes", "No", "inFlow encountered some internal error.\nDo you want to tell Renrenex Systems anonymously?  This can help us improve the software to further help you.") == PopupDialogResult.Bttn1)
+							if (DlgPopupDialog.ShowDialog(Form.ActiveForm, PopupDialogType.Warning, "Yes", "No", "inFlow encountered some internal error.\nDo you want to tell Renrenex Systems anonymously?  This can help us improve the software to further help you.") == PopupDialogResult.Proceed)
 							{
 								WSProxy.LoginFlowExceptionEditionAsync(ex, InFlowConstants.SoftwareVersion, EnumEdition.GetDisplayText(CurrentSession.EditionCurrent));
 
@@ -400,7 +400,7 @@ namespace Renrenex.Rapid.Base
 					case LicenseCheckIn.CheckInStatus.InUse:
 						PopupDialogResult bttn1 = DlgPopupDialog.ShowDialog(Form.ActiveForm, PopupDialogType.Question3Bttns, "Change Connection", "Downgrade to Free", "Close", "Your inFlow license key is already in use.  You can change the connection to connect to another host server, or downgrade your current copy of inFlow to the Free Edition.  If you just exited inFlow from another computer, please wait 5 minutes and try again.", false);
 
-						if (bttn1 == PopupDialogResult.Bttn1)
+						if (bttn1 == PopupDialogResult.Proceed)
 						{
 							// User has chosen to change the connection.
 							splashScreen.Close();

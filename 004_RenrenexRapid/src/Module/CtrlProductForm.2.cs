@@ -710,7 +710,7 @@ namespace Renrenex.Rapid.Module
 			                                                PopupDialogType.Question,
 			                                                message,
 			                                                true);
-			if (r == PopupDialogResult.OK)
+			if (r == PopupDialogResult.Proceed)
 			{
 				return UIConstants.ErrorHandlingStatus.Retry;
 			}

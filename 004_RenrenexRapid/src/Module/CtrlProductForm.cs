@@ -57,10 +57,7 @@ namespace Renrenex.Rapid.Module
         private IEnumerable<TabPage> DynamicTabs;
         private BindingSource[] BindingSources;
         private int _ItemTypeUi;
-        private LocationStruct _LocationStruct;
         private ICtrlListing _ParentListing;
-        private ItemInventoryList _InitialInventory;
-        private CurrentQtyAdjustment _CurrentQtyAdjustment;
         private PictureManager pictureManager;
         #endregion
         private Dictionary<ToolStripMenuItem, Keys> shortcutMap;
@@ -416,7 +413,6 @@ namespace Renrenex.Rapid.Module
             }
         }
 
-        private bool _SalesUomShown = true;
         public void SetToItemType(int itemType)
         {
             // OldItemType starts at 1, so a first call with 1 returns here and leaves every

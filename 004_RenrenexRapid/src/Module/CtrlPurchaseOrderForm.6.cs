@@ -41,12 +41,6 @@ namespace Renrenex.Rapid.Module
             }
         }
 
-        #region Refresh Cached Dropdowns
-
-        private delegate void RefreshShipToAddresses_Callback();
-
-        #endregion
-
         private delegate SaveStatus SaveRecordDelegateInternal(PreSaveOperation op, object opParameter, SaveMessages saveMessages, bool allowNegativeInventory);
     }
 }

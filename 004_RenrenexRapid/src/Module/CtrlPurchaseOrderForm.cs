@@ -456,21 +456,5 @@ namespace Renrenex.Rapid.Module
             ResumeLayout(false);
         }
 
-        #region Method: Override base class methods
-
-        /// <summary>
-        /// Add and remove forward to _InventoryUpdatedEvent instead of a compiler-generated
-        /// delegate field. Every subscription goes through that WeakEvent.
-        /// </summary>
-        public event EventHandler InventoryUpdatedEvent
-        {
-            // Subscribing twice adds the handler twice, and removing takes off one instance,
-            // following normal delegate += and -= rules.
-            add { _InventoryUpdatedEvent.Handler += value; }
-            remove { _InventoryUpdatedEvent.Handler -= value; }
-        }
-
-        #endregion
-
     }
 }

@@ -2872,7 +2872,6 @@ namespace Renrenex.Rapid.Module
         private System.Windows.Forms.DataGridViewTextBoxColumn CreatedUserName;
         private System.Windows.Forms.BindingSource customFieldsBindingSource;
         private System.Windows.Forms.BindingSource productVendorItemBindingSource;
-        private System.Windows.Forms.ErrorProvider errorProvider1;
         private System.Windows.Forms.LinkLabel ctrlAddCustomFields;
         private System.Windows.Forms.BindingSource categoryCacheListBindingSource;
         private System.Windows.Forms.DataGridViewComboBoxColumn transactionTypeColumn;

@@ -208,7 +208,7 @@ namespace Renrenex.Rapid.Module
             string msg = StandardExceptionHandler.GetNegativeInventoryString(productId, locationId, sublocation);
             PopupDialogResult result = DlgPopupDialog.ShowDialog(this.ParentForm, PopupDialogType.Question, msg, true);
 
-            if (result == PopupDialogResult.Yes)
+            if (result == PopupDialogResult.Proceed)
             {
                 // Posted to the message loop instead of called directly, so the retry runs after
                 // the current save has unwound. The parameters keep the order op, opParameter,

@@ -16,7 +16,6 @@ namespace Renrenex.Rapid.Module {
 				private TreeNode _RootNode;
 				private BindingSource[] BindingSources;
 				private ICtrlListing _ParentListing;
-				private bool refreshingUIFromSecurity;
 				private WeakEvent<EventArgs> _InventoryUpdatedEvent = new WeakEvent<EventArgs>();
 				private Dictionary<ToolStripMenuItem, Keys> shortcutMap;
 				private Timer timer = new Timer();

@@ -17,7 +17,7 @@ namespace Renrenex.Rapid.Module
 		/// Column positions of sales order fields in an imported file, one per header. Every field
 		/// starts null, so a field has no column until a position is assigned to it.
 		/// </summary>
-		public class CmdFetchImportMappings : RenrenexCommandBase
+		public partial class CmdFetchImportMappings : RenrenexCommandBase
 		{
 			private int? _CustomerIdHeaderIndex = null;
 			private int? _ContactNameHeaderIndex = null;

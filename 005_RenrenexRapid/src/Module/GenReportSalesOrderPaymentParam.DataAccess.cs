@@ -13,7 +13,6 @@ namespace Renrenex.Rapid.Module
 	/// <summary>
 	/// General Report Sales Order Payment Param
 	/// </summary>
-	[Serializable()]
 	public partial class GenReportSalesOrderPaymentParam : RenrenexBusinessBase<ReportSalesOrderPaymentParam>
 	{
 		#region Business Methods

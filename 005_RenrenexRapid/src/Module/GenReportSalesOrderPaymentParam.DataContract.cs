@@ -18,7 +18,6 @@ namespace Renrenex.Rapid.Module
 	/// <summary>
 	/// General Report Sales Order Payment Param
 	/// </summary>
-	[Serializable()]
 	public partial class GenReportSalesOrderPaymentParam : RenrenexBusinessBase<ReportSalesOrderPaymentParam>, IReportParam
 	{
 		#region Properties

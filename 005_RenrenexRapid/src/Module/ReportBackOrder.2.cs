@@ -11,8 +11,7 @@ namespace Renrenex.Rapid.Module
 	/// A row of the back order report, with display helpers layered over the fields loaded by the
 	/// base class.
 	/// </summary>
-	[Serializable()]
-	public class ReportBackOrder : GenReportBackOrder
+	public partial class ReportBackOrder : GenReportBackOrder
 	{
         /// <summary>
         /// Created lazily on first access. The null check has no locking, so two threads that reach
@@ -42,14 +41,6 @@ namespace Renrenex.Rapid.Module
             return new ReportBackOrder(dr);
         }
 
-        protected ReportBackOrder() 
-        { 
-            // require use of factory method 
-        }
-
-        protected ReportBackOrder(NullableDataReader dr) : base(dr)
-        { 
-        }
 		
 		/// <summary>
 		/// Combines Name and Description into the single text shown on the report.

@@ -6,7 +6,7 @@ using log4net;
 namespace Renrenex.Rapid.Module
 {
 	[Serializable]
-	public class ReportBackOrder : GenReportBackOrder
+	public partial class ReportBackOrder : GenReportBackOrder
 	{
 		protected ReportBackOrder()
             : base()

@@ -9,8 +9,7 @@ namespace Renrenex.Rapid.Module
     /// <summary>
     /// Settings for the profit report, with portrait layout by default.
     /// </summary>
-    [Serializable()]
-    public class ReportSalesOrderProfitParam : GenReportSalesOrderProfitParam
+    public partial class ReportSalesOrderProfitParam : GenReportSalesOrderProfitParam
     {
         protected static ReportSalesOrderProfitParam securityInstance;
         /// <summary>

@@ -7,10 +7,7 @@ namespace Renrenex.Rapid.Module
 	/// The view model used when choosing the parameters for the Sales Order Profit report
 	/// </summary>
 	[Serializable]
-	public class ReportSalesOrderProfitParam : GenReportSalesOrderProfitParam
+	public partial class ReportSalesOrderProfitParam : GenReportSalesOrderProfitParam
 	{
-		protected ReportSalesOrderProfitParam() : base()
-		{
-		}
 	}
 }

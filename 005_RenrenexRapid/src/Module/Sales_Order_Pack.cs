@@ -12,8 +12,7 @@ namespace Renrenex.Rapid.Module
     /// the order through the parent list, so they expect the line to be in a list that has
     /// ParentSalesOrder set.
     /// </summary>
-    [Serializable()]
-    public class SalesOrderPackLine : GenSalesOrderPackLine, IBarcodeScanAnother, IBarcodeScanFirst
+    public partial class SalesOrderPackLine : GenSalesOrderPackLine, IBarcodeScanAnother, IBarcodeScanFirst
     {
         /// <summary>
         /// Created lazily without locking. It is used only as a shared instance and carries no
@@ -329,8 +328,7 @@ namespace Renrenex.Rapid.Module
         }
     }
 
-    [Serializable()]
-    public class SalesOrderPackLineList : GenSalesOrderPackLineList
+    public partial class SalesOrderPackLineList : GenSalesOrderPackLineList
     {
 
         #region creation
