@@ -188,7 +188,7 @@ namespace Renrenex.Rapid.Base
             this.ctrlViewer.BorderStyle = System.Windows.Forms.BorderStyle.None;
 
             // A refresh can change the page count, so the toolbar is rebuilt after each refresh.
-            this.ctrlViewer.ReportRefresh += new RefreshEventHandler(ctrlViewer_ReportRefresh);
+            this.ctrlViewer.ReportRefresh += new CrystalDecisions.Windows.Forms.RefreshEventHandler(ctrlViewer_ReportRefresh);
 
             CtrlCustomPanel palTop = new CtrlCustomPanel();
             CtrlCustomPanel palLeft = new CtrlCustomPanel();
