@@ -7,6 +7,7 @@ using Renrenex.Rapid.Base.Properties;
 
 namespace Renrenex.Rapid.Base
 {
+	using Resources = Renrenex.Rapid.Base.Properties.Resources;
 	/// <summary>
 	/// Description for BaseListingControl.
 	/// </summary>

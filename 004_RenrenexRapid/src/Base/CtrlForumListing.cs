@@ -11,6 +11,7 @@ using Renrenex.Rapid.Module;
 
 namespace Renrenex.Rapid.Base
 {
+	using Resources = Renrenex.Rapid.Base.Properties.Resources;
 	public partial class CtrlForumListing : BaseUserControl
 	{
 		private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);

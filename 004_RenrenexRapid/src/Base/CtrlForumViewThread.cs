@@ -10,6 +10,7 @@ using Renrenex.Rapid.Module;
 
 namespace Renrenex.Rapid.Base
 {
+    using Resources = Renrenex.Rapid.Base.Properties.Resources;
     /// <summary>
     /// Description of CtrlForumViewThread. Used by FmForum.
     /// </summary>

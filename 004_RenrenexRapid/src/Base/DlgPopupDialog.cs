@@ -9,6 +9,7 @@ using Renrenex.Rapid.Base;
 
 namespace Renrenex.Rapid.Base
 {
+    using Resources = Renrenex.Rapid.Base.Properties.Resources;
     public enum PopupDialogResult
     {
         /// <summary>

@@ -6,6 +6,7 @@ using Renrenex.Rapid.Base.Properties;
 using Renrenex.Rapid.Module;
 namespace Renrenex.Rapid.Base
 {
+    using Resources = Renrenex.Rapid.Base.Properties.Resources;
     public class DlgPopupDialogWithLink : FormWithFormClicked
     {
         #region Const

@@ -11,6 +11,7 @@ using CrystalDecisions.Shared;
 
 namespace Renrenex.Rapid.Base
 {
+    using Resources = Renrenex.Rapid.Base.Properties.Resources;
     /// <summary>
     /// Main Window for the application, handling main navigation, and displaying the page content.
     /// </summary>

@@ -8,6 +8,7 @@ using System.IO;
 
 namespace Renrenex.Rapid.Base
 {
+    using Resources = Renrenex.Rapid.Base.Properties.Resources;
     /// <summary>
     /// Supplies the blank placeholder image as PNG bytes to report and print code at startup;
     /// nothing happens after login.

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace Renrenex.Rapid.Base
 {
+    using Resources = Renrenex.Rapid.Base.Properties.Resources;
     /// <summary>
     /// Connects the browse and clear buttons and the picture box to one file attachment. Pictures
     /// are loaded on the thread pool, and a result is applied only while it still matches the

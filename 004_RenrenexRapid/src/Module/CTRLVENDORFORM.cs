@@ -142,13 +142,13 @@ namespace Renrenex.Rapid.Module
 
 			if (isActive)
 			{
-				bttnDeactivate.Image = Properties.Resources.NewIcon_Dot_Red;
+				bttnDeactivate.Image = Base.Properties.Resources.NewIcon_Dot_Red;
 				bttnDeactivate.Text = LanguageHelper.GetResource("Deactivate");
 				bttnSave.Enabled = true;
 			}
 			else
 			{
-				bttnDeactivate.Image = Properties.Resources.NewIcon_Dot_Green;
+				bttnDeactivate.Image = Base.Properties.Resources.NewIcon_Dot_Green;
 				bttnDeactivate.Text = LanguageHelper.GetResource("Activate");
 				bttnSave.Enabled = false;
 			}

@@ -4,6 +4,7 @@ using System;
 using System.Data.SqlClient;
 
 namespace Renrenex.Rapid.Module {
+  using Resources = Renrenex.Rapid.Properties.Resources;
   /// <summary>
   /// Auto created for Rapid/Invent/Sublocation.BusinessObject.cs
   /// Provides the ability to add, insert, update, and delete

@@ -51,6 +51,24 @@ namespace Renrenex.Rapid.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Property get not allowed.
+        /// </summary>
+        internal static string PropertyGetNotAllowed {
+            get {
+                return ResourceManager.GetString("PropertyGetNotAllowed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Property set not allowed.
+        /// </summary>
+        internal static string PropertySetNotAllowed {
+            get {
+                return ResourceManager.GetString("PropertySetNotAllowed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Resources_UI_Translations.resw for English only:
         ///&lt;?xml version=&quot;1.0&quot; encoding=&quot;utf-8&quot;?&gt;
         ///&lt;root&gt;

@@ -33,6 +33,335 @@ namespace Renrenex.Rapid.Base.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap ajax_loader_2_ {
+            get {
+                object obj = ResourceManager.GetObject("ajax_loader_2_", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_adjust_stock {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_adjust_stock", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_adjust_stock_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_adjust_stock_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_count_stock {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_count_stock", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_count_stock_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_count_stock_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_current_stock {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_current_stock", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_current_stock_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_current_stock_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_customer {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_customer", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_customer_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_customer_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_history {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_history", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_history_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_history_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_invoice {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_invoice", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_invoice_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_invoice_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_order {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_order", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_order_1 {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_order_1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_order_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_order_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_order_inactivate_1 {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_order_inactivate_1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_pack {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_pack", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_pack_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_pack_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_payment {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_payment", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_payment_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_payment_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_pick {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_pick", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_pick_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_pick_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_product {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_product", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_product_category {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_product_category", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_product_category_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_product_category_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_product_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_product_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_quote {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_quote", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_quote_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_quote_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_receive {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_receive", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_receive_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_receive_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_reorder_stock {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_reorder_stock", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_reorder_stock_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_reorder_stock_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_restock {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_restock", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_restock_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_restock_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_return {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_return", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_return_1 {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_return_1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_return_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_return_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_return_inactivate_1 {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_return_inactivate_1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_ship {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_ship", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_ship_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_ship_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_transfer_stock {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_transfer_stock", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_transfer_stock_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_transfer_stock_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_unstock {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_unstock", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_unstock_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_unstock_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_vendor {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_vendor", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BigBttn_vendor_inactivate {
+            get {
+                object obj = ResourceManager.GetObject("BigBttn_vendor_inactivate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap BlankPlaceHolder {
             get {
                 object obj = ResourceManager.GetObject("BlankPlaceHolder", resourceCulture);
@@ -85,6 +414,34 @@ namespace Renrenex.Rapid.Base.Properties {
         internal static System.Drawing.Bitmap DlgCustomDocumentType_Sales2 {
             get {
                 object obj = ResourceManager.GetObject("DlgCustomDocumentType_Sales2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap i600_help_16 {
+            get {
+                object obj = ResourceManager.GetObject("i600_help_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap i600_light_green_16 {
+            get {
+                object obj = ResourceManager.GetObject("i600_light_green_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap i600_light_red_16 {
+            get {
+                object obj = ResourceManager.GetObject("i600_light_red_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Icon_Activate_16 {
+            get {
+                object obj = ResourceManager.GetObject("Icon_Activate_16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -194,6 +551,13 @@ namespace Renrenex.Rapid.Base.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap Icon_Deactivate_16 {
+            get {
+                object obj = ResourceManager.GetObject("Icon_Deactivate_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap Icon_EditRedo_16 {
             get {
                 object obj = ResourceManager.GetObject("Icon_EditRedo_16", resourceCulture);
@@ -236,6 +600,20 @@ namespace Renrenex.Rapid.Base.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap Icon_Help_16 {
+            get {
+                object obj = ResourceManager.GetObject("Icon_Help_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Icon_Help_32 {
+            get {
+                object obj = ResourceManager.GetObject("Icon_Help_32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap Icon_Indent_16 {
             get {
                 object obj = ResourceManager.GetObject("Icon_Indent_16", resourceCulture);
@@ -271,9 +649,23 @@ namespace Renrenex.Rapid.Base.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap Icon_Info_16 {
+            get {
+                object obj = ResourceManager.GetObject("Icon_Info_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap Icon_Inventory_16 {
             get {
                 object obj = ResourceManager.GetObject("Icon_Inventory_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Icon_Inventory_32 {
+            get {
+                object obj = ResourceManager.GetObject("Icon_Inventory_32", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -376,9 +768,30 @@ namespace Renrenex.Rapid.Base.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap Icon_Purchase_32 {
+            get {
+                object obj = ResourceManager.GetObject("Icon_Purchase_32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Icon_Reference_32 {
+            get {
+                object obj = ResourceManager.GetObject("Icon_Reference_32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap Icon_Report_16 {
             get {
                 object obj = ResourceManager.GetObject("Icon_Report_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Icon_Report_32 {
+            get {
+                object obj = ResourceManager.GetObject("Icon_Report_32", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -397,6 +810,13 @@ namespace Renrenex.Rapid.Base.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap Icon_Sales_32 {
+            get {
+                object obj = ResourceManager.GetObject("Icon_Sales_32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap Icon_Save_16 {
             get {
                 object obj = ResourceManager.GetObject("Icon_Save_16", resourceCulture);
@@ -407,6 +827,13 @@ namespace Renrenex.Rapid.Base.Properties {
         internal static System.Drawing.Bitmap Icon_Search_16 {
             get {
                 object obj = ResourceManager.GetObject("Icon_Search_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Icon_Search_32 {
+            get {
+                object obj = ResourceManager.GetObject("Icon_Search_32", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1301,6 +1728,13 @@ namespace Renrenex.Rapid.Base.Properties {
         internal static string PopupDialogTitle_Warning {
             get {
                 return ResourceManager.GetString("PopupDialogTitle_Warning", resourceCulture);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap reflesh_button__network_16x {
+            get {
+                object obj = ResourceManager.GetObject("reflesh_button__network_16x", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
