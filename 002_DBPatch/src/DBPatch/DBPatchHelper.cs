@@ -18,6 +18,11 @@ namespace DBPatch
     {
         private static readonly ILog log = LogManager.GetLogger(MethodInfo.GetCurrentMethod().DeclaringType);
 
+        /// <summary>
+        /// The progress window whose text CmdDBPatching updates at each step.
+        /// </summary>
+        internal static DlgDownloadingUpdates waitDlg;
+
         //
         // Summary:
         //      Various return codes from the DBPatch
