@@ -2,6 +2,7 @@
 
 using System;
 using Renrenex.Rapid.Base;
+using Inlite.ClearImpexFramework;
 
 #endregion
 

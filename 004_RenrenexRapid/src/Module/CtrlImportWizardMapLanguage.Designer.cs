@@ -1,3 +1,4 @@
+using Inlite.ClearImpexFramework;
 namespace Renrenex.Rapid.Module
 {
     partial class CtrlImportWizardMapLanguage
@@ -184,7 +185,7 @@ namespace Renrenex.Rapid.Module
             // 
             // bindingSource3
             // 
-            this.bindingSource3.DataSource = typeof(Renrenex.Rapid.Module.CSVParseResult.CSVFieldMapping);
+            this.bindingSource3.DataSource = typeof(Inlite.ClearImpexFramework.CSVParseResult.CSVFieldMapping);
             // 
             // lbl_custom
             // 
@@ -226,7 +227,7 @@ namespace Renrenex.Rapid.Module
             // 
             // bindingSource2
             // 
-            this.bindingSource2.DataSource = typeof(Renrenex.Rapid.Module.CSVParseResult.CSVFieldMapping);
+            this.bindingSource2.DataSource = typeof(Inlite.ClearImpexFramework.CSVParseResult.CSVFieldMapping);
             // 
             // lbl_default
             // 

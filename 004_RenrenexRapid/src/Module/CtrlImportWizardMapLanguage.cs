@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
+using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module
 {

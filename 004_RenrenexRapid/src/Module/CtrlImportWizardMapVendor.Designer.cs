@@ -1,3 +1,4 @@
+using Inlite.ClearImpexFramework;
 namespace Renrenex.Rapid.Module
 {
     partial class CtrlImportWizardMapVendor

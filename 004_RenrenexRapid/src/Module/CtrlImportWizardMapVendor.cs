@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
 using System.Reflection;
+using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module
 {

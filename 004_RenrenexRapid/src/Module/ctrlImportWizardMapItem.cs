@@ -4,6 +4,7 @@ namespace Renrenex.Rapid.Module
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
+    using Inlite.ClearImpexFramework;
 
     public partial class CtrlImportWizardMapItem : UserControl, ICtrlImportWizardMap
     {

@@ -1052,8 +1052,7 @@ namespace Renrenex.Rapid.Module
                     curve.Curve, curve.G, curve.N, curve.H, curve.GetSeed());
             Org.BouncyCastle.Crypto.Parameters.ECPublicKeyParameters K = new Org.BouncyCastle.Crypto.Parameters.ECPublicKeyParameters(
                      "ECDSA", dp.Curve.CreatePoint(ActivationManager.PublicKeyX,
-                     ActivationManager.PublicKeyY,
-                     false), dp);
+                     ActivationManager.PublicKeyY), dp);
             // verify it..
             Org.BouncyCastle.Crypto.Signers.ECDsaSigner signer = new Org.BouncyCastle.Crypto.Signers.ECDsaSigner();
             signer.Init(false, K);

@@ -4,6 +4,7 @@ using System.Reflection;
 using Renrenex.Rapid.Module;
 using Csla;
 using log4net;
+using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module
 {

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using Csla;
 
 using Renrenex.Rapid.Base;
+using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module
 {

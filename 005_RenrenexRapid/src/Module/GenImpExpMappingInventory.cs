@@ -11,6 +11,7 @@ using Csla.Data;
 using Renrenex.Rapid;
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
+using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module
 {

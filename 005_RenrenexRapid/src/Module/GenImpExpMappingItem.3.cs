@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Renrenex.Rapid.Properties;
 using Csla;
 using System.Windows.Forms;
+using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module
 {

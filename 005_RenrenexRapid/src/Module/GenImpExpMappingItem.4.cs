@@ -10,6 +10,7 @@ using Csla.Data;
 using Csla.Validation;
 using Renrenex.Rapid.Base;
 using log4net;
+using Inlite.ClearImpexFramework;
 
 #endregion
 

@@ -1,4 +1,5 @@
 using System;
+using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module
 {

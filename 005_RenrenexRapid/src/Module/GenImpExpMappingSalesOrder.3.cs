@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using Csla.Data;
 using log4net;
 using Renrenex.Rapid;
+using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module
 {

@@ -9,6 +9,7 @@ using log4net;
 
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
+using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module
 {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using Renrenex.Rapid.Base;
 using log4net;
+using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module
 {

@@ -6,6 +6,7 @@ using System.Reflection;
 using log4net;
 using Renrenex.Rapid.Base;
 using Csla;
+using Inlite.ClearImpexFramework;
 
 namespace Renrenex.Rapid.Module
 {
