@@ -122,7 +122,7 @@ namespace Renrenex.Rapid.Module
         public static bool ValidationNoDuplicateLineItems(object target, RuleArgs e)
         {
             PriceAdjustmentLineList list =
-                (PriceAdjustmentLineList)CallByName(target, e.PropertyName, CallType.Get);
+                (PriceAdjustmentLineList)Utilities.CallByName(target, e.PropertyName, CallType.Get);
             if (list == null)
             {
                 return true;
@@ -138,7 +138,7 @@ namespace Renrenex.Rapid.Module
 
         public static bool ValidationPricingSchemeRequired(object target, RuleArgs e)
         {
-            int? PricingSchemeId = (int?)CallByName(target, e.PropertyName, CallType.Get);
+            int? PricingSchemeId = (int?)Utilities.CallByName(target, e.PropertyName, CallType.Get);
 
             // A null, zero or negative scheme id fails the rule; the message text is also the
             // lookup key for the translation.

@@ -1,5 +1,6 @@
 using System;
 using Renrenex.Rapid.Base;
+using Csla;
 
 namespace Renrenex.Rapid.Module
 {
