@@ -42,7 +42,7 @@ namespace Renrenex.Rapid.Module
             base.OnLoad(e);
             this.param = new ReportInventorySummaryParam();
             this.info = new ReportInventorySummaryInfo();
-            SecurityManager.RegisterSecuredControls(this);
+            SecurityManager.Instance.RegisterSecuredControls(this);
             reportParamInventorySummaryBindingSource.DataSource = this.param;
             reportParamInventorySummaryGroupByBindingSource.DataSource = this.info.GroupByList;
             RefreshEntityComboBoxes();

@@ -39,7 +39,7 @@ namespace Renrenex.Rapid.Module {
             InitRefTables();
 
             OptionControlsManager.RegisterOptionControls(this);
-            SecurityManager.RegisterSecuredControls(this);
+            SecurityManager.Instance.RegisterSecuredControls(this);
         }
 
         private void InitializeDataBindings() {
@@ -174,7 +174,7 @@ namespace Renrenex.Rapid.Module {
             Product product = this._Product;
             // The source product is kept in a local because NewRecord rebinds _Product to a fresh
             // object; the copy is made only if that navigation is not cancelled.
-            if (product != null && ((CtrlProduct)this.ParentListing).NewRecord(EnumItemType.Enums.StockedItem) == NavigationResult.OK) {
+            if (product != null && ((CtrlProduct)this.ParentListing).NewRecord(EnumItemType.Enums.StockedProduct) == NavigationResult.OK) {
                 this._Product.CloneFrom(product);
                 // The duplicate gets a reset version and always starts active, whatever the state
                 // of the source.
@@ -186,7 +186,7 @@ namespace Renrenex.Rapid.Module {
                 if (product.IsNew && !product.IsDirty) {
                     this._Product.MarkAsClean();
                 }
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Product, UsageTracker.Action.DuplicateInMemory);
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_Product, UsageTracker.Action.Duplicate);
             }
         }
 
@@ -231,7 +231,7 @@ namespace Renrenex.Rapid.Module {
                         _Product.SetToVersion(selected, max);
                     }
 
-                    UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Product, UsageTracker.Action.LoadVersion);
+                    UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_Product, UsageTracker.Action.Version);
                     success = true;
                 } catch (Exception ex) {
                     log.Error(ex);
@@ -268,7 +268,7 @@ namespace Renrenex.Rapid.Module {
             if (!AllowNavigateAway())
                 return;
 
-            ((CtrlProduct)this.ParentListing).Show(ShowPanel.ListingOnly);
+            ((CtrlProduct)this.ParentListing).Show(ShowPanel.FullListing);
         }
 
         #endregion
@@ -290,7 +290,7 @@ namespace Renrenex.Rapid.Module {
             if (!preAuthorizeNavigateAway && !(AllowNavigateAway())) {
                 return NavigationResult.Cancelled;
             }
-            Product product = Product.NewProduct(EnumItemType.Enums.StockedItem);
+            Product product = Product.NewProduct(EnumItemType.Enums.StockedProduct);
             RebindProduct(product);
             ctrlTab.SelectedIndex = 0;
 
@@ -298,7 +298,7 @@ namespace Renrenex.Rapid.Module {
                 ((IFormWithStatusBar)(this.ParentForm)).ShowStatusbarText("New Product");
             }
 
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Product, UsageTracker.Action.NewInMemory);
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_Product, UsageTracker.Action.New);
             return NavigationResult.OK;
         }
 
@@ -323,7 +323,7 @@ namespace Renrenex.Rapid.Module {
                 success = true;
             } catch (Exception ex) {
                 log.Error(ex);
-                product = Product.NewProduct(EnumItemType.Enums.StockedItem);
+                product = Product.NewProduct(EnumItemType.Enums.StockedProduct);
             }
             RebindProduct(product);
             ctrlTab.SelectedIndex = 0;
@@ -395,7 +395,7 @@ namespace Renrenex.Rapid.Module {
                 _ParentListing.RefreshCacheAndListingAsync(); 
 
                 if (addSaveUsageTracking) {
-                    UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Product, UsageTracker.Action.Save);
+                    UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_Product, UsageTracker.Action.Save);
                 }
 
                 status = SaveStatus.Success;
@@ -407,7 +407,7 @@ namespace Renrenex.Rapid.Module {
                     this._Product = product;
                 }
                 product = null;
-                StandardExceptionHandler.PublicInstanceSave.HandleException(ex, this._Product);
+                StandardExceptionHandler.PublicInstance.HandleException(ex, this._Product);
             } finally {
                 if (product != null) {
                     this._Product = product;
@@ -454,7 +454,7 @@ namespace Renrenex.Rapid.Module {
                                     false);
 
                 if (status == SaveStatus.Success) {
-                    UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Product, UsageTracker.Action.Activate);
+                    UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_Product, UsageTracker.Action.Activate);
                 }
             }
 
@@ -654,7 +654,7 @@ namespace Renrenex.Rapid.Module {
         }
 
         private void RefreshUIFromSecurityRightsHelper() {
-            Boolean canEditProduct = CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.InvProductEdit);
+            Boolean canEditProduct = CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.INV_Product_Edit);
 
             // Bindings are reset before the rights are applied, so the control states set below
             // are not overwritten by a later refresh.
@@ -670,13 +670,13 @@ namespace Renrenex.Rapid.Module {
             bttnDeactivate.Enabled = canEditProduct;
 
 
-            Boolean canViewCost = CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.InvProductViewSecuredInfo);
+            Boolean canViewCost = CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.INV_CostInfo_View);
             ctrlLblCost.Visible = canViewCost;
             ctrlCost.Visible = canViewCost;
             ctrlLblLastPurchasePrice.Visible = canViewCost;
             ctrlLastPurchasePrice.Visible = canViewCost;
 
-            Boolean canChangeCost = CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.InvProductChangeCost);
+            Boolean canChangeCost = CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.INV_CostInfo_Edit);
             // The cost box is only ever disabled here, never enabled, so a product that is
             // read-only for other reasons stays read-only.
             if ( ! canChangeCost) {
@@ -699,20 +699,20 @@ namespace Renrenex.Rapid.Module {
                 return;
             }
 
-            // Only sales and purchase invoice batch types open a linked document; other
+            // Only sales and purchase order batch types open a linked document; other
             // transaction types do nothing on double-click.
             switch(history.BatchType) {
-                case (int)EnumInventoryBatchType.Enums.SalesInvoice :
-                case (int)EnumInventoryBatchType.Enums.SalesInvoiceFromOrder :
-                case (int)EnumInventoryBatchType.Enums.SalesInvoiceIncomingShipment :
+                case (int)EnumInventoryBatchType.Enums.Picking :
+                case (int)EnumInventoryBatchType.Enums.Shipping :
+                case (int)EnumInventoryBatchType.Enums.Restock :
                     CtrlSalesOrder page0 = (CtrlSalesOrder)FmRootWindow.PopupPage( FmRootWindow.Pages.SalesOrder);
-                    page0.Show(ShowPanel.ListingAndDetails);
+                    page0.Show(ShowPanel.PartialListingWithDetails);
                     page0.ShowRecord( history.RecordId.Value );
                     break;
-                case (int)EnumInventoryBatchType.Enums.PurchaseInvoice :
-                case (int)EnumInventoryBatchType.Enums.PurchaseInvoiceFromOrder  :
+                case (int)EnumInventoryBatchType.Enums.Receiving :
+                case (int)EnumInventoryBatchType.Enums.Unstocking  :
                     CtrlPurchaseOrder page1 = (CtrlPurchaseOrder)FmRootWindow.PopupPage(FmRootWindow.Pages.PurchaseOrder);
-                    page1.Show(ShowPanel.ListingAndDetails);
+                    page1.Show(ShowPanel.PartialListingWithDetails);
                     page1.ShowRecord( history.RecordId.Value  );
                     break;
             }

@@ -4,6 +4,7 @@ namespace Renrenex.Rapid.Module
     using Csla;
     using System.Data.SqlClient;
     using Csla.Data;
+    using Renrenex.Rapid.Base;
 
     /// <summary>
     /// CountSheetSnapshot (editable child object).<br/>

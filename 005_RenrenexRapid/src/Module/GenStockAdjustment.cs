@@ -8,6 +8,7 @@ namespace Renrenex.Rapid.Module
     using System.Security;
     using System.Transactions;
 
+    using Rapid.Base;
 
     using Csla;
     using Csla.Data;

@@ -203,11 +203,11 @@ namespace Renrenex.Rapid.Module
                 Renrenex.Rapid.Base.ServerReturnedException se = ex as Renrenex.Rapid.Base.ServerReturnedException;
                 foreach (Renrenex.Rapid.Base.ServerReturnedError x in se.Errors)
                 {
-                    if (x.Number == 3621) //statement teminated bc of error & transaction aborted 
+                    if ((int)x.Number == 3621) //statement teminated bc of error & transaction aborted 
                     {
                         continue;
                     }
-                    else if (x.Number == 2627) //unique constraint error
+                    else if ((int)x.Number == 2627) //unique constraint error
                     {
                         string constraintName = (string)x.Data["ConstraintName"];
                         if (constraintName.ToUpper() == "UQ_PO_PURCHASEORDER_ORDERNUMBER")
