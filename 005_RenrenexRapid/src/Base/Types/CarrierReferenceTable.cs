@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using Renrenex.Rapid.Base;
+
+namespace Renrenex.Rapid.Module
+{
+	/// <summary>
+	/// The carriers typed on orders, offered back as choices. It keeps them in the shared
+	/// "Carrier" reference table of ReferenceTableManager.
+	/// </summary>
+	public class CarrierReferenceTable : IReferenceTable
+	{
+		public const int referenceTableSize = 1;
+
+		private static CarrierReferenceTable instance;
+		private readonly ReferenceTable table = ReferenceTableManager.Get("Carrier");
+
+		private CarrierReferenceTable()
+		{
+		}
+
+		public static CarrierReferenceTable Instance
+		{
+			get
+			{
+				if (instance == null)
+				{
+					instance = new CarrierReferenceTable();
+				}
+				return instance;
+			}
+		}
+
+		#region IReferenceTable Members
+
+		public event EventHandler ReferenceTableUpdatedEvent;
+
+		private void RaiseUpdateEvent()
+		{
+			EventHandler handler = ReferenceTableUpdatedEvent;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
+		}
+
+		public int ReferenceTableSize
+		{
+			get { return referenceTableSize; }
+		}
+
+		/// <summary>
+		/// True when the carrier is already known; an unknown one is added and false returned. An
+		/// empty carrier is neither.
+		/// </summary>
+		public bool CheckEntry(string[] entry)
+		{
+			if (entry == null || string.IsNullOrEmpty(entry[0]))
+				return false;
+			bool known = table.CheckEntry(entry[0]);
+			if (!known)
+				RaiseUpdateEvent();
+			return known;
+		}
+
+		/// <summary>
+		/// All known carriers, sorted; with one column there is nothing else to match.
+		/// </summary>
+		public List<string> GetFilter(int position, string[] existingEntries)
+		{
+			return new List<string>(table.Entries);
+		}
+
+		public void Load()
+		{
+			table.Load();
+			RaiseUpdateEvent();
+		}
+
+		#endregion
+	}
+}
+
+namespace Renrenex.Rapid.Base.CustomDocument
+{
+	using System.IO;
+
+	/// <summary>
+	/// Mail-merge templates of custom documents.
+	/// </summary>
+	public static class MailMergeLibrary
+	{
+		/// <summary>
+		/// Reads the template file into the document, to be saved with it. False when the file is
+		/// missing or empty, and the document is then left as it was.
+		/// </summary>
+		public static bool UpdateCustomDocumentData(string filename, Renrenex.Rapid.Module.CustomDocument document)
+		{
+			if (string.IsNullOrEmpty(filename) || !File.Exists(filename))
+				return false;
+			byte[] data = File.ReadAllBytes(filename);
+			if (data.Length == 0)
+				return false;
+
+			Renrenex.Rapid.Module.FileAttachment attachment = Renrenex.Rapid.Module.FileAttachment.NewFileAttachment();
+			attachment.FileName = Path.GetFileName(filename);
+			attachment.Data = data;
+			attachment.FileAttachmentType = (int)EnumFileAttachmentType.Enums.CustomDocument;
+			document.DocumentData = attachment;
+			document.FileName = attachment.FileName;
+			return true;
+		}
+	}
+}
+
+namespace Renrenex.Rapid.Reports.Print
+{
+	using CrystalDecisions.CrystalReports.Engine;
+
+	/// <summary>
+	/// Typed wrapper for the embedded PrtGenericDocModern.rpt, the modern template of printed
+	/// documents.
+	/// </summary>
+	public class PrtGenericDocModern : ReportClass
+	{
+		public PrtGenericDocModern()
+		{
+		}
+
+		public override string ResourceName
+		{
+			get { return "PrtGenericDocModern.rpt"; }
+			set { }
+		}
+
+		public override bool NewGenerator
+		{
+			get { return true; }
+			set { }
+		}
+
+		public override string FullResourceName
+		{
+			get { return "Renrenex.Rapid.Reports.Print.PrtGenericDocModern.rpt"; }
+			set { }
+		}
+	}
+}
