@@ -177,10 +177,10 @@ namespace
       // 0, the first sales image.
       switch (type)
       {
-        case Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.Sales_A4: return 0;
-        case Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.Sales_A5: return 1;
-        case Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.Purchasing_A4: return 2;
-        case Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.Purchasing_A5: return 3;
+        case Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.SO_OrderLines: return 0;
+        case Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.SO_SingleDocument: return 1;
+        case Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.PO_OrderLines: return 2;
+        case Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.PO_SingleDocument: return 3;
       }
       return 0;
     }

@@ -61,7 +61,7 @@ namespace Renrenex.Rapid.Base
 
             try
             {
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Lense, UsageTracker.Entity.UpgradeTool, UsageTracker.Action.Click, "Check for Update");
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.UpgradeTool, UsageTracker.Action.Clicked, "Check for Update");
                 // On an exception the status stays "Checking..." because this assignment is
                 // skipped; the finally block only re-enables interaction.
                 _viewModel.StatusMessage = LanguageHelper.GetResource(GetStatusMessage(Program.CheckForUpdates()));

@@ -90,13 +90,13 @@ namespace Renrenex.Rapid.Base
             if (_viewModel.ConnectWithFile)
             {
                 // track connect with connection settings click
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.MultiUserSupport, UsageTracker.Entity.ConnectToServer, UsageTracker.Action.Clicked, "Connect with Connection Settings");
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.ConnectToServer, UsageTracker.Action.Clicked, "Connect with Connection Settings");
                 ConnectFromConnectionSettings();
             }
             else if (_viewModel.ConnectFromInput)
             {
                 // track connect without connection settings click
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.MultiUserSupport, UsageTracker.Entity.ConnectToServer, UsageTracker.Action.Clicked, "Connect Manually");
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.ConnectToServer, UsageTracker.Action.Clicked, "Connect Manually");
 
                 Connect(_viewModel.ServerName, _viewModel.ServerPassword, SeeHelpContext.CantConnectFromInput);
             }
@@ -167,7 +167,7 @@ namespace Renrenex.Rapid.Base
             SaveToRegistry(serverName, password);
 
             _viewModel.StatusMessageColor = _normalColor;
-            _viewModel.StatusMessage = "Trying to connect...".GetResource();
+            _viewModel.StatusMessage = LanguageHelper.GetResource("Trying to connect...");
             _viewModel.ShowStatusMessage = true;
             _view.Refresh();
             try
@@ -176,7 +176,7 @@ namespace Renrenex.Rapid.Base
 
                 // Refresh before the restart so the success text is painted while the app
                 // restarts.
-                _viewModel.StatusMessage = "Connection successful!".GetResource();
+                _viewModel.StatusMessage = LanguageHelper.GetResource("Connection successful!");
                 _view.Refresh();
                 FmNewRootWindow.Instance.RestartApp();
             }
@@ -240,7 +240,7 @@ namespace Renrenex.Rapid.Base
                     break;
                 default:
                     _viewModel.StatusMessageColor = _errorColor;
-                    _viewModel.StatusMessage = GetErrorMessageFromHelpContext(_seeHelpContext).GetResource();
+                    _viewModel.StatusMessage = LanguageHelper.GetResource(GetErrorMessageFromHelpContext(_seeHelpContext));
                     _viewModel.ShowStatusMessage = true;
                     _viewModel.ShowNeedHelp = true;
                     break;

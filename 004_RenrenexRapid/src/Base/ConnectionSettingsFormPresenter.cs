@@ -133,7 +133,7 @@ namespace Renrenex.Rapid.Base
                 return;
             }
 
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Setup, UsageTracker.Entity.Setup_ConnectionSettings, UsageTracker.Action.Disconnect, "Switch back to Single User mode.");
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_ConnectionType, UsageTracker.Action.Change, "Switch back to Single User mode.");
 
             _view.HideAllWindows();
 

@@ -12,6 +12,8 @@ namespace Renrenex.Rapid.Base
 	/// </summary>
 	public class CriteriaDefinition
 	{
+		public enum StandardCriteriaType { Product = 1, QuantityFrom = 2, QuantityTo = 3, Location = 4, Sublocation = 5, Category = 6, LastVendor = 7 }
+
 		#region Fields
 			private int _Value;
 			private string _Name;

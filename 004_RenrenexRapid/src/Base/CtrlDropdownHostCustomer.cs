@@ -70,9 +70,9 @@ namespace Renrenex.Rapid.Base
 			}
 		}
 
-		protected override Renrenex.Rapid.EnumEntities.Enum DoGetEntityType()
+		protected override Renrenex.Rapid.Base.EnumEntities.Enum DoGetEntityType()
 		{
-			return Renrenex.Rapid.EnumEntities.Enum.Customer;
+			return Renrenex.Rapid.Base.EnumEntities.Enum.Customer;
 		}
 
 		protected override string DoGetTextFromValue()

@@ -59,9 +59,9 @@ namespace Renrenex.Rapid.Base
 			}
 		}
 
-		protected override Renrenex.Rapid.EnumEntities.Enum DoGetEntityType()
+		protected override Renrenex.Rapid.Base.EnumEntities.Enum DoGetEntityType()
 		{
-			return Renrenex.Rapid.EnumEntities.Enum.Product;
+			return Renrenex.Rapid.Base.EnumEntities.Enum.Product;
 		}
 
 		protected override string DoGetTextFromValue()

@@ -652,7 +652,7 @@ namespace Renrenex.Rapid.Base
             this.percentOrFixedAmountQuantityListBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.ctrlFormResizer1 = new Renrenex.Rapid.Base.CtrlFormResizer();
-            this.visualTipProvider1 = new Renrenex.Rapid.Module.TooltipBase(this.components);
+            this.visualTipProvider1 = new Renrenex.Rapid.Base.TooltipBase(this.components);
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.displayValueDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ctrlCustomPanel1.SuspendLayout();
@@ -901,7 +901,7 @@ namespace Renrenex.Rapid.Base
         private CtrlFormResizer ctrlFormResizer1;
         private Label label1;
         private System.ComponentModel.IContainer components;
-        private Renrenex.Rapid.Module.TooltipBase visualTipProvider1;
+        private Renrenex.Rapid.Base.TooltipBase visualTipProvider1;
         private System.Windows.Forms.BindingSource percentOrFixedAmountQuantityListBindingSource;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
         private System.Windows.Forms.DataGridViewTextBoxColumn displayValueDataGridViewTextBoxColumn;

@@ -190,7 +190,7 @@ namespace Renrenex.Rapid.Base
 			this.searchString = searchString;
 
 			InitListing(messageList);
-			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.HelpAbout, UsageTracker.Entity.HelpCenter, UsageTracker.Action.SearchHelpCenter);
+			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_HelpCenter, UsageTracker.Action.Search);
 		}
 
 		private void ctrlThreadsTable_CellContentClick(object sender, DataGridViewCellEventArgs e)

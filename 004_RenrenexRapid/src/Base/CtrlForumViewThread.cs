@@ -244,7 +244,7 @@ namespace Renrenex.Rapid.Base
             item.Type = topObject.Type;
 
             SaveList(true);
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.CRM, UsageTracker.Entity.Forum, UsageTracker.Action.CreateInstance, "Follow-up");
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_HelpCenterPost, UsageTracker.Action.New, "Follow-up");
         }
 
         #region Error Handling
@@ -273,7 +273,7 @@ namespace Renrenex.Rapid.Base
                 // The check-constraint handler is registered per failure so that a reply to a
                 // thread another user has deleted gets its own message instead of the generic save
                 // error.
-                StandardExceptionHandler handler = StandardExceptionHandler.NewInstanceSave;
+                StandardExceptionHandler handler = StandardExceptionHandler.NewInstance;
 
                 handler.RegisterErrorHandler(ServerReturnedError.ErrorNumber.CheckConstraintFailed,
                                              new ErrorHandlerDelegate(this.HandleCheckConstraintFailed));
@@ -326,7 +326,7 @@ namespace Renrenex.Rapid.Base
             }
             catch(Exception ex)
             {
-                StandardExceptionHandler.PublicInstanceSave.HandleException(ex);
+                StandardExceptionHandler.PublicInstance.HandleException(ex);
             }
         }
 
@@ -371,7 +371,7 @@ namespace Renrenex.Rapid.Base
                 }
                 catch(Exception ex)
                 {
-                    StandardExceptionHandler.PublicInstanceSave.HandleException(ex);
+                    StandardExceptionHandler.PublicInstance.HandleException(ex);
                 }
             }
         }

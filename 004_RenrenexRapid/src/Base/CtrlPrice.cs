@@ -204,7 +204,7 @@ namespace Renrenex.Rapid.Base
         void ShowMarkup(Nullable<decimal> percent, bool forceVisible=false)
         {
             // The markup is shown only with this right; otherwise it is always hidden.
-            var hasAccess = CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.ViewPriceBreakupInSalesTxn);
+            var hasAccess = CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.INV_CostInfo_View);
 
             if (percent == null)
             {

@@ -121,7 +121,7 @@ namespace Renrenex.Rapid.Base
 
 			ClearExistingBindings();
 			productCostBindingSource = new BindingSource(this.components);
-			productCostBindingSource.BeginInit();
+			((System.ComponentModel.ISupportInitialize)productCostBindingSource).BeginInit();
 			// The DataSource starts as a type so the "ProductCost" binding can resolve its schema.
 			// The live instance is attached only after EndInit.
 			productCostBindingSource.DataSource = typeof(CtrlPrices);
@@ -145,7 +145,7 @@ namespace Renrenex.Rapid.Base
 				}
 
 				BindingSource productPriceBindingSource = new BindingSource(this.components);
-				productPriceBindingSource.BeginInit();
+				((System.ComponentModel.ISupportInitialize)productPriceBindingSource).BeginInit();
 				// Same order as the cost source: set the type, add the bindings, call EndInit,
 				// then attach the real ProductPrice.
 				productPriceBindingSource.DataSource = typeof(ProductPrice);
@@ -154,14 +154,14 @@ namespace Renrenex.Rapid.Base
 				price.DataBindings.Add(new Binding("Price", productPriceBindingSource, "UnitPrice", true));
 				price.DataBindings.Add(new Binding("Cost", productCostBindingSource, "ProductCost", true));
 
-				productPriceBindingSource.EndInit();
+				((System.ComponentModel.ISupportInitialize)productPriceBindingSource).EndInit();
 
 				productPriceBindingSource.DataSource = productPrice;
 
 				productBindings.Add(price, productPriceBindingSource);
 			}
 
-			productCostBindingSource.EndInit();
+			((System.ComponentModel.ISupportInitialize)productCostBindingSource).EndInit();
 			// Attached last, so every row's "Cost" binding reads ProductCost from this control.
 			productCostBindingSource.DataSource = this;
 		}

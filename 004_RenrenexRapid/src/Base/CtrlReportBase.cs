@@ -183,7 +183,7 @@ namespace Renrenex.Rapid.Base
                 ctrlReportViewer.ReportDoc = report;
                 ctrlReportViewer.PrintFileName = printFileName;
                 FmNewRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Success, "Finished generating report.");
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.ReportsCommerceModule, UsageTracker.Entity.ReportsCommerce, UsageTracker.Action.ReportPreview, currentReport.ToString());
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Reports, UsageTracker.Entity.Reports_Report, UsageTracker.Action.Generate, currentReport.ToString());
             }
             ctrlReportViewer.WaitIconEnd();
         }

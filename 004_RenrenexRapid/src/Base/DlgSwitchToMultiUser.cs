@@ -37,7 +37,7 @@ namespace Renrenex.Rapid.Base
 
 	private void linkOtherHost_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
-		UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Admin, UsageTracker.Entity.Settings_ConnectionType, UsageTracker.Action.Change, "Switch to Multi-User mode - Client.");
+		UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_ConnectionType, UsageTracker.Action.Change, "Switch to Multi-User mode - Client.");
 		using (FmConnectionSetup dialog = new FmConnectionSetup(false))
 		{
 			// Retry from the setup dialog is the only result that restarts the app; this dialog
@@ -69,7 +69,7 @@ namespace Renrenex.Rapid.Base
 			return;
 		}
 
-		UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Admin, UsageTracker.Entity.Settings_ConnectionType, UsageTracker.Action.Change, "Switch to Multi-User mode - Server.");
+		UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_ConnectionType, UsageTracker.Action.Change, "Switch to Multi-User mode - Server.");
 		Process runRemapper = new Process();
 		runRemapper.StartInfo.WorkingDirectory = InFlowConstants.InstalledDirectory;
 		runRemapper.StartInfo.FileName = "SwitchToMultiUser.exe";

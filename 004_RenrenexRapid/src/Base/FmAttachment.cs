@@ -53,7 +53,7 @@ namespace Renrenex.Rapid.Base
             this.ResumeLayout(false);
         }
 
-        public FmAttachment(IObjectWithAttachment parentObject, ICollection list, ModuleTheme theme, Renrenex.Rapid.Module.Security.AccessRights right)
+        public FmAttachment(IObjectWithAttachment parentObject, ICollection list, ModuleTheme theme, Security.AccessRights right)
         {
             this.SuspendLayout();
 

@@ -13,7 +13,7 @@ namespace Renrenex.Rapid.Base {
 		public FmBasePopupVendor() {
 
 			CtrlVendor c = new CtrlVendor();
-			c.Show(ShowPanel.DetailsOnly);
+			c.Show(ShowPanel.PartialListingWithDetails);
 			c.NewRecord();
 			this.ctrlCustomPanel1.BackColor = FmRootWindow.Instance.ModuleBkgdColor[FmRootWindow.Modules.Purchase];
 			this.Text = "inFlow - Vendor";

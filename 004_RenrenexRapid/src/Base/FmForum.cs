@@ -163,7 +163,7 @@ namespace Renrenex.Rapid.Base
 						ForumMessageList searchedList = ForumMessageList.GetForumMessageList(helpRecord.SearchString);
 						ctrlForumListingSearchAll.InitSearchAllForumResults(searchedList, helpRecord.SearchString);
 
-						UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Help, UsageTracker.Entity.SearchResults, UsageTracker.Action.Search);
+						UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_HelpCenter, UsageTracker.Action.Search);
 
 						// A search also refreshes the sidebar so that the recent article links
 						// stay current.

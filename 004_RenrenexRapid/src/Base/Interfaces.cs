@@ -135,7 +135,7 @@ namespace Renrenex.Rapid.Base
 
     internal interface ILoginForm : IForm, IDisposable
     {
-        void SetupDataSources(LoginFormViewModel viewModel, IEnumerable<Module.UserCacheObject> activeUsers);
+        void SetupDataSources(Module.LoginFormViewModel viewModel, IEnumerable<Module.UserCacheObject> activeUsers);
         void PromptToChangeConnection();
 
         void NotifyUserThatApplicationIsClosing();

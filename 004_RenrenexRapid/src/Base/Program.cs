@@ -397,7 +397,7 @@ namespace Renrenex.Rapid.Base
 				LicenseCheckIn.CheckInStatus checkInStatus = LicenseCheckIn.Instance.CheckInToDatabase();
 				switch (checkInStatus)
 				{
-					case LicenseCheckIn.CheckInStatus.InUse:
+					case LicenseCheckIn.CheckInStatus.Conflict:
 						PopupDialogResult bttn1 = DlgPopupDialog.ShowDialog(Form.ActiveForm, PopupDialogType.Question3Bttns, "Change Connection", "Downgrade to Free", "Close", "Your inFlow license key is already in use.  You can change the connection to connect to another host server, or downgrade your current copy of inFlow to the Free Edition.  If you just exited inFlow from another computer, please wait 5 minutes and try again.", false);
 
 						if (bttn1 == PopupDialogResult.Proceed)
@@ -425,9 +425,9 @@ namespace Renrenex.Rapid.Base
 						}
 						break;
 					case LicenseCheckIn.CheckInStatus.Success:
-					case LicenseCheckIn.CheckInStatus.LowPriority:
+					case LicenseCheckIn.CheckInStatus.HasTooManyRegularEditionUsers:
 						break;
-					case LicenseCheckIn.CheckInStatus.Error:
+					case LicenseCheckIn.CheckInStatus.Failed:
 					default:
 						// This can happen only if the license check-in has been attempted more than 4 times -- check the code.
 						throw new OperationException("Error checking license status", "There was an error while checking for the inFlow licensing.");

@@ -50,7 +50,7 @@ namespace Renrenex.Rapid.Base
 
             // track switch to multi-user server click
             UsageTracker.Instance.QueueUpPerformedAction(
-                UsageTracker.Module.MultiUserSupport, // Feature
+                UsageTracker.Module.Settings, // Feature
                 UsageTracker.Entity.ConnectToServer, // Entity
                 UsageTracker.Action.Clicked, // Action type
                 "Switch to Multi-User mode - Server.");
@@ -82,7 +82,7 @@ namespace Renrenex.Rapid.Base
         {
             // track switch to multi-user client click
             UsageTracker.Instance.QueueUpPerformedAction(
-                UsageTracker.Module.MultiUserSupport, // Feature
+                UsageTracker.Module.Settings, // Feature
                 UsageTracker.Entity.ConnectToServer, // Entity
                 UsageTracker.Action.Clicked, // Action type
                 "Switch to Multi-User mode - Client.");

@@ -7,7 +7,7 @@ using Renrenex.Rapid.Module;
 
 namespace Renrenex.Rapid.Base
 {
-    public class UIHelper
+    public static class UIHelper
     {
         public enum NavigationChoices
         {
@@ -143,7 +143,7 @@ namespace Renrenex.Rapid.Base
         /// Point is a struct, so the location is copied, changed and assigned back; a null control
         /// is ignored so callers can pass optional controls.
         /// </summary>
-        public static void MoveControlY(Control c, int newY)
+        public static void MoveControlY(this Control c, int newY)
         {
             if (c == null)
             {

@@ -7,6 +7,7 @@ using log4net;
 using System.ComponentModel;
 using Renrenex.Rapid.Module;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
 namespace Renrenex.Rapid.Base
 {
@@ -318,7 +319,7 @@ namespace Renrenex.Rapid.Base
 
             // Users without TranslationWrite get an error dialog, and the settings window is not
             // opened.
-            if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.TranslationWrite))
+            if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.SETG_Customization_Edit))
             {
                 DlgPopupDialog.ShowDialog(FmNewRootWindow.Instance, PopupDialogType.Error, "Sorry, your system administrator needs to grant you the security access rights for this action.");
 

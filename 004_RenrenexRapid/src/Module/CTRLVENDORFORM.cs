@@ -83,7 +83,7 @@ namespace Renrenex.Rapid.Module
 				if (addSaveUsageTracking)
 				{
 					UsageTracker.Instance.QueueUpPerformedAction(
-						UsageTracker.Module.AP, UsageTracker.Entity.Vendor, UsageTracker.Action.Save);
+						UsageTracker.Module.Purchase, UsageTracker.Entity.Purchase_Vendor, UsageTracker.Action.Save);
 				}
 
 				saveResult = BaseUserControl.SaveStatus.PassedWithAllTasks;
@@ -177,7 +177,7 @@ namespace Renrenex.Rapid.Module
 				if (status == BaseUserControl.SaveStatus.PassedWithAllTasks)
 				{
 					UsageTracker.Instance.QueueUpPerformedAction(
-						UsageTracker.Module.AP, UsageTracker.Entity.Vendor,
+						UsageTracker.Module.Purchase, UsageTracker.Entity.Purchase_Vendor,
 						isActive ? UsageTracker.Action.Activate : UsageTracker.Action.Deactivate);
 				}
 			}
@@ -592,7 +592,7 @@ namespace Renrenex.Rapid.Module
 				return;
 			}
 			bool allowEdits =
-				(CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.VendorCreateNew));
+				(CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.PUR_Vendor_Edit));
 
 			// because RebindVendor calls RefreshUIFromSecurityRights
 			refreshingUIFromSecurity = true;
@@ -734,8 +734,8 @@ namespace Renrenex.Rapid.Module
 		{
 			this.EndEditToDatabinding();
 
-			// When no panel is showing there is nothing to save.
-			if (((CtrlVendor)_ParentListing).NowShowing == ShowPanel.None)
+			// When no details panel is showing there is nothing to save.
+			if (((CtrlVendor)_ParentListing).NowShowing == ShowPanel.FullListing)
 			{
 				return true;
 			}

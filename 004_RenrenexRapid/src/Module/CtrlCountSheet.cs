@@ -156,7 +156,7 @@ namespace Renrenex.Rapid.Module
         private void bttnSearch_Click(object sender, EventArgs e)
         {
             ApplySimpleSearchFilter(true);
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.INV_CountSheet, UsageTracker.Action.Refresh);
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_CountSheet, UsageTracker.Action.Search);
         }
 
         private void bttnSearch_MouseDown(object sender, MouseEventArgs e)

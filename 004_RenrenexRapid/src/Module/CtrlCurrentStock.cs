@@ -256,7 +256,7 @@ namespace Renrenex.Rapid.Module
             // A Refresh click filters synchronously on the UI thread, unlike searches raised by
             // the criteria manager.
             ApplySimpleSearchFilter(true);
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.CurrentStockListing, UsageTracker.Action.Refresh);
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_CurrentStock, UsageTracker.Action.Search);
         }
 
         private void bttnSearch_MouseDown(object sender, MouseEventArgs e)
@@ -438,8 +438,7 @@ namespace Renrenex.Rapid.Module
             if (obj == null)
                 return;
 
-            // Both rights are combined into one mask for a single access check.
-            if (!CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.INV_ModifyProductQTY | Security.AccessRights.Open))
+            if (!CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.INV_Product_View))
             {
                 // inform user to ask for permission
                 ((IFormWithStatusBar)ParentForm).ShowStatusbarText(EnumStatusBarStatusType.StatusType.Error, "Sorry, your system administrator needs to grant you the security access rights for this action.");

@@ -352,7 +352,7 @@ namespace Renrenex.Rapid.Module
         {
             RefreshWholeList(true);
 
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.SO, UsageTracker.Entity.Customer, UsageTracker.Action.SearchFilter);
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Sales, UsageTracker.Entity.Sales_Customer, UsageTracker.Action.Search);
         }
 
         // Right clicking the search button resets the search controls

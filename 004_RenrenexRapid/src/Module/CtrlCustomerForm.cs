@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 namespace Renrenex.Rapid.Module
 {
 	public partial class CtrlCustomerForm : BaseCtrlForm, ICtrlDetails, IAllowNavigateAway, ISecuredControl, IControlByOptions, ISavedWithNewObject {
@@ -24,7 +25,7 @@ namespace Renrenex.Rapid.Module
 		public bool PromptOrAutoSave(Form parentForm, bool autoSaveEvenForNew) {
 			// Push pending edits into the customer first so IsDirty reflects them.
 			this.EndEditToDatabinding();
-			if (((CtrlCustomer)_ParentListing).NowShowing == NavigationResult.Error) {
+			if (((CtrlCustomer)_ParentListing).NowShowing == ShowPanel.FullListing) {
 				// caller is resetting -- no data object
 				return true;
 			}
@@ -63,7 +64,7 @@ namespace Renrenex.Rapid.Module
 			// Also reached from the menu item, so the disabled state is checked here.
 			if (!this.bttnAttachment.Enabled) return;
 			try {
-				using (FmAttachment fm = new FmAttachment(_Customer, _Customer.CustomerAttachmentList, Renrenex.Rapid.Base.ColorSchemeConstants.SalesModuleTheme, AccessRights.WriteSales))
+				using (FmAttachment fm = new FmAttachment(_Customer, _Customer.CustomerAttachmentList, Renrenex.Rapid.Base.ColorSchemeConstants.SalesModuleTheme, AccessRights.SALES_Customer_Edit))
 				{
 					// Refresh the count once the dialog closes, since attachments may have
 					// changed.
@@ -105,7 +106,7 @@ namespace Renrenex.Rapid.Module
 		}
 
 		private void copyCustomerMenuItem_Click(object sender, EventArgs e) {
-			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.WriteSales)) return;
+			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.SALES_Customer_Edit)) return;
 			EndEditToDatabinding();
 			// Captured before NewRecord so the clone below reads from the record being copied.
 			Customer sourceCustomer = this._Customer;
@@ -122,13 +123,13 @@ namespace Renrenex.Rapid.Module
 					if (sourceCustomer.IsNew && !sourceCustomer.IsDirty) {
 						_Customer.MarkAsClean();
 					}
-					UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Customers, UsageTracker.Entity.Customer, UsageTracker.Action.Copied);
+					UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Sales, UsageTracker.Entity.Sales_Customer, UsageTracker.Action.Duplicate);
 				}
 			}
 		}
 
 		private void copyVendorMenuItem_Click(object sender, EventArgs e) {
-			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.WriteSales)) return;
+			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.SALES_Customer_Edit)) return;
 			EndEditToDatabinding();
 			Customer sourceCustomer = this._Customer;
 			Vendor newVendor = Vendor.NewVendorFromCustomer(sourceCustomer);

@@ -17,10 +17,10 @@ namespace Renrenex.Rapid.Module {
 		/// </summary>
 		private int GetSelectedReorderNumberOfItems(CmdGetDashboardToDo cmd) {
 			switch (ProductsToReorderList.GetSelectedReorderStockMethod()) {
-				case EnumReorderStockMethod.Enums.ReorderX2ReorderPoint:
+				case EnumReorderStockMethod.Enums.QtyAvailableOnOrderBelowReorderPoint:
 					if (((GenCmdGetDashboardToDo)cmd).ReorderAvailableOnOrderBelowReorderPointCount == null) { return 0; }
 					return (int)((GenCmdGetDashboardToDo)cmd).ReorderAvailableOnOrderBelowReorderPointCount;
-				case EnumReorderStockMethod.Enums.ReorderPoint:
+				case EnumReorderStockMethod.Enums.QtyAvailableOnOrderBelowReorderPointWithZeroes:
 				default:
 					if (((GenCmdGetDashboardToDo)cmd).ReorderAvailableOnOrderBelowReorderPointWithZeroesCount == null) { return 0; }
 					return (int)((GenCmdGetDashboardToDo)cmd).ReorderAvailableOnOrderBelowReorderPointWithZeroesCount;
@@ -496,10 +496,10 @@ namespace Renrenex.Rapid.Module {
 		}
 
 		/// <summary>
-		/// Switches between the personal and system to-do views.
+		/// Switches between the details and summary to-do views.
 		/// </summary>
 		private void ctrlToDoDetailsSummary_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			RefreshToDoList(currentToDoMode == ToDoMode.Personal ? ToDoMode.System : ToDoMode.Personal);
+			RefreshToDoList(currentToDoMode == ToDoMode.Details ? ToDoMode.Summary : ToDoMode.Details);
 		}
 
 		/// <summary>

@@ -126,33 +126,33 @@ namespace Renrenex.Rapid.Module
             // own colour pair. A type not listed keeps the last colours used.
             switch (topParam.Type)
             {
-                case EnumDashboardTopType.Enums.TopFifteenProductByProductSales:
-                case EnumDashboardTopType.Enums.TopFifteenProductBySales:
-                case EnumDashboardTopType.Enums.TopTenProductByQuantitySold:
-                case EnumDashboardTopType.Enums.TopTenProductBySales:
-                case EnumDashboardTopType.Enums.TopTenProductByProductSalesViaSalesOrder:
-                case EnumDashboardTopType.Enums.TopTenProductBySalesOrderQuantity:
-                case EnumDashboardTopType.Enums.TopTenProductBySalesOrderCount:
+                case EnumDashboardTopType.Enums.Prod_HighestTotalProfit:
+                case EnumDashboardTopType.Enums.Prod_HighestValueSold:
+                case EnumDashboardTopType.Enums.Prod_HighestValuePurchased:
+                case EnumDashboardTopType.Enums.Prod_HighestValueAvailable:
+                case EnumDashboardTopType.Enums.Prod_HighestQtySold:
+                case EnumDashboardTopType.Enums.Prod_HighestQtyPurchased:
+                case EnumDashboardTopType.Enums.Prod_HighestQtyAvailable:
                     plainBackgroundPainter1.Color = Color.FromArgb(0, 168, 252);
                     plainProgressPainter1.Color = Color.FromArgb(3, 116, 229);
                     break;
-                case EnumDashboardTopType.Enums.TopTenCustomerByQuotation:
-                case EnumDashboardTopType.Enums.TopTenCustomerBySales:
-                case EnumDashboardTopType.Enums.TopTenCustomerBySalesOrder:
-                case EnumDashboardTopType.Enums.TopTenSalesPersons:
-                case EnumDashboardTopType.Enums.TopTenCustomerByRevenue:
-                case EnumDashboardTopType.Enums.TopTenCustomerByOrderCount:
-                case EnumDashboardTopType.Enums.TopTenCustomerByQuantity:
-                case EnumDashboardTopType.Enums.TopTenCustomerByBalance:
+                case EnumDashboardTopType.Enums.SO_HighestSales:
+                case EnumDashboardTopType.Enums.SO_HighestProfit:
+                case EnumDashboardTopType.Enums.SO_HighestAR:
+                case EnumDashboardTopType.Enums.SO_HighestNonInvoicedTotal:
+                case EnumDashboardTopType.Enums.Cust_HighestSales:
+                case EnumDashboardTopType.Enums.Cust_HighestProfit:
+                case EnumDashboardTopType.Enums.Cust_HighestAR:
+                case EnumDashboardTopType.Enums.Cust_HighestNonInvoicedTotal:
                     plainBackgroundPainter1.Color = Color.FromArgb(166, 216, 57);
                     plainProgressPainter1.Color = Color.FromArgb(121, 191, 0);
                     break;
-                case EnumDashboardTopType.Enums.TopTenPOOwners:
-                case EnumDashboardTopType.Enums.TopTenPurchaseOrderBySpend:
-                case EnumDashboardTopType.Enums.TopTenPurchaseOrderByQuantity:
-                case EnumDashboardTopType.Enums.TopTenSupplierByPOQuantity:
-                case EnumDashboardTopType.Enums.TopTenSupplierByPOSpend:
-                case EnumDashboardTopType.Enums.TopTenSuppliers:
+                case EnumDashboardTopType.Enums.PO_HighestPurchase:
+                case EnumDashboardTopType.Enums.PO_HighestAP:
+                case EnumDashboardTopType.Enums.PO_HighestNonPaidTotal:
+                case EnumDashboardTopType.Enums.Vend_HighestPurchase:
+                case EnumDashboardTopType.Enums.Vend_HighestAP:
+                case EnumDashboardTopType.Enums.Vend_HighestNonPaidTotal:
                     plainBackgroundPainter1.Color = Color.FromArgb(255, 224, 41);
                     plainProgressPainter1.Color = Color.FromArgb(255, 192, 0);
                     break;
@@ -162,9 +162,9 @@ namespace Renrenex.Rapid.Module
             ctrlDropdownHostDashboardTopOptions1.Enabled = true;
 
             UsageTracker.Instance.QueueUpPerformedAction(
-               UsageTracker.Module.Dashboard,
-               UsageTracker.Entity.Dashboard,
-               UsageTracker.Action.DashboardTopCategorySelection,
+               UsageTracker.Module.General,
+               UsageTracker.Entity.General_Dashboard,
+               UsageTracker.Action.View,
                "Top List, Type: " + topParam.Type.ToString());
         }
 
@@ -213,33 +213,33 @@ namespace Renrenex.Rapid.Module
             // text unset.
             switch (topParam.Type)
             {
-                case EnumDashboardTopType.Enums.TopFifteenProductByProductSales:
-                case EnumDashboardTopType.Enums.TopFifteenProductBySales:
-                case EnumDashboardTopType.Enums.TopTenProductByQuantitySold:
-                case EnumDashboardTopType.Enums.TopTenProductBySales:
+                case EnumDashboardTopType.Enums.Prod_HighestTotalProfit:
+                case EnumDashboardTopType.Enums.Prod_HighestValueSold:
+                case EnumDashboardTopType.Enums.Prod_HighestValuePurchased:
+                case EnumDashboardTopType.Enums.Prod_HighestValueAvailable:
                     bar.Text = StringUtil.GetCurrencyFigureAndRound(total);
                     break;
-                case EnumDashboardTopType.Enums.TopTenCustomerByQuotation:
-                case EnumDashboardTopType.Enums.TopTenCustomerBySales:
-                case EnumDashboardTopType.Enums.TopTenCustomerBySalesOrder:
-                case EnumDashboardTopType.Enums.TopTenSalesPersons:
-                case EnumDashboardTopType.Enums.TopTenCustomerByRevenue:
-                case EnumDashboardTopType.Enums.TopTenCustomerByOrderCount:
-                case EnumDashboardTopType.Enums.TopTenCustomerByQuantity:
-                case EnumDashboardTopType.Enums.TopTenCustomerByBalance:
+                case EnumDashboardTopType.Enums.SO_HighestSales:
+                case EnumDashboardTopType.Enums.SO_HighestProfit:
+                case EnumDashboardTopType.Enums.SO_HighestAR:
+                case EnumDashboardTopType.Enums.SO_HighestNonInvoicedTotal:
+                case EnumDashboardTopType.Enums.Cust_HighestSales:
+                case EnumDashboardTopType.Enums.Cust_HighestProfit:
+                case EnumDashboardTopType.Enums.Cust_HighestAR:
+                case EnumDashboardTopType.Enums.Cust_HighestNonInvoicedTotal:
                     bar.Text = StringUtil.GetCurrencyFigureAndRound(total);
                     break;
-                case EnumDashboardTopType.Enums.TopTenPOOwners:
-                case EnumDashboardTopType.Enums.TopTenPurchaseOrderBySpend:
-                case EnumDashboardTopType.Enums.TopTenPurchaseOrderByQuantity:
-                case EnumDashboardTopType.Enums.TopTenSupplierByPOQuantity:
-                case EnumDashboardTopType.Enums.TopTenSupplierByPOSpend:
-                case EnumDashboardTopType.Enums.TopTenSuppliers:
+                case EnumDashboardTopType.Enums.PO_HighestPurchase:
+                case EnumDashboardTopType.Enums.PO_HighestAP:
+                case EnumDashboardTopType.Enums.PO_HighestNonPaidTotal:
+                case EnumDashboardTopType.Enums.Vend_HighestPurchase:
+                case EnumDashboardTopType.Enums.Vend_HighestAP:
+                case EnumDashboardTopType.Enums.Vend_HighestNonPaidTotal:
                     bar.Text = StringUtil.GetCurrencyFigureAndRound(total);
                     break;
-                case EnumDashboardTopType.Enums.TopTenProductByProductSalesViaSalesOrder:
-                case EnumDashboardTopType.Enums.TopTenProductBySalesOrderQuantity:
-                case EnumDashboardTopType.Enums.TopTenProductBySalesOrderCount:
+                case EnumDashboardTopType.Enums.Prod_HighestQtySold:
+                case EnumDashboardTopType.Enums.Prod_HighestQtyPurchased:
+                case EnumDashboardTopType.Enums.Prod_HighestQtyAvailable:
                     bar.Text = StringUtil.GetUomQuantity(itemId, total);
                     break;
             } ;
@@ -296,45 +296,45 @@ namespace Renrenex.Rapid.Module
             TopItemInfo tii =(TopItemInfo)((Label)sender).Tag;
             switch (tii.type)
             {
-                case EnumDashboardTopType.Enums.TopFifteenProductByProductSales:
-                case EnumDashboardTopType.Enums.TopFifteenProductBySales:
-                case EnumDashboardTopType.Enums.TopTenProductByQuantitySold:
-                case EnumDashboardTopType.Enums.TopTenProductBySales:
-                case EnumDashboardTopType.Enums.TopTenProductByProductSalesViaSalesOrder:
-                case EnumDashboardTopType.Enums.TopTenProductBySalesOrderQuantity:
-                case EnumDashboardTopType.Enums.TopTenProductBySalesOrderCount:
+                case EnumDashboardTopType.Enums.Prod_HighestTotalProfit:
+                case EnumDashboardTopType.Enums.Prod_HighestValueSold:
+                case EnumDashboardTopType.Enums.Prod_HighestValuePurchased:
+                case EnumDashboardTopType.Enums.Prod_HighestValueAvailable:
+                case EnumDashboardTopType.Enums.Prod_HighestQtySold:
+                case EnumDashboardTopType.Enums.Prod_HighestQtyPurchased:
+                case EnumDashboardTopType.Enums.Prod_HighestQtyAvailable:
                     CtrlProduct cp = (CtrlProduct)FmNewRootWindow.Instance.APIDoAction(FmNewRootWindow.SubmenuItem.I_ProductsList, FmNewRootWindow.TabAction.NewTabFocused);
                     cp.ShowRecord(tii.itemId);
                     cp.Show(ShowPanel.PartialListingWithDetails);
                     break;
                 // These customer types open the sales order list, not the customer list, using the
                 // item id.
-                case EnumDashboardTopType.Enums.TopTenCustomerByQuotation:
-                case EnumDashboardTopType.Enums.TopTenCustomerBySales:
-                case EnumDashboardTopType.Enums.TopTenCustomerBySalesOrder:
-                case EnumDashboardTopType.Enums.TopTenSalesPersons:
+                case EnumDashboardTopType.Enums.SO_HighestSales:
+                case EnumDashboardTopType.Enums.SO_HighestProfit:
+                case EnumDashboardTopType.Enums.SO_HighestAR:
+                case EnumDashboardTopType.Enums.SO_HighestNonInvoicedTotal:
                     CtrlSalesOrder cso = (CtrlSalesOrder)FmNewRootWindow.Instance.APIDoAction(FmNewRootWindow.SubmenuItem.S_SOList, FmNewRootWindow.TabAction.NewTabFocused);
                     cso.ShowRecord(tii.itemId);
                     cso.Show(ShowPanel.PartialListingWithDetails);
                     break;
-                case EnumDashboardTopType.Enums.TopTenCustomerByRevenue:
-                case EnumDashboardTopType.Enums.TopTenCustomerByOrderCount:
-                case EnumDashboardTopType.Enums.TopTenCustomerByQuantity:
-                case EnumDashboardTopType.Enums.TopTenCustomerByBalance:
+                case EnumDashboardTopType.Enums.Cust_HighestSales:
+                case EnumDashboardTopType.Enums.Cust_HighestProfit:
+                case EnumDashboardTopType.Enums.Cust_HighestAR:
+                case EnumDashboardTopType.Enums.Cust_HighestNonInvoicedTotal:
                     CtrlCustomer cc = (CtrlCustomer)FmNewRootWindow.Instance.APIDoAction(FmNewRootWindow.SubmenuItem.S_CustomersList, FmNewRootWindow.TabAction.NewTabFocused);
                     cc.ShowRecord(tii.itemId);
                     cc.Show(ShowPanel.PartialListingWithDetails);
                     break;
-                case EnumDashboardTopType.Enums.TopTenPOOwners:
-                case EnumDashboardTopType.Enums.TopTenPurchaseOrderBySpend:
-                case EnumDashboardTopType.Enums.TopTenPurchaseOrderByQuantity:
+                case EnumDashboardTopType.Enums.PO_HighestPurchase:
+                case EnumDashboardTopType.Enums.PO_HighestAP:
+                case EnumDashboardTopType.Enums.PO_HighestNonPaidTotal:
                     CtrlPurchaseOrder cpo = (CtrlPurchaseOrder)FmNewRootWindow.Instance.APIDoAction(FmNewRootWindow.SubmenuItem.P_POList, FmNewRootWindow.TabAction.NewTabFocused);
                     cpo.ShowRecord(tii.itemId);
                     cpo.Show(ShowPanel.PartialListingWithDetails);
                     break;
-                case EnumDashboardTopType.Enums.TopTenSupplierByPOQuantity:
-                case EnumDashboardTopType.Enums.TopTenSupplierByPOSpend:
-                case EnumDashboardTopType.Enums.TopTenSuppliers:
+                case EnumDashboardTopType.Enums.Vend_HighestPurchase:
+                case EnumDashboardTopType.Enums.Vend_HighestAP:
+                case EnumDashboardTopType.Enums.Vend_HighestNonPaidTotal:
                     CtrlVendor cv = (CtrlVendor)FmNewRootWindow.Instance.APIDoAction(FmNewRootWindow.SubmenuItem.P_VendorsList, FmNewRootWindow.TabAction.NewTabFocused);
                     cv.ShowRecord(tii.itemId);
                     cv.Show(ShowPanel.PartialListingWithDetails);

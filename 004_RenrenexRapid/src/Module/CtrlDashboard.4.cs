@@ -38,10 +38,10 @@ namespace Renrenex.Rapid.Module
 
             switch (graphType)
             {
-                case EnumDashboardGraphType.Enums.SalesSales:
+                case EnumDashboardGraphType.Enums.SalesCompleted:
                     dashboardList = DashboardGraphSalesCompletedList.GetFromStoredProcedure(from, to, groupBy, SQLIntListCreator.GetList(EnumSalesOrderStatus.InvoicedList));
                     break;
-                case EnumDashboardGraphType.Enums.SalesCost:
+                case EnumDashboardGraphType.Enums.CostOfGoodsSold:
                     dashboardList = DashboardGraphCostOfGoodsSoldList.GetFromStoredProcedure(from, to, groupBy, SQLIntListCreator.GetList(EnumSalesOrderStatus.InvoicedList));
                     break;
                 case EnumDashboardGraphType.Enums.SalesProfit:
@@ -53,23 +53,23 @@ namespace Renrenex.Rapid.Module
                 case EnumDashboardGraphType.Enums.PurchaseOrders:
                     dashboardList = DashboardGraphPurchaseOrdersList.GetFromStoredProcedure(from, to, groupBy, SQLIntListCreator.GetList(EnumPurchaseOrderStatus.NonCancelledList));
                     break;
-                case EnumDashboardGraphType.Enums.PurchaseValue:
+                case EnumDashboardGraphType.Enums.CostValueOfInventory:
                     dashboardList = DashboardGraphCostValueOfInventoryList.GetFromStoredProcedure(from, to, groupBy);
                     break;
-                case EnumDashboardGraphType.Enums.CashFlowCashIn:
+                case EnumDashboardGraphType.Enums.CashIn:
                     dashboardList = DashboardGraphCashInList.GetFromStoredProcedure(from, to, groupBy, SQLIntListCreator.GetList(EnumSalesOrderStatus.ValidOrderList));
                     break;
-                case EnumDashboardGraphType.Enums.CashFlowCashOut:
+                case EnumDashboardGraphType.Enums.CashOut:
                     dashboardList = DashboardGraphCashOutList.GetFromStoredProcedure(from, to, groupBy, SQLIntListCreator.GetList(EnumPurchaseOrderStatus.NonCancelledList));
                     break;
-                case EnumDashboardGraphType.Enums.CashFlowNetCashFlow:
+                case EnumDashboardGraphType.Enums.NetCashflow:
                     dashboardList = DashboardGraphNetCashflowList.GetFromStoredProcedure(from, to, groupBy, SQLIntListCreator.GetList(EnumSalesOrderStatus.ValidOrderList), SQLIntListCreator.GetList(EnumPurchaseOrderStatus.NonCancelledList));
                     break;
-                case EnumDashboardGraphType.Enums.CashFlowCustomerInvoicesDue:
+                case EnumDashboardGraphType.Enums.CustomerPaymentsDue:
                     dashboardList = DashboardGraphCustomerPaymentsDueList.GetFromStoredProcedure(from, to, groupBy, SQLIntListCreator.GetList(new int[] { (int)EnumSalesCreditPaymentStatus.Enums.Overdue }));
                     break;
-                case EnumDashboardGraphType.Enums.CashFlowCustomerInvoicesOverduel:
-                    dashboardList = DashboardGraphCustomerPaymentsDueList.GetFromStoredProcedure(from, to, groupBy, SQLIntListCreator.GetList(new int[] { (int)EnumSalesCreditPaymentStatus.Enums.Current }));
+                case EnumDashboardGraphType.Enums.VendorPaymentsDue:
+                    dashboardList = DashboardGraphVendorPaymentsDueList.GetFromStoredProcedure(from, to, groupBy, SQLIntListCreator.GetList(EnumPurchaseOrderStatus.NonCancelledList));
                     break;
             }
 
@@ -178,8 +178,8 @@ namespace Renrenex.Rapid.Module
 
                 // The usage record is queued only after a successful draw; the error path never
                 // logs it.
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Dashboard,
-                    UsageTracker.Entity.Graph,
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.General,
+                    UsageTracker.Entity.General_Dashboard,
                     UsageTracker.Action.Print,
                     "Graph, Format: " + this.graphFormat.ToString() + " , Types: " + types);
 
@@ -284,7 +284,7 @@ namespace Renrenex.Rapid.Module
                     this.graphColorSales++;
                     break;
 
-                case EnumDashboardGraphType.DashboardGraphModule.Purchase:
+                case EnumDashboardGraphType.DashboardGraphModule.Purchasing:
 
                     if (this.graphColorPurchase == 0)
                     {
@@ -576,7 +576,7 @@ namespace Renrenex.Rapid.Module
 
                 // Quarters start in months 1, 4, 7 and 10. from is moved back to the 1st of its
                 // quarter's first month, so 15 May becomes 1 Apr.
-                case EnumDashboardGraphGroupBy.Enums.Quaters:   // Quarterly
+                case EnumDashboardGraphGroupBy.Enums.Quarters:   // Quarterly
                     // Set the graph x axis values
                     pane.XAxis.Type = AxisType.Date;
                     pane.XAxis.Scale.MajorStep = 3;

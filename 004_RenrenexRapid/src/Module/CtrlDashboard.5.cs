@@ -134,11 +134,11 @@ namespace Renrenex.Rapid.Module
                     visualTipProvider = this.visualTipProviderSales;
                     break;
 
-                case EnumDashboardGraphType.DashboardGraphModule.Inventory:
+                case EnumDashboardGraphType.DashboardGraphModule.Other:
                     visualTipProvider = this.visualTipProviderInventory;
                     break;
 
-                case EnumDashboardGraphType.DashboardGraphModule.Purchase:
+                case EnumDashboardGraphType.DashboardGraphModule.Purchasing:
                     visualTipProvider = this.visualTipProviderPurchase;
                     break;
             }

@@ -148,21 +148,21 @@ namespace Renrenex.Rapid.Module {
             SetGraphStyle();
 
             var graphTypes = Renrenex.Rapid.Base.UserAttributeStore.Instance.GetListInt(USER_ATTRIBUTE_GRAPH_TYPES);
-            // With no saved graph types, the graph defaults to sales amount, purchase amount and
-            // count sheet count.
+            // With no saved graph types, the graph defaults to sales completed, purchase orders and
+            // cost value of inventory.
             if (graphTypes == null) {
                 graphTypes = new System.Collections.Generic.List<int>();
                 
-                graphTypes.Add(EnumDashboardGraphType.SalesAmount);
-                graphTypes.Add(EnumDashboardGraphType.PurchaseAmount);
-                graphTypes.Add(EnumDashboardGraphType.CountSheetCount);
+                graphTypes.Add((int)EnumDashboardGraphType.Enums.SalesCompleted);
+                graphTypes.Add((int)EnumDashboardGraphType.Enums.PurchaseOrders);
+                graphTypes.Add((int)EnumDashboardGraphType.Enums.CostValueOfInventory);
             }
 
             ctrlGraphType.SelectedValues = graphTypes;
             
             // Falls back to the last 30 days and day grouping when nothing has been saved.
             ctrlGraphDateRange.DateRange = Renrenex.Rapid.Base.UserAttributeStore.Instance.GetDateRangeWithDefault(USER_ATTRIBUTE_GRAPH_DATERANGE, new Renrenex.Rapid.Base.DateRange(Renrenex.Rapid.Base.EnumDateRanges.Enums.Last30Days));
-            ctrlGraphGroupBy.SelectedValue = Renrenex.Rapid.Base.UserAttributeStore.Instance.GetIntWithDefault(USER_ATTRIBUTE_GRAPH_GROUP_BY, EnumDashboardGraphGroupBy.Day);
+            ctrlGraphGroupBy.SelectedValue = Renrenex.Rapid.Base.UserAttributeStore.Instance.GetIntWithDefault(USER_ATTRIBUTE_GRAPH_GROUP_BY, (int)EnumDashboardGraphGroupBy.Enums.Days);
 
             // Handlers are attached only after the saved values have been applied, so restoring
             // them does not trigger extra refreshes.
@@ -196,14 +196,14 @@ namespace Renrenex.Rapid.Module {
             // The saved top type is used only if the user still has the rights it requires;
             // otherwise it falls back to stock on hand amount.
             EnumDashboardTopType.Enums topTypeValue = Renrenex.Rapid.Base.UserAttributeStore
-                .Instance.GetEnumWithDefault(USER_ATTRIBUTE_TOP_TYPE, EnumDashboardTopType.Enums.StockOnHandAmount);
+                .Instance.GetEnumWithDefault(USER_ATTRIBUTE_TOP_TYPE, EnumDashboardTopType.Enums.Prod_HighestQtyAvailable);
             if (Renrenex.Rapid.Base.CurrentSession.AppPrincipal.HasAccess(EnumDashboardTopType.GetRequiredAccessRights((int)topTypeValue)))
             {
                 return topTypeValue;
             }
             else
             {
-                return EnumDashboardTopType.Enums.StockOnHandAmount;
+                return EnumDashboardTopType.Enums.Prod_HighestQtyAvailable;
             }
         }
 
@@ -429,7 +429,7 @@ namespace Renrenex.Rapid.Module {
             // Re-enabled only after the panel has been rebuilt for the current mode.
             ctrlToDoDetailsSummary.Enabled = true;
             // The action is logged with the mode that was rendered.
-            Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpPerformedAction(Renrenex.Rapid.Base.UsageTracker.Module.Accounting, Renrenex.Rapid.Base.UsageTracker.Entity.StoreFront, Renrenex.Rapid.Base.UsageTracker.Action.Import, "ToDo List, " + (currentToDoMode == ToDoMode.Details ? "Details" : "Summary"));
+            Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpPerformedAction(Renrenex.Rapid.Base.UsageTracker.Module.General, Renrenex.Rapid.Base.UsageTracker.Entity.General_Dashboard, Renrenex.Rapid.Base.UsageTracker.Action.View, "ToDo List, " + (currentToDoMode == ToDoMode.Details ? "Details" : "Summary"));
         }
     }
 }

@@ -163,30 +163,30 @@ namespace Renrenex.Rapid.Module
 			// Types in neither list leave the date picker as it was.
 			switch (type)
 			{
-				case EnumDashboardTopType.Enums.TimeKeepF:
-				case EnumDashboardTopType.Enums.TimeKeepL:
-				case EnumDashboardTopType.Enums.TimeKeepC:
-				case EnumDashboardTopType.Enums.ActionToday:
-				case EnumDashboardTopType.Enums.ActionTomorrow:
-				case EnumDashboardTopType.Enums.ActionNextWeek:
-				case EnumDashboardTopType.Enums.ActionOverDue:
-				case EnumDashboardTopType.Enums.ActionPast30Days:
-				case EnumDashboardTopType.Enums.ActionPast60Days:
-				case EnumDashboardTopType.Enums.ActionPast90Days:
-				case EnumDashboardTopType.Enums.ActionNatureType:
-				case EnumDashboardTopType.Enums.AccountCount:
-				case EnumDashboardTopType.Enums.AccountDebit:
-				case EnumDashboardTopType.Enums.AccountCredit:
-				case EnumDashboardTopType.Enums.AccountBalance:
-				case EnumDashboardTopType.Enums.RequestReceiver:
-				case EnumDashboardTopType.Enums.RequestSender:
-				case EnumDashboardTopType.Enums.RequestNatureType:
-				case EnumDashboardTopType.Enums.ActionCount:
+				case EnumDashboardTopType.Enums.Prod_HighestTotalProfit:
+				case EnumDashboardTopType.Enums.Prod_HighestValueSold:
+				case EnumDashboardTopType.Enums.Prod_HighestValuePurchased:
+				case EnumDashboardTopType.Enums.Prod_HighestQtySold:
+				case EnumDashboardTopType.Enums.Prod_HighestQtyPurchased:
+				case EnumDashboardTopType.Enums.SO_HighestSales:
+				case EnumDashboardTopType.Enums.SO_HighestProfit:
+				case EnumDashboardTopType.Enums.SO_HighestAR:
+				case EnumDashboardTopType.Enums.SO_HighestNonInvoicedTotal:
+				case EnumDashboardTopType.Enums.Cust_HighestSales:
+				case EnumDashboardTopType.Enums.Cust_HighestProfit:
+				case EnumDashboardTopType.Enums.Cust_HighestAR:
+				case EnumDashboardTopType.Enums.Cust_HighestNonInvoicedTotal:
+				case EnumDashboardTopType.Enums.PO_HighestPurchase:
+				case EnumDashboardTopType.Enums.PO_HighestAP:
+				case EnumDashboardTopType.Enums.PO_HighestNonPaidTotal:
+				case EnumDashboardTopType.Enums.Vend_HighestPurchase:
+				case EnumDashboardTopType.Enums.Vend_HighestAP:
+				case EnumDashboardTopType.Enums.Vend_HighestNonPaidTotal:
 					ctrlTopOptionsDateRange.DateRange = _Param.DateRange;
 					ctrlTopOptionsDateRange.Enabled = true;
 					break;
-				case EnumDashboardTopType.Enums.WrittenMemoL:
-				case EnumDashboardTopType.Enums.ReplyFuture:
+				case EnumDashboardTopType.Enums.Prod_HighestValueAvailable:
+				case EnumDashboardTopType.Enums.Prod_HighestQtyAvailable:
 					_Param.DateRange = null;
 					ctrlTopOptionsDateRange.DateRange = _Param.DateRange;
 					ctrlTopOptionsDateRange.Enabled = false;

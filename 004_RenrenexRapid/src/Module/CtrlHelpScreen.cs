@@ -261,7 +261,7 @@ namespace Renrenex.Rapid.Module
             // ".../search/stock%20count", and any other characters pass through unchanged.
             searchString = searchString.Replace(" ", "%20");
             ViewOnlineURL(UIConstants.OnlineKnowledgeBaseURL + "search/" + searchString);
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.InFlowHelp, UsageTracker.Entity.KnowledgeBase, UsageTracker.Action.Search, "Online");
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_HelpCenter, UsageTracker.Action.Search, "Online");
         }
 
         private static string ToOnlineURL(int articleId)
@@ -278,7 +278,7 @@ namespace Renrenex.Rapid.Module
         private void ViewOnlineArticle(int articleId)
         {
             ViewOnlineURL(ToOnlineURL(articleId));
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.InFlowHelp, UsageTracker.Entity.KnowledgeBase, UsageTracker.Action.View, "Online");
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_HelpCenter, UsageTracker.Action.View, "Online");
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlHelpListing.DoSearch(searchString);
             ctrlBrowser.Visible = false;
             ctrlHelpListing.Visible = true;
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.InFlowHelp, UsageTracker.Entity.KnowledgeBase, UsageTracker.Action.Search, "Offline");
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_HelpCenter, UsageTracker.Action.Search, "Offline");
 
             ResumeLayout(false);
             Cursor.Current = Cursors.Default;
@@ -324,7 +324,7 @@ namespace Renrenex.Rapid.Module
         private void ViewOfflineArticle(int articleId)
         {
             ViewOfflineURL(ToOfflineURL(articleId));
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.InFlowHelp, UsageTracker.Entity.KnowledgeBase, UsageTracker.Action.View, "Offline");
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_HelpCenter, UsageTracker.Action.View, "Offline");
         }
 
         private string latestOnlineUrl = "";
@@ -418,7 +418,7 @@ namespace Renrenex.Rapid.Module
                 ctrlBrowser.Visible = true;
                 ctrlHelpListing.Visible = false;
                 ctrlOpenBrowser.Visible = true;
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.InFlowHelp, UsageTracker.Entity.KnowledgeBase, UsageTracker.Action.Manipulate, "Switch to Online");
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_HelpCenter, UsageTracker.Action.Other, "Switch to Online");
             }
             else if (viewingOnline && !useOnline)//then rq viewing online
             {
@@ -435,7 +435,7 @@ namespace Renrenex.Rapid.Module
 
                 ctrlOpenBrowser.Visible = false;
 
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.InFlowHelp, UsageTracker.Entity.KnowledgeBase, UsageTracker.Action.Manipulate, "Switch to Offline");
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_HelpCenter, UsageTracker.Action.Other, "Switch to Offline");
             }
             else//same, just redo visible strings
             {

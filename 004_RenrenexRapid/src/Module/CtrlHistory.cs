@@ -191,8 +191,8 @@ namespace Renrenex.Rapid.Module
 		private void bttnSearch_Click(object sender, EventArgs e)
 		{
 			ApplySimpleSearchFilter(true);
-			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.m_Inventory,
-                UsageTracker.Entity.mInventory_History, UsageTracker.Action.mInventory_History_Refresh);
+			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory,
+                UsageTracker.Entity.Inv_History, UsageTracker.Action.Search);
 		}
 
 		private void bttnSearch_MouseDown(object sender, MouseEventArgs e)

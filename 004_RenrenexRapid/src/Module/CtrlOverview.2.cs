@@ -284,21 +284,21 @@ namespace Renrenex.Rapid.Module
                 {
                     switch(msg.MsgTypeEnum)
                     {
-                        case EnuminFlowMessageType.Enums.T:
+                        case EnuminFlowMessageType.Enums.Tip:
                             lastTip = GetNewToDisplay(lastTip, msg, viewedDict);
                             break;
-                        case EnuminFlowMessageType.Enums.B:
+                        case EnuminFlowMessageType.Enums.Quote:
                             lastBlog = GetNewToDisplay(lastBlog, msg, viewedDict);
                             // A blog message goes into its own slot and also into the combined
                             // version slot. Because blog and tweet messages both feed that slot,
                             // it holds the best candidate of the two types.
                             lastVersionTwitter = GetNewToDisplay(lastVersionTwitter, msg, viewedDict);
                             break;
-                        case EnuminFlowMessageType.Enums.TW:
+                        case EnuminFlowMessageType.Enums.Fact:
                             lastTwitter = GetNewToDisplay(lastTwitter, msg, viewedDict);
                             lastVersionTwitter = GetNewToDisplay(lastVersionTwitter, msg, viewedDict);
                             break;
-                        case EnuminFlowMessageType.Enums.EXP:
+                        case EnuminFlowMessageType.Enums.OnlineMsg:
                             if (shouldDisplayMultilang)
                             {
                                 // Expiring-licence messages do not use the viewed history. The
@@ -337,7 +337,7 @@ namespace Renrenex.Rapid.Module
                                 }   
                             }
                             break;
-                        case EnuminFlowMessageType.Enums.SP:
+                        case EnuminFlowMessageType.Enums.UpgradeMsg:
                             lastToShowSpecialPromo = GetNewToDisplay(lastToShowSpecialPromo, msg, viewedDict);
                             break;
                     }
@@ -346,16 +346,16 @@ namespace Renrenex.Rapid.Module
                 {
                     switch (msg.MsgTypeEnum)
                     {
-                        case EnuminFlowMessageType.Enums.T:
+                        case EnuminFlowMessageType.Enums.Tip:
                             lastTip = GetNewToDisplay(lastTip, msg, viewedDict);
                             break;
-                        case EnuminFlowMessageType.Enums.B:
+                        case EnuminFlowMessageType.Enums.Quote:
                             lastBlog = GetNewToDisplay(lastBlog, msg, viewedDict);
                             break;
-                        case EnuminFlowMessageType.Enums.TW:
+                        case EnuminFlowMessageType.Enums.Fact:
                             lastTwitter = GetNewToDisplay(lastTwitter, msg, viewedDict);
                             break;
-                        case EnuminFlowMessageType.Enums.SP:
+                        case EnuminFlowMessageType.Enums.UpgradeMsg:
                             lastToShowSpecialPromo = GetNewToDisplay(lastToShowSpecialPromo, msg, viewedDict);
                             break;
                     }

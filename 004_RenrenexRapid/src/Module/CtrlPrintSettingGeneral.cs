@@ -80,7 +80,7 @@ namespace Renrenex.Rapid.Module {
 		protected override void OnLoad(EventArgs e) {
 			base.OnLoad(e);
 			// We need to have the logo showing - so. we need to have picturemanager ready..
-			pictureManager = new PictureManager(ctrlUploadFileBttn1, ctrlClearLogoBttn, ctrlLogoPicture, this, this, EnumFileAttachmentType.Enums.AsCompanyLogo);
+			pictureManager = new PictureManager(ctrlUploadFileBttn1, ctrlClearLogoBttn, ctrlLogoPicture, this, this, EnumFileAttachmentType.Enums.CompanyLogoPicture);
 			RefreshPictureDisplay();
 			// This is hooked after the first refresh. The handler writes the chosen picture back
 			// into Company.Instance.

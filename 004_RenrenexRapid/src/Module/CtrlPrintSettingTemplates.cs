@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using CrystalDecisions.CrystalReports.Engine;
 using log4net;
 
@@ -375,10 +376,8 @@ namespace Renrenex.Rapid.Module
 
 		public void RefreshUIFromSecurityRights()
 		{
-			// The whole control is enabled or disabled together, based on HasAccess for the Sales
-			// | Administrator flag set.
-			this.SetEnableControls(CurrentSession.AppPrincipal.HasAccess(AccessRights.Sales |
-				AccessRights.Administrator));
+			// The whole control is enabled or disabled together, based on the customization edit right.
+			this.SetEnableControls(CurrentSession.AppPrincipal.HasAccess(AccessRights.SETG_Customization_Edit));
 		}
 
 		private void SetEnableControls(bool enable)

@@ -338,7 +338,7 @@ namespace Renrenex.Rapid.Module {
             this.RefreshWholeList(true);
 
             // log user action
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Product, UsageTracker.Action.RefreshAndSearch);
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_Product, UsageTracker.Action.Search);
         }
 
         private void bttnSearch_MouseDown(object sender, MouseEventArgs e) {

@@ -1285,8 +1285,8 @@ namespace Renrenex.Rapid.Module
 
             UsageTracker.Instance.QueueUpPerformedAction(
                 UsageTracker.Module.Inventory,
-                UsageTracker.Entity.ProductCategory,
-                UsageTracker.Action.Add);
+                UsageTracker.Entity.Inv_ProductCategory,
+                UsageTracker.Action.New);
 		}
 
 		private void bttnRemove_Click(object sender, EventArgs e)
@@ -1349,7 +1349,7 @@ namespace Renrenex.Rapid.Module
 
             UsageTracker.Instance.QueueUpPerformedAction(
                 UsageTracker.Module.Inventory,
-                UsageTracker.Entity.ProductCategory,
+                UsageTracker.Entity.Inv_ProductCategory,
                 UsageTracker.Action.Delete);
 		}
 

@@ -255,9 +255,9 @@ namespace Renrenex.Rapid.Module
 					{
 						this._Product.MarkAsClean();
 					}
-					UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.InventoryModule,
-					                                             UsageTracker.Entity.Product,
-					                                             UsageTracker.Action.Copy);
+					UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory,
+					                                             UsageTracker.Entity.Inv_Product,
+					                                             UsageTracker.Action.Duplicate);
 				}
 			}
 		}
@@ -310,9 +310,9 @@ namespace Renrenex.Rapid.Module
 					this._Product.SetToVersion(versionSelected, maxVersion);
 					success = true;
 				}
-				UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.InventoryModule,
-				                                             UsageTracker.Entity.Product,
-				                                             UsageTracker.Action.ViewVersion);
+				UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory,
+				                                             UsageTracker.Entity.Inv_Product,
+				                                             UsageTracker.Action.Version);
 			}
 			catch (Exception ex)
 			{
@@ -395,8 +395,8 @@ namespace Renrenex.Rapid.Module
 			{
 				((IFormWithStatusBar)this.ParentForm).ShowStatusbarText("New Product");
 			}
-			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.InventoryModule,
-			                                             UsageTracker.Entity.Product,
+			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory,
+			                                             UsageTracker.Entity.Inv_Product,
 			                                             UsageTracker.Action.New);
 			return NavigationResult.OK;
 		}
@@ -542,8 +542,8 @@ namespace Renrenex.Rapid.Module
 
 				if (addSaveUsageTracking)
 				{
-					UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.InventoryModule,
-					                                             UsageTracker.Entity.Product,
+					UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory,
+					                                             UsageTracker.Entity.Inv_Product,
 					                                             UsageTracker.Action.Save);
 				}
 				result = SaveStatus.Success;

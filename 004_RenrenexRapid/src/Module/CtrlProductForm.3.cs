@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using System.ComponentModel;
 using System.Drawing;
 using Csla.Validation;
@@ -38,7 +39,7 @@ namespace Renrenex.Rapid.Module
 
         if (result == BaseUserControl.SaveStatus.Saved)
         {
-          UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Products, UsageTracker.Entity.Product, isActive ? UsageTracker.Action.Activated : UsageTracker.Action.Deactivated);
+          UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_Product, isActive ? UsageTracker.Action.Activate : UsageTracker.Action.Deactivate);
         }
       }
 
@@ -249,8 +250,8 @@ namespace Renrenex.Rapid.Module
     {
       // Editing quantities needs both the view and the edit right. Without either, the whole table
       // is read-only.
-      if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.CurrentQtyAdjustment_Edit)
-         || !CurrentSession.AppPrincipal.HasAccess(AccessRights.CurrentQtyAdjustment_View))
+      if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_AdjustStock_Edit)
+         || !CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_CurrentStock_View))
       {
         ctrlCurrentQuantityTable.CustomReadOnly = true;
         return;
@@ -491,7 +492,7 @@ namespace Renrenex.Rapid.Module
     /// </summary>
     private void RefreshUIFromSecurityRightsHelper()
     {
-      bool hasWriteAccess = CurrentSession.AppPrincipal.HasAccess(AccessRights.Product_Edit);
+      bool hasWriteAccess = CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_Product_Edit);
       this.productBindingSource.ResetBindings(false);
       if (!hasWriteAccess)
       {
@@ -503,13 +504,13 @@ namespace Renrenex.Rapid.Module
       this.bttnCopy.Enabled = hasWriteAccess;
       this.bttnDeactivate.Enabled = hasWriteAccess;
       _Product?.RefreshCostVisibility();
-      bool temp = CurrentSession.AppPrincipal.HasAccess(AccessRights.Product_Cost);
+      bool temp = CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_CostInfo_View);
       this.lblCostingInfo.Visible = temp;
       this.lblCostingMethod.Visible = temp;
       this.ctrlCostingMethod.Visible = temp;
       this.SetBomTotalCostsVisibility();
       this.bomTotalCost.Visible = temp;
-      bool canEditCost = CurrentSession.AppPrincipal.HasAccess(AccessRights.Product_EditCost);
+      bool canEditCost = CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_CostInfo_Edit);
       // Cost controls are only ever disabled here, never re-enabled. Other code decides whether
       // they are enabled when the user has the right.
       if (!canEditCost && ctrlCostingMethod.Enabled) { ctrlCostingMethod.Enabled = false; }
@@ -518,10 +519,10 @@ namespace Renrenex.Rapid.Module
       if (!canEditCost && this.ctrlAverageUnitCostEdit.Enabled) { this.ctrlAverageUnitCostEdit.Enabled = canEditCost; }
       this.vendorPriceColumn.Visible = temp;
       this.vendorPriceColumn.ReadOnly = !canEditCost;
-      this.ctrlTab.ShowTabPage(CurrentSession.AppPrincipal.HasAccess(AccessRights.ProdVendor_View), this.tabPageProductVendors);
+      this.ctrlTab.ShowTabPage(CurrentSession.AppPrincipal.HasAccess(AccessRights.PUR_Vendor_View), this.tabPageProductVendors);
 
       // The tab needs both the cycle count view right and the stock transfer view right.
-      this.ctrlTab.ShowTabPage(CurrentSession.AppPrincipal.HasAccess(AccessRights.CycleCnt_View) && CurrentSession.AppPrincipal.HasAccess(AccessRights.StockTransfer_View), this.tabPage5);
+      this.ctrlTab.ShowTabPage(CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_CountSheet_View) && CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_TransferStock_Edit), this.tabPage5);
       this.unitPriceDataGridViewTextBoxColumn.Visible = temp;
       this.subTotalDataGridViewTextBoxColumn.Visible = temp;
       this.orderTotalDataGridViewTextBoxColumn.Visible = temp;
@@ -789,7 +790,7 @@ namespace Renrenex.Rapid.Module
 
       //If we have a new form on a tab and we haven't done anything to it, don't ask about saving, particularly since the ctrlActivate is not so sure how to handle
       //"inactive" new items...
-      if (this._ParentListing.NowShowing == CtrlProduct.tDisplay.Nothing)
+      if (((CtrlProduct)this._ParentListing).NowShowing == ShowPanel.FullListing)
       {
         return true;
       }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
 namespace Renrenex.Rapid.Module
 {
@@ -308,7 +309,7 @@ namespace Renrenex.Rapid.Module
                 // elsewhere would register duplicates.
                 components.Add(tabPage);
             }
-            this.pictureManager = new PictureManager(this.ctrlUploadFileBttn1, this.ctrlClearPictureButton, this.pictureBox5, this, this, EnumFileAttachmentType.Enums.Product);
+            this.pictureManager = new PictureManager(this.ctrlUploadFileBttn1, this.ctrlClearPictureButton, this.pictureBox5, this, this, EnumFileAttachmentType.Enums.ProductPicture);
             this.pictureManager.OnPictureSelectedByUser += pictureManager_OnPictureSelectedByUser;
 
             // The bindings are looked up by the "Text" property, so they must already exist from
@@ -427,10 +428,10 @@ namespace Renrenex.Rapid.Module
                 this.OldItemType = itemType;
             }
 
-            bool isStocked = (itemType == EnumItemType.InventoryCode);
+            bool isStocked = (itemType == (int)EnumItemType.Enums.StockedProduct);
             // Measurements show for item type 2 as well as for inventory items. Quantity, BOM,
             // costing and movement history show only for inventory items.
-            bool isInventoryOrJobCode = ((itemType == EnumItemType.InventoryCode) || (itemType == 2));
+            bool isInventoryOrJobCode = ((itemType == (int)EnumItemType.Enums.StockedProduct) || (itemType == 2));
 
             ShowHideSalesAndStorageInfo();
 
@@ -496,7 +497,7 @@ namespace Renrenex.Rapid.Module
         {
             // With no product loaded this counts as stocked. The BOM cost controls can then show,
             // subject only to the cost permission.
-            bool isStocked = _Product == null || ((GenProduct)_Product).ItemType == EnumItemType.InventoryCode;
+            bool isStocked = _Product == null || ((GenProduct)_Product).ItemType == (int)EnumItemType.Enums.StockedProduct;
             SetBomTotalCostsVisibility(isStocked);
         }
 
@@ -504,7 +505,7 @@ namespace Renrenex.Rapid.Module
         {
             // Cost totals need both a stocked item and the ProductCost right. The label, the total
             // box and the price split button are kept in step so none shows alone.
-            bool canReadCosts = CurrentSession.AppPrincipal.HasAccess(AccessRights.ProductCost);
+            bool canReadCosts = CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_CostInfo_View);
             ctrlBomTotalCosts.Visible = isStockedProduct && canReadCosts;
             lblBomTotalCosts.Visible = isStockedProduct && canReadCosts;
             ctrlBomTotalPrices.Visible = isStockedProduct && canReadCosts;

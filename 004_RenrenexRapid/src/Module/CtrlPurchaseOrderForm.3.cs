@@ -84,9 +84,9 @@ namespace Renrenex.Rapid.Module
                     _PurchaseOrder.MarkAsClean();
                 }
                 UsageTracker.Instance.QueueUpPerformedAction(
-                    UsageTracker.Module.MODULE_PURCHASING, 
-                    UsageTracker.Entity.ENTITY_PURCHASEORDER, 
-                    UsageTracker.Action.ACTION_COPYPURCHASEORDER);
+                    UsageTracker.Module.Purchase, 
+                    UsageTracker.Entity.Purchase_PO, 
+                    UsageTracker.Action.Duplicate);
             }
         }
 
@@ -156,9 +156,9 @@ namespace Renrenex.Rapid.Module
                         _PurchaseOrder.SetToVersion(selectedVersion, maxVersion);
                     }
                     UsageTracker.Instance.QueueUpPerformedAction(
-                        UsageTracker.Module.MODULE_PURCHASING, 
-                        UsageTracker.Entity.ENTITY_PURCHASEORDER, 
-                        UsageTracker.Action.ACTION_GETPURCHASEORDERVERSION);
+                        UsageTracker.Module.Purchase, 
+                        UsageTracker.Entity.Purchase_PO, 
+                        UsageTracker.Action.Version);
                     success = true;
                 }
                 catch (Exception ex)
@@ -247,9 +247,9 @@ namespace Renrenex.Rapid.Module
             }
             RebindPurchaseOrder(po);
             UsageTracker.Instance.QueueUpPerformedAction(
-                UsageTracker.Module.MODULE_PURCHASING, 
-                UsageTracker.Entity.ENTITY_PURCHASEORDER, 
-                UsageTracker.Action.ACTION_NEWPURCHASEORDER);
+                UsageTracker.Module.Purchase, 
+                UsageTracker.Entity.Purchase_PO, 
+                UsageTracker.Action.New);
             if (updateUIBackForwardButton)
             {
                 FmNewRootWindow.Instance.PushCurrentTabHistory(
@@ -546,9 +546,9 @@ namespace Renrenex.Rapid.Module
                 saveStatus = BaseUserControl.SaveStatus.OK;
 
                 UsageTracker.Instance.QueueUpPerformedAction(
-                    UsageTracker.Module.MODULE_PURCHASING, 
-                    UsageTracker.Entity.ENTITY_PURCHASEORDER, 
-                    UsageTracker.Action.ACTION_PURCHASEORDERSAVE);
+                    UsageTracker.Module.Purchase, 
+                    UsageTracker.Entity.Purchase_PO, 
+                    UsageTracker.Action.Save);
                 // Clearing the snapshot here stops finally from overwriting the object the server
                 // just returned.
                 originalPo = null;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using Renrenex.Rapid.Base.CustomDocument;
 using Csla;
 namespace Renrenex.Rapid.Module
@@ -86,7 +87,7 @@ namespace Renrenex.Rapid.Module
             PurchaseOrder purchaseOrder = (PurchaseOrder)sender;
             // The answer is reset first so a result left from an earlier prompt never applies to
             // this change.
-            purchaseOrder.CancelVendorChange = PurchaseOrder.VendorChangePromptResult.Default;
+            purchaseOrder.CancelVendorChange = PurchaseOrder.VendorChangePromptResult.Overwrite;
 
             // No prompt is shown when there was no previous vendor or the order has never been
             // saved, so the defaults of the new vendor apply as the Default result.
@@ -106,7 +107,7 @@ namespace Renrenex.Rapid.Module
 
             if (result == PopupDialogResult.Cancel)
             {
-                purchaseOrder.CancelVendorChange = PurchaseOrder.VendorChangePromptResult.CancelChange;
+                purchaseOrder.CancelVendorChange = PurchaseOrder.VendorChangePromptResult.DontOverwrite;
                 return;
             }
 
@@ -114,7 +115,7 @@ namespace Renrenex.Rapid.Module
             // into the vendor control so the control and the order agree.
             if (result == PopupDialogResult.Bttn3)
             {
-                purchaseOrder.CancelVendorChange = PurchaseOrder.VendorChangePromptResult.RetainVendorAndUnshownData;
+                purchaseOrder.CancelVendorChange = PurchaseOrder.VendorChangePromptResult.Cancel;
                 ctrlVendor.Value = purchaseOrder.VendorId;
                 return;
             }
@@ -534,7 +535,7 @@ namespace Renrenex.Rapid.Module
             if (refreshingUIFromSecurity)
                 return;
 
-            bool canChangeOrder = CurrentSession.AppPrincipal.HasAccess(AccessRights.Security_CreateEditDeletePurchaseOrder);
+            bool canChangeOrder = CurrentSession.AppPrincipal.HasAccess(AccessRights.PUR_PurchaseOrder_Edit);
 
             if (!refreshingUIFromBinding)
             {
@@ -642,28 +643,28 @@ namespace Renrenex.Rapid.Module
         private void UpdatePrintOptions()
         {
             List<CtrlToolbarPrintBttn.Doc> docs = new List<CtrlToolbarPrintBttn.Doc>();
-            // Only the full workflow offers the Ship document; both workflows offer the purchase
-            // order, receive and pack documents.
+            // Only the full workflow offers the return document; both workflows offer the purchase
+            // order, receiving note and invoice documents.
             if (this._PurchaseOrder.IsFullWorkflow)
             {
-                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.PurchaseOrder));
+                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.PO_PurchaseOrder));
                 docs.Add(CtrlToolbarPrintBttn.Doc.CreateSpacer());
-                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.Receive));
-                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.Pack));
+                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.PO_ReceivingNote));
+                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.PO_PurchaseInvoice));
                 docs.Add(CtrlToolbarPrintBttn.Doc.CreateSpacer());
-                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.Ship));
+                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.PO_PurchaseReturn));
             }
             else
             {
-                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.PurchaseOrder));
+                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.PO_PurchaseOrder));
                 docs.Add(CtrlToolbarPrintBttn.Doc.CreateSpacer());
-                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.Receive));
-                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.Pack));
+                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.PO_ReceivingNote));
+                docs.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(Base.EnumStandardDocumentType.Enums.PO_PurchaseInvoice));
             }
 
             this.bttnPrint.SetDocsToPrint(docs,
-                Base.CustomDocument.EnumCustomDocumentType.Enums.PurchaseOrder,
-                Base.CustomDocument.EnumCustomDocumentType.Enums.PackingSlip);
+                Base.CustomDocument.EnumCustomDocumentType.Enums.PO_OrderLines,
+                Base.CustomDocument.EnumCustomDocumentType.Enums.PO_SingleDocument);
         }
 
         private void bttnPrint_ButtonClick(object sender, EventArgs e)

@@ -29,7 +29,7 @@ namespace Renrenex.Rapid.Module
             ctrlOrderStatus.EnumDisplayed = EnumSalesOrderStatus.ValidOrderList;
             // The default status filter covers every status except Quote and Cancelled, and it
             // replaces the selection loaded from the designer resources.
-            ctrlOrderStatus.SelectedValues = new List<int>(new int[] { (int)EnumSalesOrderStatus.Open, (int)EnumSalesOrderStatus.InProgress, (int)EnumSalesOrderStatus.FullyShipped, (int)EnumSalesOrderStatus.Invoiced, (int)EnumSalesOrderStatus.Paid });
+            ctrlOrderStatus.SelectedValues = new List<int>(new int[] { (int)EnumSalesOrderStatus.Enums.Open, (int)EnumSalesOrderStatus.Enums.InProgress, (int)EnumSalesOrderStatus.Enums.FullyShipped, (int)EnumSalesOrderStatus.Enums.Invoiced, (int)EnumSalesOrderStatus.Enums.Paid });
 
             reportParamGroupByBindingSource.DataSource = info.GroupByList;
 

@@ -29,7 +29,7 @@ namespace Renrenex.Rapid.Module {
 			ctrlOrderStatus.EnumDisplayed = EnumPurchaseOrderStatus.List;
 			// Defaults the status filter to Open and In Progress. The status selection is not
 			// data-bound, so it is copied into the parameter only when the report is generated.
-			ctrlOrderStatus.SelectedValues = new List<int> { (int)EnumPurchaseOrderStatus.Values.Open, (int)EnumPurchaseOrderStatus.Values.InProgress };
+			ctrlOrderStatus.SelectedValues = new List<int> { (int)EnumPurchaseOrderStatus.Enums.Open, (int)EnumPurchaseOrderStatus.Enums.InProgress };
 			reportParamBindingSource.DataSource = param;
 			reportParamGroupByBindingSource.DataSource = info.GroupByList;
 			// Replaces the designer's NullValue of 0, so an empty vendor choice reaches

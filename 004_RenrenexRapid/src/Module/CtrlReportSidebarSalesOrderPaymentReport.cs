@@ -41,7 +41,7 @@ namespace Renrenex.Rapid.Module {
 			ctrlOrderStatus.EnumDisplayed = EnumSalesOrderStatus.ValidOrderList;
 			// Replaces the selection loaded from designer resources; the report opens filtered to
 			// Fully Shipped and Invoiced orders.
-			ctrlOrderStatus.SelectedValues = new List<int>(new int[] { (int)EnumSalesOrderStatus.Values.FullyShipped, (int)EnumSalesOrderStatus.Values.Invoiced });
+			ctrlOrderStatus.SelectedValues = new List<int>(new int[] { (int)EnumSalesOrderStatus.Enums.FullyShipped, (int)EnumSalesOrderStatus.Enums.Invoiced });
 				
 			param = new ReportSalesOrderPaymentParam();
 			info = new ReportSalesOrderPaymentInfo();

@@ -109,7 +109,7 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public void RefreshUIFromSecurityRights()
         {
-            bool bEnabled = CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.VIEWRPT);
+            bool bEnabled = CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.RPT_Reports_View);
             foreach (Control c in this.Controls)
             {
                 if (c.Enabled != bEnabled)

@@ -317,7 +317,7 @@ namespace Renrenex.Rapid.Module
         private void bttnSearch_Click(object sender, EventArgs e)
         {
             ApplySimpleSearchFilter(true);
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.SalesOrders, UsageTracker.Entity.Listing, UsageTracker.Action.LRefreshList);
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Sales, UsageTracker.Entity.Sales_SO, UsageTracker.Action.Search);
         } 
         /// <summary>
         /// A right click on Refresh clears all criteria rows but does not run a search.

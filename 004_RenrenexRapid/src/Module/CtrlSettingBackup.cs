@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Threading;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
 namespace Renrenex.Rapid.Module
 {
@@ -70,7 +71,7 @@ namespace Renrenex.Rapid.Module
         public void RefreshUIFromSecurityRights()
         {
             // Every control on the panel is enabled or disabled by this one access right.
-            bool enableControls = CurrentSession.AppPrincipal.HasAccess(AccessRights.Company_Tax_Backup);
+            bool enableControls = CurrentSession.AppPrincipal.HasAccess(AccessRights.SETG_Backup_Edit);
             SetEnableControls(enableControls);
         }
 

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using log4net;
 using Csla;
 using Renrenex.Rapid.LocalWebServices;
@@ -133,7 +134,7 @@ namespace Renrenex.Rapid.Module
         public void RefreshUIFromSecurityRights()
         {
             // Without tax-code setup rights, the control's child controls are disabled.
-            bool enable = CurrentSession.AppPrincipal.HasAccess(AccessRights.SalesItemTaxCodeSetup);
+            bool enable = CurrentSession.AppPrincipal.HasAccess(AccessRights.SETG_Company_Edit);
             SetEnableControls(enable);
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
 #region Generated on 22 Sep 17 2:52:10 PM
 namespace Renrenex.Rapid.Module
@@ -212,7 +213,7 @@ namespace Renrenex.Rapid.Module
 
 		private void bttnAdjustStock_Click(object sender, EventArgs e)
 		{
-			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.ManageStocktax))
+			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_AdjustStock_Edit))
 			{
 				// Sorry, your system administrator needs to grant you the security access rights for this action.
 				((IFormWithStatusBar)this.ParentForm).ShowStatusbarText(EnumStatusBarStatusType.StatusType.Alert, "Sorry, your system administrator needs to grant you the security access rights for this action.");
@@ -269,7 +270,7 @@ namespace Renrenex.Rapid.Module
 
 		private void bttnTransferStock_Click(object sender, EventArgs e)
 		{
-			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.ManageStktfr))
+			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_TransferStock_Edit))
 			{
 				((IFormWithStatusBar)this.ParentForm).ShowStatusbarText(EnumStatusBarStatusType.StatusType.Alert, "Sorry, your system administrator needs to grant you the security access rights for this action.");
 				return;
@@ -344,7 +345,7 @@ namespace Renrenex.Rapid.Module
 				return;
 			}
 
-			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.ManageStocktax))
+			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_AdjustStock_Edit))
 			{
 				((IFormWithStatusBar)this.ParentForm).ShowStatusbarText(EnumStatusBarStatusType.StatusType.Alert, "Sorry, your system administrator needs to grant you the security access rights for this action.");
 				return;
@@ -366,7 +367,7 @@ namespace Renrenex.Rapid.Module
 
 		private void adjustSelectedStockToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.ManageStocktax))
+			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_AdjustStock_Edit))
 			{
 				// Sorry, your system administrator needs to grant you the security access rights for this action.
 				((IFormWithStatusBar)this.ParentForm).ShowStatusbarText(EnumStatusBarStatusType.StatusType.Alert, "Sorry, your system administrator needs to grant you the security access rights for this action.");
@@ -392,7 +393,7 @@ namespace Renrenex.Rapid.Module
 
 		private void transferSelectedRowToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.ManageStktfr))
+			if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_TransferStock_Edit))
 			{
 				// Sorry, your system administrator needs to grant you the security access rights for this action.
 				((IFormWithStatusBar)this.ParentForm).ShowStatusbarText(EnumStatusBarStatusType.StatusType.Alert, "Sorry, your system administrator needs to grant you the security access rights for this action.");
@@ -451,7 +452,7 @@ namespace Renrenex.Rapid.Module
 				
 				// The attachment form edits the product's own list. Disposing it here after the
 				// modal dialog returns means the closed handler has already run.
-				using(FmAttachment form = new FmAttachment((IObjectWithAttachment)_Product, _Product.ProductAttachmentList, ColorSchemeConstants.InventoryModuleTheme, AccessRights.ManageProductAttachment))
+				using(FmAttachment form = new FmAttachment((IObjectWithAttachment)_Product, _Product.ProductAttachmentList, ColorSchemeConstants.InventoryModuleTheme, AccessRights.INV_Product_Edit))
 				{
 					form.FormClosed += new FormClosedEventHandler(this.FormClosedEventHandler_FormClosed);
 					form.ShowDialog();

@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
 #endregion
 
@@ -101,8 +102,8 @@ namespace Renrenex.Rapid.Module
         {
             // Both buttons follow the same edit right, so users without it can neither preview nor
             // reset.
-            bttnPreview.Enabled = CurrentSession.AppPrincipal.HasAccess(AccessRights.TmplClassicCanEdit);
-            bttnReset.Enabled = CurrentSession.AppPrincipal.HasAccess(AccessRights.TmplClassicCanEdit);
+            bttnPreview.Enabled = CurrentSession.AppPrincipal.HasAccess(AccessRights.SETG_Customization_Edit);
+            bttnReset.Enabled = CurrentSession.AppPrincipal.HasAccess(AccessRights.SETG_Customization_Edit);
         }
 
         /// <summary>

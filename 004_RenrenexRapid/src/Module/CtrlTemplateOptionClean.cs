@@ -85,8 +85,8 @@ namespace Renrenex.Rapid.Module
         public void SetButtonsPostPreview()
         {
             // Re-enabled only for users holding PrintOptionsEdit.
-            this.bttnPreview.Enabled = CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.PrintOptionsEdit);
-            this.bttnReset.Enabled = CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.PrintOptionsEdit);
+            this.bttnPreview.Enabled = CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.SETG_Customization_Edit);
+            this.bttnReset.Enabled = CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.SETG_Customization_Edit);
         }
 
         public void SaveCurrentOption()

@@ -431,7 +431,7 @@ namespace Renrenex.Rapid.Module
 		private void bttnSearch_Click(object sender, EventArgs e)
 		{
 			this.RefreshWholeList(true);
-			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.PO, UsageTracker.Entity.Vendor, UsageTracker.Action.Refresh);
+			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Purchase, UsageTracker.Entity.Purchase_Vendor, UsageTracker.Action.Search);
 		}
 		/// <summary>
 		/// A right-click on Refresh resets all search criteria but does not run a search.

@@ -89,7 +89,7 @@ namespace Renrenex.Rapid.Module
                     {
                         _Vendor.MarkAsClean();
                     }
-                    UsageTracker.Instance.QueueUpPerformedAction( UsageTracker.Module.Purchasing, UsageTracker.Entity.Vendor, UsageTracker.Action.Copied );
+                    UsageTracker.Instance.QueueUpPerformedAction( UsageTracker.Module.Purchase, UsageTracker.Entity.Purchase_Vendor, UsageTracker.Action.Duplicate );
                 }
             }
         }

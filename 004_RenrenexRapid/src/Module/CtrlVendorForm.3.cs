@@ -711,7 +711,7 @@ namespace Renrenex.Rapid.Module {
 			//
 			// vendorBindingSource
 			//
-			this.vendorBindingSource.DataSource = typeof(Renrenex.Rapid.CSLA.Library.Vendor);
+			this.vendorBindingSource.DataSource = typeof(Renrenex.Rapid.Module.Vendor);
 			//
 			// label4
 			//
@@ -1087,7 +1087,7 @@ namespace Renrenex.Rapid.Module {
 			//
 			// customFieldsBindingSource
 			//
-			this.customFieldsBindingSource.DataSource = typeof(Renrenex.Rapid.CSLA.Library.CustomFields);
+			this.customFieldsBindingSource.DataSource = typeof(Renrenex.Rapid.Module.CustomFields);
 			//
 			// textBox2
 			//
@@ -1668,7 +1668,7 @@ namespace Renrenex.Rapid.Module {
 			//
 			// vendorItemListBindingSource
 			//
-			this.vendorItemListBindingSource.DataSource = typeof(Renrenex.Rapid.CSLA.Library.VendorItemList);
+			this.vendorItemListBindingSource.DataSource = typeof(Renrenex.Rapid.Module.VendorItemList);
 			//
 			// tabPage2
 			//
@@ -1808,7 +1808,7 @@ namespace Renrenex.Rapid.Module {
 			//
 			// vendorPurchaseOrderListBindingSource
 			//
-			this.vendorPurchaseOrderListBindingSource.DataSource = typeof(Renrenex.Rapid.CSLA.Library.VendorPurchaseOrderList);
+			this.vendorPurchaseOrderListBindingSource.DataSource = typeof(Renrenex.Rapid.Module.VendorPurchaseOrderList);
 			//
 			// ctrlTableContextMenuStrip
 			//
@@ -1832,7 +1832,7 @@ namespace Renrenex.Rapid.Module {
 			//
 			// vendorAddressBindingSource
 			//
-			this.vendorAddressBindingSource.DataSource = typeof(Renrenex.Rapid.CSLA.Library.VendorAddress);
+			this.vendorAddressBindingSource.DataSource = typeof(Renrenex.Rapid.Module.VendorAddress);
 			//
 			// visualTipProvider1
 			//

@@ -101,7 +101,7 @@ namespace Renrenex.Rapid.Module
 
                 result = BaseUserControl.SaveStatus.Success;
 
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.MMaterialRequirementPlanning, UsageTracker.Entity.WorkOrder, UsageTracker.Action.Save);
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_WorkOrder, UsageTracker.Action.Save);
 
                 // Set Null so not revert
                 clone = null;
@@ -338,7 +338,7 @@ namespace Renrenex.Rapid.Module
         {
             bool enable = this.EnableMostControls();
             int status = this._WorkOrder.Status;
-            if (status == (int)EnumWorkOrderStatus.Enums.AbandonedOrder)
+            if (status == (int)EnumWorkOrderStatus.Enums.Cancelled)
                 ctrlCancelOrder.Text = LanguageHelper.GetResource("Re-open Order");
             else
                 ctrlCancelOrder.Text = LanguageHelper.GetResource("Cancel Order");
@@ -348,8 +348,8 @@ namespace Renrenex.Rapid.Module
         private bool EnableMostControls()
         {
             bool enableControls = true;
-            if(_WorkOrder.Status == (int)EnumWorkOrderStatus.Enums.AbandonedOrder ||
-                _WorkOrder.Status == (int)EnumWorkOrderStatus.Enums.Closed)
+            if(_WorkOrder.Status == (int)EnumWorkOrderStatus.Enums.Cancelled ||
+                _WorkOrder.Status == (int)EnumWorkOrderStatus.Enums.Completed)
                 enableControls = false;
             return enableControls;
         }
@@ -488,7 +488,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlMainOrderPanel.StickyManager.InsertSticky(ctrlMainOrderPanel);
             this.RefreshStickyDisplay();
 
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.MMaterialRequirementPlanning, UsageTracker.Entity.WorkOrder, UsageTracker.Action.AddSticky);
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_WorkOrder, UsageTracker.Action.Sticky);
         }
 
         /// <summary>
@@ -601,7 +601,7 @@ namespace Renrenex.Rapid.Module
             // Guards against reentry, because RebindWorkOrder calls this method again.
             if(this.refreshingUIFromSecurity)
                 return;
-            bool allowEdit = CurrentSession.AppPrincipal.HasAccess(global::Renrenex.Rapid.Base.Security.AccessRights.WorkOrderMainModule);
+            bool allowEdit = CurrentSession.AppPrincipal.HasAccess(global::Renrenex.Rapid.Base.Security.AccessRights.INV_WorkOrder_Edit);
             refreshingUIFromSecurity = true;
             if (this._WorkOrder != null)
                 this.RebindWorkOrder(this._WorkOrder);
@@ -701,15 +701,15 @@ namespace Renrenex.Rapid.Module
         {
             List<CtrlToolbarPrintBttn.Doc> docCollection = new List<CtrlToolbarPrintBttn.Doc>();
 
-            docCollection.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(EnumStandardDocumentType.Enums.WorkOrder));
+            docCollection.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(EnumStandardDocumentType.Enums.WO_WorkOrder));
             
             docCollection.Add(CtrlToolbarPrintBttn.Doc.CreateSpacer());
 
-            docCollection.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(EnumStandardDocumentType.Enums.PickList));
-            docCollection.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(EnumStandardDocumentType.Enums.PutAwayList));
+            docCollection.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(EnumStandardDocumentType.Enums.WO_PickList));
+            docCollection.Add(CtrlToolbarPrintBttn.Doc.CreateStandardDoc(EnumStandardDocumentType.Enums.WO_PutAway));
 
             // No custom document types are offered; only the three standard documents are listed.
-            bttnPrint.SetDocsToPrint(docCollection, new CustomDocument.EnumCustomDocumentType.Enums[0]);
+            bttnPrint.SetDocsToPrint(docCollection, new Base.CustomDocument.EnumCustomDocumentType.Enums[0]);
         }        
 
         private void bttnPrint_Click(object sender, EventArgs e)
@@ -728,13 +728,13 @@ namespace Renrenex.Rapid.Module
             {
                 switch (doc.Standard.Value)
                 {
-                    case EnumStandardDocumentType.Enums.WorkOrder:
+                    case EnumStandardDocumentType.Enums.WO_WorkOrder:
                         PrintWorkOrder(action);
                         break;
-                    case EnumStandardDocumentType.Enums.PickList:
+                    case EnumStandardDocumentType.Enums.WO_PickList:
                         PrintPickList(action);
                         break;
-                    case EnumStandardDocumentType.Enums.PutAwayList:
+                    case EnumStandardDocumentType.Enums.WO_PutAway:
                         PrintPutAway(action);
                         break;
                 }
@@ -749,7 +749,7 @@ namespace Renrenex.Rapid.Module
             if (proceedWithPrinting)
             {
                 PrintRefreshDataInWorkOrder(action);
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.MMaterialRequirementPlanning, UsageTracker.Entity.WorkOrder, action == EnumPrintTask.Export ? UsageTracker.Action.ExportAsPDF : UsageTracker.Action.Print, "Work Order");
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_WorkOrder, action == EnumPrintTask.Export ? UsageTracker.Action.Export : UsageTracker.Action.Print, "Work Order");
             }
         }
 
@@ -809,7 +809,7 @@ namespace Renrenex.Rapid.Module
             if (proceedWithPrinting)
             {
                 PrintRefreshDataInPickList(action);
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.MMaterialRequirementPlanning, UsageTracker.Entity.WorkOrder, action == EnumPrintTask.Export ? UsageTracker.Action.ExportAsPDF : UsageTracker.Action.Print, "Work Order Pick List");
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_WorkOrder, action == EnumPrintTask.Export ? UsageTracker.Action.Export : UsageTracker.Action.Print, "Work Order Pick List");
             }
         }
     }

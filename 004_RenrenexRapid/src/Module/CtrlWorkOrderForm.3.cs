@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using Csla.Security;
 
 namespace Renrenex.Rapid.Module
@@ -79,9 +80,9 @@ namespace Renrenex.Rapid.Module
 				this.PrintRefreshDataInPutAway( action );
 				// Usage is recorded only when the document was configured and printing went ahead.
 				UsageTracker.Instance.QueueUpPerformedAction(
-					UsageTracker.Module.INVENTORY,
-					UsageTracker.Entity.WORK_ORDER,
-					action == EnumPrintTask.PRINT_TO_FILE ? UsageTracker.Action.EXPORT_DOCUMENT : UsageTracker.Action.PRINT_DOCUMENT,"Work Order Put Away");			
+					UsageTracker.Module.Inventory,
+					UsageTracker.Entity.Inv_WorkOrder,
+					action == EnumPrintTask.PRINT_TO_FILE ? UsageTracker.Action.Export : UsageTracker.Action.Print,"Work Order Put Away");			
 			}
 		}
 
@@ -244,7 +245,7 @@ namespace Renrenex.Rapid.Module
 
 			try
 			{
-				using (FmAttachment formToShow = new FmAttachment(_WorkOrder, _WorkOrder.WorkOrderAttachmentList, ColorSchemeConstants.InventoryModuleTheme, AccessRights.EDIT_WorkOrderAttachment))
+				using (FmAttachment formToShow = new FmAttachment(_WorkOrder, _WorkOrder.WorkOrderAttachmentList, ColorSchemeConstants.InventoryModuleTheme, AccessRights.INV_WorkOrder_Edit))
 				{
 					// The attachment count on the button is refreshed when the dialog closes.
 					formToShow.FormClosed += FormClosedEventHandler_FormClosed;
@@ -466,7 +467,7 @@ namespace Renrenex.Rapid.Module
                 // least one BOM child. A null BomChildren counts as none.
                 showFetch = (prod != null && prod.BomChildren != null && prod.BomChildren > 0);
             }
-            bool hasEditRight = CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.EDIT_WorkOrder);
+            bool hasEditRight = CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.INV_WorkOrder_Edit);
             int ourVersion = _WorkOrder.Version;
             int maxVersion = _WorkOrder.MaxVersion;
 

@@ -314,7 +314,7 @@ namespace Renrenex.Rapid.Module {
 					if (originalWorkOrder.IsNew && (!originalWorkOrder.IsDirty)) {
 						_WorkOrder.MarkAsClean();
 					}
-					UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.WorkOrder, UsageTracker.Action.Copy);
+					UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_WorkOrder, UsageTracker.Action.Duplicate);
 				}
 			}
 		}
@@ -359,7 +359,7 @@ namespace Renrenex.Rapid.Module {
 					} else {
 						_WorkOrder.SetToVersion(selectedVersion, maxVersion);
 					}
-					UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.WorkOrder, UsageTracker.Action.LoadVersion);
+					UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_WorkOrder, UsageTracker.Action.Version);
 					success = true;
 				} catch (Exception ex) {
 					log.Error(ex);
@@ -436,7 +436,7 @@ namespace Renrenex.Rapid.Module {
 				((IFormWithStatusBar) ParentForm).ShowStatusbarText("New Work Order");
 			}
 
-			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.WorkOrder, UsageTracker.Action.New);
+			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_WorkOrder, UsageTracker.Action.New);
 			return NavigationResult.OK;
 		}
 

@@ -46,7 +46,7 @@ namespace Renrenex.Rapid.Module
             SaveReportCustomization();
 
             //USAGE TRACKER
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.SystemSettings, UsageTracker.Entity.ReportCustomization, UsageTracker.Action.Save);
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Reports, UsageTracker.Entity.Reports_Customize, UsageTracker.Action.Save);
 
             this.Close();
         }
@@ -84,7 +84,7 @@ namespace Renrenex.Rapid.Module
             catch (Exception ex)
             {
                 // On failure the status stays Failed and the singleton is not replaced.
-                StandardExceptionHandler.PublicInstanceSave.HandleException(ex, _ReportCustomization);
+                StandardExceptionHandler.PublicInstance.HandleException(ex, _ReportCustomization);
                 return returnStatus;
             }
             return returnStatus;

@@ -108,13 +108,13 @@ namespace Renrenex.Rapid.Module {
 			// The order must match the control arrays given to both hiders, so entry 0 drives
 			// lblCustom1 and ctrlCustom1.
 			bool[] CustomFields = {
-									  ((GenCustomFields)Renrenex.Rapid.Base.CustomFields.Instance).SalesOrderCustom1,
-									  ((GenCustomFields)Renrenex.Rapid.Base.CustomFields.Instance).SalesOrderCustom2,
-									  ((GenCustomFields)Renrenex.Rapid.Base.CustomFields.Instance).SalesOrderCustom3
+									  ((GenCustomFields)Renrenex.Rapid.Module.CustomFields.Instance).SalesOrderCustom1,
+									  ((GenCustomFields)Renrenex.Rapid.Module.CustomFields.Instance).SalesOrderCustom2,
+									  ((GenCustomFields)Renrenex.Rapid.Module.CustomFields.Instance).SalesOrderCustom3
 								  };
-			this.lblCustom1.Text = ((GenCustomFields)Renrenex.Rapid.Base.CustomFields.Instance).SalesOrderCustomName1;
-			this.lblCustom2.Text = ((GenCustomFields)Renrenex.Rapid.Base.CustomFields.Instance).SalesOrderCustomName2;
-			this.lblCustom3.Text = ((GenCustomFields)Renrenex.Rapid.Base.CustomFields.Instance).SalesOrderCustomName3;
+			this.lblCustom1.Text = ((GenCustomFields)Renrenex.Rapid.Module.CustomFields.Instance).SalesOrderCustomName1;
+			this.lblCustom2.Text = ((GenCustomFields)Renrenex.Rapid.Module.CustomFields.Instance).SalesOrderCustomName2;
+			this.lblCustom3.Text = ((GenCustomFields)Renrenex.Rapid.Module.CustomFields.Instance).SalesOrderCustomName3;
 			// Both hiders get the same flags, so each custom label shows or hides with its input.
 			hider1.ShowHideControls(CustomFields);
 			hider2.ShowHideControls(CustomFields);

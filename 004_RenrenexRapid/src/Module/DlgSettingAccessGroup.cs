@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using log4net;
 using System.Reflection;
 
@@ -52,114 +53,114 @@ namespace Renrenex.Rapid.Module
             {
                 switch (ar)
                 {
-                    case AccessRights.APP_MODULE_ADMIN_SALES_QUOTATION:
+                    case AccessRights.SALES_SalesOrder_View:
                         ctrlSalesOrder_View.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_SALES_QUOTATION_EDIT:
+                    case AccessRights.SALES_SalesOrder_Edit:
                         ctrlSalesOrder_Edit.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_CUSTOMER:
+                    case AccessRights.SALES_Customer_View:
                         ctrlCustomer_View.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_CUSTOMER_EDIT:
+                    case AccessRights.SALES_Customer_Edit:
                         ctrlCustomer_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_PURCHASE_ORDER:
+                    case AccessRights.PUR_PurchaseOrder_View:
                         ctrlPurchaseOrder_View.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_PURCHASE_ORDER_EDIT:
+                    case AccessRights.PUR_PurchaseOrder_Edit:
                         ctrlPurchaseOrder_Edit.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_VENDOR:
+                    case AccessRights.PUR_Vendor_View:
                         ctrlVendor_View.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_VENDOR_EDIT:
+                    case AccessRights.PUR_Vendor_Edit:
                         ctrlVendor_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_REORDER_STOCK_EDIT:
+                    case AccessRights.INV_ReorderStock_Edit:
                         ctrlReorderStock_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_COUNT_STOCK:
+                    case AccessRights.INV_CountSheet_View:
                         ctrlCountStock_View.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_COUNT_STOCK_EDIT:
+                    case AccessRights.INV_CountSheet_Edit:
                         ctrlCountStock_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_TRANSFER_STOCK_EDIT:
+                    case AccessRights.INV_TransferStock_Edit:
                         ctrlTransferStock_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_ADJUST_STOCK_EDIT:
+                    case AccessRights.INV_AdjustStock_Edit:
                         ctrlAdjustStock_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_CURRENT_STOCK_LEVEL:
+                    case AccessRights.INV_CurrentStock_View:
                         ctrlCurrentStock_View.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_HISTORY:
+                    case AccessRights.INV_History_View:
                         ctrlHistory_View.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_PRODUCT:
+                    case AccessRights.INV_Product_View:
                         ctrlProduct_View.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_PRODUCT_EDIT:
+                    case AccessRights.INV_Product_Edit:
                         ctrlProduct_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_PRODUCT_COST_NAME:
+                    case AccessRights.INV_CostInfo_View:
                         ctrlCostInfo_View.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_PRODUCT_COST_NAME_EDIT:
+                    case AccessRights.INV_CostInfo_Edit:
                         ctrlCostInfo_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_PRODUCT_CATEGORY:
+                    case AccessRights.INV_ProductCategory_View:
                         ctrlProductCategory_View.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_PRODUCT_CATEGORY_EDIT:
+                    case AccessRights.INV_ProductCategory_Edit:
                         ctrlProductCategory_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_COMPANY:
+                    case AccessRights.SETG_Company_View:
                         ctrlCompany_View.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_COMPANY_EDIT:
+                    case AccessRights.SETG_Company_Edit:
                         ctrlCompany_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_IMPORT_WIZARD_EDIT:
+                    case AccessRights.SETG_Import_Edit:
                         ctrlImport_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_EXPORT_WIZARD_EDIT:
+                    case AccessRights.SETG_Export_Edit:
                         ctrlExport_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_BACKUP_WIZARD_EDIT:
+                    case AccessRights.SETG_Backup_Edit:
                         ctrlBackup_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_RESTORE_WIZARD_EDIT:
+                    case AccessRights.SETG_RestoreReset_Edit:
                         ctrlRestoreReset_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_SETUP_GENERAL_2:
+                    case AccessRights.SETG_Customization_View:
                         ctrlCustomization_View.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_SETUP_GENERAL_2_EDIT:
+                    case AccessRights.SETG_Customization_Edit:
                         ctrlCustomization_Edit.Checked = true;
                         break;
 
-                    case AccessRights.APP_MODULE_ADMIN_REPORTS:
+                    case AccessRights.RPT_Reports_View:
                         ctrlReports_View.Checked = true;
                         break;
-                    case AccessRights.APP_MODULE_ADMIN_REPORTS_EDIT:
+                    case AccessRights.RPT_CustomizeReports_Edit:
                         ctrlCustomizeReports_Edit.Checked = true;
                         break;
                     default:
@@ -241,7 +242,7 @@ namespace Renrenex.Rapid.Module
             catch(Exception ea)
             {
                 // On failure the status stays NotSaved, so the caller keeps the dialog open.
-                StandardExceptionHandler.PublicInstanceSave.HandleException(ea, accessGroup);
+                StandardExceptionHandler.PublicInstance.HandleException(ea, accessGroup);
             }
             finally
             {
@@ -260,51 +261,51 @@ namespace Renrenex.Rapid.Module
         private List<AccessRights> getAccessRightsListFromUI()
         {
             List<AccessRights> accessRightsList = new List<AccessRights>();
-            if (ctrlSalesOrder_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_SALES_QUOTATION); }
-            if (ctrlSalesOrder_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_SALES_QUOTATION_EDIT); }
-            if (ctrlCustomer_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_CUSTOMER); }
-            if (ctrlCustomer_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_CUSTOMER_EDIT); }
+            if (ctrlSalesOrder_View.Checked == true) { accessRightsList.Add(AccessRights.SALES_SalesOrder_View); }
+            if (ctrlSalesOrder_Edit.Checked == true) { accessRightsList.Add(AccessRights.SALES_SalesOrder_Edit); }
+            if (ctrlCustomer_View.Checked == true) { accessRightsList.Add(AccessRights.SALES_Customer_View); }
+            if (ctrlCustomer_Edit.Checked == true) { accessRightsList.Add(AccessRights.SALES_Customer_Edit); }
 
-            if (ctrlPurchaseOrder_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PURCHASE_ORDER); }
-            if (ctrlPurchaseOrder_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PURCHASE_ORDER_EDIT); }
-            if (ctrlVendor_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_VENDOR); }
-            if (ctrlVendor_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_VENDOR_EDIT); }
+            if (ctrlPurchaseOrder_View.Checked == true) { accessRightsList.Add(AccessRights.PUR_PurchaseOrder_View); }
+            if (ctrlPurchaseOrder_Edit.Checked == true) { accessRightsList.Add(AccessRights.PUR_PurchaseOrder_Edit); }
+            if (ctrlVendor_View.Checked == true) { accessRightsList.Add(AccessRights.PUR_Vendor_View); }
+            if (ctrlVendor_Edit.Checked == true) { accessRightsList.Add(AccessRights.PUR_Vendor_Edit); }
 
-            if (ctrlReorderStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_REORDER_STOCK_EDIT); }
+            if (ctrlReorderStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.INV_ReorderStock_Edit); }
 
-            if (ctrlCountStock_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_COUNT_STOCK); }
-            if (ctrlCountStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_COUNT_STOCK_EDIT); }
+            if (ctrlCountStock_View.Checked == true) { accessRightsList.Add(AccessRights.INV_CountSheet_View); }
+            if (ctrlCountStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.INV_CountSheet_Edit); }
 
-            if (ctrlAdjustStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_ADJUST_STOCK_EDIT); }
+            if (ctrlAdjustStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.INV_AdjustStock_Edit); }
 
-            if (ctrlTransferStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_TRANSFER_STOCK_EDIT); }
+            if (ctrlTransferStock_Edit.Checked == true) { accessRightsList.Add(AccessRights.INV_TransferStock_Edit); }
 
-            if (ctrlCurrentStock_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_CURRENT_STOCK_LEVEL); }
+            if (ctrlCurrentStock_View.Checked == true) { accessRightsList.Add(AccessRights.INV_CurrentStock_View); }
 
-            if (ctrlHistory_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_HISTORY); }
+            if (ctrlHistory_View.Checked == true) { accessRightsList.Add(AccessRights.INV_History_View); }
 
-            if (ctrlProduct_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT); }
-            if (ctrlProduct_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT_EDIT); }
+            if (ctrlProduct_View.Checked == true) { accessRightsList.Add(AccessRights.INV_Product_View); }
+            if (ctrlProduct_Edit.Checked == true) { accessRightsList.Add(AccessRights.INV_Product_Edit); }
 
-            if (ctrlCostInfo_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT_COST_NAME); }
-            if (ctrlCostInfo_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT_COST_NAME_EDIT); }
+            if (ctrlCostInfo_View.Checked == true) { accessRightsList.Add(AccessRights.INV_CostInfo_View); }
+            if (ctrlCostInfo_Edit.Checked == true) { accessRightsList.Add(AccessRights.INV_CostInfo_Edit); }
 
-            if (ctrlProductCategory_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT_CATEGORY); }
-            if (ctrlProductCategory_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_PRODUCT_CATEGORY_EDIT); }
+            if (ctrlProductCategory_View.Checked == true) { accessRightsList.Add(AccessRights.INV_ProductCategory_View); }
+            if (ctrlProductCategory_Edit.Checked == true) { accessRightsList.Add(AccessRights.INV_ProductCategory_Edit); }
 
-            if (ctrlCompany_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_COMPANY); }
-            if (ctrlCompany_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_COMPANY_EDIT); }
+            if (ctrlCompany_View.Checked == true) { accessRightsList.Add(AccessRights.SETG_Company_View); }
+            if (ctrlCompany_Edit.Checked == true) { accessRightsList.Add(AccessRights.SETG_Company_Edit); }
 
-            if (ctrlImport_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_IMPORT_WIZARD_EDIT); }
-            if (ctrlExport_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_EXPORT_WIZARD_EDIT); }
-            if (ctrlBackup_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_BACKUP_WIZARD_EDIT); }
-            if (ctrlRestoreReset_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_RESTORE_WIZARD_EDIT); }
+            if (ctrlImport_Edit.Checked == true) { accessRightsList.Add(AccessRights.SETG_Import_Edit); }
+            if (ctrlExport_Edit.Checked == true) { accessRightsList.Add(AccessRights.SETG_Export_Edit); }
+            if (ctrlBackup_Edit.Checked == true) { accessRightsList.Add(AccessRights.SETG_Backup_Edit); }
+            if (ctrlRestoreReset_Edit.Checked == true) { accessRightsList.Add(AccessRights.SETG_RestoreReset_Edit); }
 
-            if (ctrlCustomization_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_SETUP_GENERAL_2); }
-            if (ctrlCustomization_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_SETUP_GENERAL_2_EDIT); }
+            if (ctrlCustomization_View.Checked == true) { accessRightsList.Add(AccessRights.SETG_Customization_View); }
+            if (ctrlCustomization_Edit.Checked == true) { accessRightsList.Add(AccessRights.SETG_Customization_Edit); }
 
-            if (ctrlReports_View.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_REPORTS); }
-            if (ctrlCustomizeReports_Edit.Checked == true) { accessRightsList.Add(AccessRights.APP_MODULE_ADMIN_REPORTS_EDIT); }
+            if (ctrlReports_View.Checked == true) { accessRightsList.Add(AccessRights.RPT_Reports_View); }
+            if (ctrlCustomizeReports_Edit.Checked == true) { accessRightsList.Add(AccessRights.RPT_CustomizeReports_Edit); }
 
             return accessRightsList;
         }

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
 using log4net;
 using Skybound.VisualTips;
@@ -359,144 +360,144 @@ namespace Renrenex.Rapid.Module
          {
             switch(right)
             {
-               case AccessRights.SalesOrder_View:
+               case AccessRights.SALES_SalesOrder_View:
                   ctrlSalesOrder_View.Checked = true;
                   break;
 
-               case AccessRights.SalesOrder_Edit:
+               case AccessRights.SALES_SalesOrder_Edit:
                   ctrlSalesOrder_Edit.Checked = true;
                   break;
 
-               case AccessRights.Customer_View:
+               case AccessRights.SALES_Customer_View:
                   ctrlCustomer_View.Checked = true;
                   break;
 
-               case AccessRights.Customer_Edit:
+               case AccessRights.SALES_Customer_Edit:
                   ctrlCustomer_Edit.Checked = true;
                   break;
 
 
-               case AccessRights.PurchaseOrder_View:
+               case AccessRights.PUR_PurchaseOrder_View:
                   ctrlPurchaseOrder_View.Checked = true;
                   break;
 
-               case AccessRights.PurchaseOrder_Edit:
+               case AccessRights.PUR_PurchaseOrder_Edit:
                   ctrlPurchaseOrder_Edit.Checked = true;
                   break;
                
-               case AccessRights.Vendor_View:
+               case AccessRights.PUR_Vendor_View:
                   ctrlVendor_View.Checked = true;
                   break;
 
-               case AccessRights.Vendor_Edit:
+               case AccessRights.PUR_Vendor_Edit:
                   ctrlVendor_Edit.Checked = true;
                   break;
 
                
-               case AccessRights.WorkOrder_View:
+               case AccessRights.INV_WorkOrder_View:
                   ctrlWorkOrder_View.Checked = true;
                   break;
 
-               case AccessRights.WorkOrder_Edit:
+               case AccessRights.INV_WorkOrder_Edit:
                   ctrlWorkOrder_Edit.Checked = true;
                   break;
 
 
-               case AccessRights.ReorderStock_Edit:
+               case AccessRights.INV_ReorderStock_Edit:
                   ctrlReorderStock_Edit.Checked = true;
                   break;
 
 
-               case AccessRights.CountSheet_View:
+               case AccessRights.INV_CountSheet_View:
                   ctrlCountSheet_View.Checked = true;
                   break;
 
-               case AccessRights.CountSheet_Edit:
+               case AccessRights.INV_CountSheet_Edit:
                   ctrlCountSheet_Edit.Checked = true;
                   break;
                
                
-               case AccessRights.TransferStock_Edit:
+               case AccessRights.INV_TransferStock_Edit:
                   ctrlTransferStock_Edit.Checked = true;
                   break;
 
-               case AccessRights.AdjustStock_Edit:
+               case AccessRights.INV_AdjustStock_Edit:
                   ctrlAdjustStock_Edit.Checked = true;
                   break;
 
 
-               case AccessRights.CurrentStock_View:
+               case AccessRights.INV_CurrentStock_View:
                   ctrlCurrentStock_View.Checked = true;
                   break;
 
-               case AccessRights.History_View:
+               case AccessRights.INV_History_View:
                   ctrlHistory_View.Checked = true;
                   break;
 
 
-               case AccessRights.Product_View:
+               case AccessRights.INV_Product_View:
                   ctrlProduct_View.Checked = true;
                   break;
                   
-               case AccessRights.Product_Edit:
+               case AccessRights.INV_Product_Edit:
                   ctrlProduct_Edit.Checked = true;
                   break;
 
                
-               case AccessRights.CostInfo_View:
+               case AccessRights.INV_CostInfo_View:
                   ctrlCostInfo_View.Checked = true;
                   break;
 
-               case AccessRights.CostInfo_Edit:
+               case AccessRights.INV_CostInfo_Edit:
                   ctrlCostInfo_Edit.Checked = true;
                   break;
 
 
-               case AccessRights.ProductCategory_View:
+               case AccessRights.INV_ProductCategory_View:
                   ctrlProductCategory_View.Checked = true;
                   break;
 
-               case AccessRights.ProductCategory_Edit:
+               case AccessRights.INV_ProductCategory_Edit:
                   ctrlProductCategory_Edit.Checked = true;
                   break;
 
 
-               case AccessRights.Company_View:
+               case AccessRights.SETG_Company_View:
                   ctrlCompany_View.Checked = true;
                   break;
 
-               case AccessRights.Company_Edit:
+               case AccessRights.SETG_Company_Edit:
                   ctrlCompany_Edit.Checked = true;
                   break;
 
 
-               case AccessRights.Import_Edit:
+               case AccessRights.SETG_Import_Edit:
                   ctrlImport_Edit.Checked = true;
                   break;
                
-               case AccessRights.Export_Edit:
+               case AccessRights.SETG_Export_Edit:
                   ctrlExport_Edit.Checked = true;
                   break;
 
-               case AccessRights.Backup_Edit:
+               case AccessRights.SETG_Backup_Edit:
                   ctrlBackup_Edit.Checked = true;
                   break;
 
-               case AccessRights.RestoreReset_Edit:
+               case AccessRights.SETG_RestoreReset_Edit:
                   ctrlRestoreReset_Edit.Checked = true;
                   break;
 
 
-               case AccessRights.Customization_View:
+               case AccessRights.SETG_Customization_View:
                   ctrlCustomization_View.Checked = true;
                   break;
 
-               case AccessRights.Customization_Edit:
+               case AccessRights.SETG_Customization_Edit:
                   ctrlCustomization_Edit.Checked = true;
                   break;
 
 
-               case AccessRights.Reports_View:
+               case AccessRights.RPT_Reports_View:
                   ctrlReports_View.Checked = true;
                   break;
             }
@@ -611,116 +612,116 @@ namespace Renrenex.Rapid.Module
          List<AccessRights> rightsList = new List<AccessRights>();
 
          if (ctrlSalesOrder_View.Checked)
-            rightsList.Add(AccessRights.SalesOrder_View);
+            rightsList.Add(AccessRights.SALES_SalesOrder_View);
 
          if (ctrlSalesOrder_Edit.Checked)
-            rightsList.Add(AccessRights.SalesOrder_Edit);
+            rightsList.Add(AccessRights.SALES_SalesOrder_Edit);
          
 
          if (ctrlCustomer_View.Checked)
-            rightsList.Add(AccessRights.Customer_View);
+            rightsList.Add(AccessRights.SALES_Customer_View);
 
          if (ctrlCustomer_Edit.Checked)
-            rightsList.Add(AccessRights.Customer_Edit);
+            rightsList.Add(AccessRights.SALES_Customer_Edit);
 
 
          if (ctrlPurchaseOrder_View.Checked)
-            rightsList.Add(AccessRights.PurchaseOrder_View);
+            rightsList.Add(AccessRights.PUR_PurchaseOrder_View);
 
          if (ctrlPurchaseOrder_Edit.Checked)
-            rightsList.Add(AccessRights.PurchaseOrder_Edit);
+            rightsList.Add(AccessRights.PUR_PurchaseOrder_Edit);
 
          
          if (ctrlVendor_View.Checked)
-            rightsList.Add(AccessRights.Vendor_View);
+            rightsList.Add(AccessRights.PUR_Vendor_View);
 
          if (ctrlVendor_Edit.Checked)
-            rightsList.Add(AccessRights.Vendor_Edit);
+            rightsList.Add(AccessRights.PUR_Vendor_Edit);
 
 
          if (ctrlWorkOrder_View.Checked)
-            rightsList.Add(AccessRights.WorkOrder_View);
+            rightsList.Add(AccessRights.INV_WorkOrder_View);
 
          if (ctrlWorkOrder_Edit.Checked)
-            rightsList.Add(AccessRights.WorkOrder_Edit);
+            rightsList.Add(AccessRights.INV_WorkOrder_Edit);
 
          
          if (ctrlReorderStock_Edit.Checked)
-            rightsList.Add(AccessRights.ReorderStock_Edit);
+            rightsList.Add(AccessRights.INV_ReorderStock_Edit);
          
          
          if (ctrlCountSheet_View.Checked)
-            rightsList.Add(AccessRights.CountSheet_View);
+            rightsList.Add(AccessRights.INV_CountSheet_View);
 
          if (ctrlCountSheet_Edit.Checked)
-            rightsList.Add(AccessRights.CountSheet_Edit);
+            rightsList.Add(AccessRights.INV_CountSheet_Edit);
 
 
          if (ctrlAdjustStock_Edit.Checked)
-            rightsList.Add(AccessRights.AdjustStock_Edit);
+            rightsList.Add(AccessRights.INV_AdjustStock_Edit);
 
          if (ctrlTransferStock_Edit.Checked)
-            rightsList.Add(AccessRights.TransferStock_Edit);
+            rightsList.Add(AccessRights.INV_TransferStock_Edit);
 
 
          if (ctrlCurrentStock_View.Checked)
-            rightsList.Add(AccessRights.CurrentStock_View);
+            rightsList.Add(AccessRights.INV_CurrentStock_View);
 
          if (ctrlHistory_View.Checked)
-            rightsList.Add(AccessRights.History_View);
+            rightsList.Add(AccessRights.INV_History_View);
 
 
          if (ctrlProduct_View.Checked)
-            rightsList.Add(AccessRights.Product_View);
+            rightsList.Add(AccessRights.INV_Product_View);
 
          if (ctrlProduct_Edit.Checked)
-            rightsList.Add(AccessRights.Product_Edit);
+            rightsList.Add(AccessRights.INV_Product_Edit);
 
 
          if (ctrlCostInfo_View.Checked)
-            rightsList.Add(AccessRights.CostInfo_View);
+            rightsList.Add(AccessRights.INV_CostInfo_View);
 
          if (ctrlCostInfo_Edit.Checked)
-            rightsList.Add(AccessRights.CostInfo_Edit);
+            rightsList.Add(AccessRights.INV_CostInfo_Edit);
          
 
          if (ctrlProductCategory_View.Checked)
-            rightsList.Add(AccessRights.ProductCategory_View);
+            rightsList.Add(AccessRights.INV_ProductCategory_View);
 
          if (ctrlProductCategory_Edit.Checked)
-            rightsList.Add(AccessRights.ProductCategory_Edit);
+            rightsList.Add(AccessRights.INV_ProductCategory_Edit);
          
          
 
          if (ctrlCompany_View.Checked)
-            rightsList.Add(AccessRights.Company_View);
+            rightsList.Add(AccessRights.SETG_Company_View);
 
          if (ctrlCompany_Edit.Checked)
-            rightsList.Add(AccessRights.Company_Edit);
+            rightsList.Add(AccessRights.SETG_Company_Edit);
 
 
          if (ctrlImport_Edit.Checked)
-            rightsList.Add(AccessRights.Import_Edit);
+            rightsList.Add(AccessRights.SETG_Import_Edit);
 
          if (ctrlExport_Edit.Checked)
-            rightsList.Add(AccessRights.Export_Edit);
+            rightsList.Add(AccessRights.SETG_Export_Edit);
 
          if (ctrlBackup_Edit.Checked)
-            rightsList.Add(AccessRights.Backup_Edit);
+            rightsList.Add(AccessRights.SETG_Backup_Edit);
 
          if (ctrlRestoreReset_Edit.Checked)
-            rightsList.Add(AccessRights.RestoreReset_Edit);
+            rightsList.Add(AccessRights.SETG_RestoreReset_Edit);
 
 
          if (ctrlCustomization_View.Checked)
-            rightsList.Add(AccessRights.Customization_View);
+            rightsList.Add(AccessRights.SETG_Customization_View);
 
          if (ctrlCustomization_Edit.Checked)
-            rightsList.Add(AccessRights.Customization_Edit);
+            rightsList.Add(AccessRights.SETG_Customization_Edit);
 
 
          if (ctrlReports_View.Checked)
-            rightsList.Add(AccessRights.Reports_View);
+            rightsList.Add(AccessRights.RPT_Reports_View);
 
 
          return rightsList;

@@ -507,17 +507,17 @@ namespace Renrenex.Rapid.Module
             try
             {
                 var result = ActivationManager.Instance.ActivateWithWebAccount();
-                // NoValidActivations shows an error and keeps the user on this page. Codes not
+                // NoActivationsAllowed shows an error and keeps the user on this page. Codes not
                 // listed do nothing.
                 switch (result)
                 {
-                    case ActivationManager.WebAccountResultCode.KeysToMerge:
+                    case ActivationManager.WebAccountResultCode.CanMergeAccts:
                         GoToActMergeAcct();
                         break;
-                    case ActivationManager.WebAccountResultCode.KeysCanBeRetrievedFromRegistry:
+                    case ActivationManager.WebAccountResultCode.ChooseLicenseKey:
                         GoToActChooseLK();
                         break;
-                    case ActivationManager.WebAccountResultCode.NoValidActivations:
+                    case ActivationManager.WebAccountResultCode.NoActivationsAllowed:
                         DlgPopupDialog.ShowDialog(this.ParentForm, PopupDialogType.Error, "Your inFlow Web Account is inactive or has no valid licenses associated with it.");
                         break;
                 }

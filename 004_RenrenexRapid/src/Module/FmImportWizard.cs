@@ -340,7 +340,7 @@ namespace Renrenex.Rapid.Module
 
             // The usage action is queued every time the summary is shown, including an import that
             // finishes with no mapping.
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.ModImportData, UsageTracker.Entity.EntImportData, UsageTracker.Action.ActImportCompleted);
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_Import, UsageTracker.Action.Completed);
 
             this.Refresh();
         }

@@ -257,7 +257,7 @@ namespace Renrenex.Rapid.Module
 
                 // Usage is recorded even when nothing was added, but not when an exception is
                 // thrown.
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Product, UsageTracker.Entity.ReorderStock, UsageTracker.Action.Reorder, "Add Products, Method: " + method);
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_ReorderStock, UsageTracker.Action.New, "Add Products, Method: " + method);
             }
             catch (Exception Ex)
             {
@@ -312,7 +312,7 @@ namespace Renrenex.Rapid.Module
                     cpo.Show(ShowPanel.PartialListingWithDetails);
                     cpo.ShowRecord(po);
                 }
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Product, UsageTracker.Entity.ReorderStock, UsageTracker.Action.AutoGeneratePO);
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_ReorderStock, UsageTracker.Action.Generate);
 
                 // The dialog closes only after every purchase order window has been opened.
                 this.Close();

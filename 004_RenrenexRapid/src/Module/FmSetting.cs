@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using Pabo.MozBar;
 
 #endregion
@@ -594,7 +595,7 @@ namespace Renrenex.Rapid.Module
                 changeDesc1.Append(_CompanyPreferences.ShowSublocation);
                 changeDesc1.Append(", Show Vendor Products Only : ");
                 changeDesc1.Append(_CompanyPreferences.ShowVendorProductsOnly);
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.General, UsageTracker.Action.Save, changeDesc1.ToString());
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_Company, UsageTracker.Action.Save, changeDesc1.ToString());
 
                 StringBuilder changeDesc2 = new StringBuilder("");
                 changeDesc2.Append("Currency : ");
@@ -605,14 +606,14 @@ namespace Renrenex.Rapid.Module
                 changeDesc2.Append(_CompanyPreferences.ShowItemTax);
                 changeDesc2.Append(", Show Secondary Tax : ");
                 changeDesc2.Append(_CompanyPreferences.ShowSecondaryTax);
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.General, UsageTracker.Action.Save, changeDesc2.ToString());
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_Company, UsageTracker.Action.Save, changeDesc2.ToString());
 
                 StringBuilder changeDesc3 = new StringBuilder("");
                 changeDesc3.Append("Auto Backup Every X Days : ");
                 changeDesc3.Append(_CompanyPreferences.AutoBackupEveryXDays);
                 changeDesc3.Append(", Auto Backup Keep Up To X Days : ");
                 changeDesc3.Append(_CompanyPreferences.AutoBackupKeepUpToXDays);
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.General, UsageTracker.Action.Save, changeDesc3.ToString());
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_Company, UsageTracker.Action.Save, changeDesc3.ToString());
 
                 StringBuilder changeDesc4 = new StringBuilder("");
                 changeDesc4.Append("Allow Negative Inventory : ");
@@ -623,7 +624,7 @@ namespace Renrenex.Rapid.Module
                 changeDesc4.Append(_CompanyPreferences.RequireLogin);
                 changeDesc4.Append(", Require Login For One User : ");
                 changeDesc4.Append(_CompanyPreferences.RequireLoginForOneUser);
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.General, UsageTracker.Action.Save, changeDesc4.ToString());
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_Company, UsageTracker.Action.Save, changeDesc4.ToString());
                 Close();
             }
         }
@@ -661,7 +662,7 @@ namespace Renrenex.Rapid.Module
 
             ctrlMozPanel.Items.Clear();
 
-            if (principal.HasAccess(AccessRights.GeneralSettingBasic))
+            if (principal.HasAccess(AccessRights.SETG_Company_View))
             {
                 ctrlMozPanel.Items.Add(ctrlSidebarCompany);
             }
@@ -669,23 +670,23 @@ namespace Renrenex.Rapid.Module
             {
                 ctrlMozPanel.Items.Add(ctrlSidebarUsers);
             }
-            if (principal.HasAccess(AccessRights.GeneralSettingBasic))
+            if (principal.HasAccess(AccessRights.SETG_Company_View))
             {
                 ctrlMozPanel.Items.Add(ctrlSidebarReferences);
             }
-            if (principal.HasAccess(AccessRights.AllowAdministratorAccess))
+            if (principal.HasAccess(AccessRights.SETG_Customization_View))
             {
                 ctrlMozPanel.Items.Add(ctrlSideBarDocumentNumbers);
             }
-            if (principal.HasAccess(AccessRights.AllowAdministratorAccess))
+            if (principal.HasAccess(AccessRights.SETG_Customization_View))
             {
                 ctrlMozPanel.Items.Add(ctrlSidebarCustomization);
             }
-            if (principal.HasAccess(AccessRights.AllowAdministratorAccess))
+            if (principal.HasAccess(AccessRights.SETG_Customization_View))
             {
                 ctrlMozPanel.Items.Add(ctrlSideBarLanguage);
             }
-            if (principal.HasAccess(AccessRights.ChangePreference) && !CurrentSession.IsUsingSampleData)
+            if (principal.HasAccess(AccessRights.SETG_Backup_View) && !CurrentSession.IsUsingSampleData)
             {
                 ctrlMozPanel.Items.Add(ctrlSideBarBackup);
             }

@@ -549,8 +549,8 @@ namespace Renrenex.Rapid.Module
 
             // Completion is queued as soon as the finish page is shown, before anything is saved.
             UsageTracker.Instance.QueueUpPerformedAction(
-            UsageTracker.Module.Admin,
-            UsageTracker.Entity.StartupWizard,
+            UsageTracker.Module.Settings,
+            UsageTracker.Entity.Settings_StartupQuestionnaire,
             UsageTracker.Action.Completed);
         }
 

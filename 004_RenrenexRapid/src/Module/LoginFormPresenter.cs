@@ -108,7 +108,7 @@ namespace Renrenex.Rapid.Module
                     {
                         log.Info("Login success.");
                         SaveCredentials();
-                        UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Login,
+                        UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.General,
                                                                      UsageTracker.Entity.Login,
                                                                      UsageTracker.Action.Login,
                                                                      "Login in from login dialog.");

@@ -401,7 +401,7 @@ namespace Renrenex.Rapid.Module
         {
             ApplySimpleSearchFilter(true);
             UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Purchase,
-                                                         UsageTracker.Entity.PurchaseOrder,
+                                                         UsageTracker.Entity.Purchase_PO,
                                                          UsageTracker.Action.Search);
 
         }

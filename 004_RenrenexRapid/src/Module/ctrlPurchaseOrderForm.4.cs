@@ -303,7 +303,7 @@ namespace Renrenex.Rapid.Module
                 return;
             ctrlMainOrderPanel.StickyManager.InsertSticky(ctrlMainOrderPanel);
             RefreshStickyDisplay();
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.PurchaseOrder, UsageTracker.Entity.StickyNote, UsageTracker.Action.Add);
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Purchase, UsageTracker.Entity.Purchase_PO, UsageTracker.Action.Sticky);
         }
 
         private void bttnStickiesControl_Click(object sender, EventArgs e)

@@ -40,6 +40,11 @@ namespace Renrenex.Rapid.Base
 		public static int ProductDropdownTypingFilterDelayMs = 200;
 		public static int ProductDropdownPictureDelayMs = 500;
 		public static int ProductDropdownDetailsDelayMs = 500;
+
+		public const int OrderStatusOpenNotPicked = (int)Renrenex.Rapid.Module.EnumWorkOrderStatus.Enums.Open;
+		public const int OrderStatusOpenPicked = (int)Renrenex.Rapid.Module.EnumWorkOrderStatus.Enums.InProgress;
+		public const int OrderStatusComplete = (int)Renrenex.Rapid.Module.EnumWorkOrderStatus.Enums.Completed;
+		public const int OrderStatusCancelled = (int)Renrenex.Rapid.Module.EnumWorkOrderStatus.Enums.Cancelled;
 		
 		#endregion
 		

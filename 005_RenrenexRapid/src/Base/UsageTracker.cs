@@ -71,7 +71,11 @@ namespace Renrenex.Rapid.Base
 			Other_HelpCenter,
 			Other_HelpCenterPost,
 			Other_Popup,
-			Other_Other
+			Other_Other,
+			ConnectToServer,
+			Settings_ConnectionType,
+			UpgradeTool,
+			Login
 		}
 
 		public enum Action
@@ -89,7 +93,11 @@ namespace Renrenex.Rapid.Base
 			View,
 			Delete,
 			Other,
-			Export
+			Export,
+			Clicked,
+			Change,
+			Login,
+			Completed
 		}
 
 		private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);

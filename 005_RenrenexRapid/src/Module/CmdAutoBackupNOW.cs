@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using log4net;
 
 namespace Renrenex.Rapid.Module

@@ -127,7 +127,7 @@ namespace Renrenex.Rapid.Module
             get
             {
                 // Undefined stored values fall back to pounds.
-                EnumWeightType.Enums e = Enum.IsDefined(typeof(EnumWeightType.Enums), WeightUomType) ? (EnumWeightType.Enums)WeightUomType : EnumWeightType.Enums.Lbs;
+                EnumWeightType.Enums e = Enum.IsDefined(typeof(EnumWeightType.Enums), WeightUomType) ? (EnumWeightType.Enums)WeightUomType : EnumWeightType.Enums.Pounds;
 
                 return EnumWeightType.GetUomDisplay(e);
             }

@@ -8,6 +8,7 @@ using System.ComponentModel;
 
 using System.Security;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using Csla.Core;
 
 

@@ -12,6 +12,7 @@ using Csla;
 using Csla.Validation;
 
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using System.Runtime.Serialization;
 
 #endregion

@@ -13,6 +13,7 @@ using Csla.Data;
 using Csla.Validation;
 using log4net;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
 namespace Renrenex.Rapid.Module
 {

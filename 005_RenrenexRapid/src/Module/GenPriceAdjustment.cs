@@ -8,6 +8,7 @@ using System.Security;
 using System.Text;
 using System.Transactions;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using System.IO;
 using Renrenex.Rapid.Reports;
 using Csla.Validation;

@@ -127,7 +127,7 @@ namespace Renrenex.Rapid.Module
         /// <summary>
         /// Built once from the GroupBy enum. Its Description attributes provide the display text.
         /// </summary>
-        public Renrenex.Rapid.Module.EnumDisplay[] GroupByList
+        public Renrenex.Rapid.Base.EnumDisplay[] GroupByList
         {
             get
             {

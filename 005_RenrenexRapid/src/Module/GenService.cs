@@ -8,6 +8,7 @@ using Csla.Data;
 using Csla.Validation;
 using System.Runtime.Serialization;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using Renrenex.Rapid.Module;
 
 namespace Renrenex.Rapid.Module

@@ -7,6 +7,7 @@ using System.Security.Permissions;
 using Csla;
 using Csla.Data;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using Csla.Core;
 using Csla.Validation;
 using System.Data.SqlClient;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using Csla;
 
 using System.Runtime.Serialization;

@@ -77,32 +77,32 @@ namespace Renrenex.Rapid.Module {
 			// Prefix tests run in order, so "se..." maps to Service before any other check;
 			// "un..." is treated the same as "non..." and both become NonStock.
 			if (rawData.StartsWith("se", StringComparison.CurrentCultureIgnoreCase)) {
-				newEntity.ItemType = (int) EnumItemType.Service;
+				newEntity.ItemType = (int) EnumItemType.Enums.Service;
 				return;
 			}
 			if (rawData.StartsWith("non", StringComparison.CurrentCultureIgnoreCase)) {
-				newEntity.ItemType = (int) EnumItemType.NonStock;
+				newEntity.ItemType = (int) EnumItemType.Enums.UnstockedProduct;
 				return;
 			}
 			if (rawData.StartsWith("un", StringComparison.CurrentCultureIgnoreCase)) {
-				newEntity.ItemType = (int) EnumItemType.NonStock;
+				newEntity.ItemType = (int) EnumItemType.Enums.UnstockedProduct;
 				return;
 			}
 			int i;
 			// A numeric value matching NonStock or Service is kept; any other number, and any text
 			// that matched no prefix, falls back to Stock.
 			if (Int32.TryParse(rawData, out i)) {
-				if (i == (int) EnumItemType.NonStock) {
-					newEntity.ItemType = (int) EnumItemType.NonStock;
+				if (i == (int) EnumItemType.Enums.UnstockedProduct) {
+					newEntity.ItemType = (int) EnumItemType.Enums.UnstockedProduct;
 					return;
 				}
-				if (i == (int) EnumItemType.Service) {
-					newEntity.ItemType = (int) EnumItemType.Service;
+				if (i == (int) EnumItemType.Enums.Service) {
+					newEntity.ItemType = (int) EnumItemType.Enums.Service;
 					return;
 				}
-				newEntity.ItemType = (int) EnumItemType.Stock; return;
+				newEntity.ItemType = (int) EnumItemType.Enums.StockedProduct; return;
 			}
-			newEntity.ItemType = (int) EnumItemType.Stock;
+			newEntity.ItemType = (int) EnumItemType.Enums.StockedProduct;
 		}
 		//raw code to be add into cache
 		protected override void SetCategoryId (Renrenex.Rapid.Module.ImpExpManager.IImportResult import, ImpExpImportDataItem newEntity, string rawData, ImpExpImportDataItem oldEntity) {

@@ -49,11 +49,11 @@ namespace Renrenex.Rapid.Module
 				// type gives an empty string.
 				switch(OrderType)
 					{
-					case (int)EnumOrderType.SalesOrder:
+					case (int)EnumOrderType.Enums.SalesOrder:
 						return EnumSalesOrderStatus.GetEnumDisplay(OrderStatus);
-					case (int)EnumOrderType.PurchaseOrder:
+					case (int)EnumOrderType.Enums.PurchaseOrder:
 						return EnumPurchaseOrderStatus.GetEnumDisplay(OrderStatus);
-					case (int)EnumOrderType.WorkOrder:
+					case (int)EnumOrderType.Enums.WorkOrder:
 						return EnumWorkOrderStatus.GetEnumDisplay(OrderStatus);
 					default:
 						return "";

@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using Csla;
 using Csla.Validation;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
 namespace Renrenex.Rapid.Module
 {

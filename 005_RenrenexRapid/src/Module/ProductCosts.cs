@@ -8,6 +8,7 @@ using Csla;
 using Csla.Core;
 using Csla.Validation;
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 using log4net;
 
 // -------------------------------------------------------------

@@ -53,7 +53,7 @@ namespace Renrenex.Rapid.Module
         }
 
         private string newVendorName = string.Empty; 
-        private int oldOrderStatus = (int)EnumPurchaseOrderStatus.Enums.Active;
+        private int oldOrderStatus = (int)EnumPurchaseOrderStatus.Enums.Open;
         private decimal oldPaymentBalance;
         private decimal oldReturnCredit;
         private bool _ExchangeRateManuallyChanged;
@@ -160,7 +160,7 @@ namespace Renrenex.Rapid.Module
         {
             base.DoSetDefaultValues();
             //Status is set before calendar initialization to avoid recalculating the due date
-            OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Active;
+            OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Open;
             OrderDate = new SmartDate(DateTime.Now);
             if (GlobalDefaults.Instance.DefaultOrderTaxCodeId != null)
                 OrderTaxCodeId = GlobalDefaults.Instance.DefaultOrderTaxCodeId.Value;
@@ -756,16 +756,16 @@ namespace Renrenex.Rapid.Module
                 return;
             // Statuses from Completed up are treated as completed, and they become Paid once the
             // payment balance is zero or below.
-            if (this.OrderStatus >= (int)EnumPurchaseOrderStatus.Enums.Completed)
+            if (this.OrderStatus >= (int)EnumPurchaseOrderStatus.Enums.ReceivedInFull)
                 if (PaymentBalance <= 0)
                     this.OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Paid;
                 else
-                    this.OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Completed;
+                    this.OrderStatus = (int)EnumPurchaseOrderStatus.Enums.ReceivedInFull;
             else
                 if (PurchaseOrderReceiveLineList.Count >= 1 && PurchaseOrderReceiveLineList[0].ProdId > 0)
-                    this.OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Received;
+                    this.OrderStatus = (int)EnumPurchaseOrderStatus.Enums.InProgress;
                 else
-                    this.OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Active;
+                    this.OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Open;
         }
 
         private void RemoveNonAssignedLineItems()
@@ -888,7 +888,7 @@ namespace Renrenex.Rapid.Module
         {
             get
             {
-                return CanEditObject() && GetCanRefundOrder() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Completed || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Paid);
+                return CanEditObject() && GetCanRefundOrder() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.ReceivedInFull || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Paid);
             }
         }
 
@@ -896,7 +896,7 @@ namespace Renrenex.Rapid.Module
         {
             get
             {
-                return CanEditObject() && GetCanCompleteOrder() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Active || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Received);
+                return CanEditObject() && GetCanCompleteOrder() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Open || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.InProgress);
             }
         }
 
@@ -904,7 +904,7 @@ namespace Renrenex.Rapid.Module
         {
             get
             {
-                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Active || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Received);
+                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Open || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.InProgress);
             }
         }
 
@@ -912,7 +912,7 @@ namespace Renrenex.Rapid.Module
         {
             get
             {
-                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Active || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Received);
+                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Open || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.InProgress);
             }
         }
 
@@ -928,7 +928,7 @@ namespace Renrenex.Rapid.Module
         {
             get
             {
-                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Active || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Received);
+                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Open || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.InProgress);
             }
         }
 
@@ -976,7 +976,7 @@ namespace Renrenex.Rapid.Module
         {
             get
             {
-                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Completed || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Paid);
+                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.ReceivedInFull || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Paid);
             }
         }
 
@@ -992,7 +992,7 @@ namespace Renrenex.Rapid.Module
         {
             get
             {
-                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Completed || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Paid);
+                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.ReceivedInFull || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Paid);
             }
         }
 
@@ -1048,7 +1048,7 @@ namespace Renrenex.Rapid.Module
         {
             get
             {
-                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Active || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Received);
+                return CanEditObject() && (OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Open || OrderStatus == (int)EnumPurchaseOrderStatus.Enums.InProgress);
             }
         }
 
@@ -1476,12 +1476,12 @@ namespace Renrenex.Rapid.Module
         private void ReopenOrder()
         {
             ClearOrderProcessing();
-            OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Active;
+            OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Open;
         }
 
         private void ReopenCancelledOrder()
         {
-            OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Active;
+            OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Open;
         }
 
         public bool IsCompleted()
@@ -1985,7 +1985,7 @@ namespace Renrenex.Rapid.Module
 
         public bool GetCanReceiveAll()
         {
-            if (OrderStatus != (int)EnumPurchaseOrderStatus.Enums.Active && OrderStatus != (int)EnumPurchaseOrderStatus.Enums.Received)
+            if (OrderStatus != (int)EnumPurchaseOrderStatus.Enums.Open && OrderStatus != (int)EnumPurchaseOrderStatus.Enums.InProgress)
                 return false;
             foreach (PurchaseOrderReceiveLine item in PurchaseOrderReceiveLineList)
                 if (!item.IsReceived)
@@ -2057,7 +2057,7 @@ namespace Renrenex.Rapid.Module
 
         public bool GetCanCompleteOrderWithoutValidityCheck()
         {
-            if (OrderStatus != (int)EnumPurchaseOrderStatus.Enums.Received && OrderStatus != (int)EnumPurchaseOrderStatus.Enums.Active)
+            if (OrderStatus != (int)EnumPurchaseOrderStatus.Enums.InProgress && OrderStatus != (int)EnumPurchaseOrderStatus.Enums.Open)
                 return false;
             return true;
         }
@@ -2160,7 +2160,7 @@ namespace Renrenex.Rapid.Module
             // Every receive line must be received before completion, because the cost and receive
             // checkpoints count only received lines.
             ReceiveAll();
-            OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Completed;
+            OrderStatus = (int)EnumPurchaseOrderStatus.Enums.ReceivedInFull;
             // The average cost is set before save, so the receive delta posted afterwards carries
             // the cost.
             UpdateTotalAverageCostInReceiveLines();
@@ -2183,7 +2183,7 @@ namespace Renrenex.Rapid.Module
             // cleared with list events off.
             base._OrderDate = new SmartDate(DateTime.Today);
             base._OrderNumber = "";
-            base._OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Active;
+            base._OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Open;
             //Following may be customer specific:
             base.ReceiveRemarks = "";
             base.PaymentRemarks = "";
@@ -2266,7 +2266,7 @@ namespace Renrenex.Rapid.Module
         public Dictionary<int, decimal> GetQuantityOnOrderCheckpoint()
         {
             Dictionary<int, decimal> res = new Dictionary<int, decimal>();
-            if (this.OrderStatus != (int)EnumPurchaseOrderStatus.Enums.Active && this.OrderStatus != (int)EnumPurchaseOrderStatus.Enums.Received)
+            if (this.OrderStatus != (int)EnumPurchaseOrderStatus.Enums.Open && this.OrderStatus != (int)EnumPurchaseOrderStatus.Enums.InProgress)
                 return res;
             foreach (PurchaseOrderLine line in this.PurchaseOrderLineList)
             {

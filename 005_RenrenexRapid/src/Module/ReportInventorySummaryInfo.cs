@@ -1,4 +1,5 @@
 using Renrenex.Rapid.Base;
+using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
 using CrystalDecisions.CrystalReports.Engine;
 

@@ -1,6 +1,7 @@
 namespace Renrenex.Rapid.Module
 {
     using Renrenex.Rapid.Base;
+    using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
     /// <summary>
     /// PO status report source. Both subtotal columns depend on the cost-view right.

@@ -1,6 +1,7 @@
 namespace Renrenex.Rapid.Module
 {
     using Renrenex.Rapid.Base;
+    using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
     /// <summary>
     /// PO summary report source. It filters only by PO and vendor fields and has no product

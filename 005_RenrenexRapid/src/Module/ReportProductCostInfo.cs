@@ -1,6 +1,7 @@
 namespace Renrenex.Rapid.Module
 {
     using Renrenex.Rapid.Base;
+    using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
   
     /// <summary>
     /// Product cost report source. Every CuF and CuH cost column below depends on the same

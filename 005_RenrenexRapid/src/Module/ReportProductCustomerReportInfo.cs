@@ -1,6 +1,7 @@
 namespace Renrenex.Rapid.Module
 {
     using Renrenex.Rapid.Base;
+    using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
     /// <summary>
     /// Product and customer sales report source. Sales cost and profit columns follow the cost-view

@@ -1,6 +1,7 @@
 namespace Renrenex.Rapid.Module
 {
     using Renrenex.Rapid.Base;
+    using AccessRights = Renrenex.Rapid.Base.Security.AccessRights;
 
     /// <summary>
     /// Reorder report source. It has no Instance accessor, so callers create it; only the cost

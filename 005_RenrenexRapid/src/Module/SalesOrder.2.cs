@@ -652,9 +652,8 @@ namespace Renrenex.Rapid.Module {
 
 		private decimal InvoicePayableBalance {
 			get {
-				// Temporary invoices and quotes owe nothing and earn no credit until they become
-				// real orders.
-				if (OrderStatus == EnumSalesOrderStatus.TemporaryInvoice || OrderStatus == EnumSalesOrderStatus.Quote) {
+				// Quotes owe nothing and earn no credit until they become real orders.
+				if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Quote) {
 					return 0;
 				}
 
@@ -664,7 +663,7 @@ namespace Renrenex.Rapid.Module {
 
 		private decimal ReturnPayableCredit {
 			get {
-				if (OrderStatus == EnumSalesOrderStatus.TemporaryInvoice || OrderStatus == EnumSalesOrderStatus.Quote) {
+				if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Quote) {
 					return 0;
 				}
 
@@ -740,44 +739,40 @@ namespace Renrenex.Rapid.Module {
 
 		private void UpdateRegularOrderStatus() {
 			if (IsQuote()) { return; }
-			if (OrderStatus == EnumSalesOrderStatus.TemporaryInvoice) { return; }
 
-			// Relies on the status enum order: once Packed or later, the status moves only among
-			// Packed, Invoiced and Closed.
-			if (OrderStatus >= EnumSalesOrderStatus.Packed) {
+			// Relies on the status enum order: once Fully Shipped or later, the status moves only among
+			// Fully Shipped, Invoiced and Paid.
+			if (OrderStatus >= (int)EnumSalesOrderStatus.Enums.FullyShipped) {
 				// Only the first invoice line is checked for a product; a zero or negative balance
 				// means paid in full.
 				if (SalesOrderInvoiceLineList.Count > 0 && SalesOrderInvoiceLineList[0].ProdId > 0 && InvoiceBalance <= 0) {
-					OrderStatus = EnumSalesOrderStatus.Closed;
+					OrderStatus = (int)EnumSalesOrderStatus.Enums.Paid;
 					return;
 				}
 				if (SalesOrderInvoiceLineList.Count > 0 && SalesOrderInvoiceLineList[0].ProdId > 0) {
-					OrderStatus = EnumSalesOrderStatus.Invoiced;
+					OrderStatus = (int)EnumSalesOrderStatus.Enums.Invoiced;
 					return;
 				}
-				OrderStatus = EnumSalesOrderStatus.Packed;
+				OrderStatus = (int)EnumSalesOrderStatus.Enums.FullyShipped;
 				return;
 			}
 
-			//Picking or Packing
+			//In Progress or Open
 			if (SalesOrderPickLineList.Count >= 1 && SalesOrderPickLineList[0].ProdId > 0) {
-				OrderStatus = EnumSalesOrderStatus.Picking;
+				OrderStatus = (int)EnumSalesOrderStatus.Enums.InProgress;
 				return;
 			}
-			OrderStatus = EnumSalesOrderStatus.Packing;
+			OrderStatus = (int)EnumSalesOrderStatus.Enums.Open;
 		}
 
 		private void UpdateStandAloneInvoiceStatus() {
-			// A temporary invoice keeps its status until it is turned into a real one.
-			if (OrderStatus == EnumSalesOrderStatus.TemporaryInvoice) { return; }
-
 			//Invoiced
 			if (SalesOrderInvoiceLineList.Count > 0 && SalesOrderInvoiceLineList[0].ProdId > 0 && InvoiceBalance <= 0) {
-				OrderStatus = EnumSalesOrderStatus.Closed;
+				OrderStatus = (int)EnumSalesOrderStatus.Enums.Paid;
 				return;
 			}
 
-			OrderStatus = EnumSalesOrderStatus.Invoiced;
+			OrderStatus = (int)EnumSalesOrderStatus.Enums.Invoiced;
 		}
 
 		/// <summary>

@@ -42,7 +42,7 @@ namespace Renrenex.Rapid.Module
 
         public bool CanToggleWorkflow()
         {
-            if (OrderStatus == EnumSalesOrderStatus.Enums.Quote)
+            if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Quote)
             {
                 return true;
             }
@@ -321,8 +321,8 @@ namespace Renrenex.Rapid.Module
         public Dictionary<int, decimal> GetQuantitySoldCheckpoint()
         {
             Dictionary<int, decimal> quantitySold = new Dictionary<int, decimal>();
-            if (OrderStatus != EnumSalesOrderStatus.Enums.Picked &&
-                OrderStatus != EnumSalesOrderStatus.Enums.InProgress)
+            if (OrderStatus != (int)EnumSalesOrderStatus.Enums.Open &&
+                OrderStatus != (int)EnumSalesOrderStatus.Enums.InProgress)
             {
                 // nothing sold in the current sales order
                 return quantitySold;
@@ -444,7 +444,7 @@ namespace Renrenex.Rapid.Module
         public Dictionary<ItemAndLocation, decimal> GetPickInventoryTransactionCheckPoint()
         {
             Dictionary<ItemAndLocation, decimal> quantityPicked = new Dictionary<ItemAndLocation, decimal>();
-            if (OrderStatus != EnumSalesOrderStatus.Enums.Completed)
+            if (!EnumSalesOrderStatus.IsCompleted(OrderStatus))
             {
                 foreach (SalesOrderPickLine pickLine in SalesOrderPickLineList)
                 {

@@ -369,7 +369,7 @@ namespace Renrenex.Rapid.Module
                     cmd.CommandType = CommandType.StoredProcedure;
                     // A quote takes priority over a stand-alone invoice when choosing which number
                     // sequence to use.
-                    if (_OrderStatus == EnumSalesOrderStatus.Enums.Quote)
+                    if (_OrderStatus == (int)EnumSalesOrderStatus.Enums.Quote)
                     {
                         cmd.CommandText = "_SO_SalesOrder_GetQuoteNo";
                     }
@@ -398,7 +398,7 @@ namespace Renrenex.Rapid.Module
         public void UpdateAutoInvoice()
         {
             // Auto-invoicing never runs for quotes or for orders that have no unsaved changes.
-            if (AutoInvoice && this.IsDirty && OrderStatus != EnumSalesOrderStatus.Enums.Quote)
+            if (AutoInvoice && this.IsDirty && OrderStatus != (int)EnumSalesOrderStatus.Enums.Quote)
             {
                 QuickInvoiceBody(true);
                 UpdateCalculatedDueDate();
@@ -758,10 +758,10 @@ namespace Renrenex.Rapid.Module
                 string parentSoNo = o.OrderNumber.Substring(0, o.OrderNumber.LastIndexOf('-'));
                 ret.OrderNumber = String.Format("{0}-{1}", parentSoNo, ret.SplitPartNumber);
             }
-            // The new part is always created in the InAccounting status and never as a stand-alone
+            // The new part is always created in the Open status and never as a stand-alone
             // invoice. Header, address and custom fields are copied. Lines, totals and the
             // exchange rate are not copied.
-            ret.OrderStatus = EnumSalesOrderStatus.Enums.InAccounting;
+            ret.OrderStatus = (int)EnumSalesOrderStatus.Enums.Open;
             ret.ParentSalesOrderId = o.ParentSalesOrderId ?? o.SalesOrderId;
             ret._OrderDate = o._OrderDate;
             ret._CustomerId = o._CustomerId;

@@ -112,7 +112,7 @@ namespace Renrenex.Rapid.Module
                 return EnumStatusIcon.None;
 
             //no need to check inventory if sales order is closed
-            if (EnumSalesOrderStatus.CompletedList.Select(x => x.Value).Contains(OrderStatus) || OrderStatus == EnumSalesOrderStatus.Cancelled)
+            if (EnumSalesOrderStatus.CompletedList.Select(x => x.Value).Contains(OrderStatus) || OrderStatus == (int)EnumSalesOrderStatus.Enums.Cancelled)
                 return EnumStatusIcon.None;
 
             // Products that are not stockable never get a stock warning.
@@ -201,7 +201,7 @@ namespace Renrenex.Rapid.Module
             var SalesOrder = NewSalesOrder();
             SalesOrder.IsFullWorkflow = IsFullWorkflow ?? false;
             SalesOrder.ShowShipping = ShowShipping ?? false;
-            SalesOrder.OrderStatus = EnumSalesOrderStatus.Quote;
+            SalesOrder.OrderStatus = (int)EnumSalesOrderStatus.Enums.Quote;
             SalesOrder.MarkClean();
             return SalesOrder;
         }
@@ -230,9 +230,9 @@ namespace Renrenex.Rapid.Module
         {
             base.DoSetDefaultValues();
 
-            // When nothing else sets it, a new order starts as partially filled. NewSalesQuote
+            // When nothing else sets it, a new order starts as open. NewSalesQuote
             // overrides this with the Quote status.
-            OrderStatus = EnumSalesOrderStatus.RecordExistPartiallyFilled;
+            OrderStatus = (int)EnumSalesOrderStatus.Enums.Open;
             OrderDate = new SmartDate(DateTime.Now);
             PricingSchemeId = GlobalDefaults.Instance.DefaultPricingSchemeId;
             if (GlobalDefaults.Instance.DefaultOrderTaxCodeId != null)
@@ -249,7 +249,7 @@ namespace Renrenex.Rapid.Module
 
         public bool IsQuote()
         {
-            return OrderStatus == EnumSalesOrderStatus.Quote;
+            return OrderStatus == (int)EnumSalesOrderStatus.Enums.Quote;
         }
 
         [NonSerialized()]
@@ -342,14 +342,14 @@ namespace Renrenex.Rapid.Module
             SalesOrderAttachmentList.Clear();
             SalesOrderAttachmentList.RaiseListChangedEvents = true;
 
-            // A copied quote stays a quote. Any other status starts again as partially filled.
-            if (_OrderStatus != EnumSalesOrderStatus.Quote)
-                _OrderStatus = EnumSalesOrderStatus.RecordExistPartiallyFilled;
+            // A copied quote stays a quote. Any other status starts again as open.
+            if (_OrderStatus != (int)EnumSalesOrderStatus.Enums.Quote)
+                _OrderStatus = (int)EnumSalesOrderStatus.Enums.Open;
 
             DatePaid = null;
 
             // A stand-alone invoice keeps its invoice lines and details and is marked as fully
-            // filled, with automatic invoicing turned off.
+            // shipped, with automatic invoicing turned off.
             if (!_IsStandAloneInvoice)
             {
                 SalesOrderInvoiceLineList.RaiseListChangedEvents = false;
@@ -364,7 +364,7 @@ namespace Renrenex.Rapid.Module
             }
             else
             {
-                _OrderStatus = EnumSalesOrderStatus.RecordExistAllItemsFilled;
+                _OrderStatus = (int)EnumSalesOrderStatus.Enums.FullyShipped;
                 AutoInvoice = false;
             }
 

@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Csla;
 using Csla.Data;
+using Validation = Csla.Validation;
 using Renrenex.Rapid.Base;
 
 namespace Renrenex.Rapid.Module

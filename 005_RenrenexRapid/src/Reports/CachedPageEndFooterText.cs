@@ -63,7 +63,7 @@ namespace Renrenex.Rapid.Reports
 		/// </summary>
 		public virtual ReportDocument CreateReport()
 		{
-			ReportDocument _Report = new PageEndFooterText();
+			ReportDocument _Report = new Report.PageEndFooterText();
 			_Report.Site = this.Site;
 			return _Report;
 		}
