@@ -108,5 +108,13 @@ namespace CrystalDecisions.Windows.Forms
 		public void PrintReport()
 		{
 		}
+
+		/// <summary>
+		/// Nothing is rendered here, so there is no text to find.
+		/// </summary>
+		public bool SearchForText(string text)
+		{
+			return false;
+		}
 	}
 }

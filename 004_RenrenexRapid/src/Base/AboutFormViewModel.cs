@@ -4,7 +4,7 @@ namespace Renrenex.Rapid.Base
     /// Bindable state for the About dialog; every setter raises a change notification only when the
     /// value actually differs, so repeated assignments of the same value cause no UI refresh.
     /// </summary>
-    internal class AboutFormViewModel : ViewModels.BaseViewModel
+    internal class AboutFormViewModel : BaseViewModel
     {
         #region Fields
 

@@ -23,6 +23,11 @@ namespace Renrenex.Rapid.Base
         private System.Windows.Forms.Timer cleanListingTimer;
 
         /// <summary>
+        /// The criteria each listing screen filters by; the screens override it.
+        /// </summary>
+        public virtual TCrit ListingSearchCriteria { get { return default(TCrit); } }
+
+        /// <summary>
         /// One background load of the listing. A newer load takes over by becoming
         /// host.ActiveListingThread. This run checks that property before every update and stops
         /// quietly once it has been replaced, so only the newest load ever touches the grid.

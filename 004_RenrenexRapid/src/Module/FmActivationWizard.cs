@@ -38,7 +38,7 @@ namespace Renrenex.Rapid.Module
         private CtrlActivationWizardStart ctrlWizardStart;
         private CtrlActivationWizardPurchase ctrlWizardPurchase;
         private CtrlActivationWizardActStart ctrlWizardActStart;
-        private CtrlActivationWizardActMergeAcct ctrlWizardActMergeAcct;
+        private CtrlActivationWizardMergeAcct ctrlWizardActMergeAcct;
         private CtrlActivationWizardActChooseLK ctrlWizardActChooseLK;
         private CtrlActivationWizardActMethod ctrlWizardActMethod;
         private CtrlActivationWizardTrialSwitchEdition ctrlWizardTrialSwitchEdition;
@@ -71,7 +71,7 @@ namespace Renrenex.Rapid.Module
             ctrlWizardStart = new CtrlActivationWizardStart();
             ctrlWizardPurchase = new CtrlActivationWizardPurchase();
             ctrlWizardActStart = new CtrlActivationWizardActStart();
-            ctrlWizardActMergeAcct = new CtrlActivationWizardActMergeAcct();
+            ctrlWizardActMergeAcct = new CtrlActivationWizardMergeAcct();
             ctrlWizardActChooseLK = new CtrlActivationWizardActChooseLK();
             ctrlWizardActMethod = new CtrlActivationWizardActMethod();
             ctrlWizardTrialSwitchEdition = new CtrlActivationWizardTrialSwitchEdition();

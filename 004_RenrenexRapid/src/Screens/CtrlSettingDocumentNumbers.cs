@@ -1,0 +1,130 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Renrenex.Rapid.Base;
+
+namespace Renrenex.Rapid.Module
+{
+	/// <summary>
+	/// The document numbers page of the settings: the prefix, next number, digits and suffix that
+	/// each kind of document is numbered with, with a preview of the next number. The settings
+	/// form saves DocNoList apart from the other settings and reloads it after a conflict.
+	/// </summary>
+	public class CtrlSettingDocumentNumbers : BaseUserControl
+	{
+		private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
+		private DocNoFormatEditableList _DocNoList;
+
+		private IContainer components;
+		private BindingSource docNoListBindingSource;
+		private CtrlCustomPanel ctrlPagePanel;
+		private DataGridView ctrlDocNoList;
+
+		public CtrlSettingDocumentNumbers()
+		{
+			InitializeComponent();
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			if (!DesignMode && _DocNoList == null)
+			{
+				RefreshDocNoList();
+			}
+			UILanguage.RegisterAndUpdateAll(this);
+		}
+
+		public DocNoFormatEditableList DocNoList
+		{
+			get { return _DocNoList; }
+			set
+			{
+				_DocNoList = value;
+				docNoListBindingSource.DataSource = _DocNoList;
+				docNoListBindingSource.ResetBindings(false);
+			}
+		}
+
+		/// <summary>
+		/// Loads the formats as they are stored now, dropping changes not yet saved.
+		/// </summary>
+		public void RefreshDocNoList()
+		{
+			try
+			{
+				DocNoList = DocNoFormatEditableList.GetDocNoFormatEditableList();
+			}
+			catch (Exception ex)
+			{
+				log.Error(ex);
+				StandardExceptionHandler.PublicInstance.HandleException(ex);
+			}
+		}
+
+		private void AddColumn(string property, string header, int width, bool readOnly)
+		{
+			DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+			column.DataPropertyName = property;
+			column.HeaderText = header;
+			column.Name = property + "Column";
+			column.ReadOnly = readOnly;
+			column.Width = width;
+			ctrlDocNoList.Columns.Add(column);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			components = new Container();
+			docNoListBindingSource = new BindingSource(components);
+			ctrlPagePanel = SettingPageLayout.NewPagePanel();
+			ctrlDocNoList = new DataGridView();
+			((ISupportInitialize)docNoListBindingSource).BeginInit();
+			((ISupportInitialize)ctrlDocNoList).BeginInit();
+			ctrlPagePanel.SuspendLayout();
+			SuspendLayout();
+
+			docNoListBindingSource.DataSource = typeof(DocNoFormatEditableList);
+
+			SettingPageLayout.AddHeading(ctrlPagePanel, "lblDocNoHeading", "Document Numbers", 15, 15, 500);
+			// 
+			// ctrlDocNoList
+			// 
+			ctrlDocNoList.AllowUserToAddRows = false;
+			ctrlDocNoList.AllowUserToDeleteRows = false;
+			ctrlDocNoList.AutoGenerateColumns = false;
+			ctrlDocNoList.BackgroundColor = Color.White;
+			ctrlDocNoList.DataSource = docNoListBindingSource;
+			ctrlDocNoList.Location = new Point(15, 45);
+			ctrlDocNoList.Name = "ctrlDocNoList";
+			ctrlDocNoList.RowHeadersWidth = 25;
+			ctrlDocNoList.Size = new Size(620, 300);
+			ctrlDocNoList.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { log.Warn("Document number grid error", e.Exception); };
+			AddColumn("Preview", "Next Document Number", 180, true);
+			AddColumn("Prefix", "Prefix", 110, false);
+			AddColumn("NextNumber", "Next Number", 110, false);
+			AddColumn("MinDigits", "Digits", 80, false);
+			AddColumn("Suffix", "Suffix", 110, false);
+			ctrlPagePanel.Controls.Add(ctrlDocNoList);
+
+			Controls.Add(ctrlPagePanel);
+			Name = "CtrlSettingDocumentNumbers";
+			Size = new Size(730, 400);
+			((ISupportInitialize)docNoListBindingSource).EndInit();
+			((ISupportInitialize)ctrlDocNoList).EndInit();
+			ctrlPagePanel.ResumeLayout(false);
+			ResumeLayout(false);
+		}
+	}
+}
