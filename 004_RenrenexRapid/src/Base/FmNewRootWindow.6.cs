@@ -81,7 +81,7 @@ namespace Renrenex.Rapid.Base
 
                 if (PromptAllTabsToSave())
                 {
-                    UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.FileMenu, UsageTracker.Entity.Window, UsageTracker.Action.Close, "Changed User");
+                    UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_Other, UsageTracker.Action.Other, "Changed User");
                     // If any form refuses to close, the window stays visible and the login form is
                     // not shown.
                     if (FormsManager.Instance.CloseAllForms(this))
@@ -106,7 +106,7 @@ namespace Renrenex.Rapid.Base
             // Shown modeless, with this form as owner, so the main window stays usable while the
             // wizard is open.
             activationWizardForm.Show(this);
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.FileMenu, UsageTracker.Entity.Window, UsageTracker.Action.Close, "Show upgrade edition wizard");
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_Other, UsageTracker.Action.Other, "Show upgrade edition wizard");
         }
 
         private void ActionDowngradeToFreeEdition()
@@ -123,7 +123,7 @@ namespace Renrenex.Rapid.Base
                 // Runs last, so menus and titles are rebuilt from the edition that is now in
                 // effect.
                 EditionControlsManager.Instance.RefreshAllUIFromEditionAndSecurity();
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.FileMenu, UsageTracker.Entity.Window, UsageTracker.Action.Close, "Downgrade to Free Edition");
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_Other, UsageTracker.Action.Other, "Downgrade to Free Edition");
             }
         }
 
@@ -137,7 +137,7 @@ namespace Renrenex.Rapid.Base
             bool success = BackupRestoreHelper.SwitchToSampleOrCurrentData();
             if (success)
             {
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.FileMenu, UsageTracker.Entity.Window, UsageTracker.Action.Close, "Switching to sample/real data");
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_Other, UsageTracker.Action.Other, "Switching to sample/real data");
                 StartProgressBar("Finished loading data.  Restarting the software...");
                 Hide();
                 Refresh();
@@ -202,7 +202,7 @@ namespace Renrenex.Rapid.Base
 
             if (success)
             {
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.SystemMenu, UsageTracker.Entity.CompanySetting, UsageTracker.Action.Close);
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_ResetSampleDatabase, UsageTracker.Action.Completed);
                 StartProgressBar("Finished resetting sample database.  Restarting the software now...");
                 Hide();
                 Refresh();
@@ -267,7 +267,7 @@ namespace Renrenex.Rapid.Base
                             bool success = BackupRestoreHelper.ResetDatabaseToBlank();
                             if (success)
                             {
-                                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.SystemMenu, UsageTracker.Entity.Database, UsageTracker.Action.Close);
+                                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_ResetDatabaseToBlank, UsageTracker.Action.Completed);
                                 StartProgressBar("Finished resetting database to blank.  Restarting the software now...");
                                 Hide();
                                 this.Refresh();
@@ -321,7 +321,7 @@ namespace Renrenex.Rapid.Base
             string errorMsg = BackupRestoreHelper.GetBackupRestoreErrorMsg(rc);
             if (errorMsg == null)
             {
-                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.SystemMenu, UsageTracker.Entity.BackupRestore, UsageTracker.Action.CreateNew);
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_Backup, UsageTracker.Action.New);
                 if (endProgressBar)
                 {
                     // This success text always speaks of saving a backup, whatever operation
@@ -381,7 +381,7 @@ namespace Renrenex.Rapid.Base
                         bool success = BackupRestoreHelper.RestoreDBToBackupFile(restoreOpenFileDialog.FileName);
                         if (success)
                         {
-                            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.SystemMenu, UsageTracker.Entity.Restore, UsageTracker.Action.CreateNew);
+                            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_Restore, UsageTracker.Action.Completed);
                             StartProgressBar("Finished restoring data.  Restarting the software now...");
                             Hide();
                             this.Refresh();

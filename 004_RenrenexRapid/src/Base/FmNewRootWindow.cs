@@ -797,7 +797,7 @@ namespace Renrenex.Rapid.Base
                 {
                     APIDoAction(SubmenuItem.G_GetStarted, TabAction.NewTabAtTheEndUnfocused);                // if not read-only, first show the questionnaire
                 }
-                else if (CurrentSession.AppPrincipal.HasAccess(AccessRights.DashboardShow))
+                else if (CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.RPT_Reports_View))
                 {
                     APIDoAction(SubmenuItem.G_Dashboard, TabAction.NewTabAtTheEndUnfocused);                // then show the dashboard
                 }

@@ -52,7 +52,7 @@ IControlByOptions {
 				case SubmenuItem.G_Dashboard:
 					// CheckSecurityRights is used as a guard. When it returns false the case
 					// breaks without opening anything.
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.DashboardsView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.RPT_Reports_View)) { break; }
 					CtrlDashboard ctrlDashboard = (CtrlDashboard)ChangeTabPage(tabAction, Page.G_Dashboard, Action.New, null, null, null, "Dashboard", ctrlHelpArticles);
 					if (ctrlDashboard != null) { ctrlToReturn = ctrlDashboard; }
 					break;
@@ -64,7 +64,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.G_ImportData:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SettingImportData)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SETG_Import_Edit)) { break; }
 					// Wizards and tool forms open modeless with Show, so they are not tabs and
 					// ctrlToReturn stays null for them.
 					FmImportWizard importWizard = new FmImportWizard();
@@ -72,25 +72,25 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.G_ExportData:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SettingExportData)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SETG_Export_Edit)) { break; }
 					FmExportWizard exportWizard = new FmExportWizard();
 					exportWizard.Show();
 					break;
 
 				case SubmenuItem.G_BackupData:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SettingBackupData)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SETG_Backup_Edit)) { break; }
 					ActionBackupData();
 					break;
 
 				case SubmenuItem.G_RestoreData:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SettingRestoreData)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SETG_RestoreReset_Edit)) { break; }
 					ActionRestoreData();
 					break;
 
 				// Reset uses the restore-data right. The sample database and the real database are
 				// reset by different actions, chosen by the current connection target.
 				case SubmenuItem.G_ResetAllData:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SettingRestoreData)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SETG_RestoreReset_Edit)) { break; }
 					if (ConnectionTarget.Instance.UseSample) {
 						ActionResetSampleDatabase();
 					} else {
@@ -103,7 +103,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.S_NewSQ:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SalesOrderView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SALES_SalesOrder_View)) { break; }
 					// The 1 passed here and the status list below limit the search to document
 					// type 1 (quotes), so the listing next to the new quote shows only quotes.
 					CtrlSalesOrder ctrlSalesOrder1 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.New, ShowPanel.PartialListingWithDetails, 1, null, "New Sales Quote", ctrlHelpArticles, "Sales Quote");
@@ -123,7 +123,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.S_NewSO:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SalesOrderView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SALES_SalesOrder_View)) { break; }
 					CtrlSalesOrder ctrlSalesOrder2 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.New, ShowPanel.PartialListingWithDetails, 2, null, "New Sales Order", ctrlHelpArticles);
 					if (ctrlSalesOrder2 != null) {
 						List<int> doctype = new List<int>();
@@ -141,7 +141,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.S_SOList:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SalesOrderList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SALES_SalesOrder_View)) { break; }
 					// Listing views still call NewRecord before showing the full listing, so the
 					// detail panel always holds a blank order, never an empty record.
 					CtrlSalesOrder ctrlSalesOrder3 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.View, ShowPanel.FullListing, null, null, "Sales Order Listing", ctrlHelpArticles);
@@ -156,7 +156,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.S_SOList_RecentOrders:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SalesOrderList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SALES_SalesOrder_View)) { break; }
 					CtrlSalesOrder ctrlSalesOrder4 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.View, ShowPanel.FullListing, null, null, "Sales Order Listing", ctrlHelpArticles);
 					if (ctrlSalesOrder4 != null) {
 						// The "recent" presets widen the date filter to All instead of changing
@@ -169,7 +169,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.S_SOList_OpenOrders:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SalesOrderList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SALES_SalesOrder_View)) { break; }
 					CtrlSalesOrder ctrlSalesOrder5 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.View, ShowPanel.FullListing, null, null, "Sales Order Listing", ctrlHelpArticles);
 					if (ctrlSalesOrder5 != null) {
 						kv = new List<int>();
@@ -187,7 +187,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.S_SOList_ShippedInvoicedOrders:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SalesOrderList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SALES_SalesOrder_View)) { break; }
 					CtrlSalesOrder ctrlSalesOrder6 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.View, ShowPanel.FullListing, null, null, "Sales Order Listing", ctrlHelpArticles);
 					if (ctrlSalesOrder6 != null) {
 						kv = new List<int>();
@@ -202,7 +202,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.S_SOList_PaidOrders:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SalesOrderList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SALES_SalesOrder_View)) { break; }
 					CtrlSalesOrder ctrlSalesOrder7 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.View, ShowPanel.FullListing, null, null, "Sales Order Listing", ctrlHelpArticles);
 					if (ctrlSalesOrder7 != null) {
 						kv = new List<int>();
@@ -216,7 +216,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.S_NewCustomer:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.CustomerView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SALES_Customer_View)) { break; }
 					CtrlCustomer ctrlCustomer1 = (CtrlCustomer)ChangeTabPage(tabAction, Page.S_Customer, Action.New, ShowPanel.PartialListingWithDetails, null, null, "New Customer", ctrlHelpArticles);
 					if (ctrlCustomer1 != null) {
 						ctrlCustomer1.RefreshWholeList(false);    // Make sure that the search and the list itself are sync
@@ -227,7 +227,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.S_CustomersList:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.CustomerList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SALES_Customer_View)) { break; }
 					CtrlCustomer ctrlCustomer2 = (CtrlCustomer)ChangeTabPage(tabAction, Page.S_Customer, Action.View, ShowPanel.FullListing, null, null, "Customer Listing", ctrlHelpArticles);
 					if (ctrlCustomer2 != null) {
 						ctrlCustomer2.RefreshWholeList(true);
@@ -238,7 +238,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.P_NewPO:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.PurchaseOrderView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.PUR_PurchaseOrder_View)) { break; }
 					// Purchase order status codes are numbered separately from sales ones: 2 and 3
 					// are order and work order, 4 is received and 5 is paid.
 					CtrlPurchaseOrder ctrlPurchaseOrder1 = (CtrlPurchaseOrder)ChangeTabPage(tabAction, Page.P_PO, Action.New, ShowPanel.PartialListingWithDetails, null, null, "New Purchase Order", ctrlHelpArticles);
@@ -256,7 +256,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.P_POList:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.PurchaseOrderList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.PUR_PurchaseOrder_View)) { break; }
 					CtrlPurchaseOrder ctrlPurchaseOrder2 = (CtrlPurchaseOrder)ChangeTabPage(tabAction, Page.P_PO, Action.View, ShowPanel.FullListing, null, null, "Purchase Order Listing", ctrlHelpArticles);
 					if (ctrlPurchaseOrder2 != null) {
 						ctrlPurchaseOrder2.RefreshWholeList(true);    // Make sure that the search and the list itself are sync
@@ -267,7 +267,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.P_POList_RecentOrders:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.PurchaseOrderList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.PUR_PurchaseOrder_View)) { break; }
 					CtrlPurchaseOrder ctrlPurchaseOrder3 = (CtrlPurchaseOrder)ChangeTabPage(tabAction, Page.P_PO, Action.View, ShowPanel.FullListing, null, null, "Purchase Order Listing", ctrlHelpArticles);
 					if (ctrlPurchaseOrder3 != null) {
 						ctrlPurchaseOrder3.UpdateSearchDate(new DateRange(EnumDateRanges.Enums.All));
@@ -278,7 +278,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.P_POList_OpenOrders:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.PurchaseOrderList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.PUR_PurchaseOrder_View)) { break; }
 					CtrlPurchaseOrder ctrlPurchaseOrder4 = (CtrlPurchaseOrder)ChangeTabPage(tabAction, Page.P_PO, Action.View, ShowPanel.FullListing, null, null, "Purchase Order Listing", ctrlHelpArticles);
 					if (ctrlPurchaseOrder4 != null) {
 						List<int> doctype = new List<int>();
@@ -293,7 +293,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.P_POList_ReceivedOrders:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.PurchaseOrderList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.PUR_PurchaseOrder_View)) { break; }
 					CtrlPurchaseOrder ctrlPurchaseOrder5 = (CtrlPurchaseOrder)ChangeTabPage(tabAction, Page.P_PO, Action.View, ShowPanel.FullListing, null, null, "Purchase Order Listing", ctrlHelpArticles);
 					if (ctrlPurchaseOrder5 != null) {
 						List<int> doctype = new List<int>();
@@ -307,7 +307,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.P_POList_PaidOrders:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.PurchaseOrderList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.PUR_PurchaseOrder_View)) { break; }
 					CtrlPurchaseOrder ctrlPurchaseOrder6 = (CtrlPurchaseOrder)ChangeTabPage(tabAction, Page.P_PO, Action.View, ShowPanel.FullListing, null, null, "Purchase Order Listing", ctrlHelpArticles);
 					if (ctrlPurchaseOrder6 != null) {
 						List<int> doctype = new List<int>();
@@ -321,7 +321,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.P_NewVendor:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.VendorView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.PUR_Vendor_View)) { break; }
 					CtrlVendor ctrlVendor1 = (CtrlVendor)ChangeTabPage(tabAction, Page.P_Vendor, Action.New, ShowPanel.PartialListingWithDetails, null, null, "New Vendor", ctrlHelpArticles);
 					if (ctrlVendor1 != null) {
 						ctrlVendor1.RefreshWholeList(false);    // Make sure that the search and the list itself are sync
@@ -332,7 +332,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.P_VendorsList:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.VendorList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.PUR_Vendor_View)) { break; }
 					CtrlVendor ctrlVendor2 = (CtrlVendor)ChangeTabPage(tabAction, Page.P_Vendor, Action.View, ShowPanel.FullListing, null, null, "Vendor Listing", ctrlHelpArticles);
 					if (ctrlVendor2 != null) {
 						ctrlVendor2.RefreshWholeList(true);
@@ -343,7 +343,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.I_NewProduct:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.ProductView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.INV_Product_View)) { break; }
 					CtrlProduct ctrlProduct1 = (CtrlProduct)ChangeTabPage(tabAction, Page.I_Product, Action.New, ShowPanel.PartialListingWithDetails, null, null, "New Product", ctrlHelpArticles);
 					if (ctrlProduct1 != null) {
 						ctrlProduct1.RefreshWholeList(false);    // Make sure that the search and the list itself are sync
@@ -354,7 +354,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.I_ProductsList:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.ProductList)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.INV_Product_View)) { break; }
 					CtrlProduct ctrlProduct2 = (CtrlProduct)ChangeTabPage(tabAction, Page.I_Product, Action.View, ShowPanel.FullListing, null, null, "Product Listing", ctrlHelpArticles);
 					if (ctrlProduct2 != null) {
 						ctrlProduct2.RefreshWholeList(true);
@@ -365,9 +365,9 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.I_ProductCategories:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.ProductListSetCategory)) { break; }
-					// Categories need the set-category right on the product list, not the product
-					// view right.
+					if (!CheckSecurityRights(Security.AccessRights.INV_ProductCategory_View)) { break; }
+					// Categories need the product category view right, not the product view
+					// right.
 					CtrlProductCategory ctrlProductCategory = (CtrlProductCategory)ChangeTabPage(tabAction, Page.I_ProductCategories, Action.View, null, null, null, "Product Categories", ctrlHelpArticles);
 					if (ctrlProductCategory != null) {
 						ctrlToReturn = ctrlProductCategory;
@@ -377,13 +377,13 @@ IControlByOptions {
 				case SubmenuItem.I_ProductPricing:
 					// Price adjustment is gated by the product view right, not by a
 					// pricing-specific right.
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.ProductView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.INV_Product_View)) { break; }
 					FmPriceAdjustment priceAdjustment = new FmPriceAdjustment();
 					priceAdjustment.Show();
 					break;
 
 				case SubmenuItem.I_CurrentStock:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.ProductCurrentStockView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.INV_CurrentStock_View)) { break; }
 					CtrlCurrentStock ctrlCurrentStock1 = (CtrlCurrentStock)ChangeTabPage(tabAction, Page.I_CurrentStock, Action.View, null, null, null, "Current Stock", ctrlHelpArticles);
 					if (ctrlCurrentStock1 != null) {
 						ctrlCurrentStock1.RefreshWholeList(true);
@@ -392,7 +392,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.I_MovementHistory:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.ProductStockHistoryView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.INV_History_View)) { break; }
 					CtrlHistory ctrlHistory = (CtrlHistory)ChangeTabPage(tabAction, Page.I_MovementHistory, Action.View, null, null, null, "Movement History", ctrlHelpArticles);
 					if (ctrlHistory != null) {
 						ctrlHistory.RefreshWholeList(true);
@@ -401,7 +401,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.I_AdjustStock:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.StockProductAdjStockLevel)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.INV_AdjustStock_Edit)) { break; }
 					FmStockAdjustment stockAdjustment = new FmStockAdjustment();
 					stockAdjustment.Show();
 					break;
@@ -412,7 +412,7 @@ IControlByOptions {
 					// message and not a rights error.
 					if (CurrentSession.EditionCurrent != EnumEdition.Enums.Standard) {
 						HandleFeatureUnavailable(); break; }
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.StockCountSheetView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.INV_CountSheet_View)) { break; }
 					CtrlCountSheet ctrlCountSheet = (CtrlCountSheet)ChangeTabPage(tabAction, Page.I_CountSheet, Action.New, ShowPanel.PartialListingWithDetails, null, null, "Count Sheet", ctrlHelpArticles);
 					if (ctrlCountSheet != null) {
 						ctrlCountSheet.RefreshWholeList(false);    // Make sure that the search and the list itself are sync
@@ -423,13 +423,13 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.I_TransferStock:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.StockProductAdjStockLocation)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.INV_TransferStock_Edit)) { break; }
 					FmStockTransfer stockTransfer = new FmStockTransfer();
 					stockTransfer.Show();
 					break;
 
 				case SubmenuItem.I_ReorderStock:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.ProductReorderStockView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.INV_ReorderStock_Edit)) { break; }
 					FmReorderStock itemReorder = new FmReorderStock();
 					itemReorder.Show();
 					break;
@@ -437,7 +437,7 @@ IControlByOptions {
 				case SubmenuItem.I_WorkOrder:
 					if (CurrentSession.EditionCurrent != EnumEdition.Enums.Standard) {
 						HandleFeatureUnavailable(); break; }
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.ProductManufactureView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.INV_WorkOrder_View)) { break; }
 					CtrlWorkOrder ctrlWorkOrder = (CtrlWorkOrder)ChangeTabPage(tabAction, Page.I_WorkOrder, Action.New, ShowPanel.PartialListingWithDetails, null, null, "Work Order", ctrlHelpArticles);
 					if (ctrlWorkOrder != null) {
 						ctrlWorkOrder.RefreshWholeList(false);    // Make sure that the search and the list itself are sync
@@ -509,10 +509,10 @@ IControlByOptions {
 
 				case SubmenuItem.ST_GeneralSettings:
 					// General settings open if the user has any one of the company, backup or
-					// connection-view rights. The dialog then starts on the Company page.
-					if (!CurrentSession.AppPrincipal.HasAccess(inFlow.Security.AccessRights.SettingViewCompany) &&
-						!CurrentSession.AppPrincipal.HasAccess(inFlow.Security.AccessRights.SettingBackupData) &&
-						!CurrentSession.AppPrincipal.HasAccess(inFlow.Security.AccessRights.SettingConnectionView)) {
+					// customization-view rights. The dialog then starts on the Company page.
+					if (!CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.SETG_Company_View) &&
+						!CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.SETG_Backup_Edit) &&
+						!CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.SETG_Customization_View)) {
 						HandleInsufficientAccessRights(); break; }
 					FmSetting.Instance.ChangePage(FmSetting.Pages.Company);
 					// The settings dialogs are shared instances shown modally, owned by Instance.
@@ -520,7 +520,7 @@ IControlByOptions {
 					break;
 
 				case SubmenuItem.ST_PrintSettings:
-					if (!CheckSecurityRights(inFlow.Security.AccessRights.SettingConnectionView)) { break; }
+					if (!CheckSecurityRights(Security.AccessRights.SETG_Customization_View)) { break; }
 					FmPrintSettings2.Instance.ChangePage(FmPrintSettings2.Pages.General);
 					FmPrintSettings2.Instance.ShowDialog(Instance);
 					break;
@@ -612,7 +612,7 @@ IControlByOptions {
 						Process.Start(param.ToString());
 						// Usage is queued only after Process.Start returns without throwing, so
 						// failed launches are not counted.
-						UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Utilities, UsageTracker.Entity.General, UsageTracker.Action.Navigate, "Go to Web URL: " + param.ToString());
+						UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_Other, UsageTracker.Action.View, "Go to Web URL: " + param.ToString());
 					} catch (Exception) {
 
 					}
@@ -634,7 +634,7 @@ IControlByOptions {
 				case SubmenuItem.O_GoToOnlineForum:
 					try {
 						Process.Start(((object)UIConstants.OnlineForumURL).ToString());
-						UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Utilities, UsageTracker.Entity.General, UsageTracker.Action.Navigate, "Go to Web URL: " + UIConstants.OnlineForumURL);
+						UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_Other, UsageTracker.Action.View, "Go to Web URL: " + UIConstants.OnlineForumURL);
 					} catch (Exception) {
 
 					}

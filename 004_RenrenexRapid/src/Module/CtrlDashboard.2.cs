@@ -235,11 +235,11 @@ namespace Renrenex.Rapid.Module {
 						// The summary entry shows every status counted in the sales total, quotes
 						// through invoiced.
 						List<int> statusList = new List<int>();
-						statusList.Add((int)OESalesOrder.OESalesOrderStatus.Quote);
-						statusList.Add((int)OESalesOrder.OESalesOrderStatus.Open);
-						statusList.Add((int)OESalesOrder.OESalesOrderStatus.InProgress);
-						statusList.Add((int)OESalesOrder.OESalesOrderStatus.FullyShipped);
-						statusList.Add((int)OESalesOrder.OESalesOrderStatus.Invoiced);
+						statusList.Add((int)EnumSalesOrderStatus.Enums.Quote);
+						statusList.Add((int)EnumSalesOrderStatus.Enums.Open);
+						statusList.Add((int)EnumSalesOrderStatus.Enums.InProgress);
+						statusList.Add((int)EnumSalesOrderStatus.Enums.FullyShipped);
+						statusList.Add((int)EnumSalesOrderStatus.Enums.Invoiced);
 						// Sales and purchase lists take the flag to apply the filter. Work orders
 						// and count sheets instead need an explicit Show of the full listing after
 						// the filter is set.
@@ -252,7 +252,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)OESalesOrder.OESalesOrderStatus.Quote);
+						statusList.Add((int)EnumSalesOrderStatus.Enums.Quote);
 						salesOrder.UpdateSearchStatus(statusList, true);
 					}
 					break;
@@ -262,7 +262,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)OESalesOrder.OESalesOrderStatus.Open);
+						statusList.Add((int)EnumSalesOrderStatus.Enums.Open);
 						salesOrder.UpdateSearchStatus(statusList, true);
 					}
 					break;
@@ -272,7 +272,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)OESalesOrder.OESalesOrderStatus.InProgress);
+						statusList.Add((int)EnumSalesOrderStatus.Enums.InProgress);
 						salesOrder.UpdateSearchStatus(statusList, true);
 					}
 					break;
@@ -282,7 +282,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)OESalesOrder.OESalesOrderStatus.FullyShipped);
+						statusList.Add((int)EnumSalesOrderStatus.Enums.FullyShipped);
 						salesOrder.UpdateSearchStatus(statusList, true);
 					}
 					break;
@@ -292,7 +292,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)OESalesOrder.OESalesOrderStatus.Invoiced);
+						statusList.Add((int)EnumSalesOrderStatus.Enums.Invoiced);
 						salesOrder.UpdateSearchStatus(statusList, true);
 					}
 					break;
@@ -303,9 +303,9 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)OEPurchaseOrder.OEPurchaseOrderStatus.Open);
-						statusList.Add((int)OEPurchaseOrder.OEPurchaseOrderStatus.InProgress);
-						statusList.Add((int)OEPurchaseOrder.OEPurchaseOrderStatus.FullyReceived);
+						statusList.Add((int)EnumPurchaseOrderStatus.Enums.Open);
+						statusList.Add((int)EnumPurchaseOrderStatus.Enums.InProgress);
+						statusList.Add((int)EnumPurchaseOrderStatus.Enums.ReceivedInFull);
 						purchaseOrder.UpdateSearchStatus(statusList, true);
 					}
 					break;
@@ -315,7 +315,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)OEPurchaseOrder.OEPurchaseOrderStatus.Open);
+						statusList.Add((int)EnumPurchaseOrderStatus.Enums.Open);
 						purchaseOrder.UpdateSearchStatus(statusList, true);
 					}
 					break;
@@ -325,7 +325,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)OEPurchaseOrder.OEPurchaseOrderStatus.InProgress);
+						statusList.Add((int)EnumPurchaseOrderStatus.Enums.InProgress);
 						purchaseOrder.UpdateSearchStatus(statusList, true);
 					}
 					break;
@@ -335,7 +335,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)OEPurchaseOrder.OEPurchaseOrderStatus.FullyReceived);
+						statusList.Add((int)EnumPurchaseOrderStatus.Enums.ReceivedInFull);
 						purchaseOrder.UpdateSearchStatus(statusList, true);
 					}
 					break;
@@ -346,9 +346,8 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						// The work order "open" entry maps to the Incomplete status.
-						statusList.Add((int)InventoryWorkOrder.InventoryWorkOrderStatus.Incomplete);
-						statusList.Add((int)InventoryWorkOrder.InventoryWorkOrderStatus.InProgress);
+						statusList.Add((int)EnumWorkOrderStatus.Enums.Open);
+						statusList.Add((int)EnumWorkOrderStatus.Enums.InProgress);
 						ctrlWorkOrder.UpdateSearchStatus(statusList);
 						ctrlWorkOrder.Show(ShowPanel.FullListing);
 					}
@@ -359,7 +358,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)InventoryWorkOrder.InventoryWorkOrderStatus.Incomplete);
+						statusList.Add((int)EnumWorkOrderStatus.Enums.Open);
 						ctrlWorkOrder.UpdateSearchStatus(statusList);
 						ctrlWorkOrder.Show(ShowPanel.FullListing);
 					}
@@ -370,7 +369,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)InventoryWorkOrder.InventoryWorkOrderStatus.InProgress);
+						statusList.Add((int)EnumWorkOrderStatus.Enums.InProgress);
 						ctrlWorkOrder.UpdateSearchStatus(statusList);
 						ctrlWorkOrder.Show(ShowPanel.FullListing);
 					}
@@ -382,10 +381,8 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						// For count sheets, "open" maps to Pending and "in progress" maps to Open;
-						// the two cases below keep this mapping.
-						statusList.Add((int)InventoryCountSheet.InventoryCountSheetStatus.Pending);
-						statusList.Add((int)InventoryCountSheet.InventoryCountSheetStatus.Open);
+						statusList.Add((int)EnumCountSheetStatus.Enums.Open);
+						statusList.Add((int)EnumCountSheetStatus.Enums.InProgress);
 						ctrlCountSheet.UpdateSearchStatus(statusList);
 						ctrlCountSheet.Show(ShowPanel.FullListing);
 					}
@@ -396,7 +393,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)InventoryCountSheet.InventoryCountSheetStatus.Pending);
+						statusList.Add((int)EnumCountSheetStatus.Enums.Open);
 						ctrlCountSheet.UpdateSearchStatus(statusList);
 						ctrlCountSheet.Show(ShowPanel.FullListing);
 					}
@@ -407,7 +404,7 @@ namespace Renrenex.Rapid.Module {
 							return;
 						}
 						List<int> statusList = new List<int>();
-						statusList.Add((int)InventoryCountSheet.InventoryCountSheetStatus.Open);
+						statusList.Add((int)EnumCountSheetStatus.Enums.InProgress);
 						ctrlCountSheet.UpdateSearchStatus(statusList);
 						ctrlCountSheet.Show(ShowPanel.FullListing);
 					}

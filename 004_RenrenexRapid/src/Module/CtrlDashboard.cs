@@ -179,7 +179,7 @@ namespace Renrenex.Rapid.Module {
             topParam.Type = InitializeTopType();
             topParam.DateRange = null;
             topParam.IsTop = true;
-            topParam.NumRecordReturn = (int)NUMBERRETURNED.FIVE;
+            topParam.NumRecordReturn = 5;
             ctrlDropdownHostDashboardTopOptions1.Param = topParam;
             ctrlDropdownHostDashboardTopOptions1.Subform.VisibleChanged += new System.EventHandler(TopSubform_VisibleChanged);
             RefreshTopList();

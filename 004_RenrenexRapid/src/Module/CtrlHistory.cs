@@ -282,7 +282,7 @@ namespace Renrenex.Rapid.Module
 			CriteriaDefinition.CreateSearchCriteriaStandardProduct productCriteria =
 				new CriteriaDefinition.CreateSearchCriteriaStandardProduct("ProdId");
 			DlgSearchProduct_SearchCriteria productCriteriaDialogProperties = new DlgSearchProduct_SearchCriteria();
-			productCriteriaDialogProperties.ItemType = (int)EnumInventoryItemType.Item;
+			productCriteriaDialogProperties.ItemType = (int)EnumItemTypeForFilters.Enums.StockedProduct;
 			productCriteriaDialogProperties.EnableItemType = false;
 			productCriteria.SetProductFilter(productCriteriaDialogProperties);
 			tmpCriteriaDefinition = new CriteriaDefinition((int) EnumSearchCriteriaType.InventoryHistory_Item, "Item");

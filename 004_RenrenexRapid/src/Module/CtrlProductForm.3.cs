@@ -565,18 +565,18 @@ namespace Renrenex.Rapid.Module
       // types are expected to carry one. Other types do nothing.
       switch (ith.BatchType)
       {
-        case BatchType.SalesInvoice:
-        case BatchType.SalesReturn:
-        case BatchType.SalesOrder:
+        case (int)EnumInventoryBatchType.Enums.Picking:
+        case (int)EnumInventoryBatchType.Enums.Shipping:
+        case (int)EnumInventoryBatchType.Enums.Restock:
           CtrlSalesOrder.ShowNewSalesOrderTab(ith.RecordId.Value);
           break;
-        case BatchType.PurchaseInvoice:
-        case BatchType.PurchaseOrder:
+        case (int)EnumInventoryBatchType.Enums.Receiving:
+        case (int)EnumInventoryBatchType.Enums.Unstocking:
           CtrlPurchaseOrder.ShowNewPurchaseOrderTab(ith.RecordId.Value);
           break;
-        case BatchType.ProductionOrder:
-        case BatchType.Assembling:
-        case BatchType.Disassembling:
+        case (int)EnumInventoryBatchType.Enums.WoPicking:
+        case (int)EnumInventoryBatchType.Enums.WoUse:
+        case (int)EnumInventoryBatchType.Enums.WoPutAway:
           CtrlWorkOrder.ShowNewWorkOrderTab(ith.RecordId.Value);
           break;
       }
@@ -674,7 +674,7 @@ namespace Renrenex.Rapid.Module
         return;
       }
 
-      bool isStockItem = this._Product.ItemType == ItemType.StockItem;
+      bool isStockItem = this._Product.ItemType == (int)EnumItemType.Enums.StockedProduct;
 
       this.salesInfoLblHider.ShowHideControls((CompanyPreferences.Instance.ShowItemTax));
       this.salesInfoCtrlHider.ShowHideControls((CompanyPreferences.Instance.ShowItemTax), true);

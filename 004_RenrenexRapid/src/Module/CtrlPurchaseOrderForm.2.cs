@@ -243,7 +243,7 @@ namespace Renrenex.Rapid.Module
 				var dtsp = new DlgSearchProduct_SearchCriteria();
 				dtsp.IsPurchaseable = true;
 				dtsp.EnableIsPurchaseable = false;
-				dtsp.Show = (int)EnumBaseItemVisibilityForSearch.VisibleOnly;
+				dtsp.Show = (int)EnumActive.Enums.Active;
 				dtsp.EnableShow = false;
 				orderNameColumn.SearchCriteria = dtsp;
 				paymentNameColumn.SearchCriteria = dtsp;
@@ -252,20 +252,20 @@ namespace Renrenex.Rapid.Module
 				dtsp = new DlgSearchProduct_SearchCriteria();
 				dtsp.IsPurchaseable = true;
 				dtsp.EnableIsPurchaseable = false;
-				dtsp.Show = (int)EnumBaseItemVisibilityForSearch.VisibleOnly;
+				dtsp.Show = (int)EnumActive.Enums.Active;
 				dtsp.EnableShow = false;
 				// Receiving and unstocking each get their own criteria with a locked item type, so
 				// they cannot share the object above.
-				dtsp.ItemType = (int)ProductType.The_ProductType_SerializedStockedNonassembledNondepreciatedGood;
+				dtsp.ItemType = (int)EnumItemTypeForFilters.Enums.StockedProduct;
 				dtsp.EnableItemType = false;
 				receiveNameColumn.SearchCriteria = dtsp;
 
 				dtsp = new DlgSearchProduct_SearchCriteria();
 				dtsp.IsPurchaseable = true;
 				dtsp.EnableIsPurchaseable = false;
-				dtsp.Show = (int)EnumBaseItemVisibilityForSearch.VisibleOnly;
+				dtsp.Show = (int)EnumActive.Enums.Active;
 				dtsp.EnableShow = false;
-				dtsp.ItemType = (int)ProductType.The_ProductType_StockedNonassembledNondepreciatedGood;
+				dtsp.ItemType = (int)EnumItemTypeForFilters.Enums.StockedProduct;
 				dtsp.EnableItemType = false;
 				unstockNameColumn.SearchCriteria = dtsp;
 			}
@@ -711,7 +711,7 @@ namespace Renrenex.Rapid.Module
 			{
 				var dtsv = new DlgSearchVendor_SearchCriteria();
 
-				dtsv.Show = (int)EnumBaseItemVisibilityForSearch.VisibleOnly;
+				dtsv.Show = (int)EnumActive.Enums.Active;
 				dtsv.EnableShow = false;
 
 				ctrlVendor.SearchCriteria = dtsv;

@@ -529,12 +529,12 @@ namespace Renrenex.Rapid.Module
                 defaultCriteria.Add(cd);
             } 
             { //ADD INDIVIDUAL CRITERIA HERE 
-                // The customer picker is fixed to customers only; EnableShow false stops the user
+                // The customer picker is fixed to active customers; EnableShow false stops the user
                 // widening it.
                 Renrenex.Rapid.Base.CriteriaDefinition cd = new Renrenex.Rapid.Base.CriteriaDefinition(5, "Customer"); 
                 Renrenex.Rapid.Base.CriteriaDefinition.CreateSearchCriteriaStandardCustomer csc = new Renrenex.Rapid.Base.CriteriaDefinition.CreateSearchCriteriaStandardCustomer("CustomerId"); 
                 DlgSearchCustomer_SearchCriteria criteria = new DlgSearchCustomer_SearchCriteria(); 
-                criteria.Show = (int)EnumCustomerShow.Customer;  
+                criteria.Show = (int)EnumActive.Enums.Active;  
                 criteria.EnableShow = false; 
                 csc.SetFilter(criteria); 
                 cd.SetSearchCriteria(csc); 

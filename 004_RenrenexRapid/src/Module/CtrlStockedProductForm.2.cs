@@ -466,7 +466,7 @@ namespace Renrenex.Rapid.Module {
         public void GetCurrentStock() {
             try {
                 decimal onHand, onSales, onOrder;
-                ItemInventoryList itemInventoryList = ItemInventoryList.GetFromStoredProcedureWithSummary(this._Product.ProductId, (int)EnumInventoryCostingMode.Enums.Actual, false, out onHand, out onSales, out onOrder);    
+                ItemInventoryList itemInventoryList = ItemInventoryList.GetFromStoredProcedureWithSummary(this._Product.ProductId, false, out onHand, out onSales, out onOrder);    
                 
                 InPlaceSortedBindingList<ItemInventory> sortedItemInventoryList = new InPlaceSortedBindingList<ItemInventory>(itemInventoryList);
                 
@@ -490,7 +490,7 @@ namespace Renrenex.Rapid.Module {
         public void GetTransactionHistory() {
 
             try {
-                ItemTransactionHistoryList itemTransactionHistoryList = ItemTransactionHistoryList.GetFromStoredProcedure(this._Product.ProductId, (int)EnumInventoryCostingMode.Enums.Actual);
+                ItemTransactionHistoryList itemTransactionHistoryList = ItemTransactionHistoryList.GetFromStoredProcedure(this._Product.ProductId);
                 InPlaceSortedBindingList<ItemTransactionHistory> sortedItemTransactionHistoryList = new InPlaceSortedBindingList<ItemTransactionHistory>(itemTransactionHistoryList);
 
                 this.itemTransactionHistoryListBindingSource.DataSource = null;

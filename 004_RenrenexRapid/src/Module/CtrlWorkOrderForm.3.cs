@@ -153,7 +153,7 @@ namespace Renrenex.Rapid.Module
 			this.EndEditToDatabinding();
 
 			// In the empty state no order is loaded, so there is nothing to save.
-			if (((CtrlWorkOrder)_ParentListing).NowShowing == EnumCtrlWorkOrderShowing.EMPTY)
+			if (((CtrlWorkOrder)_ParentListing).NowShowing == ShowPanel.FullListing)
 				return true;
 
 			// Sticky values are copied into the order before IsDirty is read, so changes made only
@@ -197,14 +197,14 @@ namespace Renrenex.Rapid.Module
 		{
 			// Cancelled and finished orders give every tab the same icon. Other statuses set each
 			// tab separately.
-			if (_WorkOrder.Status == ((int)EnumWorkingOrderStatus.CANCELED))
+			if (_WorkOrder.Status == ((int)EnumWorkOrderStatus.Enums.Cancelled))
 			{
 				foreach (TabPage tabPage in this.tabControl1.TabPages)
 				{
 					tabPage.ImageIndex = 0;
 				}
 			}
-			else if (_WorkOrder.Status == ((int)EnumWorkingOrderStatus.FINISH))
+			else if (_WorkOrder.Status == ((int)EnumWorkOrderStatus.Enums.Completed))
 			{
 				foreach (TabPage tabPage in this.tabControl1.TabPages)
 				{
@@ -476,8 +476,8 @@ namespace Renrenex.Rapid.Module
             // of 4 is locked.
             if (
                   selectedLine == null ||
-                  _WorkOrder.Status == (int)EnumWorkingOrderStatus.CANCELED ||
-                  _WorkOrder.Status == (int)EnumWorkingOrderStatus.FINISH ||
+                  _WorkOrder.Status == (int)EnumWorkOrderStatus.Enums.Cancelled ||
+                  _WorkOrder.Status == (int)EnumWorkOrderStatus.Enums.Completed ||
                   !hasEditRight ||
                   (ourVersion != maxVersion && maxVersion > 0)
                ) {

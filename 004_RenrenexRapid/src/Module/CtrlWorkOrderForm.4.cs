@@ -694,8 +694,8 @@ namespace Renrenex.Rapid.Module
                 return;
             }
 
-            // The product window opens only for users holding the product window access key.
-            if (!CurrentSession.AppPrincipal.HasAccess(AccessKeys.ProductWindowKey))
+            // The product window opens only for users holding the product view right.
+            if (!CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.INV_Product_View))
             {
                 ((IFormWithStatusBar)ParentForm).ShowStatusbarText(EnumStatusBarStatusType.StatusType.Error, "Sorry, your system administrator needs to grant you the security access rights for this action.");
                 return;

@@ -246,9 +246,9 @@ namespace Renrenex.Rapid.Module {
 			}
 
 			DlgSearchProduct_SearchCriteria formEntityClearValues = new DlgSearchProduct_SearchCriteria();
-			formEntityClearValues.Show = (int) DlgSearchProduct_Show.Active;
+			formEntityClearValues.Show = (int) EnumActive.Enums.Active;
 			formEntityClearValues.EnableShow = false;
-			formEntityClearValues.ItemType = (int) ItemTypeEnum.Inventory;
+			formEntityClearValues.ItemType = (int) EnumItemTypeForFilters.Enums.StockedProduct;
 			formEntityClearValues.EnableItemType = false;
 		}
 

@@ -402,13 +402,13 @@ namespace Renrenex.Rapid.Module
             string buttonText = LanguageHelper.GetResource("Re-open Order");
             // The button reads Cancel only for an unprocessed order that is not already cancelled;
             // every other state offers re-opening.
-            if (_PurchaseOrder.IsOrderUnprocessed() && _PurchaseOrder.OrderStatus != Convert.ToInt32(OrderStatuses.OrderCancelled))
+            if (_PurchaseOrder.IsOrderUnprocessed() && _PurchaseOrder.OrderStatus != (int)EnumPurchaseOrderStatus.Enums.Cancelled)
                 buttonText = LanguageHelper.GetResource("Cancel Order");
             ctrlCancelOrder.Text = buttonText;
             ctrlSWCancelOrder.Text = buttonText;
             // Cancelled orders disable editing; the controls listed in SetEnableControls are
             // additionally disabled once the order is completed.
-            SetEnableControls(_PurchaseOrder.OrderStatus != Convert.ToInt32(OrderStatuses.OrderCancelled));
+            SetEnableControls(_PurchaseOrder.OrderStatus != (int)EnumPurchaseOrderStatus.Enums.Cancelled);
         }
 
 
@@ -639,7 +639,7 @@ namespace Renrenex.Rapid.Module
                 // warning preference, while the status bar text is always shown.
                 if (!isSuccess)
                 {
-                    if (PersonalPreferences.Instance.ShowWarningDialog == Convert.ToInt32(YesNo.Yes))
+                    if (PersonalPreferences.Instance.ShowWarningDialog == 1)
                         DlgPopupDialog.ShowDialog(this.ParentForm, PopupDialogType.Info, "Warning:  Insufficient stock to do unstocking");
 
                     ((IFormWithStatusBar)ParentForm).ShowStatusbarText("Warning:  Insufficient stock to do unstocking");
@@ -663,9 +663,9 @@ namespace Renrenex.Rapid.Module
         {
             switch (_PurchaseOrder.OrderStatus)
             {
-                case (int)OrderStatuses.OrderCompleted:
-                case (int)OrderStatuses.OrderSaved:
-                    // For saved or completed orders, an unprocessed order is cancelled and a
+                case (int)EnumPurchaseOrderStatus.Enums.InProgress:
+                case (int)EnumPurchaseOrderStatus.Enums.Open:
+                    // For open or in-progress orders, an unprocessed order is cancelled and a
                     // processed one is reopened after a confirmation that depends on the workflow
                     // mode and on payments.
                     if (_PurchaseOrder.IsOrderUnprocessed())//if it is unprocessed, then cancel the order
@@ -684,7 +684,7 @@ namespace Renrenex.Rapid.Module
                         ReopenOrder();
                     }
                     break;
-                case (int)OrderStatuses.OrderCancelled:
+                case (int)EnumPurchaseOrderStatus.Enums.Cancelled:
                     ReopenCancelledOrder();
                     break;
                 // Any other status asks first and then cancels the order, which the warning

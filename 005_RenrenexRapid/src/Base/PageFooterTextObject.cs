@@ -22,7 +22,7 @@ namespace Renrenex.Rapid.Base
 			{
                 // The watermark text appears only in the free edition; all other editions get an
                 // empty string.
-                if (CurrentSession.EditionCurrent == Edition.Free)
+                if (CurrentSession.EditionCurrent == EnumEdition.Free)
 				return LanguageHelper.GetResource("Printed by inFlow Inventory");
 			else
 					return "";

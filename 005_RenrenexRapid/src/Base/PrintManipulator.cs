@@ -126,9 +126,9 @@ namespace Renrenex.Rapid.Base
 					colour = options.Base1Color;
 					break;
             }
-			// Standard edition forces the preset sales colour for every module unless
+			// Free edition forces the preset sales colour for every module unless
 			// ignoreEdition is set.
-			if (CurrentSession.EditionCurrent == BusinessAppEdition.StandardEdition && !ignoreEdition)
+			if (CurrentSession.EditionCurrent == EnumEdition.Free && !ignoreEdition)
             {
                 colour = CompanyPreferences.PrintSystemDefaultFontSalesColor;
             }
@@ -152,11 +152,11 @@ namespace Renrenex.Rapid.Base
 		/// </summary>
 		protected static Color GetLighterColour(bool ignoreEdition, DocTemplateOptionsCacheObject options)
 		{
-			// Returns Font1Color, with the same Standard edition override and old-default swap as
+			// Returns Font1Color, with the same Free edition override and old-default swap as
 			// GetModuleColour.
 			Color colour = options.Font1Color;
 
-			if (CurrentSession.EditionCurrent == BusinessAppEdition.StandardEdition && !ignoreEdition)
+			if (CurrentSession.EditionCurrent == EnumEdition.Free && !ignoreEdition)
             {
                 colour = CompanyPreferences.PrintSystemDefaultFont1Color;
             }
@@ -174,7 +174,7 @@ namespace Renrenex.Rapid.Base
 		{
 			Color colour = options.Font2Color;
 
-			if (CurrentSession.EditionCurrent == BusinessAppEdition.StandardEdition && !ignoreEdition)
+			if (CurrentSession.EditionCurrent == EnumEdition.Free && !ignoreEdition)
             {
                 colour = CompanyPreferences.PrintSystemDefaultFont2Color;
             }
@@ -189,10 +189,10 @@ namespace Renrenex.Rapid.Base
 		/// </summary>
 		protected static string GetDefaultFontFamily(bool ignoreEdition, DocTemplateOptionsCacheObject options)
 		{
-			// Standard edition ignores the options' font unless ignoreEdition is set.
+			// Free edition ignores the options' font unless ignoreEdition is set.
 			string value = options.FontFamily;
 
-			if (CurrentSession.EditionCurrent == BusinessAppEdition.StandardEdition && !ignoreEdition)
+			if (CurrentSession.EditionCurrent == EnumEdition.Free && !ignoreEdition)
 			{
 				value = CompanyPreferences.PrintSystemDefaultFontFamily;
 			}
@@ -207,7 +207,7 @@ namespace Renrenex.Rapid.Base
 		{
 			float value = options.FontSize;
 
-			if (CurrentSession.EditionCurrent == BusinessAppEdition.StandardEdition && !ignoreEdition)
+			if (CurrentSession.EditionCurrent == EnumEdition.Free && !ignoreEdition)
 			{
 				value = CompanyPreferences.PrintSystemDefaultFontSize;
 			}

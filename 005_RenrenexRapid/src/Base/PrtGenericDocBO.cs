@@ -82,7 +82,7 @@ namespace Renrenex.Rapid.Base
 
             // The free edition prints no custom footers unless the caller opts out of the edition
             // check. Empty strings are used rather than null, so the report gets blank text.
-            if (CurrentSession.EditionCurrent == Edition.Free && !ignoreEdition)
+            if (CurrentSession.EditionCurrent == EnumEdition.Free && !ignoreEdition)
             {
                 FtrEndofDocFooter = "";
                 FtrPerPageFooter = "";
@@ -111,7 +111,7 @@ namespace Renrenex.Rapid.Base
             #region Watermark
             // This does not look at ignoreEdition, so a free-edition document always gets the
             // watermark even when its footers are kept.
-            if (CurrentSession.EditionCurrent == Edition.Free)
+            if (CurrentSession.EditionCurrent == EnumEdition.Free)
             {
                 FtrWatermark = "Printed by inFlow Inventory";
             }

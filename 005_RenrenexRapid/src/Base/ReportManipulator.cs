@@ -87,7 +87,7 @@ namespace Renrenex.Rapid.Base
       {
         // The Demo edition always uses the system default colours instead of the company
         // preference.
-        if (CurrentSession.EditionCurrent == RapidEdition.Demo)
+        if (CurrentSession.EditionCurrent == EnumEdition.Free)
           return CompanyPreferences.PrintSystemDefaultFont2Color;
         return CompanyPreferences.Instance.PrintDefaultFont2Color;
       }
@@ -97,7 +97,7 @@ namespace Renrenex.Rapid.Base
     {
       get 
       {
-        if (CurrentSession.EditionCurrent == RapidEdition.Demo)
+        if (CurrentSession.EditionCurrent == EnumEdition.Free)
           return CompanyPreferences.PrintSystemDefaultFont1Color;
         return CompanyPreferences.Instance.PrintDefaultFont1Color;
       }
@@ -111,12 +111,12 @@ namespace Renrenex.Rapid.Base
         string fontFamily = CompanyPreferences.Instance.PrintDefaultFontFamily;
         float fontSize = CompanyPreferences.Instance.PrintDefaultFontSize;
 
-        if (CurrentSession.EditionCurrent == RapidEdition.Demo)
+        if (CurrentSession.EditionCurrent == EnumEdition.Free)
         {
           fontFamily = CompanyPreferences.PrintSystemDefaultFontFamily;
         }
 
-        if (CurrentSession.EditionCurrent == RapidEdition.Demo)
+        if (CurrentSession.EditionCurrent == EnumEdition.Free)
         {
           fontSize = CompanyPreferences.PrintSystemDefaultFontSize;
         }
@@ -134,12 +134,12 @@ namespace Renrenex.Rapid.Base
         string fontFamily = CompanyPreferences.Instance.PrintDefaultFontFamily;
         float fontSize = CompanyPreferences.Instance.PrintDefaultFontSize;
 
-        if (CurrentSession.EditionCurrent == RapidEdition.Demo)
+        if (CurrentSession.EditionCurrent == EnumEdition.Free)
         {
           fontFamily = CompanyPreferences.PrintSystemDefaultFontFamily;
         }
 
-        if (CurrentSession.EditionCurrent == RapidEdition.Demo)
+        if (CurrentSession.EditionCurrent == EnumEdition.Free)
         {
           fontSize = CompanyPreferences.PrintSystemDefaultFontSize;
         }
@@ -444,7 +444,7 @@ namespace Renrenex.Rapid.Base
       Color lighter = CompanyPreferences.Instance.PrintDefaultFont2Color;
       Color accent = CompanyPreferences.Instance.PrintSalesColor;
 
-      if (CurrentSession.EditionCurrent == RapidEdition.Demo)
+      if (CurrentSession.EditionCurrent == EnumEdition.Free)
       {
         // If demo, use system default colours
         darker = CompanyPreferences.PrintSystemDefaultFont1Color;
@@ -526,7 +526,7 @@ namespace Renrenex.Rapid.Base
 
       // Set colours for drawings that have darker text colour
       Color borderColor = CompanyPreferences.Instance.PrintDefaultFont1Color;
-      if (CurrentSession.EditionCurrent == RapidEdition.Demo)
+      if (CurrentSession.EditionCurrent == EnumEdition.Free)
       {
         // If demo, use system default colours
         borderColor = CompanyPreferences.PrintSystemDefaultFont1Color;
@@ -534,7 +534,7 @@ namespace Renrenex.Rapid.Base
 
       // Set custom fonts for data
       String currentFontFamily = CompanyPreferences.Instance.PrintDefaultFontFamily;
-      if (CurrentSession.EditionCurrent == RapidEdition.Demo)
+      if (CurrentSession.EditionCurrent == EnumEdition.Free)
       {
         // If demo, use system default font
         currentFontFamily = CompanyPreferences.PrintSystemDefaultFontFamily;

@@ -816,9 +816,9 @@ namespace Renrenex.Rapid.Module
     /// </summary>
     protected  virtual void SetStaticDefaultValues()
     {
-      // New sheets start with the Planned status. This also runs before fetch, where the stored
+      // New sheets start with the Open status. This also runs before fetch, where the stored
       // status then replaces it.
-      _Status = (int)Renrenex.Rapid.Module.Status.Planned;
+      _Status = (int)EnumCountSheetStatus.Enums.Open;
     }
 
     /// <summary>

@@ -38,6 +38,10 @@ namespace Renrenex.Rapid.Module
             remove { cacheUpdated -= value; }
         }
 
+        public void WeakSubscribe( EventHandler handler ) {
+            CacheUpdatedEvent += handler;
+        }
+
         private void RaiseUpdateEvent()
         {
             // Copies the delegate so a concurrent unsubscribe cannot null it between the check and

@@ -2,7 +2,6 @@ namespace Renrenex.Rapid.Module {
   #region Using
 
   using System.Collections.Generic;
-  using ImpExpManager = RenrenexBase.ImpExp.Manager;
 
   #endregion
 

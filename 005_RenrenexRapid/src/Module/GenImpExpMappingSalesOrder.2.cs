@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Renrenex.Rapid.Module
 {
-	public partial class GenImpExpMappingSalesOrder : Renrenex.Rapid.ImpExp.IImpExpMapping
+	public partial class GenImpExpMappingSalesOrder : IImpExpMapping
 	{
 
 		/// <summary>

@@ -1928,8 +1928,8 @@ namespace Renrenex.Rapid.Module
             ShowCuFExtra = false;
 
             // Only the first sort key gets a default. SortBy2 and SortBy3 stay null.
-            GroupBy = (int)EnumGroupBy.Vendor;
-            SortBy1 = (int)ReportPOSummarySortBy.OrderNumber;
+            GroupBy = (int)GenReportPOSummaryInfo.GroupBy.VendorName;
+            SortBy1 = (int)GenReportPOSummaryInfo.ReportColumns.OrderNumber;
 
             // New settings are auto-saved and laid out in portrait unless changed.
             IsAutoSave = true;

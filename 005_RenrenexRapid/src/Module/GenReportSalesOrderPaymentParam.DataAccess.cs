@@ -977,33 +977,33 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		public void UpdateShownColumns(List<int> selectedColumns)
 		{
-			ShowOrderNumber = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.OrderNumber);
-			ShowPONumber = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.PONumber);
-			ShowCustomerName = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CustomerName);
-			ShowContactName = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.ContactName);
-			ShowPhone = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.Phone);
-			ShowFax = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.Fax);
-			ShowEmail = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.Email);
-			ShowWebsite = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.Website);
-			ShowBillingAddress = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.BillingAddress);
-			ShowShippingAddress = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.ShippingAddress);
-			ShowOrderStatus = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.OrderStatus);
-			ShowInvoicedDate = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.InvoicedDate);
-			ShowLocation = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.Location);
-			ShowPaymentTerms = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.PaymentTerms);
-			ShowPaymentMethod = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.PaymentMethod);
-			ShowDueDate = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.DueDate);
-			ShowDaysRemaining = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.DaysRemaining);
-			ShowDatePaid = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.DatePaid);
-			ShowSoCustom1 = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.SoCustom1);
-			ShowSoCustom2 = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.SoCustom2);
-			ShowSoCustom3 = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.SoCustom3);
-			ShowCuHTotal = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuHTotal);
-			ShowCuHPaid = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuHPaid);
-			ShowCuHBalance = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuHBalance);
-			ShowCuFTotal = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuFTotal);
-			ShowCuFPaid = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuFPaid);
-			ShowCuFBalance = selectedColumns.Contains((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuFBalance);
+			ShowOrderNumber = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.OrderNumber);
+			ShowPONumber = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.PONumber);
+			ShowCustomerName = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.CustomerName);
+			ShowContactName = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.ContactName);
+			ShowPhone = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.Phone);
+			ShowFax = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.Fax);
+			ShowEmail = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.Email);
+			ShowWebsite = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.Website);
+			ShowBillingAddress = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.BillingAddress);
+			ShowShippingAddress = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.ShippingAddress);
+			ShowOrderStatus = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.OrderStatus);
+			ShowInvoicedDate = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.InvoicedDate);
+			ShowLocation = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.Location);
+			ShowPaymentTerms = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.PaymentTerms);
+			ShowPaymentMethod = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.PaymentMethod);
+			ShowDueDate = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.DueDate);
+			ShowDaysRemaining = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.DaysRemaining);
+			ShowDatePaid = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.DatePaid);
+			ShowSoCustom1 = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.SoCustom1);
+			ShowSoCustom2 = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.SoCustom2);
+			ShowSoCustom3 = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.SoCustom3);
+			ShowCuHTotal = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuHTotal);
+			ShowCuHPaid = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuHPaid);
+			ShowCuHBalance = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuHBalance);
+			ShowCuFTotal = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuFTotal);
+			ShowCuFPaid = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuFPaid);
+			ShowCuFBalance = selectedColumns.Contains((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuFBalance);
 		}
 
 		/// <summary>
@@ -1016,59 +1016,59 @@ namespace Renrenex.Rapid.Module
 			List<int> shownColumns = new List<int>();
 
 			if (ShowOrderNumber)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.OrderNumber);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.OrderNumber);
 			if (ShowPONumber)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.PONumber);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.PONumber);
 			if (ShowCustomerName)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CustomerName);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.CustomerName);
 			if (ShowContactName)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.ContactName);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.ContactName);
 			if (ShowPhone)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.Phone);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.Phone);
 			if (ShowFax)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.Fax);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.Fax);
 			if (ShowEmail)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.Email);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.Email);
 			if (ShowWebsite)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.Website);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.Website);
 			if (ShowBillingAddress)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.BillingAddress);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.BillingAddress);
 			if (ShowShippingAddress)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.ShippingAddress);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.ShippingAddress);
 			if (ShowOrderStatus)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.OrderStatus);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.OrderStatus);
 			if (ShowInvoicedDate)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.InvoicedDate);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.InvoicedDate);
 			if (ShowLocation)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.Location);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.Location);
 			if (ShowPaymentTerms)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.PaymentTerms);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.PaymentTerms);
 			if (ShowPaymentMethod)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.PaymentMethod);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.PaymentMethod);
 			if (ShowDueDate)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.DueDate);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.DueDate);
 			if (ShowDaysRemaining)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.DaysRemaining);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.DaysRemaining);
 			if (ShowDatePaid)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.DatePaid);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.DatePaid);
 			if (ShowSoCustom1)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.SoCustom1);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.SoCustom1);
 			if (ShowSoCustom2)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.SoCustom2);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.SoCustom2);
 			if (ShowSoCustom3)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.SoCustom3);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.SoCustom3);
 			if (ShowCuHTotal)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuHTotal);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuHTotal);
 			if (ShowCuHPaid)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuHPaid);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuHPaid);
 			if (ShowCuHBalance)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuHBalance);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuHBalance);
 			if (ShowCuFTotal)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuFTotal);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuFTotal);
 			if (ShowCuFPaid)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuFPaid);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuFPaid);
 			if (ShowCuFBalance)
-				shownColumns.Add((int)EnumReportSalesOrderPayment.SalesOrderPayment.SavedReportColumn.CuFBalance);
+				shownColumns.Add((int)GenReportSalesOrderPaymentInfo.ReportColumns.CuFBalance);
 
 			return shownColumns;
 		}

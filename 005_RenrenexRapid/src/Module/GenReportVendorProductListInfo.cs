@@ -1068,67 +1068,67 @@ namespace Renrenex.Rapid.Module
 			/// DumpIntoGenericObject and the numbers in GetColumnNumber. Custom field columns take
 			/// an extra argument naming their custom field.
 			/// </summary>
-			[ReportColumn("ItemNameDescription", "ItemNameDescription", "ItemNameDescription", "Item", 3000, true, true, OLSortType.Text, false)]
+			[ReportColumn("ItemNameDescription", "ItemNameDescription", "ItemNameDescription", "Item", 3000, true, true, 0, false)]
 			ItemNameDescription =  1,
-			[ReportColumn("CategoryOrder", "CategoryName", "CategoryOrder", "Category", 1680, true, true, OLSortType.Text, false)]
+			[ReportColumn("CategoryOrder", "CategoryName", "CategoryOrder", "Category", 1680, true, true, 0, false)]
 			CategoryOrder =  2,
-			[ReportColumn("VendorName", "VendorName", "VendorName", "Vendor", 3000, true, true, OLSortType.Text, false)]
+			[ReportColumn("VendorName", "VendorName", "VendorName", "Vendor", 3000, true, true, 0, false)]
 			VendorName =  3,
-			[ReportColumn("ProductCustom1", "ProductCustom1", "ProductCustom1", "ProductCustom1", 2000, true, true, OLSortType.Text, false, "ProductCustom1")]
+			[ReportColumn("ProductCustom1", "ProductCustom1", "ProductCustom1", "ProductCustom1", 2000, true, true, 0, false, "ProductCustom1")]
 			ProductCustom1 =  4,
-			[ReportColumn("ProductCustom2", "ProductCustom2", "ProductCustom2", "ProductCustom2", 2000, true, true, OLSortType.Text, false, "ProductCustom2")]
+			[ReportColumn("ProductCustom2", "ProductCustom2", "ProductCustom2", "ProductCustom2", 2000, true, true, 0, false, "ProductCustom2")]
 			ProductCustom2 =  5,
-			[ReportColumn("ProductCustom3", "ProductCustom3", "ProductCustom3", "ProductCustom3", 2000, true, true, OLSortType.Text, false, "ProductCustom3")]
+			[ReportColumn("ProductCustom3", "ProductCustom3", "ProductCustom3", "ProductCustom3", 2000, true, true, 0, false, "ProductCustom3")]
 			ProductCustom3 =  6,
-			[ReportColumn("ProductCustom4", "ProductCustom4", "ProductCustom4", "ProductCustom4", 2000, true, true, OLSortType.Text, false, "ProductCustom4")]
+			[ReportColumn("ProductCustom4", "ProductCustom4", "ProductCustom4", "ProductCustom4", 2000, true, true, 0, false, "ProductCustom4")]
 			ProductCustom4 =  7,
-			[ReportColumn("ProductCustom5", "ProductCustom5", "ProductCustom5", "ProductCustom5", 2000, true, true, OLSortType.Text, false, "ProductCustom5")]
+			[ReportColumn("ProductCustom5", "ProductCustom5", "ProductCustom5", "ProductCustom5", 2000, true, true, 0, false, "ProductCustom5")]
 			ProductCustom5 =  8,
-			[ReportColumn("ProductCustom6", "ProductCustom6", "ProductCustom6", "ProductCustom6", 2000, true, true, OLSortType.Text, false, "ProductCustom6")]
+			[ReportColumn("ProductCustom6", "ProductCustom6", "ProductCustom6", "ProductCustom6", 2000, true, true, 0, false, "ProductCustom6")]
 			ProductCustom6 =  9,
-			[ReportColumn("ProductCustom7", "ProductCustom7", "ProductCustom7", "ProductCustom7", 2000, true, true, OLSortType.Text, false, "ProductCustom7")]
+			[ReportColumn("ProductCustom7", "ProductCustom7", "ProductCustom7", "ProductCustom7", 2000, true, true, 0, false, "ProductCustom7")]
 			ProductCustom7 = 10,
-			[ReportColumn("ProductCustom8", "ProductCustom8", "ProductCustom8", "ProductCustom8", 2000, true, true, OLSortType.Text, false, "ProductCustom8")]
+			[ReportColumn("ProductCustom8", "ProductCustom8", "ProductCustom8", "ProductCustom8", 2000, true, true, 0, false, "ProductCustom8")]
 			ProductCustom8 = 11,
-			[ReportColumn("ProductCustom9", "ProductCustom9", "ProductCustom9", "ProductCustom9", 2000, true, true, OLSortType.Text, false, "ProductCustom9")]
+			[ReportColumn("ProductCustom9", "ProductCustom9", "ProductCustom9", "ProductCustom9", 2000, true, true, 0, false, "ProductCustom9")]
 			ProductCustom9 = 12,
-			[ReportColumn("ProductCustom10", "ProductCustom10", "ProductCustom10", "ProductCustom10", 2000, true, true, OLSortType.Text, false, "ProductCustom10")]
+			[ReportColumn("ProductCustom10", "ProductCustom10", "ProductCustom10", "ProductCustom10", 2000, true, true, 0, false, "ProductCustom10")]
 			ProductCustom10 = 13,
-			[ReportColumn("VendorCustom1", "VendorCustom1", "VendorCustom1", "VendorCustom1", 2000, true, true, OLSortType.Text, false, "VendorCustom1")]
+			[ReportColumn("VendorCustom1", "VendorCustom1", "VendorCustom1", "VendorCustom1", 2000, true, true, 0, false, "VendorCustom1")]
 			VendorCustom1 = 14,
-			[ReportColumn("VendorCustom2", "VendorCustom2", "VendorCustom2", "VendorCustom2", 2000, true, true, OLSortType.Text, false, "VendorCustom2")]
+			[ReportColumn("VendorCustom2", "VendorCustom2", "VendorCustom2", "VendorCustom2", 2000, true, true, 0, false, "VendorCustom2")]
 			VendorCustom2 = 15,
-			[ReportColumn("VendorCustom3", "VendorCustom3", "VendorCustom3", "VendorCustom3", 2000, true, true, OLSortType.Text, false, "VendorCustom3")]
+			[ReportColumn("VendorCustom3", "VendorCustom3", "VendorCustom3", "VendorCustom3", 2000, true, true, 0, false, "VendorCustom3")]
 			VendorCustom3 = 16,
-			[ReportColumn("VendorCustom4", "VendorCustom4", "VendorCustom4", "VendorCustom4", 2000, true, true, OLSortType.Text, false, "VendorCustom4")]
+			[ReportColumn("VendorCustom4", "VendorCustom4", "VendorCustom4", "VendorCustom4", 2000, true, true, 0, false, "VendorCustom4")]
 			VendorCustom4 = 17,
-			[ReportColumn("VendorCustom5", "VendorCustom5", "VendorCustom5", "VendorCustom5", 2000, true, true, OLSortType.Text, false, "VendorCustom5")]
+			[ReportColumn("VendorCustom5", "VendorCustom5", "VendorCustom5", "VendorCustom5", 2000, true, true, 0, false, "VendorCustom5")]
 			VendorCustom5 = 18,
-			[ReportColumn("VendorCustom6", "VendorCustom6", "VendorCustom6", "VendorCustom6", 2000, true, true, OLSortType.Text, false, "VendorCustom6")]
+			[ReportColumn("VendorCustom6", "VendorCustom6", "VendorCustom6", "VendorCustom6", 2000, true, true, 0, false, "VendorCustom6")]
 			VendorCustom6 = 19,
-			[ReportColumn("VendorCustom7", "VendorCustom7", "VendorCustom7", "VendorCustom7", 2000, true, true, OLSortType.Text, false, "VendorCustom7")]
+			[ReportColumn("VendorCustom7", "VendorCustom7", "VendorCustom7", "VendorCustom7", 2000, true, true, 0, false, "VendorCustom7")]
 			VendorCustom7 = 20,
-			[ReportColumn("VendorCustom8", "VendorCustom8", "VendorCustom8", "VendorCustom8", 2000, true, true, OLSortType.Text, false, "VendorCustom8")]
+			[ReportColumn("VendorCustom8", "VendorCustom8", "VendorCustom8", "VendorCustom8", 2000, true, true, 0, false, "VendorCustom8")]
 			VendorCustom8 = 21,
-			[ReportColumn("VendorCustom9", "VendorCustom9", "VendorCustom9", "VendorCustom9", 2000, true, true, OLSortType.Text, false, "VendorCustom9")]
+			[ReportColumn("VendorCustom9", "VendorCustom9", "VendorCustom9", "VendorCustom9", 2000, true, true, 0, false, "VendorCustom9")]
 			VendorCustom9 = 22,
-			[ReportColumn("VendorCustom10", "VendorCustom10", "VendorCustom10", "VendorCustom10", 2000, true, true, OLSortType.Text, false, "VendorCustom10")]
+			[ReportColumn("VendorCustom10", "VendorCustom10", "VendorCustom10", "VendorCustom10", 2000, true, true, 0, false, "VendorCustom10")]
 			VendorCustom10 = 23,
-			[ReportColumn("VendorItemCode", "VendorItemCode", "VendorItemCode", "Vendor Product Code", 1680, true, true, OLSortType.Text, false)]
+			[ReportColumn("VendorItemCode", "VendorItemCode", "VendorItemCode", "Vendor Product Code", 1680, true, true, 0, false)]
 			VendorItemCode = 24,
 			/// <summary>
 			/// The money columns bind their display to the Str properties. They pass different
 			/// flags than the text columns.
 			/// </summary>
-			[ReportColumn("CuFVendorProductPrice", "StrCuFVendorProductPrice", "CuFVendorProductPrice", "Unit Cost", 1500, false, false, OLSortType.Text, true)]
+			[ReportColumn("CuFVendorProductPrice", "StrCuFVendorProductPrice", "CuFVendorProductPrice", "Unit Cost", 1500, false, false, 0, true)]
 			CuFVendorProductPrice = 25,
-			[ReportColumn("CuHVendorProductPrice", "StrCuHVendorProductPrice", "CuHVendorProductPrice", "Unit Cost (Home)", 1500, false, false, OLSortType.Text, true)]
+			[ReportColumn("CuHVendorProductPrice", "StrCuHVendorProductPrice", "CuHVendorProductPrice", "Unit Cost (Home)", 1500, false, false, 0, true)]
 			CuHVendorProductPrice = 26,
-			[ReportColumn("CuHUnitPrice", "StrCuHUnitPrice", "CuHUnitPrice", "Unit Price", 1500, false, false, OLSortType.Text, true)]
+			[ReportColumn("CuHUnitPrice", "StrCuHUnitPrice", "CuHUnitPrice", "Unit Price", 1500, false, false, 0, true)]
 			CuHUnitPrice = 27,
-			[ReportColumn("CuFUnitPrice", "StrCuFUnitPrice", "CuFUnitPrice", "Unit Price (Foreign)", 1500, false, false, OLSortType.Text, true)]
+			[ReportColumn("CuFUnitPrice", "StrCuFUnitPrice", "CuFUnitPrice", "Unit Price (Foreign)", 1500, false, false, 0, true)]
 			CuFUnitPrice = 28,
-			[ReportColumn("CuHUnitProfit", "StrCuHUnitProfit", "CuHUnitProfit", "Unit Profit", 1500, false, false, OLSortType.Text, true)]
+			[ReportColumn("CuHUnitProfit", "StrCuHUnitProfit", "CuHUnitProfit", "Unit Profit", 1500, false, false, 0, true)]
 			CuHUnitProfit = 29,
 
 		}

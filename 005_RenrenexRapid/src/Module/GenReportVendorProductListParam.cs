@@ -272,11 +272,11 @@ namespace Renrenex.Rapid.Module
 			ShowCuHUnitProfit = false;
 			
 			
-			GroupBy = (int?) LIST_GroupBy_ce.GroupByCategory ?? 0;
+			GroupBy = (int?) GenReportVendorProductListInfo.GroupBy.Category ?? 0;
 			
-			SortBy1 = (int?)LIST_ListItemSortBy_ce.CategoryOrder;
+			SortBy1 = (int?)GenReportVendorProductListInfo.ReportColumns.CategoryOrder;
 			
-			SortBy2 = (int?)LIST_ListItemSortBy_ce.Name;
+			SortBy2 = (int?)GenReportVendorProductListInfo.ReportColumns.ItemNameDescription;
 			
 			IsAutoSave = true;
 			
@@ -1280,63 +1280,63 @@ namespace Renrenex.Rapid.Module
 
         public void UpdateShownColumns(List<int> selectedColumns)
         {
-            ShowItemNameDescription = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.PRODCUCTNAMEDESC);
+            ShowItemNameDescription = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.ItemNameDescription);
 
-            ShowCategoryOrder = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.CATEGORYSORT);
+            ShowCategoryOrder = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.CategoryOrder);
 
-            ShowVendorName = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORNAME);
+            ShowVendorName = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorName);
 
-            ShowProductCustom1 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM1);
+            ShowProductCustom1 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom1);
 
-            ShowProductCustom2 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM2);
+            ShowProductCustom2 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom2);
 
-            ShowProductCustom3 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM3);
+            ShowProductCustom3 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom3);
 
-            ShowProductCustom4 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM4);
+            ShowProductCustom4 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom4);
 
-            ShowProductCustom5 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM5);
+            ShowProductCustom5 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom5);
 
-            ShowProductCustom6 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM6);
+            ShowProductCustom6 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom6);
 
-            ShowProductCustom7 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM7);
+            ShowProductCustom7 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom7);
 
-            ShowProductCustom8 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM8);
+            ShowProductCustom8 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom8);
 
-            ShowProductCustom9 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM9);
+            ShowProductCustom9 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom9);
 
-            ShowProductCustom10 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM10);
+            ShowProductCustom10 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom10);
 
-            ShowVendorCustom1 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM1);
+            ShowVendorCustom1 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom1);
 
-            ShowVendorCustom2 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM2);
+            ShowVendorCustom2 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom2);
 
-            ShowVendorCustom3 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM3);
+            ShowVendorCustom3 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom3);
 
-            ShowVendorCustom4 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM4);
+            ShowVendorCustom4 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom4);
 
-            ShowVendorCustom5 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM5);
+            ShowVendorCustom5 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom5);
 
-            ShowVendorCustom6 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM6);
+            ShowVendorCustom6 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom6);
 
-            ShowVendorCustom7 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM7);
+            ShowVendorCustom7 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom7);
 
-            ShowVendorCustom8 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM8);
+            ShowVendorCustom8 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom8);
 
-            ShowVendorCustom9 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM9);
+            ShowVendorCustom9 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom9);
 
-            ShowVendorCustom10 = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM10);
+            ShowVendorCustom10 = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom10);
 
-            ShowVendorItemCode = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.VENDORITEMCODE);
+            ShowVendorItemCode = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.VendorItemCode);
 
-            ShowCuFVendorProductPrice = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.CUFVENDPRODPRICE);
+            ShowCuFVendorProductPrice = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.CuFVendorProductPrice);
 
-            ShowCuHVendorProductPrice = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.CUHVENDPRODPRICE);
+            ShowCuHVendorProductPrice = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.CuHVendorProductPrice);
 
-            ShowCuHUnitPrice = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.CUHUNITPRICE);
+            ShowCuHUnitPrice = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.CuHUnitPrice);
 
-            ShowCuFUnitPrice = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.CUFUNITPRICE);
+            ShowCuFUnitPrice = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.CuFUnitPrice);
 
-            ShowCuHUnitProfit = selectedColumns.Contains((int)LIST_VendorProdListSelectColumns_e.CUHUNITPROFIT);
+            ShowCuHUnitProfit = selectedColumns.Contains((int)GenReportVendorProductListInfo.ReportColumns.CuHUnitProfit);
         }
 
         public List<int> GetShownColumns()
@@ -1345,147 +1345,147 @@ namespace Renrenex.Rapid.Module
 
             if (ShowItemNameDescription)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.PRODCUCTNAMEDESC);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.ItemNameDescription);
             }
 
             if(ShowCategoryOrder)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.CATEGORYSORT);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.CategoryOrder);
             }
 
             if(ShowVendorName)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORNAME);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorName);
             }
 
             if(ShowProductCustom1)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM1);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom1);
             }
 
             if(ShowProductCustom2)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM2);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom2);
             }
 
             if(ShowProductCustom3)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM3);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom3);
             }
 
             if(ShowProductCustom4)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM4);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom4);
             }
 
             if(ShowProductCustom5)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM5);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom5);
             }
 
             if(ShowProductCustom6)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM6);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom6);
             }
 
             if(ShowProductCustom7)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM7);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom7);
             }
 
             if(ShowProductCustom8)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM8);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom8);
             }
 
             if (ShowProductCustom9)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM9);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom9);
             }
 
             if (ShowProductCustom10)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.PRODCUSTOM10);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.ProductCustom10);
             }
 
             if(ShowVendorCustom1)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM1);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom1);
             }
 
             if(ShowVendorCustom2)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM2);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom2);
             }
 
             if(ShowVendorCustom3)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM3);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom3);
             }
 
             if(ShowVendorCustom4)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM4);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom4);
             }
 
             if(ShowVendorCustom5)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM5);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom5);
             }
 
             if(ShowVendorCustom6)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM6);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom6);
             }
 
             if(ShowVendorCustom7)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM7);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom7);
             }
 
             if(ShowVendorCustom8)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM8);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom8);
             }
 
             if (ShowVendorCustom9)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM9);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom9);
             }
 
             if (ShowVendorCustom10)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORCUSTOM10);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorCustom10);
             }
 
             if(ShowVendorItemCode)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.VENDORITEMCODE);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.VendorItemCode);
             }
 
             if(ShowCuFVendorProductPrice)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.CUFVENDPRODPRICE);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.CuFVendorProductPrice);
             }
 
             if(ShowCuHVendorProductPrice)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.CUHVENDPRODPRICE);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.CuHVendorProductPrice);
             }
 
             if(ShowCuHUnitPrice)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.CUHUNITPRICE);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.CuHUnitPrice);
             }
 
             if(ShowCuFUnitPrice)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.CUFUNITPRICE);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.CuFUnitPrice);
             }
 
             if(ShowCuHUnitProfit)
             {
-                selectedColumns.Add((int)LIST_VendorProdListSelectColumns_e.CUHUNITPROFIT);
+                selectedColumns.Add((int)GenReportVendorProductListInfo.ReportColumns.CuHUnitProfit);
             }
 
             return selectedColumns;

@@ -94,6 +94,8 @@ namespace Renrenex.Rapid.Module
 			else
 				throw new System.Security.SecurityException(string.Format("{0} ({1})", "Resources.PropertySetNotAllowed", "ItemId" )); }}
 
+		public virtual int ProdId { get { return ItemId; } }
+
 		protected int _ItemType;
 		public virtual int ItemType { get {
 			if ( CanReadProperty("ItemType"))

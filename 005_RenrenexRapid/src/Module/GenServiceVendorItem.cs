@@ -122,6 +122,11 @@ namespace Renrenex.Rapid.Module
             }
         }
 
+        public virtual int ProdId
+        {
+            get { return ItemId; }
+        }
+
         public virtual int VendorId
         {
             get

@@ -241,9 +241,9 @@ namespace Renrenex.Rapid.Module
 			
 			if (newObj || mapping.CostingMethodHeaderIndex != null)
 			{
-			    // A Serialized costing method is applied only when the item type is Service; every
+			    // Moving average is applied only when the item type is a stocked product; every
 			    // other method is applied as given.
-			    if (data.CostingMethod != EnumItemCostingMethod.Enums.Serialized || p.ItemType == EnumItemTypes.Enums.Service)
+			    if (data.CostingMethod != (int)EnumCostingMethod.Enums.MovingAverage || p.ItemType == (int)EnumItemType.Enums.StockedProduct)
 			    {
                     p.CostingMethod = data.CostingMethod;
                 }

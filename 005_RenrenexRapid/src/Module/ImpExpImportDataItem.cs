@@ -24,7 +24,7 @@ namespace Renrenex.Rapid.Module
 			base.SetDefaultValues();
 
 			//Item type
-			_ItemType = (int)(Item.ItemTypeEnum.Inventory);
+			_ItemType = (int)(EnumItemType.Enums.StockedProduct);
 
 			//categroy id
 			_CategoryId = GetDefaultCategoryId();

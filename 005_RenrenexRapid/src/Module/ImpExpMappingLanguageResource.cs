@@ -63,7 +63,7 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         /// <param name="import">The current import holding the raw data from the source file as arrays of field values</param>
         /// <returns>Collection of mapping data. Each element should be of the same type</returns>
-        public virtual IImpExpImportData[] GetDataUsingCSVMapping(ImportResultCSV import)
+        public virtual IImpExpImportData[] GetDataUsingCSVMapping(ImpExpManager.ImportResultCSV import)
         {
             List<ImpExpImportDataLanguageResource> oArrayList = new List<ImpExpImportDataLanguageResource>();
             // Null for the first row only, so every Set method must accept a null oldEntity.
@@ -96,7 +96,7 @@ namespace Renrenex.Rapid.Module
         /// <summary>
         /// This function is to be overriden to add extended fields to the core import mapping above. It is not recommended to override the original function
         /// </summary>
-        protected virtual void DoCustomMapping(IImportResult import, ImpExpImportDataLanguageResource newEntity, string[] row, List<ImpExpImportDataLanguageResource> entityList)
+        protected virtual void DoCustomMapping(ImpExpManager.IImportResult import, ImpExpImportDataLanguageResource newEntity, string[] row, List<ImpExpImportDataLanguageResource> entityList)
         {
         }
 
@@ -107,7 +107,7 @@ namespace Renrenex.Rapid.Module
         /// <param name="newEntity">The IImpExpImportData entity object to populate</param>
         /// <param name="rawData">The string content from the CSV file for this field</param>
         /// <param name="oldEntity">The previous IImpExpImportData entity to make comparison on staying values. Should never be null on the 2nd iteration and onwards</param>
-        protected virtual void SetResourceKey(IImportResult import, ImpExpImportDataLanguageResource newEntity, string rawData, ImpExpImportDataLanguageResource oldEntity)
+        protected virtual void SetResourceKey(ImpExpManager.IImportResult import, ImpExpImportDataLanguageResource newEntity, string rawData, ImpExpImportDataLanguageResource oldEntity)
         {
             // The raw text is stored as read, with no trimming or conversion. An empty cell stays
             // an empty string.
@@ -121,7 +121,7 @@ namespace Renrenex.Rapid.Module
         /// <param name="newEntity">The IImpExpImportData entity object to populate</param>
         /// <param name="rawData">The string content from the CSV file for this field</param>
         /// <param name="oldEntity">The previous IImpExpImportData entity to make comparison on staying values. Should never be null on the 2nd iteration and onwards</param>
-        protected virtual void SetDefaultValue(IImportResult import, ImpExpImportDataLanguageResource newEntity, string rawData, ImpExpImportDataLanguageResource oldEntity)
+        protected virtual void SetDefaultValue(ImpExpManager.IImportResult import, ImpExpImportDataLanguageResource newEntity, string rawData, ImpExpImportDataLanguageResource oldEntity)
         {
             newEntity.DefaultValue = rawData;
         }
@@ -133,7 +133,7 @@ namespace Renrenex.Rapid.Module
         /// <param name="newEntity">The IImpExpImportData entity object to populate</param>
         /// <param name="rawData">The string content from the CSV file for this field</param>
         /// <param name="oldEntity">The previous IImpExpImportData entity to make comparison on staying values. Should never be null on the 2nd iteration and onwards</param>
-        protected virtual void SetCustomValue(IImportResult import, ImpExpImportDataLanguageResource newEntity, string rawData, ImpExpImportDataLanguageResource oldEntity)
+        protected virtual void SetCustomValue(ImpExpManager.IImportResult import, ImpExpImportDataLanguageResource newEntity, string rawData, ImpExpImportDataLanguageResource oldEntity)
         {
             newEntity.CustomValue = rawData;
         }

@@ -254,9 +254,9 @@ namespace Renrenex.Rapid.Module
             ItemCacheObject item = GetObject(prodId);
             if (null == item)
                 return false;
-            if (ItemTypeEnum.GeneralItem == item.ItemType)
+            if ((int)EnumItemType.Enums.UnstockedProduct == item.ItemType)
                 return true;
-            if (ItemTypeEnum.StockableItem == item.ItemType)
+            if ((int)EnumItemType.Enums.StockedProduct == item.ItemType)
                 return true;
             return false;
         }
@@ -266,7 +266,7 @@ namespace Renrenex.Rapid.Module
             ItemCacheObject item = GetObject(prodId);
             if (null == item)
                 return false;
-            if (ItemTypeEnum.ServiceCharge == item.ItemType)
+            if ((int)EnumItemType.Enums.Service == item.ItemType)
                 return true;
             return false;
         }
@@ -276,7 +276,7 @@ namespace Renrenex.Rapid.Module
             ItemCacheObject item = GetObject(prodId);
             if (null == item)
                 return false;
-            if (ItemTypeEnum.StockableItem == item.ItemType)
+            if ((int)EnumItemType.Enums.StockedProduct == item.ItemType)
                 return true;
             return false;
         }

@@ -44,11 +44,11 @@ namespace Renrenex.Rapid.Module
             {
                 switch(CostingMethod)
                 {
-                    case (int)ItemCostingMethodEnum.Average:
+                    case (int)EnumCostingMethod.Enums.MovingAverage:
                         return AverageCost;
-                    case (int)ItemCostingMethodEnum.LastPurchase:
+                    case (int)EnumCostingMethod.Enums.LastPurchase:
                         return LastPurchaseCost;
-                    case (int)ItemCostingMethodEnum.Manual:
+                    case (int)EnumCostingMethod.Enums.Manual:
                         return ManualCost;
                     default:
                         return null;
