@@ -7,6 +7,7 @@ using System.ComponentModel;
 
 
 using Renrenex.Rapid.Base;
+using static Renrenex.Rapid.Module.ImpExpManager;
 
 namespace Renrenex.Rapid.Module
 {

@@ -30,17 +30,18 @@ namespace Renrenex.Rapid.Base
     
         /// <summary>
         /// The nine-argument form leaves CustomFieldName null. Use the ten-argument overload to set
-        /// it.
+        /// it. Arguments left off at the end take their usual values: a fixed-width column, sorted
+        /// ascending, with no total, aligned left.
         /// </summary>
         public ReportColumnAttribute(string propertyName
 			, string displayPropertyName
 			, string sortPropertyName
             , string description
             , int reportWidth
-			, bool canExpand
-			, bool sortAsc
-            , int totalType
-            , bool rightAlign)
+			, bool canExpand = false
+			, bool sortAsc = true
+            , int totalType = 0
+            , bool rightAlign = false)
         {
             ReportColumnAttributeConstructorHelper(propertyName, displayPropertyName, sortPropertyName, description, reportWidth, canExpand, sortAsc, totalType, rightAlign);
         }

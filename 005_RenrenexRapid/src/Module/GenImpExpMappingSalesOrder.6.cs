@@ -7,6 +7,7 @@ using Csla;
 using System.Data.SqlClient;
 
 using Renrenex.Rapid.Base;
+using static Renrenex.Rapid.Module.ImpExpManager;
 
 
 namespace Renrenex.Rapid.Module

@@ -26,13 +26,7 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public enum ReportColumns : int
         {
-            [ReportColumnAttribute(
-                gridviewColumnName: "ItemNameDescription",
-                reportColumnName: "ItemNameDescription",
-                sortPropertyName: "ItemNameDescription",
-                displayName: "Item",
-                defaultWidthTwips: 3120, sortAsc: true,
-                isShown: true, dataTypeIndex: 0)]
+            [ReportColumnAttribute("ItemNameDescription", "ItemNameDescription", "ItemNameDescription", "Item", 3120, true, true, 0)]
             ItemNameDescription = 1,
 
             /// <summary>

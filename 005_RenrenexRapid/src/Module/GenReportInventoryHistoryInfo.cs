@@ -28,47 +28,47 @@ namespace Renrenex.Rapid.Module {
 
     // Positions are 1-based
     public enum ReportColumns {
-      [ReportColumn("ItemNameDescription", "ItemNameDescription", "ItemNameDescription", "Item", 2500, true, true, Alignment.Left, false)]
+      [ReportColumn("ItemNameDescription", "ItemNameDescription", "ItemNameDescription", "Item", 2500, true, true, 0, false)]
       ItemNameDescription = 1,
-      [ReportColumn("StrBatchType", "StrBatchType", "StrBatchType", "Type", 1200, false, true, Alignment.Left, false)]
+      [ReportColumn("StrBatchType", "StrBatchType", "StrBatchType", "Type", 1200, false, true, 0, false)]
       StrBatchType = 2,
-      [ReportColumn("BatchDate", "StrBatchDate", "BatchDate", "Date", 1320, false, true, Alignment.Left, false)]
+      [ReportColumn("BatchDate", "StrBatchDate", "BatchDate", "Date", 1320, false, true, 0, false)]
       BatchDate = 3,
-      [ReportColumn("BatchDateTime", "StrBatchDateTime", "BatchDateTime", "Date Time", 2000, false, true, Alignment.Left, false)]
+      [ReportColumn("BatchDateTime", "StrBatchDateTime", "BatchDateTime", "Date Time", 2000, false, true, 0, false)]
       BatchDateTime = 4,
-      [ReportColumn("FromLocation", "FromLocation", "FromLocation", "From Location", 1200, false, true, Alignment.Left, false)]
+      [ReportColumn("FromLocation", "FromLocation", "FromLocation", "From Location", 1200, false, true, 0, false)]
       FromLocation = 5,
-      [ReportColumn("FromSublocation", "FromSublocation", "FromSublocation", "From Subloc.", 1200, false, true, Alignment.Left, false)]
+      [ReportColumn("FromSublocation", "FromSublocation", "FromSublocation", "From Subloc.", 1200, false, true, 0, false)]
       FromSublocation = 6,
-      [ReportColumn("ToLocation", "ToLocation", "ToLocation", "To Location", 1200, false, true, Alignment.Left, false)]
+      [ReportColumn("ToLocation", "ToLocation", "ToLocation", "To Location", 1200, false, true, 0, false)]
       ToLocation = 7,
-      [ReportColumn("ToSublocation", "ToSublocation", "ToSublocation", "To Subloc.", 1200, false, true, Alignment.Left, false)]
+      [ReportColumn("ToSublocation", "ToSublocation", "ToSublocation", "To Subloc.", 1200, false, true, 0, false)]
       ToSublocation = 8,
-      [ReportColumn("UserName", "UserName", "UserName", "User", 1200, true, true, Alignment.Left, false)]
+      [ReportColumn("UserName", "UserName", "UserName", "User", 1200, true, true, 0, false)]
       UserName = 9,
-      [ReportColumn("Remarks", "Remarks", "Remarks", "Remarks", 2000, true, true, Alignment.Left, false)]
+      [ReportColumn("Remarks", "Remarks", "Remarks", "Remarks", 2000, true, true, 0, false)]
       Remarks = 10,
-      [ReportColumn("ProductCustom1", "ProductCustom1", "ProductCustom1", "ProductCustom1", 2000, true, true, Alignment.Left, false, "ProductCustom1")]
+      [ReportColumn("ProductCustom1", "ProductCustom1", "ProductCustom1", "ProductCustom1", 2000, true, true, 0, false, "ProductCustom1")]
       ProductCustom1 = 11,
-      [ReportColumn("ProductCustom2", "ProductCustom2", "ProductCustom2", "ProductCustom2", 2000, true, true, Alignment.Left, false, "ProductCustom2")]
+      [ReportColumn("ProductCustom2", "ProductCustom2", "ProductCustom2", "ProductCustom2", 2000, true, true, 0, false, "ProductCustom2")]
       ProductCustom2 = 12,
-      [ReportColumn("ProductCustom3", "ProductCustom3", "ProductCustom3", "ProductCustom3", 2000, true, true, Alignment.Left, false, "ProductCustom3")]
+      [ReportColumn("ProductCustom3", "ProductCustom3", "ProductCustom3", "ProductCustom3", 2000, true, true, 0, false, "ProductCustom3")]
       ProductCustom3 = 13,
-      [ReportColumn("ProductCustom4", "ProductCustom4", "ProductCustom4", "ProductCustom4", 2000, true, true, Alignment.Left, false, "ProductCustom4")]
+      [ReportColumn("ProductCustom4", "ProductCustom4", "ProductCustom4", "ProductCustom4", 2000, true, true, 0, false, "ProductCustom4")]
       ProductCustom4 = 14,
-      [ReportColumn("ProductCustom5", "ProductCustom5", "ProductCustom5", "ProductCustom5", 2000, true, true, Alignment.Left, false, "ProductCustom5")]
+      [ReportColumn("ProductCustom5", "ProductCustom5", "ProductCustom5", "ProductCustom5", 2000, true, true, 0, false, "ProductCustom5")]
       ProductCustom5 = 15,
-      [ReportColumn("ProductCustom6", "ProductCustom6", "ProductCustom6", "ProductCustom6", 2000, true, true, Alignment.Left, false, "ProductCustom6")]
+      [ReportColumn("ProductCustom6", "ProductCustom6", "ProductCustom6", "ProductCustom6", 2000, true, true, 0, false, "ProductCustom6")]
       ProductCustom6 = 16,
-      [ReportColumn("ProductCustom7", "ProductCustom7", "ProductCustom7", "ProductCustom7", 2000, true, true, Alignment.Left, false, "ProductCustom7")]
+      [ReportColumn("ProductCustom7", "ProductCustom7", "ProductCustom7", "ProductCustom7", 2000, true, true, 0, false, "ProductCustom7")]
       ProductCustom7 = 17,
-      [ReportColumn("ProductCustom8", "ProductCustom8", "ProductCustom8", "ProductCustom8", 2000, true, true, Alignment.Left, false, "ProductCustom8")]
+      [ReportColumn("ProductCustom8", "ProductCustom8", "ProductCustom8", "ProductCustom8", 2000, true, true, 0, false, "ProductCustom8")]
       ProductCustom8 = 18,
-      [ReportColumn("ProductCustom9", "ProductCustom9", "ProductCustom9", "ProductCustom9", 2000, true, true, Alignment.Left, false, "ProductCustom9")]
+      [ReportColumn("ProductCustom9", "ProductCustom9", "ProductCustom9", "ProductCustom9", 2000, true, true, 0, false, "ProductCustom9")]
       ProductCustom9 = 19,
-      [ReportColumn("ProductCustom10", "ProductCustom10", "ProductCustom10", "ProductCustom10", 2000, true, true, Alignment.Left, false, "ProductCustom10")]
+      [ReportColumn("ProductCustom10", "ProductCustom10", "ProductCustom10", "ProductCustom10", 2000, true, true, 0, false, "ProductCustom10")]
       ProductCustom10 = 20,
-      [ReportColumn("Quantity", "StrQuantity", "Quantity", "Quantity", 1200, false, false, Alignment.Right, true)]
+      [ReportColumn("Quantity", "StrQuantity", "Quantity", "Quantity", 1200, false, false, 0, true)]
       Quantity = 21,
     }
 

@@ -5,6 +5,7 @@ using log4net;
 
 
 using System.Collections.Generic;
+using static Renrenex.Rapid.Module.ImpExpManager;
 
 
 namespace Renrenex.Rapid.Module

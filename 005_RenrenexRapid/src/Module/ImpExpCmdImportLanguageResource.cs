@@ -6,6 +6,7 @@ using Csla;
 
 
 using log4net;
+using static Renrenex.Rapid.Module.ImpExpManager;
 
 
 namespace Renrenex.Rapid.Module

@@ -7,6 +7,7 @@ using log4net;
 using Renrenex.Rapid.Base;
 using Csla;
 using Inlite.ClearImpexFramework;
+using static Renrenex.Rapid.Module.ImpExpManager;
 
 namespace Renrenex.Rapid.Module
 {

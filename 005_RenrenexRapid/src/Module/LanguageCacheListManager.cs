@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using Csla;
 using Renrenex.Rapid.Base;
 
-using RenrenexDate=Renrenex.Rapid.Base.RenrenexDateTime;
 namespace Renrenex.Rapid.Module
 {
     public class LanguageCacheListManager : GenLanguageCacheListManager

@@ -109,9 +109,9 @@ namespace Renrenex.Rapid.Base
 	}
 
 	/// <summary>
-	/// The list held by a cache manager.
+	/// The list held by a cache manager; combo boxes and grids bind to it as a list.
 	/// </summary>
-	public interface ICacheList
+	public interface ICacheList : System.Collections.IList
 	{
 		byte[] Timestamp { get; }
 	}
