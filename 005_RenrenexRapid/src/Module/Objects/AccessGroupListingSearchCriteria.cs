@@ -1,0 +1,10 @@
+namespace Renrenex.Rapid.Module
+{
+	/// <summary>
+	/// Represents a parameter object for retrieving AccessGroupListings.
+	/// </summary>
+	public class AccessGroupListingSearchCriteria : GenAccessGroupListingSearchCriteria
+	{
+		public AccessGroupListingSearchCriteria() { }
+	}
+}

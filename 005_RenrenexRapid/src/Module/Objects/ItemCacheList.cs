@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Collections;
+using Csla;
+using System.Data;
+using System.Data.SqlClient;
+
+using Renrenex.Rapid.Base;
+
+namespace Renrenex.Rapid.Module
+{
+    [Serializable()]
+    public class ItemCacheList : ReadOnlyListBase<ItemCacheList, ItemCacheObject>, ICacheList, IList
+    {
+        #region State
+        /// <summary>
+        /// Database rowversion of the last fetch. It is passed back on the next update call so that
+        /// only changed rows come back.
+        /// </summary>
+        byte[] _Timestamp;
+
+        [NonSerialized()]
+        Dictionary<int, ItemCacheObject> _cacheLookup;
+        #endregion
+
+        #region Properties
+        public byte[] Timestamp
+        {
+            get { return _Timestamp; }
+            private set { _Timestamp = value; }
+        }
+
+        /// <summary>
+        /// Built lazily and not serialized. Contents added after the first build are not reflected
+        /// in it.
+        /// </summary>
+        public Dictionary<int, ItemCacheObject> CacheLookup
+        {
+            get
+            {
+                if (_cacheLookup == null)
+                    _cacheLookup = CreateHashTable();
+                return _cacheLookup;
+            }
+        }
+
+        private Dictionary<int, ItemCacheObject> CreateHashTable()
+        {
+            Dictionary<int, ItemCacheObject> retHash = new Dictionary<int, ItemCacheObject>();
+
+            foreach (ItemCacheObject o in this)
+            {
+                retHash.Add(o.ProdId, o);
+            }
+            return retHash;
+        }
+
+        /// <summary>
+        /// A missing id or a failed table build (such as a duplicate id) returns null instead of
+        /// throwing.
+        /// </summary>
+        public object GetCacheObject(int id)
+        {
+            try
+            {
+                return CacheLookup[id];
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        bool IList.IsReadOnly
+        {
+            get { return base.IsReadOnly; }
+        }
+        #endregion
+
+        /// <summary>
+        /// Returns the object from the newList or this list.
+        /// </summary>        
+        internal ItemCacheList MergeLists(ItemCacheList newList, bool useNewTimestamp, out bool listChanged)
+        {
+            // An empty update means nothing changed, so this same instance is returned.
+            if (newList == null || newList.Count == 0)
+            {
+                listChanged = false;
+                return this;
+            }
+            else
+            {
+                listChanged = true;
+
+                ItemCacheList newResult = new ItemCacheList();
+                newResult.RaiseListChangedEvents = false;
+                newResult.IsReadOnly = false;
+
+                // New rows come first. Old rows are then matched by ProdId through Equals, so
+                // a newer row replaces its old version.
+                foreach (ItemCacheObject obj in newList)
+                {
+                    newResult.Add(obj);
+                }
+                foreach (ItemCacheObject obj in this)
+                {
+                    if (!newList.Contains(obj))
+                    {
+                        newResult.Add(obj);
+                    }
+                }
+
+                // Only the merged list gets the new timestamp. A caller merging without it keeps
+                // the old timestamp, and the same rows will be fetched again.
+                if (useNewTimestamp)
+                    newResult.Timestamp = newList.Timestamp;
+                else
+                    newResult.Timestamp = this.Timestamp;
+
+                newResult.IsReadOnly = true;
+                newResult.RaiseListChangedEvents = true;
+
+                return newResult;
+            }
+        }
+
+        #region Factory Methods
+        internal static ItemCacheList GetItemList()
+        {
+            return DataPortal.Fetch<ItemCacheList>(new Criteria());
+        }
+
+
+        /// Returns a item cache holding the contents of an update call
+        /// from the DB
+        private static ItemCacheList GetUpdateItemList(NullableDataReader dr)
+        {
+            ItemCacheList retVal = new ItemCacheList();
+            retVal.PopulateCollection(dr);
+            
+            return retVal;
+        }       
+
+        internal static ItemCacheList GetEmptyCache()
+        {
+            return new ItemCacheList();
+        }
+
+        /// <summary>
+        /// Asks the database for rows changed since _Timestamp and merges them into a new list.
+        /// This instance is left unchanged.
+        /// </summary>
+        internal ItemCacheList GetUpdatedCache(out bool listUpdated)
+        {
+            // Get the new list
+            ItemCacheUpdate update = new ItemCacheUpdate(_Timestamp);
+            update = DataPortal.Execute<ItemCacheUpdate>(update);
+            return MergeLists(update._List, true, out listUpdated);            
+        }
+        #endregion
+
+        #region Constructors
+
+        private ItemCacheList ()
+        {
+            /* force use of factory methods */
+        }
+
+        /// <summary>
+        /// The read-only flag is lifted only for the add, so the list stays immutable to outside
+        /// code.
+        /// </summary>
+        internal ItemCacheList(ItemCacheObject o)
+        {
+            RaiseListChangedEvents = false;
+            IsReadOnly = false;
+            this.Add(o);
+            IsReadOnly = true;
+            RaiseListChangedEvents = true;
+        }
+
+        #endregion
+
+        protected override int FindCore(PropertyDescriptor prop, object key)
+        {
+            for (int i = 0; i < Count; i++)
+            {
+                // A null property value throws here instead of being skipped.
+                if (prop.GetValue(this[i]).Equals(key))
+                {
+                    return i;
+                }                
+            }
+
+            // Not found
+            return -1;
+        }
+
+        #region Data Access Portal
+        
+        private void PopulateCollection(NullableDataReader dr)
+        {
+            RaiseListChangedEvents = false;
+            IsReadOnly = false;
+            while (dr.Read())
+            {
+                ItemCacheObject o = new ItemCacheObject(dr);
+                this.Add(o);
+            }
+            IsReadOnly = true;
+            RaiseListChangedEvents = true;
+        }
+        
+        // Fetch root item list
+        void DataPortal_Fetch(Criteria criteria)
+        {                        
+            this.RaiseListChangedEvents = false;
+
+            using (ConnectionManager cm = ConnectionManager.GetManager())
+            {
+                SqlConnection cn = cm.Connection;
+                using (SqlCommand cmd = cn.CreateCommand())
+                {
+                    cmd.CommandType = System.Data.CommandType.StoredProcedure;
+                    cmd.CommandText = "BASE_Item_CacheRetrieve";
+                    SqlParameter parmTimestamp = new SqlParameter("@CacheTime", SqlDbType.Timestamp);
+                    parmTimestamp.Direction = ParameterDirection.Output;
+                    cmd.Parameters.Add(parmTimestamp);
+
+                    using (NullableDataReader dr = new NullableDataReader(cmd.ExecuteReader()))
+                    {
+                        PopulateCollection(dr);
+                    }
+
+                    // The output parameter is read only after the reader is disposed, because SQL
+                    // Server delivers output values after the result set is consumed.
+                    this._Timestamp = (byte[])cmd.Parameters["@CacheTime"].Value;                    
+                }
+            }
+            
+            this.RaiseListChangedEvents = true;
+        }
+
+        #region Update command
+
+        [Serializable()]
+        // The CacheUpdate class is used to pull the new cache.
+        private class ItemCacheUpdate : RenrenexCommandBase
+        {
+            public byte[] _OriginalCacheTime;
+            public ItemCacheList _List;
+
+            public ItemCacheUpdate(byte[] originalCacheTime) 
+            {
+                this._OriginalCacheTime = originalCacheTime;
+            }
+
+            // Execute a retrieve against the database when the data portal is called
+            // to run the command.
+            protected override void DataPortal_ExecuteBody()
+            {
+                using (ConnectionManager cm = ConnectionManager.GetManager())
+                {
+                    SqlConnection cn = cm.Connection;
+                    using (SqlCommand cmd = cn.CreateCommand())
+                    {
+                        cmd.CommandType = System.Data.CommandType.StoredProcedure;
+                        cmd.CommandText = "BASE_Item_CacheUpdate";
+                        cmd.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+                        SqlParameter parmTimestamp = new SqlParameter("@NewCacheTime", SqlDbType.Timestamp);
+                        parmTimestamp.Direction = ParameterDirection.Output;
+                        cmd.Parameters.Add(parmTimestamp);
+
+                        using (NullableDataReader dr = new NullableDataReader(cmd.ExecuteReader()))
+                        {
+                            this._List = ItemCacheList.GetUpdateItemList(dr);
+                        }
+
+                        // Read after the reader closes, for the same output-parameter reason as
+                        // the fetch.
+                        this._List.Timestamp = (byte[])cmd.Parameters["@NewCacheTime"].Value;
+                    }
+                }
+            }
+        }
+        #endregion // Update command
+
+        #endregion
+        #region Criteria
+
+        [Serializable()]
+        private class Criteria
+        {
+            public Criteria() { }
+        }
+
+        #endregion
+    }
+}
