@@ -205,11 +205,11 @@ namespace Renrenex.Rapid.Base
 		/// </summary>
 		protected static float GetDefaultFontSize(bool ignoreEdition, DocTemplateOptionsCacheObject options)
 		{
-			float value = options.FontSize;
+			float value = (float)options.FontSize;
 
 			if (CurrentSession.EditionCurrent == EnumEdition.Free && !ignoreEdition)
 			{
-				value = CompanyPreferences.PrintSystemDefaultFontSize;
+				value = (float)CompanyPreferences.PrintSystemDefaultFontSize;
 			}
 
 			return value;

@@ -96,9 +96,9 @@ namespace Renrenex.Rapid.Base
                 // The footer uses its own counters so the page header totals stay untouched. A
                 // true result suppresses the whole footer section instead of shrinking it.
                 bool suppressRemarksTotals = 
-                       MovePairOfGroups(rpt, bo, RemarksGroup, TotalsGroup, false, ref heightLoss2, ref popYPos2);
+                       MovePairOfGroups(rpt, bo, RemarksGroup, TotalsGroup, false, ref heightLoss2, ref popYPos2, 0);
                 // This runs even when the footer section is suppressed.
-                StretchLeftGroupToRight(rpt, RemarksGroup, TotalsGroup, 410);
+                StretchLeftGroupToRight(rpt, RemarksGroup, TotalsGroup, 410, null);
 
                 if (suppressRemarksTotals)
                 {
@@ -205,11 +205,11 @@ namespace Renrenex.Rapid.Base
             IEnumerable<string> toChangeColour = JoinEnumerators(
                         GetLabelAndFieldObjects(CompanyInfoGroup), // NOT Header Box because wants to be fixed
                         GetLabelObjects(OneRowTableGroup),  // NOT totals because wants to be fixed
-                        PrintManipulator.PageFootersList);
+                        PageFootersList);
             PrintManipulatorPrimitives.ChangeTextColor(rpt, toChangeColour, color);
 
             // End-of-document footer objects exist only in their subreport.
-            string[] toChangeColour2 = PrintManipulator.EndOfDocFootersList;
+            string[] toChangeColour2 = EndOfDocFootersList;
             PrintManipulatorPrimitives.ChangeTextColor(rpt.Subreports[GetEndOfDocRptName()], toChangeColour2, color);
 
             IEnumerable<string> toChangeColour3 = GetLabelObjects(ColumnsGroup);

@@ -11,7 +11,7 @@ namespace Renrenex.Rapid.Base
         /// front quantity, capped at targetQuantity. Empty queues are ignored, so if all are empty
         /// the target comes back. Example: a target of 10 with fronts of 4 and 7 gives 4.
         /// </summary>
-        public static decimal GetQuantityToUse(decimal targetQuantity, IEnumerable<IQuantityQueue> queues)
+        public static decimal GetQuantityToUse(decimal targetQuantity, params IQuantityQueue[] queues)
         {
             decimal q = targetQuantity;
             foreach (IQuantityQueue queue in queues)

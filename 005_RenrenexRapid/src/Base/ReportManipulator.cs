@@ -109,7 +109,7 @@ namespace Renrenex.Rapid.Base
       get
       {
         string fontFamily = CompanyPreferences.Instance.PrintDefaultFontFamily;
-        float fontSize = CompanyPreferences.Instance.PrintDefaultFontSize;
+        float fontSize = (float)CompanyPreferences.Instance.PrintDefaultFontSize;
 
         if (CurrentSession.EditionCurrent == EnumEdition.Free)
         {
@@ -118,7 +118,7 @@ namespace Renrenex.Rapid.Base
 
         if (CurrentSession.EditionCurrent == EnumEdition.Free)
         {
-          fontSize = CompanyPreferences.PrintSystemDefaultFontSize;
+          fontSize = (float)CompanyPreferences.PrintSystemDefaultFontSize;
         }
 
         // Add 4 to go from standard text-size to header text-size
@@ -132,7 +132,7 @@ namespace Renrenex.Rapid.Base
       get
       {
         string fontFamily = CompanyPreferences.Instance.PrintDefaultFontFamily;
-        float fontSize = CompanyPreferences.Instance.PrintDefaultFontSize;
+        float fontSize = (float)CompanyPreferences.Instance.PrintDefaultFontSize;
 
         if (CurrentSession.EditionCurrent == EnumEdition.Free)
         {
@@ -141,7 +141,7 @@ namespace Renrenex.Rapid.Base
 
         if (CurrentSession.EditionCurrent == EnumEdition.Free)
         {
-          fontSize = CompanyPreferences.PrintSystemDefaultFontSize;
+          fontSize = (float)CompanyPreferences.PrintSystemDefaultFontSize;
         }
 
         return new Font(fontFamily, fontSize);
@@ -154,6 +154,31 @@ namespace Renrenex.Rapid.Base
     public void InitializeReportFields(ReportDocument report)
     {
       InitializeGenericReportFields(report);
+    }
+
+    /// <summary>
+    /// Picks up the MAX_NUM_COLUMNS generic column slots of the report: slot i shows data field
+    /// Column(i+1) under its label, with one running total of Column(i+1)Numeric in each of the
+    /// sub group, main group and report footers (named like the weighted averages WA21, WA11, WA01).
+    /// </summary>
+    private void InitializeGenericReportFields(ReportDocument report)
+    {
+      _GenericFieldNames = new String[MAX_NUM_COLUMNS];
+      _GenericFieldObjects = new FieldObject[MAX_NUM_COLUMNS];
+      _GenericLabelFields = new FieldHeadingObject[MAX_NUM_COLUMNS];
+      _GenericRunningTotalFields = new List<FieldObject>[MAX_NUM_COLUMNS];
+      for (int i = 0; i < MAX_NUM_COLUMNS; i++)
+      {
+        string name = "Column" + (i + 1);
+        _GenericFieldNames[i] = name;
+        _GenericFieldObjects[i] = (FieldObject)report.ReportDefinition.ReportObjects[name];
+        _GenericLabelFields[i] = (FieldHeadingObject)report.ReportDefinition.ReportObjects[name + "Label"];
+        _GenericRunningTotalFields[i] = new List<FieldObject>();
+        foreach (int level in new int[] { 2, 1, 0 })
+        {
+          _GenericRunningTotalFields[i].Add((FieldObject)report.ReportDefinition.ReportObjects[name + "Numeric" + level + "1"]);
+        }
+      }
     }
 
     private Section GetLabelSection(ReportDocument report)

@@ -809,6 +809,18 @@ namespace Renrenex.Rapid.Base
 		#endregion
 
 		#region Save Field Performed
+
+		/// <summary>
+		/// Bracket the QueueUpField calls made for one stored procedure call. Each field is queued as
+		/// it is reported, so nothing is held between the two.
+		/// </summary>
+		public void StartTrack(string sp)
+		{
+		}
+
+		public void StopTrack()
+		{
+		}
 		
 		/// <summary>
 		/// Called by any Database Object in the application to notify the Usage Tracker that action was performed on a specific database field.

@@ -19,6 +19,15 @@ namespace Renrenex.Rapid.Module
     public class CountSheet : GenCountSheet
     {
         /// <summary>
+        /// Status codes of a sheet: started (open), snapshot taken (in progress), completed and
+        /// cancelled.
+        /// </summary>
+        public const int STATUS_START = (int)EnumCountSheetStatus.Enums.Open;
+        public const int STATUS_SNAPSHOT = (int)EnumCountSheetStatus.Enums.InProgress;
+        public const int STATUS_COMPLETE = (int)EnumCountSheetStatus.Enums.Complete;
+        public const int STATUS_CANCELLED = (int)EnumCountSheetStatus.Enums.Cancelled;
+
+        /// <summary>
         /// A lazily created shared instance used only to ask for class-level permissions before any
         /// sheet exists.
         /// </summary>

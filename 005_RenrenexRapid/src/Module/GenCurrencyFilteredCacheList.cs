@@ -77,7 +77,7 @@ namespace Renrenex.Rapid.Module
 
                 using (FilterSortBindingList<CurrencyCacheObject> unfilteredList = FilterSortBindingList<CurrencyCacheObject>.New(CurrencyCacheListManager.Instance.Cache))
                 {
-                    unfilteredList.ApplyFilterSort(this.filter, "Description");
+                    unfilteredList.ApplyFilterSort(this.filter, "Description", System.ComponentModel.ListSortDirection.Ascending);
                     _FilteredArrayList = CopyToArrayList(unfilteredList);
                 }
             }
@@ -123,7 +123,7 @@ namespace Renrenex.Rapid.Module
                     filterAndInclude.addFilter(new SimpleFilter(null, new FilterProvider(this.filter.Filter)));
                     filterAndInclude.addIncludeFilter(new SimpleFilter("CurrencyId", includeValue));
 
-                    unfilteredList.ApplyFilterSort(filterAndInclude, "Description");
+                    unfilteredList.ApplyFilterSort(filterAndInclude, "Description", System.ComponentModel.ListSortDirection.Ascending);
                     return CopyToArrayList(unfilteredList);
                 }
             }

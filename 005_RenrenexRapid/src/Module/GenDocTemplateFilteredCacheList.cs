@@ -77,7 +77,7 @@ namespace Renrenex.Rapid.Module
 
                 using (FilterSortBindingList<DocTemplateCacheObject> unfilteredList = FilterSortBindingList<DocTemplateCacheObject>.New(DocTemplateCacheListManager.Instance.Cache))
                 {
-                    unfilteredList.ApplyFilterSort(this.filter, "DocTemplateName");
+                    unfilteredList.ApplyFilterSort(this.filter, "DocTemplateName", System.ComponentModel.ListSortDirection.Ascending);
                     _FilteredArrayList = CopyToArrayList(unfilteredList);
                 }
             }
@@ -123,7 +123,7 @@ namespace Renrenex.Rapid.Module
                     filterAndInclude.addFilter(new SimpleFilter(null, new FilterProvider(this.filter.Filter)));
                     filterAndInclude.addIncludeFilter(new SimpleFilter("DocTemplateId", includeValue));
 
-                    unfilteredList.ApplyFilterSort(filterAndInclude, "DocTemplateName");
+                    unfilteredList.ApplyFilterSort(filterAndInclude, "DocTemplateName", System.ComponentModel.ListSortDirection.Ascending);
                     return CopyToArrayList(unfilteredList);
                 }
             }

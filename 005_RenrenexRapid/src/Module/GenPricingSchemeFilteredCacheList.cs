@@ -68,7 +68,7 @@ namespace Renrenex.Rapid.Module
             using (var list = FilterSortBindingList<PricingSchemeCacheObject>.New(
                 PricingSchemeCacheListManager.Instance.Cache))
             {
-                list.ApplyFilterSort(filter, "Name");
+                list.ApplyFilterSort(filter, "Name", System.ComponentModel.ListSortDirection.Ascending);
 
                 _FilteredArrayList = CopyToArrayList(list);
             }
@@ -105,7 +105,7 @@ namespace Renrenex.Rapid.Module
                 vendFilter.addIncludeFilter(
 					new SimpleFilter("PricingSchemeId", includeValue));
 
-				list.ApplyFilterSort(vendFilter, "Name");
+				list.ApplyFilterSort(vendFilter, "Name", System.ComponentModel.ListSortDirection.Ascending);
 
                 return CopyToArrayList(list);
             }

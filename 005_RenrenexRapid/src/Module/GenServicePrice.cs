@@ -168,7 +168,7 @@ namespace Renrenex.Rapid.Module
 		{
 			get
 			{
-				return ItemCacheListManager.Instance.GetItemName(Id);
+				return ItemCacheListManager.Instance.GetItemName(ItemId);
 			}
 		}
 
@@ -176,7 +176,7 @@ namespace Renrenex.Rapid.Module
 		{
 			get
 			{
-				return ItemCacheListManager.Instance.GetItemDescription(Id);
+				return ItemCacheListManager.Instance.GetItemDescription(ItemId);
 			}
 		}
 	#endregion

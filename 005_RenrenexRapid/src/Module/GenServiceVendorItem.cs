@@ -249,14 +249,14 @@ namespace Renrenex.Rapid.Module
             {
                 // Looked up from the shared item cache on every read, so the value follows Id and
                 // is never stored.
-                return ItemCacheListManager.Instance.GetItemName(Id);
+                return ItemCacheListManager.Instance.GetItemName(ItemId);
             }
         }
         public virtual string ItemDescription
         {
             get
             {
-                return ItemCacheListManager.Instance.GetItemDescription(Id);
+                return ItemCacheListManager.Instance.GetItemDescription(ItemId);
             }
         }
         #endregion

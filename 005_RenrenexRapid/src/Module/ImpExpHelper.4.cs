@@ -94,7 +94,7 @@ namespace Renrenex.Rapid.Module
                     newOrderTaxCode.Name                = key;
                     // The first row for the key supplies the settings for the new code. Missing
                     // rates become 0 and a missing flag becomes false.
-                    newOrderTaxCode.CalculateTax2OnTax1 = raw[key][0].CalculateTax2OnTax1 ?? false;
+                    newOrderTaxCode.CalculateTax2OnTax1 = raw[key][0].CalculateTax2OnTax1;
                     newOrderTaxCode.Tax1Name            = raw[key][0].Tax1Name;
                     newOrderTaxCode.Tax2Name            = raw[key][0].Tax2Name;
                     newOrderTaxCode.Tax1Rate            = raw[key][0].Tax1Rate ?? 0;

@@ -57,10 +57,10 @@ namespace Renrenex.Rapid.Module
 
         #region Logic for retrieving ExchangeRate info
 
-        private Currency _Currency;
+        private CurrencyCacheObject _Currency;
         private object _CurrencyAccessLock = new object();
 
-        private Currency DefaultForeignCurrency
+        private CurrencyCacheObject DefaultForeignCurrency
         {
             get
             {
@@ -68,13 +68,13 @@ namespace Renrenex.Rapid.Module
                 {
                     // Refetches the currency when the id has changed. A null id keeps whatever was
                     // cached before.
-                    if (_Currency != null && _CurrencyId != null &&  _CurrencyId.Value != _Currency.Id)
+                    if (_Currency != null && _CurrencyId != null &&  _CurrencyId.Value != _Currency.CurrencyId)
                     {
                         _Currency = null;
                     }
                     if (_Currency == null && _CurrencyId != null)
                     {
-                        _Currency = CurrencyCacheListManager.Instance.GetReadOnlyCopy(_CurrencyId.Value);
+                        _Currency = CurrencyCacheListManager.Instance.GetObject(_CurrencyId.Value);
                     }
                     return _Currency;
                 }

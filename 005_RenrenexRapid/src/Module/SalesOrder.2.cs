@@ -366,7 +366,7 @@ namespace Renrenex.Rapid.Module {
 
 					tax2 += (Tax2Rate ?? 0) / 100 * OrderExtra ?? 0;
 
-					if (CalculateTax2OnTax1 ?? false) {
+					if (CalculateTax2OnTax1) {
 						// Compound tax: Tax2 is also charged on the Tax1 taken on shipping; e.g.
 						// Tax2Rate 5 on 2.60 adds 0.13. Line-level Tax2 is taken as already
 						// compounded by each line.
@@ -463,7 +463,7 @@ namespace Renrenex.Rapid.Module {
 
 					tax2 += (Tax2Rate ?? 0) / 100 * InvoiceExtra ?? 0;
 
-					if (CalculateTax2OnTax1 ?? false) {
+					if (CalculateTax2OnTax1) {
 						tax2 += (Tax2Rate ?? 0) / 100 * tax1Shipping;
 					}
 				}
@@ -566,7 +566,7 @@ namespace Renrenex.Rapid.Module {
 
 					tax2 += (Tax2Rate ?? 0) / 100 * ReturnExtra ?? 0;
 
-					if (CalculateTax2OnTax1 ?? false) {
+					if (CalculateTax2OnTax1) {
 						tax2 += (Tax2Rate ?? 0) / 100 * tax1Shipping;
 					}
 				}

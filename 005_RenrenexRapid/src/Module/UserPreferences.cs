@@ -70,12 +70,12 @@ namespace Renrenex.Rapid.Module
                 }
                 else
                 {
-                    UserPreferences.CmdGetUserPreferences cmd = UserPreferences.CmdGetUserPreferences.GetFromStoredProcedure(userId);
+                    CmdGetUserPreferences cmd = CmdGetUserPreferences.GetFromStoredProcedure(userId);
                     if (cmd == null || cmd.UserPreferencesId == null)
                     {
                         //initialize a new record
                         UserPreferences crit = new UserPreferences();
-                        UserPreferences.CmdGetDefaultUserPreferences cmdDefault = UserPreferences.CmdGetDefaultUserPreferences.GetFromStoredProcedure();
+                        CmdGetDefaultUserPreferences cmdDefault = CmdGetDefaultUserPreferences.GetFromStoredProcedure();
                         crit.UserId = userId;
                         // Missing defaults fall back to false, so a new user always gets a
                         // definite setting.

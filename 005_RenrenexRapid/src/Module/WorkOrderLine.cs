@@ -519,6 +519,13 @@ namespace Renrenex.Rapid.Module
             this.MarkScanCartFlags();
         }
 
+        /// <summary>
+        /// A work order line keeps no scan cart flags of its own, so there is nothing to reset.
+        /// </summary>
+        private void MarkScanCartFlags()
+        {
+        }
+
         public override List<BrokenRule > GetFullBrokenRules()
         {
             List<BrokenRule> list = base.GetFullBrokenRules();

@@ -126,6 +126,14 @@ namespace Renrenex.Rapid.Base
 		}
 
 		/// <summary>
+		/// This quantity shown in the item's sales unit.
+		/// </summary>
+		public QuantityUomStruct SetDefaultSoUnits(int prodId)
+		{
+			return CreateSoUomFromStandard(prodId, _Quantity);
+		}
+
+		/// <summary>
 		/// This quantity shown in the item's purchasing unit.
 		/// </summary>
 		public QuantityUomStruct SetDefaultPoUnits(int prodId)
