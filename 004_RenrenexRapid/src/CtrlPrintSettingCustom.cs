@@ -88,9 +88,9 @@ namespace
         item.Cursor = Cursors.Hand;
         item.ItemStyle = MozItemStyle.TextAndPicture;
 
-        item.Images.Focus = GetImageListPosition(c.CustomDocumentType);
-        item.Images.Normal = GetImageListPosition(c.CustomDocumentType);
-        item.Images.Selected = GetImageListPosition(c.CustomDocumentType);
+        item.Images.Focus = GetImageListPosition((Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums)c.CustomDocumentType);
+        item.Images.Normal = GetImageListPosition((Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums)c.CustomDocumentType);
+        item.Images.Selected = GetImageListPosition((Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums)c.CustomDocumentType);
 
         item.Tag = c;
 

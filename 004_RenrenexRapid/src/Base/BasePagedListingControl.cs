@@ -143,6 +143,44 @@ namespace Renrenex.Rapid.Base
         }
 
         /// <summary>
+        /// Appends a later page to the first page's list, which the grid's sorted list wraps. Same
+        /// marshalling and active-run check as InitFirstPage. The fetched lists are read-only, so
+        /// IsReadOnlyOverride is lifted while the rows are added; the last row is added with change
+        /// events on, so the sorted list rebuilds once.
+        /// </summary>
+        private void AddRecords(ListingDataThread thread, TList beingAdded, TList toBeAdded, bool isFinished)
+        {
+            if (this.InvokeRequired || CtrlCachedListingTable.InvokeRequired)
+            {
+                BasePagedListingControl<TList, TObject, TCrit>.AddRecordsCallback d =
+                    new BasePagedListingControl<TList, TObject, TCrit>.AddRecordsCallback(AddRecords);
+                this.BeginInvoke(d, new object[] { thread, beingAdded, toBeAdded, isFinished });
+            }
+            else
+            {
+                if (ActiveListingThread != thread)
+                    return;
+
+                PropertyInfo readOnlyOverride = typeof(TList).GetProperty("IsReadOnlyOverride");
+                readOnlyOverride.SetValue(beingAdded, false, null);
+                beingAdded.RaiseListChangedEvents = false;
+                for (int i = 0; i < toBeAdded.Count; i++)
+                {
+                    if (i == toBeAdded.Count - 1)
+                        beingAdded.RaiseListChangedEvents = true;
+                    beingAdded.Add(toBeAdded[i]);
+                }
+                beingAdded.RaiseListChangedEvents = true;
+                readOnlyOverride.SetValue(beingAdded, true, null);
+
+                CtrlCachedListingTable.RefreshTableView();
+
+                if (isFinished)
+                    FinishListingDisplay(thread);
+            }
+        }
+
+        /// <summary>
         /// Finishes on the UI thread. The status bar and the auto-open of a lone row apply only to
         /// user-triggered loads. A background reload changes neither.
         /// </summary>

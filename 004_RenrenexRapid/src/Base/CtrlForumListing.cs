@@ -218,17 +218,17 @@ namespace Renrenex.Rapid.Base
 
 				switch (currentObj.Type)
 				{
-					case (int)EnumForumMessageType.TypeEnum.Announcement:
+					case (int)EnumForumMessageType.MessageTypes.Question:
 						{
 							e.Value = Resources.Icon_Help_16;
 							break;
 						}
-					case (int)EnumForumMessageType.TypeEnum.Issue:
+					case (int)EnumForumMessageType.MessageTypes.Tip:
 						{
 							e.Value = Resources.Icon_Info_16;
 							break;
 						}
-					case (int)EnumForumMessageType.TypeEnum.Thread:
+					case (int)EnumForumMessageType.MessageTypes.Answered:
 						{
 							e.Value = Resources.Icon_Info_16;
 							break;

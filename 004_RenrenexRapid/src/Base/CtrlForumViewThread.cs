@@ -90,13 +90,13 @@ namespace Renrenex.Rapid.Base
 
         private void InitTypeIconBttn()
         {
-            // Only Discussion threads narrow the button panel and move Delete to the left edge;
+            // Only Tip threads narrow the button panel and move Delete to the left edge;
             // every other type returns with the designer layout unchanged.
             switch (topObject.Type)
             {
                 default:
                     return;
-                case ForumMessageListObject.ForumThreadType.Discussion:
+                case (int)EnumForumMessageType.MessageTypes.Tip:
                     break;
             }
             ctrlBttnPanel.Width = 110;
@@ -152,6 +152,7 @@ namespace Renrenex.Rapid.Base
             // Wheel events over a message's text box are passed to the outer panel so scrolling
             // continues across messages.
             messageControl.ctrlRTB.Textbox.MouseWheel += new MouseEventHandler(ctrlRTB_MouseWheel);
+            messageControl.bttnEditPost.Click += new EventHandler(bttnEditPost_Click);
         }
 
         public void ctrlRTB_MouseWheel(object sender, MouseEventArgs e)
@@ -307,14 +308,14 @@ namespace Renrenex.Rapid.Base
         private void bttnMarkAs_Click(object sender, System.EventArgs e)
         {
             ForumMessageListObject obj = topObject;
-            // Only Inquiry and Answer toggle into each other; any other type is saved unchanged.
+            // Only Question and Answered toggle into each other; any other type is saved unchanged.
             switch(topObject.Type)
             {
-                case ForumMessageListObject.ForumThreadType.Inquiry:
-                    obj.Type = ForumMessageListObject.ForumThreadType.Answer;
+                case (int)EnumForumMessageType.MessageTypes.Question:
+                    obj.Type = (int)EnumForumMessageType.MessageTypes.Answered;
                     break;
-                case ForumMessageListObject.ForumThreadType.Answer:
-                    obj.Type = ForumMessageListObject.ForumThreadType.Inquiry;
+                case (int)EnumForumMessageType.MessageTypes.Answered:
+                    obj.Type = (int)EnumForumMessageType.MessageTypes.Question;
                     break;
             }
 

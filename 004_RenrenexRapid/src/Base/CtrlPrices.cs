@@ -258,7 +258,7 @@ namespace Renrenex.Rapid.Base
 			// TabIndex runs opposite to insertion order, so tabbing moves from the top row
 			// downward, and the panel comes after all rows.
 			for (j = 0; j < ctrlPrices.Keys.Count; j++) { // this is only to set the tab order of the price controls
-				ctrlPrices[((List<int>)ctrlPrices.Keys)[j]].TabIndex = ctrlPrices.Keys.Count - 1 - j;
+				ctrlPrices[new List<int>(ctrlPrices.Keys)[j]].TabIndex = ctrlPrices.Keys.Count - 1 - j;
 			}
 			panel.TabIndex = j;
 

@@ -55,7 +55,7 @@ namespace Renrenex.Rapid.Base
 	{
 		// The administrator check runs first, so CanNavigateAway is never called for a
 		// non-administrator.
-		if (! CurrentSession.AppPrincipal.IsAdministrator())
+		if (! CurrentSession.AppPrincipal.IsAdministrator)
 		{
 			DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Error, "Sorry, you need to be a system administrator to perform this action.");
 			return;

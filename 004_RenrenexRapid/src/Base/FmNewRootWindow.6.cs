@@ -438,7 +438,7 @@ namespace Renrenex.Rapid.Base
             RestartApp(null);
         }
 
-        public void RestartApp(Action doJustBeforeRestarting)
+        public void RestartApp(System.Action doJustBeforeRestarting)
         {
             // Timers are stopped and the session is checked out before the marker is written and
             // the new process starts. Each step logs its own failure, so a cleanup error never
@@ -526,11 +526,11 @@ namespace Renrenex.Rapid.Base
             // Otherwise it names the licensed one.
             if (ActivationManager.Instance.HasValidTrial && CurrentSession.EditionCurrent != CurrentSession.EditionLicensed)
             {
-                Text = LanguageHelper.GetMessage("inFlow Inventory - {0} Edition Trial", EnumEdition.GetDisplayText(CurrentSession.EditionCurrent));
+                Text = LanguageHelper.GetMessage("inFlow Inventory - {0} Edition Trial", EnumEdition.GetDisplayText(CurrentSession.EditionCurrent), null);
             }
             else
             {
-                Text = LanguageHelper.GetMessage("inFlow Inventory - {0} Edition", EnumEdition.GetDisplayText(CurrentSession.EditionLicensed));
+                Text = LanguageHelper.GetMessage("inFlow Inventory - {0} Edition", EnumEdition.GetDisplayText(CurrentSession.EditionLicensed), null);
             }
 
 

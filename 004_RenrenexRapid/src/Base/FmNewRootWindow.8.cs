@@ -41,12 +41,12 @@ namespace Renrenex.Rapid.Base
         _SavedReportSettingsId = null;
       }
       /// <summary>
-      /// A saved report always uses SavedReportType; the concrete report type is filled in later by
-      /// LoadSavedReportSettings.
+      /// A saved report starts with the first report type; the concrete report type is filled in
+      /// later by LoadSavedReportSettings.
       /// </summary>
       public ReportParameter(int? _SavedReportSettingsId)
       {
-        this._ReportType = EnumReports.Enum.SavedReport;
+        this._ReportType = default(EnumReports.Enum);
         this._SavedReportSettingsId = _SavedReportSettingsId;
       }
       /// <summary>

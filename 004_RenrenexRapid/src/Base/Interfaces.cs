@@ -113,6 +113,13 @@ namespace Renrenex.Rapid.Base
     {
         object CurrentObject { get; }
     }
+
+    /// <summary>
+    /// A search panel control that widens and narrows with its panel, as text and combo boxes do.
+    /// </summary>
+    public interface IResizeToPanel
+    {
+    }
     #endregion
 
     #region Preferences

@@ -885,15 +885,15 @@ namespace Renrenex.Rapid.Base
             {
                 errorMessage = LanguageHelper.GetMessage(
                         "Item {0} at Location {1}, Sublocation {2} (and possibly other items/locations) will go into negative inventory.  Continue?",
-                        new string[] {}, ItemCacheListManager.Instance.GetItemName(prodId),
-                        LocationCacheListManager.Instance.GetLocationName(LocationId), Sublocation);
+                        new string[] {}, new string[] { ItemCacheListManager.Instance.GetItemName(prodId),
+                        LocationCacheListManager.Instance.GetLocationName(LocationId), Sublocation });
             }
             else
             {
                 errorMessage = LanguageHelper.GetMessage(
                         "Item {0} at Location {1} (and possibly other items/locations) will go into negative inventory.  Continue?",
-                        new string[] {}, ItemCacheListManager.Instance.GetItemName(prodId),
-                        LocationCacheListManager.Instance.GetLocationName(LocationId));
+                        new string[] {}, new string[] { ItemCacheListManager.Instance.GetItemName(prodId),
+                        LocationCacheListManager.Instance.GetLocationName(LocationId) });
             }
             return errorMessage;
         }

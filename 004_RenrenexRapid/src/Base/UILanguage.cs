@@ -35,6 +35,14 @@ namespace Renrenex.Rapid.Base
         }
 
 
+        /// <summary>
+        /// The name of multi-user mode in the current language, for window captions.
+        /// </summary>
+        public static string Caption_MultiUserMode
+        {
+            get { return GetResource("Multi-User Mode"); }
+        }
+
         public static void RegisterAndTranslateContainer(IComponent containerControl)
         {
             if (!(containerControl is System.Windows.Forms.ContainerControl))

@@ -47,7 +47,7 @@ namespace Renrenex.Rapid.Module {
 			string fromEmail = ActivationManager.Instance.inFlowAcctEmail;
 			string fromPwd = ActivationManager.Instance.inFlowAcctPwd;
 
-			inFlowAccountLicensesResult acctLicenseResult = ActivationManager.Instance.AcctResult;
+			V2WebAccountLicensesResult acctLicenseResult = ActivationManager.Instance.AcctResult;
 
 			// Old rows are cleared first so a second refresh does not leave duplicate rows; an
 			// empty account list leaves the panel empty.

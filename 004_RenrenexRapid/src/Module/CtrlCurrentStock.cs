@@ -304,7 +304,7 @@ namespace Renrenex.Rapid.Module
             // The item picker is limited to inventory items, and EnableItemType false keeps the
             // user from changing that type.
             var searchCriteria = new DlgSearchProduct_SearchCriteria();
-            searchCriteria.ItemType = (Int32)InvItemType.Inventory;
+            searchCriteria.ItemType = (Int32)EnumItemTypeForFilters.Enums.StockedProduct;
             searchCriteria.EnableItemType = false;
             products.SetProductFilter(searchCriteria);
 

@@ -9,6 +9,7 @@ using ZedGraph;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Threading;
+using Label = System.Windows.Forms.Label;
 
 namespace Renrenex.Rapid.Module
 {

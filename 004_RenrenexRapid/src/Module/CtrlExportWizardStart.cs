@@ -216,7 +216,7 @@ namespace Renrenex.Rapid.Module
 				case ImpExpManager.ExportResultCode.Success:
 					lblExportingFailed.Visible = false;
 					break;
-				case ImpExpManager.ExportResultCode.FailedToOpenFile:
+				case ImpExpManager.ExportResultCode.Failed:
 					lblExportingFailed.Visible = true;
 					break;
 			}

@@ -146,7 +146,7 @@ namespace Renrenex.Rapid.Module {
 		/// </summary>
 		private void UpdateEnableControls() {
 			var canEdit = User.SecurityInstance.CanEditPrintSettings;
-			UIHelper.SetEnableControls(canEdit, this);
+			UIHelper.SetEnableControls(canEdit, this, new Control[0], new Control[0]);
 		}
 
 		#region IGetCurrentObject Members

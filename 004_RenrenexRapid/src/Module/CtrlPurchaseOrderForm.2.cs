@@ -282,7 +282,7 @@ namespace Renrenex.Rapid.Module
 		{
 			ShowHideTaxes();
 
-			ToolStripItem tsi = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.SaveColumnProportions, "Purchase Orders", ""), null, SavePrintedDocumentColumnWidthPurchaseOrder);
+			ToolStripMenuItem tsi = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.SaveColumnProportions, "Purchase Orders", ""), null, SavePrintedDocumentColumnWidthPurchaseOrder);
 			ctrlOrderTable.AddColumnHeaderContextMenuStripItem(tsi);
 
 			tsi = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.ClearColumnProportions, "Purchase Orders", ""), null, ClearPrintedDocumentColumnWidthPurchaseOrder);
@@ -293,6 +293,57 @@ namespace Renrenex.Rapid.Module
 
 			tsi = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.ClearColumnProportions, "Receiving Notes", ""), null, ClearPrintedDocumentColumnWidthReceivingNote);
 			ctrlReceiveTable.AddColumnHeaderContextMenuStripItem(tsi);
+		}
+
+		public void SavePrintedDocumentColumnWidthPurchaseOrder(object sender, EventArgs e)
+		{
+			PrintedDocumentColumnsCache.Instance.SaveColumnWidths("PurchaseOrder", GetPrintedDocumentColumnWidthPurchaseOrder().Columns.ToArray());
+		}
+
+		public void ClearPrintedDocumentColumnWidthPurchaseOrder(object sender, EventArgs e)
+		{
+			PrintedDocumentColumnsCache.Instance.ClearColumnWidths("PurchaseOrder");
+		}
+
+		public void SavePrintedDocumentColumnWidthReceivingNote(object sender, EventArgs e)
+		{
+			PrintedDocumentColumnsCache.Instance.SaveColumnWidths("ReceivingNote", GetPrintedDocumentColumnWidthReceivingNote().Columns.ToArray());
+		}
+
+		public void ClearPrintedDocumentColumnWidthReceivingNote(object sender, EventArgs e)
+		{
+			PrintedDocumentColumnsCache.Instance.ClearColumnWidths("ReceivingNote");
+		}
+
+		/// <summary>
+		/// The columns in the order the printed purchase order reads them.
+		/// </summary>
+		private PrintedDocumentColumns GetPrintedDocumentColumnWidthPurchaseOrder()
+		{
+			return new PrintedDocumentColumns(new List<PrintedDocumentColumnInfo>(new PrintedDocumentColumnInfo[] {
+				new PrintedDocumentColumnInfo("Name", orderNameColumn.Width),
+				new PrintedDocumentColumnInfo("Description", orderDescriptionColumn.Width),
+				new PrintedDocumentColumnInfo("VendorProductCode", orderVendorProductCodeColumn.Width),
+				new PrintedDocumentColumnInfo("Quantity", orderQuantityColumn.Width),
+				new PrintedDocumentColumnInfo("UnitPrice", orderUnitPriceColumn.Width),
+				new PrintedDocumentColumnInfo("Discount", orderDiscountColumn.Width),
+				new PrintedDocumentColumnInfo("TaxCode", orderItemTaxCodeColumn.Width),
+				new PrintedDocumentColumnInfo("SubTotal", orderSubtotalColumn.Width) }), "PurchaseOrder");
+		}
+
+		/// <summary>
+		/// The columns in the order the printed receiving note reads them.
+		/// </summary>
+		private PrintedDocumentColumns GetPrintedDocumentColumnWidthReceivingNote()
+		{
+			return new PrintedDocumentColumns(new List<PrintedDocumentColumnInfo>(new PrintedDocumentColumnInfo[] {
+				new PrintedDocumentColumnInfo("Name", receiveNameColumn.Width),
+				new PrintedDocumentColumnInfo("Description", receiveDescriptionColumn.Width),
+				new PrintedDocumentColumnInfo("VendorProductCode", receiveVendorProductCodeColumn.Width),
+				new PrintedDocumentColumnInfo("Quantity", receiveQuantityColumn.Width),
+				new PrintedDocumentColumnInfo("Location", receiveLocationColumn.Width),
+				new PrintedDocumentColumnInfo("Sublocation", receiveSublocationColumn.Width),
+				new PrintedDocumentColumnInfo("Received", receiveIsReceivedColumn.Width) }), "ReceivingNote");
 		}
 
 		private bool GetShowFreightOrder()

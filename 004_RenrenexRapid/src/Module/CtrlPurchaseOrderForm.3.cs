@@ -254,12 +254,12 @@ namespace Renrenex.Rapid.Module
             {
                 FmNewRootWindow.Instance.PushCurrentTabHistory(
                     FmNewRootWindow.Page.P_PO, FmNewRootWindow.Action.New, ((CtrlPurchaseOrder)ParentListing).NowShowing, null, null, "New Purchase Order",
-                    EnumHelpArticles.DH_PurchaseOrder_Table,
+                    new[] { EnumHelpArticles.DH_PurchaseOrder_Table,
                     EnumHelpArticles.DH_Vendor_Table,
                     EnumHelpArticles.DH_WarehouseLocation_Table,
                     EnumHelpArticles.DH_Carrier_Table,
                     EnumHelpArticles.DH_PaymentMethod_Table,
-                    EnumHelpArticles.DH_PurchasingModuleTheme);
+                    EnumHelpArticles.DH_PurchasingModuleTheme });
             }
             return NavigationResult.OK;
         }
@@ -335,17 +335,48 @@ namespace Renrenex.Rapid.Module
                 {
                     FmNewRootWindow.Instance.PushCurrentTabHistory(
                         FmNewRootWindow.Page.P_PO, FmNewRootWindow.Action.View, ((CtrlPurchaseOrder)ParentListing).NowShowing, id, null, "Purchase Order - Order #" + po.OrderNumber,
-                        EnumHelpArticles.DH_PurchaseOrder_Table,
+                        new[] { EnumHelpArticles.DH_PurchaseOrder_Table,
                         EnumHelpArticles.DH_Vendor_Table,
                         EnumHelpArticles.DH_WarehouseLocation_Table,
                         EnumHelpArticles.DH_Carrier_Table,
                         EnumHelpArticles.DH_PaymentMethod_Table,
-                        EnumHelpArticles.DH_PurchasingModuleTheme);
+                        EnumHelpArticles.DH_PurchasingModuleTheme });
                 }
 
                 return NavigationResult.OK;
             }
             return NavigationResult.Failed;
+        }
+
+        public object CurrentShowingId
+        {
+            get { return _CurrentShowingId; }
+        }
+
+        /// <summary>
+        /// Nothing is asked when the listing alone is shown, no order is held, the order is
+        /// unchanged, it has a data conflict or an older version of it is shown.
+        /// </summary>
+        public bool AllowNavigateAway()
+        {
+            EndEditToDatabinding();
+            if (((CtrlPurchaseOrder)_ParentListing).NowShowing == ShowPanel.FullListing)
+                return true;
+            if (_PurchaseOrder != null)
+                UpdateStickiesToObject();
+            if (_PurchaseOrder == null || !_PurchaseOrder.IsDirty || _PurchaseOrder.HasDataConflict
+                || (_PurchaseOrder.MaxVersion > 0 && _PurchaseOrder.Version != _PurchaseOrder.MaxVersion))
+                return true;
+
+            switch (UIHelper.PromptOrAutoSave(ParentForm, _PurchaseOrder))
+            {
+                case UIHelper.NavigationChoices.Save:
+                    return UIHelper.AllowNavigateAwayAfterSave(ParentForm, SaveRecord());
+                case UIHelper.NavigationChoices.DontSave:
+                    return true;
+                default:
+                    return false;
+            }
         }
 
         #endregion
@@ -531,12 +562,12 @@ namespace Renrenex.Rapid.Module
                     _PurchaseOrder = _PurchaseOrder.Save(vendorName);
                     FmNewRootWindow.Instance.PushCurrentTabHistory(
                         FmNewRootWindow.Page.P_PO, FmNewRootWindow.Action.View, ((CtrlPurchaseOrder)ParentListing).NowShowing, _PurchaseOrder.PurchaseOrderId, null, "Purchase Order - Order #" + _PurchaseOrder.OrderNumber,
-                        EnumHelpArticles.DH_PurchaseOrder_Table,
+                        new[] { EnumHelpArticles.DH_PurchaseOrder_Table,
                         EnumHelpArticles.DH_Vendor_Table,
                         EnumHelpArticles.DH_WarehouseLocation_Table,
                         EnumHelpArticles.DH_Carrier_Table,
                         EnumHelpArticles.DH_PaymentMethod_Table,
-                        EnumHelpArticles.DH_PurchasingModuleTheme);
+                        EnumHelpArticles.DH_PurchasingModuleTheme });
                 }
                 else
                     _PurchaseOrder = _PurchaseOrder.Save(vendorName, true);

@@ -65,6 +65,12 @@ namespace Renrenex.Rapid.Module
 
             SaveRecord(PreSaveOperationSWComplete, null, saveMessages);
         }
+        private void ctrlReceiveAndPay_Click(object sender, EventArgs e)
+        {
+            BaseUserControl.SaveMessages saveMessages = new BaseUserControl.SaveMessages("Completing Purchase Order...", null, "Order is completed and paid!", "Failed to complete order.  Changes are NOT saved.  Please try again.");
+
+            SaveRecord(PreSaveOperationSWCompleteAndPay, null, saveMessages);
+        }
         private void ctrlReceiveAll_Click(object sender, EventArgs e)
         {
             BaseUserControl.SaveMessages saveMessages = new BaseUserControl.SaveMessages("Receiving all products in Purchase Order...", null, "All products in the Purchase Order have been received!", "Failed to receive products.  Changes are NOT saved.  Please try again.");

@@ -80,7 +80,7 @@ namespace Renrenex.Rapid.Module
 
                 ConfigureCrystalReport();
                 RefreshDataInReport();
-                ParentReportBase.FinishLoadingReport(report);
+                ParentReportBase.FinishLoadingReport(report, StringUtil.SanitizeFileName(param.ReportTitle), true);
             }
             catch (Exception ex)
             {
@@ -88,7 +88,7 @@ namespace Renrenex.Rapid.Module
                 DlgPopupDialog.ShowDialog(this.ParentForm, PopupDialogType.Error, "Error loading report");
                 // The progress bar is ended in the error state so a failed load does not leave it
                 // running.
-                FmRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Error, "Error loading report.");
+                FmNewRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Error, "Error loading report.");
             }
         }
 

@@ -93,14 +93,14 @@ namespace Renrenex.Rapid.Module
                 this.ParentReportBase.StartLoadingReport();
 
                 // Set parameter values not synced with control bindings
-                reportParams.FilterByProducts = ctrlProducts.SelectedProducts;
+                reportParams.FilterByProdId = ctrlProducts.SelectedProducts;
 
                 // The report must be configured before its data is refreshed, and both must finish
                 // before the report is handed to the workspace.
                 ConfigureCrystalReport();
                 RefreshDataInReport();
 
-                this.ParentReportBase.FinishLoadingReport(this.report);
+                this.ParentReportBase.FinishLoadingReport(this.report, StringUtil.SanitizeFileName(param.ReportTitle), true);
 
             }
             catch (Exception ex)
@@ -109,7 +109,7 @@ namespace Renrenex.Rapid.Module
                 // error state rather than propagating out of the click handler.
                 log.Error("Error loading report", ex);
                 DlgPopupDialog.ShowDialog(this.ParentForm, PopupDialogType.Error, "Error loading report");
-                FmRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Error , "Error loading report.");
+                FmNewRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Error , "Error loading report.");
             }
         }
 

@@ -107,16 +107,16 @@ namespace Renrenex.Rapid.Module
 
                 // Product selection is not data-bound, so it is copied into the parameters just
                 // before the report is configured.
-                paramRpt.FilterByProducts = this.ctrlProducts.SelectedProducts;
+                paramRpt.FilterByProdId = this.ctrlProducts.SelectedProducts;
                 ConfigureCrystalReport();
                 RefreshDataInReport();
-                ParentReportBase.FinishLoadingReport(report);
+                ParentReportBase.FinishLoadingReport(report, StringUtil.SanitizeFileName(param.ReportTitle), true);
             }
             catch (Exception ex)
             {
                 log.Error("Error loading report", ex);
                 DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Error, "Error loading report");
-                FmRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Error, "Error loading report.");
+                FmNewRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Error, "Error loading report.");
             }
         }
 

@@ -78,17 +78,17 @@ namespace Renrenex.Rapid.Module {
 				ParentReportBase.StartLoadingReport();
 				// Products and order status have no bindings and are copied in here, after
 				// validation. IsValid therefore never sees these two filters.
-				castParam.FilterByProducts = this.ctrlProducts.SelectedProducts;
-				castParam.FilterByOrderStatus = this.ctrlOrderStatus.SelectedValues;
+				castParam.FilterByProdId = this.ctrlProducts.SelectedProducts;
+				castParam.FilterByPoStatus = this.ctrlOrderStatus.SelectedValues;
 				ConfigureCrystalReport();
 				RefreshDataInReport();
-				ParentReportBase.FinishLoadingReport(report);
+				ParentReportBase.FinishLoadingReport(report, StringUtil.SanitizeFileName(param.ReportTitle), true);
 			} catch (Exception ex) {
 				// Any failure is logged, shown to the user and marked on the status bar;
 				// FinishLoadingReport is skipped in that case.
 				log.Error("Error loading report", ex);
 				DlgPopupDialog.ShowDialog(this.ParentForm, PopupDialogType.Error, "Error loading report");
-				FmRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Error, "Error loading report.");
+				FmNewRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Error, "Error loading report.");
 			}
 		}
 

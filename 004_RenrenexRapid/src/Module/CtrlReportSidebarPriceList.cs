@@ -30,7 +30,7 @@ namespace Renrenex.Rapid.Module
 			param = new ReportPriceListParam();
 			info = new ReportPriceListInfo();
 
-			OptionControlsManager.RegisterOptionControls(this);
+			OptionControlsManager.Instance.RegisterOptionControls(this);
 
 			enumItemTypeBindingSource.DataSource = EnumItemTypeForFilters.List;
 			ctrlProductType.ItemType = typeof(EnumItemTypeForFilters);
@@ -91,12 +91,12 @@ namespace Renrenex.Rapid.Module
 
 				// The product chooser has no data binding, so its selection is copied into the
 				// parameters here, before the report is configured and filled.
-				paramPriceList.FilterByProducts = ctrlProducts.SelectedProducts;
+				paramPriceList.FilterByProdId = ctrlProducts.SelectedProducts;
 				
 				ConfigureCrystalReport();
 				RefreshDataInReport();
 
-				ParentReportBase.FinishLoadingReport(this.report);
+				ParentReportBase.FinishLoadingReport(this.report, StringUtil.SanitizeFileName(param.ReportTitle), true);
 			}
 			catch (Exception ex)
 			{
@@ -104,7 +104,7 @@ namespace Renrenex.Rapid.Module
 				// error state.
 				log.Error("Error loading report", ex);
 				DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Error, "Error loading report");
-				FmRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Error, "Error loading report.");
+				FmNewRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Error, "Error loading report.");
 			}
 		}
 

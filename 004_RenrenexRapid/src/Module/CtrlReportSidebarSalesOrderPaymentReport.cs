@@ -32,7 +32,7 @@ namespace Renrenex.Rapid.Module {
 			base.OnLoad(e);
 			
 			DlgSearchCustomer_SearchCriteria criteria = new DlgSearchCustomer_SearchCriteria();
-			criteria.Show = DlgSearchCustomer_SearchCriteria.CustomerActiveType.CURRENT;
+			criteria.Show = (int)EnumActive.Enums.Active;
 			ctrlCustomer.SearchCriteria = criteria;
 			// Overrides the designer's NullValue of 0, so clearing the customer writes null to
 			// FilterByCustomerId rather than customer id 0.
@@ -97,14 +97,14 @@ namespace Renrenex.Rapid.Module {
 				
 				ConfigureCrystalReport();
 				RefreshDataInReport();
-				ParentReportBase.FinishLoadingReport(report);
+				ParentReportBase.FinishLoadingReport(report, StringUtil.SanitizeFileName(param.ReportTitle), true);
 			}
 			catch (Exception ex) {
 				log.Error("Error loading report", ex);
 				DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Error, "Error loading report");
 				// Ends the progress bar in the error state, since FinishLoadingReport was not
 				// reached.
-				FmRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.ERROR, "Error loading report.");
+				FmNewRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.ERROR, "Error loading report.");
 			}
 		}
 		#endregion

@@ -139,63 +139,63 @@ namespace Renrenex.Rapid.Module
         {
             switch (v)
             {
-                case (int)EnumReports.Enum.SP_SalesByProductSummary:
+                case (int)EnumReports.Enum.SalesByProductSummary:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_SalesByProductSummary;
-                case (int)EnumReports.Enum.SP_SalesByProductDetails:
+                case (int)EnumReports.Enum.SalesByProductDetails:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_SalesByProductDetails;
-                case (int)EnumReports.Enum.SP_SalesOrderProfitReport:
+                case (int)EnumReports.Enum.SalesOrderProfitReport:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_SalesOrderProfitReport;
-                case (int)EnumReports.Enum.SP_SalesOrderOperationalReport:
+                case (int)EnumReports.Enum.SalesOrderOperationalReport:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_SalesOrderOperationalReport;
-                case (int)EnumReports.Enum.SP_PaymentReport_SO:
+                case (int)EnumReports.Enum.SalesOrderPaymentReport:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_SalesOrderPaymentReport;
-                case (int)EnumReports.Enum.SP_PaymentReport_CS:
+                case (int)EnumReports.Enum.CustomerPaymentReport:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_CustomerPaymentReport;
-                case (int)EnumReports.Enum.SP_CustomerPriceList:
+                case (int)EnumReports.Enum.PriceList:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_PriceList;
-                case (int)EnumReports.Enum.SP_BackOrder:
+                case (int)EnumReports.Enum.BackOrder:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_BackOrder;
-                case (int)EnumReports.Enum.SP_CustomerOrderHistory:
+                case (int)EnumReports.Enum.CustomerOrderHistory:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_CustomerOrderHistory;
-                case (int)EnumReports.Enum.SP_SalesTaxReport:
+                case (int)EnumReports.Enum.SalesTax:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_SalesTax;
-                case (int)EnumReports.Enum.SP_SalesRepReport:
+                case (int)EnumReports.Enum.SalesRep:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_SalesRep;
-                case (int)EnumReports.Enum.SP_ProductCustomerReport:
+                case (int)EnumReports.Enum.ProductCustomerReport:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_ProductCustomerReport;
-                case (int)EnumReports.Enum.SP_SalesOrderSummary:
+                case (int)EnumReports.Enum.SalesOrderSummary:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_SalesOrderSummary;
-                case (int)EnumReports.Enum.SP_CustomerList:
+                case (int)EnumReports.Enum.CustomerList:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_CustomerList;
-                case (int)EnumReports.Enum.SP_ReorderReport:
+                case (int)EnumReports.Enum.Reorder:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_Reorder;
-                case (int)EnumReports.Enum.SP_VendorProductList:
+                case (int)EnumReports.Enum.VendorProductList:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_VendorProductList;
-                case (int)EnumReports.Enum.SP_PurchaseOrderStatus:
+                case (int)EnumReports.Enum.POStatus:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_POStatus;
-                case (int)EnumReports.Enum.SP_PurchaseOrderSummary:
+                case (int)EnumReports.Enum.POSummary:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_POSummary;
-                case (int)EnumReports.Enum.SP_PaymentReport_PO:
+                case (int)EnumReports.Enum.PurchasingTax:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_PurchasingTax;
-                case (int)EnumReports.Enum.SP_PODetails:
+                case (int)EnumReports.Enum.PODetails:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_PODetails;
-                case (int)EnumReports.Enum.SP_VendorList:
+                case (int)EnumReports.Enum.VendorList:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_VendorList;
-                case (int)EnumReports.Enum.SP_ProductCost:
+                case (int)EnumReports.Enum.ProductCost:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_ProductCost;
-                case (int)EnumReports.Enum.SP_InventorySummary:
+                case (int)EnumReports.Enum.InventorySummary:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_InventorySummary;
-                case (int)EnumReports.Enum.SP_InventoryProductList:
+                case (int)EnumReports.Enum.InventoryReport:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_InventoryReport;
-                case (int)EnumReports.Enum.SP_InventoryMovement:
+                case (int)EnumReports.Enum.InventoryMovement:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_InventoryMovement;
-                case (int)EnumReports.Enum.SP_InventoryHistory:
+                case (int)EnumReports.Enum.InventoryHistory:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_InventoryHistory;
-                case (int)EnumReports.Enum.SP_InventoryByLocation:
+                case (int)EnumReports.Enum.InventoryByLocation:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_InventoryByLocation;
-                case (int)EnumReports.Enum.SP_InventoryDuration:
+                case (int)EnumReports.Enum.InventoryDuration:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_InventoryDuration;
-                case (int)EnumReports.Enum.SP_CountSheet:
+                case (int)EnumReports.Enum.CountSheets:
                     return Renrenex.Rapid.Base.Properties.Resources.SampleReport_CountSheets;
                 default:
                     return null;
@@ -216,19 +216,19 @@ namespace Renrenex.Rapid.Module
             #region Sales Reports
             this.ctrlSalesPanel.Controls.Clear();
 
-            InitReportLink(EnumReports.Enum.SP_SalesByProductSummary, index++);
-            InitReportLink(EnumReports.Enum.SP_SalesByProductDetails, index++);
-            InitReportLink(EnumReports.Enum.SP_SalesOrderSummary, index++);
-            InitReportLink(EnumReports.Enum.SP_SalesOrderProfitReport, index++);
-            InitReportLink(EnumReports.Enum.SP_SalesOrderOperationalReport, index++);
-            InitReportLink(EnumReports.Enum.SP_SalesTaxReport, index++);
-            InitReportLink(EnumReports.Enum.SP_PaymentReport_CS, index++);
-            InitReportLink(EnumReports.Enum.SP_PaymentReport_SO, index++);
-            InitReportLink(EnumReports.Enum.SP_CustomerOrderHistory, index++);
-            InitReportLink(EnumReports.Enum.SP_ProductCustomerReport, index++);
-            InitReportLink(EnumReports.Enum.SP_BackOrder, index++);
-            InitReportLink(EnumReports.Enum.SP_SalesRepReport, index++);
-            InitReportLink(EnumReports.Enum.SP_CustomerList, index++);
+            InitReportLink(EnumReports.Enum.SalesByProductSummary, index++);
+            InitReportLink(EnumReports.Enum.SalesByProductDetails, index++);
+            InitReportLink(EnumReports.Enum.SalesOrderSummary, index++);
+            InitReportLink(EnumReports.Enum.SalesOrderProfitReport, index++);
+            InitReportLink(EnumReports.Enum.SalesOrderOperationalReport, index++);
+            InitReportLink(EnumReports.Enum.SalesTax, index++);
+            InitReportLink(EnumReports.Enum.CustomerPaymentReport, index++);
+            InitReportLink(EnumReports.Enum.SalesOrderPaymentReport, index++);
+            InitReportLink(EnumReports.Enum.CustomerOrderHistory, index++);
+            InitReportLink(EnumReports.Enum.ProductCustomerReport, index++);
+            InitReportLink(EnumReports.Enum.BackOrder, index++);
+            InitReportLink(EnumReports.Enum.SalesRep, index++);
+            InitReportLink(EnumReports.Enum.CustomerList, index++);
 
             // Panel height fits its rows plus the top offset: 13 sales links give 13 * 30 + 15 =
             // 405 pixels.
@@ -240,13 +240,13 @@ namespace Renrenex.Rapid.Module
 
             this.ctrlPurchasingPanel.Controls.Clear();
 
-            InitReportLink(EnumReports.Enum.SP_PurchaseOrderSummary, index++);
-            InitReportLink(EnumReports.Enum.SP_PODetails, index++);
-            InitReportLink(EnumReports.Enum.SP_PurchaseOrderStatus, index++);
-            InitReportLink(EnumReports.Enum.SP_PaymentReport_PO, index++);
-            InitReportLink(EnumReports.Enum.SP_ProductCost, index++);
-            InitReportLink(EnumReports.Enum.SP_VendorProductList, index++);
-            InitReportLink(EnumReports.Enum.SP_VendorList, index++);
+            InitReportLink(EnumReports.Enum.POSummary, index++);
+            InitReportLink(EnumReports.Enum.PODetails, index++);
+            InitReportLink(EnumReports.Enum.POStatus, index++);
+            InitReportLink(EnumReports.Enum.PurchasingTax, index++);
+            InitReportLink(EnumReports.Enum.ProductCost, index++);
+            InitReportLink(EnumReports.Enum.VendorProductList, index++);
+            InitReportLink(EnumReports.Enum.VendorList, index++);
 
             // 7 purchasing links give 7 * 30 + 15 = 225 pixels.
             this.ctrlPurchasingPanel.Height = index * LinkHeight + LinkTopOffset;
@@ -257,15 +257,15 @@ namespace Renrenex.Rapid.Module
 
             this.ctrlInventoryPanel.Controls.Clear();
 
-            InitReportLink(EnumReports.Enum.SP_InventorySummary, index++);
-            InitReportLink(EnumReports.Enum.SP_InventoryProductList, index++);
-            InitReportLink(EnumReports.Enum.SP_InventoryByLocation, index++);
-            InitReportLink(EnumReports.Enum.SP_InventoryMovement, index++);
-            InitReportLink(EnumReports.Enum.SP_InventoryHistory, index++);
-            InitReportLink(EnumReports.Enum.SP_InventoryDuration, index++);
-            InitReportLink(EnumReports.Enum.SP_ReorderReport, index++);
-            InitReportLink(EnumReports.Enum.SP_CustomerPriceList, index++);
-            InitReportLink(EnumReports.Enum.SP_CountSheet, index++);
+            InitReportLink(EnumReports.Enum.InventorySummary, index++);
+            InitReportLink(EnumReports.Enum.InventoryReport, index++);
+            InitReportLink(EnumReports.Enum.InventoryByLocation, index++);
+            InitReportLink(EnumReports.Enum.InventoryMovement, index++);
+            InitReportLink(EnumReports.Enum.InventoryHistory, index++);
+            InitReportLink(EnumReports.Enum.InventoryDuration, index++);
+            InitReportLink(EnumReports.Enum.Reorder, index++);
+            InitReportLink(EnumReports.Enum.PriceList, index++);
+            InitReportLink(EnumReports.Enum.CountSheets, index++);
 
             // 9 inventory links give 9 * 30 + 15 = 285 pixels.
             this.ctrlInventoryPanel.Height = index * LinkHeight + LinkTopOffset;
@@ -686,10 +686,10 @@ namespace Renrenex.Rapid.Module
 
                     // Opening a group previews its first report, which also makes that report's
                     // link the highlighted one.
-                    ShowSample(EnumReports.GetEnumDisplay(EnumReports.Enum.SP_SalesByProductSummary),
+                    ShowSample(EnumReports.GetEnumDisplay(EnumReports.Enum.SalesByProductSummary),
                         EnumReports.GetLongDescription(0),
                         GetImage(0),
-                        CurrentLabels[EnumReports.Enum.SP_SalesByProductSummary]);
+                        CurrentLabels[EnumReports.Enum.SalesByProductSummary]);
                     break;
                 case Group.Purchasing:
                     ctrlSalesReportsLink.ChangeLinkColor(ModuleLinkColorInactive);
@@ -710,10 +710,10 @@ namespace Renrenex.Rapid.Module
                     ctrlInventoryPanel.Visible = false;
                     ctrlSavedReportSettingsList1.Visible = false;
 
-                    ShowSample(EnumReports.GetEnumDisplay(EnumReports.Enum.SP_PurchaseOrderSummary),
-                        EnumReports.GetLongDescription((int)EnumReports.Enum.SP_PurchaseOrderSummary),
-                        GetImage((int)EnumReports.Enum.SP_PurchaseOrderSummary),
-                        CurrentLabels[EnumReports.Enum.SP_PurchaseOrderSummary]);
+                    ShowSample(EnumReports.GetEnumDisplay(EnumReports.Enum.POSummary),
+                        EnumReports.GetLongDescription((int)EnumReports.Enum.POSummary),
+                        GetImage((int)EnumReports.Enum.POSummary),
+                        CurrentLabels[EnumReports.Enum.POSummary]);
                     break;
                 case Group.Inventory:
                     ctrlSalesReportsLink.ChangeLinkColor(ModuleLinkColorInactive);
@@ -734,10 +734,10 @@ namespace Renrenex.Rapid.Module
                     ctrlInventoryPanel.Visible = true;
                     ctrlSavedReportSettingsList1.Visible = false;
 
-                    ShowSample(EnumReports.GetEnumDisplay(EnumReports.Enum.SP_InventorySummary),
-                        EnumReports.GetLongDescription((int)EnumReports.Enum.SP_InventorySummary),
-                        GetImage((int)EnumReports.Enum.SP_InventorySummary),
-                        CurrentLabels[EnumReports.Enum.SP_InventorySummary]);
+                    ShowSample(EnumReports.GetEnumDisplay(EnumReports.Enum.InventorySummary),
+                        EnumReports.GetLongDescription((int)EnumReports.Enum.InventorySummary),
+                        GetImage((int)EnumReports.Enum.InventorySummary),
+                        CurrentLabels[EnumReports.Enum.InventorySummary]);
                     break;
                 case Group.MyReports:
                     // My Reports reloads the saved list in the background each time it is opened.

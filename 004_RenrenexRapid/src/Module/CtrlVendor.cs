@@ -136,7 +136,7 @@ namespace Renrenex.Rapid.Module
 		{
 			if (col == this.IsActive)
 			{
-				return new bool?(this.searchCriteria.Show != EnumActive.Enums.All);
+				return new bool?(this.searchCriteria.Show != (int)EnumActive.Enums.All);
 			}
 			if (col == this.Custom1)
 			{
@@ -401,7 +401,7 @@ namespace Renrenex.Rapid.Module
 			// Builds a new list from the cache. The list currently in the grid is still needed on
 			// the next line.
 			FilterSortBindingList<VendorListCacheObject> filterSortBindingList = FilterSortBindingList<VendorListCacheObject>.New(VendorListCacheListManager.Instance.Cache);
-			System.Collections.Generic.List<SimpleFilter> filters = this.searchCriteria.AddStandardSimpleFilters<DlgSearchVendor_SearchCriteria>();
+			System.Collections.Generic.List<SimpleFilter> filters = this.searchCriteria.AddStandardSimpleFilters();
 			ColumnSettingsManager.RefreshColumnSettings();
 			// Keeps the sort of the list being replaced. Without one it uses the grid's default
 			// sort, falling back to Name ascending.
@@ -955,7 +955,7 @@ namespace Renrenex.Rapid.Module
 			this.ctrlListingTable.TabIndex = 0;
 			this.visualTipProvider1.SetVisualTip(this.ctrlListingTable, visualTip17);
 			this.ctrlListingTable.CellMouseClick += new DataGridViewCellMouseEventHandler(this.ctrlListingTable_CellMouseClick);
-			this.ctrlListingTable.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(base.ctrlListingTable_CellMouseDoubleClick);
+			this.ctrlListingTable.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(base.base_ctrlListingTable_CellMouseDoubleClick);
 			this.ctrlListingTable.DataError += new DataGridViewDataErrorEventHandler(this.ctrlListingTable_DataError);
 			this.ctrlListingTable.KeyUp += new KeyEventHandler(this.ctrlListingTable_KeyUp);
 			this.visualTipProvider1.Opacity = 0.95;

@@ -14,7 +14,7 @@ namespace Renrenex.Rapid.Module
 
             try
             {
-                using (FmAttachment frm = new FmAttachment(_Vendor, _Vendor.VendorAttachmentList, ColorSchemeConstants.PurchasingModuleTheme, Vendor.AttachmentAuthorizationRule.ReadWriteRights))
+                using (FmAttachment frm = new FmAttachment(_Vendor, _Vendor.VendorAttachmentList, ColorSchemeConstants.PurchasingModuleTheme, Security.AccessRights.PUR_Vendor_Edit))
                 {
                     // Subscribed before ShowDialog so that closing the dialog refreshes the count
                     // on the button.
@@ -64,7 +64,7 @@ namespace Renrenex.Rapid.Module
 
         private void copyVendorMenuItem_Click( object sender, System.EventArgs e )
         {
-            if ( !CurrentSession.AppPrincipal.HasAccess( Vendor.CreateRights ) )
+            if ( !CurrentSession.AppPrincipal.HasAccess( Security.AccessRights.PUR_Vendor_Edit ) )
                 return;
 
             // Pending edits in the bound controls are pushed to the record before it is copied.
@@ -96,7 +96,7 @@ namespace Renrenex.Rapid.Module
 
         private void copyCustomerMenuItem_Click( object sender, System.EventArgs e )
         {
-            if ( !CurrentSession.AppPrincipal.HasAccess( Vendor.CreateRights ) )
+            if ( !CurrentSession.AppPrincipal.HasAccess( Security.AccessRights.PUR_Vendor_Edit ) )
                 return;
 
             // Pending edits are pushed to the vendor before it is converted to a customer.
@@ -121,7 +121,7 @@ namespace Renrenex.Rapid.Module
         {
             // Uses the same rights check as the copy actions, so without create rights the
             // drop-down does not open.
-            if ( !CurrentSession.AppPrincipal.HasAccess( Vendor.CreateRights ) )
+            if ( !CurrentSession.AppPrincipal.HasAccess( Security.AccessRights.PUR_Vendor_Edit ) )
                 return;
             bttnCopySplitButton.ShowDropDown();
         }

@@ -18,7 +18,7 @@ namespace Renrenex.Rapid.Module
         {
             // No drag is started when the user lacks edit rights or the order is Completed or
             // Cancelled.
-            if (!((GenWorkOrder)WorkOrder.SecurityInstance).CanEditObject() || ((GenWorkOrder)this._WorkOrder).Status == WorkOrder.EditStatus.Completed || ((GenWorkOrder)this._WorkOrder).Status == WorkOrder.EditStatus.Cancelled)
+            if (!((GenWorkOrder)WorkOrder.SecurityInstance).CanEditObject() || ((GenWorkOrder)this._WorkOrder).Status == (int)EnumWorkOrderStatus.Enums.Completed || ((GenWorkOrder)this._WorkOrder).Status == (int)EnumWorkOrderStatus.Enums.Cancelled)
                 return;
 
             dragNode = (TreeNode) e.Item;
@@ -433,7 +433,7 @@ namespace Renrenex.Rapid.Module
             {
                 return false;
             }
-            if (_WorkOrder.Status == WorkOrder.EditStatus.Completed)
+            if (_WorkOrder.Status == (int)EnumWorkOrderStatus.Enums.Completed)
             {
                 return _WorkOrder.ReopenOrder();
             }
@@ -455,8 +455,8 @@ namespace Renrenex.Rapid.Module
 		    // cancels.
 		    switch (_WorkOrder.Status)
 		    {
-		        case WorkOrder.EditStatus.Open:
-		        case WorkOrder.EditStatus.InProcess:
+		        case (int)EnumWorkOrderStatus.Enums.Open:
+		        case (int)EnumWorkOrderStatus.Enums.InProgress:
 		            if (_WorkOrder.WorkOrderPickLineList.Count > 0 || _WorkOrder.WorkOrderPutLineList.Count > 0)
 		            {
                         if (Rapid.Base.DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Warning, "Cancelling the work order will delete all the pick/put-away information.  Continue?") == PopupDialogResult.Cancel)
@@ -466,7 +466,7 @@ namespace Renrenex.Rapid.Module
 		            }
 		            CancelOrder();
 		            break;
-		        case WorkOrder.EditStatus.Completed:
+		        case (int)EnumWorkOrderStatus.Enums.Completed:
 		            ReopenOrder();
 		            break;
 		        default:

@@ -18,7 +18,7 @@ namespace Renrenex.Rapid.Module
         {
             InitializeComponent();
 
-            EditionControlsManager.RegisterEditionControls(this);
+            EditionControlsManager.Instance.RegisterEditionControls(this);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Renrenex.Rapid.Module
         {
             // In the DataFiller edition saving does nothing and the dialog stays open;
             // RefreshUIFromEdition shows the matching no-entry cursor on the button.
-            if (CurrentSession.CurrentEdition == EnumEdition.Enums.DataFiller)
+            if (CurrentSession.EditionCurrent == EnumEdition.Enums.DataFiller)
             {
                 return;
             }
@@ -463,7 +463,7 @@ namespace Renrenex.Rapid.Module
 
         public void RefreshUIFromEdition()
         {
-            if (CurrentSession.CurrentEdition == EnumEdition.Enums.DataFiller)
+            if (CurrentSession.EditionCurrent == EnumEdition.Enums.DataFiller)
             {
                 this.bttnSave.Cursor = Cursors.No;
             }
@@ -474,7 +474,7 @@ namespace Renrenex.Rapid.Module
 
             // Called after the cursor change, so the tooltip on the Save button matches the
             // current edition.
-            EditionControlsManager.SetToolTipTitleByEdition(this.visualTipProvider1, this.bttnSave);
+            EditionControlsManager.SetToolTipTitleByEdition(this.visualTipProvider1, this.bttnSave, EnumEdition.Enums.STANDARD);
             
         }
 

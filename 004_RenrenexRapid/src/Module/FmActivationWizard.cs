@@ -387,7 +387,7 @@ namespace Renrenex.Rapid.Module
             EditionControlsManager.Instance.RefreshAllUIFromEditionAndSecurity();
 
             GoToFinished(UILanguage.GetUpdatedResource("Trial Edition Set!"),
-                            LanguageHelper.GetMessage("Your copy of inFlow Inventory has been set to {0} trial version.", EnumEdition.GetDisplayText(CurrentSession.EditionCurrent)));
+                            LanguageHelper.GetMessage("Your copy of inFlow Inventory has been set to {0} trial version.", EnumEdition.GetDisplayText(CurrentSession.EditionCurrent), null));
         }
 
         internal void RequestTrialKey(string email)
@@ -456,7 +456,7 @@ namespace Renrenex.Rapid.Module
 
                 GoToFinished(UILanguage.GetUpdatedResource("Software Activation Success!"),
                              LanguageHelper.GetMessage("Your copy of inFlow Inventory has been successfully upgraded to the {0} Edition and is ready to be used.  Enjoy!",
-                                                       EnumEdition.GetDisplayText(CurrentSession.EditionLicensed)));
+                                                       EnumEdition.GetDisplayText(CurrentSession.EditionLicensed), null));
             }
             catch (Exception ex)
             {
@@ -473,14 +473,14 @@ namespace Renrenex.Rapid.Module
         {
             try
             {
-                ActivationManager.Instance.V2TryActivateOnline();
+                ActivationManager.Instance.V2TryActivateOnline(null);
                 // The UI is refreshed before the finish page is shown. The message names
                 // CurrentSession.EditionLicensed as read after activation.
                 EditionControlsManager.Instance.RefreshAllUIFromEditionAndSecurity();
 
                 GoToFinished(UILanguage.GetUpdatedResource("Software Activation Success!"),
                                 LanguageHelper.GetMessage("Your copy of inFlow Inventory has been successfully upgraded to the {0} Edition and is ready to be used.  Enjoy!",
-                                                          EnumEdition.GetDisplayText(CurrentSession.EditionLicensed)));
+                                                          EnumEdition.GetDisplayText(CurrentSession.EditionLicensed), null));
             }
             catch (Exception ex)
             {

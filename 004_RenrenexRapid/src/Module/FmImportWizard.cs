@@ -89,13 +89,13 @@ namespace Renrenex.Rapid.Module
                         importResult = ctrlWizard1.StartParsingFile(ctrlWizard1.HasHeaderRow);
                         switch (importResult.ResultCode)
                         {
-                            case ImportResultCode.success:
+                            case ImportResultCode.SuccessForIIF:
                                 // A file that needs no mapping goes straight to the summary.
                                 // currentStep stays Start, and the summary hides Previous and
                                 // Next.
                                 ShowFinishedSuccess();
                                 break;
-                            case ImportResultCode.mapping_needed:
+                            case ImportResultCode.SuccessParsingCSV:
                                 ShowMapping();
                                 // The step changes only after the map control is shown, so
                                 // Previous and the next Next click see MapColumns.
@@ -136,26 +136,26 @@ namespace Renrenex.Rapid.Module
                         log.Error(ex);
                         StandardExceptionHandler handler = StandardExceptionHandler.NewInstance;
                         // The handler only marks a free-edition limit error by setting
-                        // exceeded_limit. It returns ErrorHandled so TryHandleException reports it
+                        // HitRecordLimit. It returns ErrorHandled so TryHandleException reports it
                         // as handled and the branch below keeps that code.
                         handler.RegisterErrorHandler(ServerReturnedError.ErrorNumber.FreeEditionLimitExceeded,
                             delegate(ServerReturnedError error, Exception dummy, IRenrenexBusinessBase bo, object[] parameters)
                             {
-                                importResult.ResultCode = ImportResultCode.exceeded_limit;
+                                importResult.ResultCode = ImportResultCode.HitRecordLimit;
                                 return UIConstants.ErrorHandlingStatus.ErrorHandled;
                             });
-                        // Any other handled error becomes cancelled, and an unhandled one becomes
-                        // error. A code already set to exceeded_limit is never overwritten.
+                        // Any other handled error becomes HandledError, and an unhandled one becomes
+                        // ImportingError. A code already set to HitRecordLimit is never overwritten.
                         if (handler.TryHandleException(ex) == UIConstants.ErrorHandlingStatus.ErrorHandled)
                         {
-                            if (importResult.ResultCode != ImportResultCode.exceeded_limit)
+                            if (importResult.ResultCode != ImportResultCode.HitRecordLimit)
                             {
-                                importResult.ResultCode = ImportResultCode.cancelled;
+                                importResult.ResultCode = ImportResultCode.HandledError;
                             }
                         }
-                        else if (importResult.ResultCode != ImportResultCode.exceeded_limit)
+                        else if (importResult.ResultCode != ImportResultCode.HitRecordLimit)
                         {
-                            importResult.ResultCode = ImportResultCode.error;
+                            importResult.ResultCode = ImportResultCode.ImportingError;
                         }
                     }
 
@@ -165,7 +165,7 @@ namespace Renrenex.Rapid.Module
 
                     switch (importResult.ResultCode)
                     {
-                        case ImportResultCode.completed:
+                        case ImportResultCode.SuccessImportMapping:
                             // A completed import may still carry a message. It is shown as
                             // information and the summary still follows.
                             if(!string.IsNullOrEmpty(importResult.ErrorMessage))
@@ -187,7 +187,7 @@ namespace Renrenex.Rapid.Module
 
                             ShowFinishedSuccess();
                             break;
-                        case ImportResultCode.error:
+                        case ImportResultCode.ImportingError:
                             DlgPopupDialog.ShowDialog(this.ParentForm, PopupDialogType.Error, "Data imported has formatting error.  Check if the data format is correct and no duplicated names are used.");
                             // After a failed import all three buttons come back, so the user can
                             // fix the mapping or go back to pick another file.
@@ -195,7 +195,7 @@ namespace Renrenex.Rapid.Module
                             bttnNext.Enabled = true;
                             bttnCancel.Enabled = true;
                             break;
-                        case ImportResultCode.exceeded_limit:
+                        case ImportResultCode.HitRecordLimit:
                             var MsgResult = DlgPopupDialog.ShowDialog(this.ParentForm, PopupDialogType.Question, "Upgrade Now", "Later", string.Format("The Free edition of inFlow Inventory is limited to a combined total of {0} customers and products.  To add more customers or products, please upgrade to the Standard Edition.", 100));
                             // A result of 0 is the choice that runs the upgrade action. Either way
                             // the wizard stays on the mapping step.
@@ -205,7 +205,7 @@ namespace Renrenex.Rapid.Module
                             bttnNext.Enabled = true;
                             bttnCancel.Enabled = true;
                             break;
-                        case ImportResultCode.cancelled:
+                        case ImportResultCode.HandledError:
                             bttnPrev.Enabled = true;
                             bttnNext.Enabled = true;
                             bttnCancel.Enabled = true;

@@ -301,6 +301,14 @@ namespace Renrenex.Rapid.Module
             }
         }
 
+        public void RefreshAccessGroupListing()
+        {
+            if (ctrlUser != null)
+            {
+                ctrlUser.RefreshAccessGroupListing();
+            }
+        }
+
         #region Button Event Handlers
         private void bttnCancel_Click(object sender, EventArgs e)
         {

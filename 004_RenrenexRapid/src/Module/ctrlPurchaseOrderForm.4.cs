@@ -216,6 +216,65 @@ namespace Renrenex.Rapid.Module
             unstockIsUnstockedColumn.ChangeUIFromValue();
         }
         #endregion
+        #region Attachments
+        private void bttnAttachment_Click(object sender, EventArgs e)
+        {
+            if (!bttnAttachment.Enabled)
+                return;
+            try
+            {
+                using (var fm = new FmAttachment(_PurchaseOrder, _PurchaseOrder.PurchaseOrderAttachmentList, ColorSchemeConstants.PurchasingModuleTheme, Base.Security.AccessRights.PUR_PurchaseOrder_Edit))
+                {
+                    fm.FormClosed += (s, args) => RefreshAttachmentDisplay();
+                    fm.ShowDialog(ParentForm);
+                }
+            }
+            catch (Exception ex)
+            {
+                StandardExceptionHandler.PublicInstance.HandleException(ex);
+            }
+        }
+
+        private void addAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bttnAttachment_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Counts the attachments edited since the last save, or else the saved ones.
+        /// </summary>
+        private void RefreshAttachmentDisplay()
+        {
+            int count = _PurchaseOrder.UpdateAttachments != null ? _PurchaseOrder.UpdateAttachments.Count : _PurchaseOrder.PurchaseOrderAttachmentList.Count;
+            bttnAttachment.Text = LanguageHelper.GetResource("Attachment");
+            if (count > 0)
+                bttnAttachment.Text += " (" + count + ")";
+        }
+        #endregion
+        #region Shipping
+        /// <summary>
+        /// Shows the shipping fields of the order when it shows shipping. The link offers the other
+        /// state, and only while the order allows the change.
+        /// </summary>
+        private void UpdateShowShipping()
+        {
+            ctrlToggleShipping.Text = LanguageHelper.GetResource(_PurchaseOrder.ShowShipping ? "Hide Shipping Info" : "Show Shipping Info");
+            ctrlToggleShipping.Enabled = _PurchaseOrder.CanToggleShipping();
+            RefreshCustomFields();
+            ShowHideOrderFields();
+            ShowHideSWOrderFields();
+            ShowHideInvoiceFields();
+        }
+
+        private void ctrlToggleShipping_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (!_PurchaseOrder.CanToggleShipping())
+                return;
+            _PurchaseOrder.ShowShipping = !_PurchaseOrder.ShowShipping;
+            UpdateShowShipping();
+            ShowHideTaxFieldsFromPurchaseOrder();
+        }
+        #endregion
         #region Sticky Controlling
 
         private void bttnSticky_ButtonClick(object sender, EventArgs e)

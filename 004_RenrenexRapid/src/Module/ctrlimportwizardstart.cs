@@ -202,29 +202,29 @@ namespace Renrenex.Rapid.Module
                 ImpExpManager.Instance.ParseFile((ImpExpEnumEntitiesType.Enums) ctrlDataType.SelectedValue,
                                                  hasHeaderRow, ctrlFileLocation.Text);
 
-            // This label is separate from lblErrorText. CannotOpenFile has no case below, so
+            // This label is separate from lblErrorText. ErrorOpeningFile has no case below, so
             // lblErrorText stays hidden from the reset above.
-            lblErrorCannotOpenFile.Visible = (result.ResultCode == ImpExpManager.ImportResultCode.CannotOpenFile);
+            lblErrorCannotOpenFile.Visible = (result.ResultCode == ImpExpManager.ImportResultCode.ErrorOpeningFile);
 
             switch (result.ResultCode)
             {
-                case ImpExpManager.ImportResultCode.Success:
+                case ImpExpManager.ImportResultCode.SuccessForIIF:
                 // Unknown columns do not count as an error here; the caller receives the result
                 // code.
-                case ImpExpManager.ImportResultCode.HasUnknownColumns:
+                case ImpExpManager.ImportResultCode.SuccessParsingCSV:
                     lblErrorText.Visible = false;
                     break;
-                case ImpExpManager.ImportResultCode.IncorrectFileType:
+                case ImpExpManager.ImportResultCode.FileTypeNotRecognized:
                     lblErrorText.Text =
                         LanguageHelper.GetResource("Error: File type not recognized.  Please check your import file.");
                     lblErrorText.Visible = true;
                     break;
-                case ImpExpManager.ImportResultCode.ImportTypeUnknown:
-                case ImpExpManager.ImportResultCode.UnknownImportError:
+                case ImpExpManager.ImportResultCode.ParsingError:
+                case ImpExpManager.ImportResultCode.ImportingError:
                     lblErrorText.Text = LanguageHelper.GetResource("Error: inFlow had trouble understanding your import file.  Please make sure the file's data format is correct.");
                     lblErrorText.Visible = true;
                     break;
-                case ImpExpManager.ImportResultCode.HasPartnerLimitation:
+                case ImpExpManager.ImportResultCode.HitRecordLimit:
                     lblErrorText.Visible = false;
                     // A return of 0 opens the upgrade action; any other result just closes the
                     // prompt.
@@ -237,7 +237,7 @@ namespace Renrenex.Rapid.Module
                         FmNewRootWindow.Instance.APIDoAction(FmNewRootWindow.SubmenuItem.ST_UpgradeEdition);
                     }
                     break;
-                case ImpExpManager.ImportResultCode.CouldNotParseFile:
+                case ImpExpManager.ImportResultCode.NoProperLinesFound:
                     lblErrorText.Text = LanguageHelper.GetResource("Error: inFlow couldn't find any properly formatted lines in your file.  Please check that the file is filled in correctly, matching the header.");
                     lblErrorText.Visible = true;
                     break;

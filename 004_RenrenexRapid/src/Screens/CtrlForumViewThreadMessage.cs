@@ -8,7 +8,7 @@ namespace Renrenex.Rapid.Base
 	/// <summary>
 	/// One message of a forum thread: who wrote it and when, and the message itself. The thread
 	/// stacks one of these per message in its scrolling panel. The tag of a message's edit button
-	/// is declared with the base controls.
+	/// is declared with the base controls; the thread reads it when the button is clicked.
 	/// </summary>
 	public partial class CtrlForumViewThreadMessage : UserControl
 	{
@@ -21,6 +21,7 @@ namespace Renrenex.Rapid.Base
 		public Label ctrlTxtAuthor;
 		public Label ctrlTxtDate;
 		public CtrlRichTextbox ctrlRTB;
+		public CtrlStyledButton bttnEditPost;
 
 		public CtrlForumViewThreadMessage()
 		{
@@ -31,7 +32,11 @@ namespace Renrenex.Rapid.Base
 		public ForumMessageListObject ListObject
 		{
 			get { return _ListObject; }
-			set { _ListObject = value; }
+			set
+			{
+				_ListObject = value;
+				bttnEditPost.Tag = new BttnEditPostData(value.ForumMessageId, false);
+			}
 		}
 
 		/// <summary>
@@ -53,7 +58,7 @@ namespace Renrenex.Rapid.Base
 
 		/// <summary>
 		/// Makes the message as tall as its text, so the whole message shows without its own
-		/// scroll bar.
+		/// scroll bar; the edit button sits under the text.
 		/// </summary>
 		public void SetHeight()
 		{
@@ -61,7 +66,25 @@ namespace Renrenex.Rapid.Base
 			int lastChar = Math.Max(0, textbox.TextLength - 1);
 			int textHeight = textbox.GetPositionFromCharIndex(lastChar).Y + textbox.Font.Height * 2;
 			ctrlRTB.Height = Math.Max(40, textHeight);
-			Height = ctrlRTB.Bottom + 10;
+			bttnEditPost.Top = ctrlRTB.Bottom + 4;
+			Height = bttnEditPost.Bottom + 6;
+		}
+
+		/// <summary>
+		/// Edit opens the message for typing and turns the button into Save; Save keeps the text
+		/// on the message and turns it back. This runs before the thread's own handler, which
+		/// reads the new state from the tag and saves the thread.
+		/// </summary>
+		private void bttnEditPost_Click(object sender, EventArgs e)
+		{
+			BttnEditPostData data = (BttnEditPostData)bttnEditPost.Tag;
+			if (data.isUsingSave)
+			{
+				_ListObject.Message = ctrlRTB.RTF;
+			}
+			data.isUsingSave = !data.isUsingSave;
+			ctrlRTB.ReadOnly = !data.isUsingSave;
+			bttnEditPost.Text = LanguageHelper.GetResource(data.isUsingSave ? "&Save" : "&Edit");
 		}
 
 		private void InitializeComponent()
@@ -70,6 +93,7 @@ namespace Renrenex.Rapid.Base
 			ctrlTxtAuthor = new Label();
 			ctrlTxtDate = new Label();
 			ctrlRTB = new CtrlRichTextbox();
+			bttnEditPost = new CtrlStyledButton();
 			SuspendLayout();
 			// 
 			// ctrlTxtAuthor
@@ -96,6 +120,12 @@ namespace Renrenex.Rapid.Base
 			ctrlRTB.Textbox.BorderStyle = BorderStyle.None;
 			ctrlRTB.Textbox.ScrollBars = RichTextBoxScrollBars.None;
 			// 
+			// bttnEditPost
+			// 
+			ScreenStyle.Button(bttnEditPost, "bttnEditPost", "&Edit", new Point(475, 92));
+			bttnEditPost.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			bttnEditPost.Click += new EventHandler(bttnEditPost_Click);
+			// 
 			// CtrlForumViewThreadMessage
 			// 
 			BackColor = Color.White;
@@ -103,6 +133,7 @@ namespace Renrenex.Rapid.Base
 			Controls.Add(ctrlDateTimeLabel);
 			Controls.Add(ctrlTxtDate);
 			Controls.Add(ctrlRTB);
+			Controls.Add(bttnEditPost);
 			Name = "CtrlForumViewThreadMessage";
 			Size = new Size(560, 100);
 			ResumeLayout(false);

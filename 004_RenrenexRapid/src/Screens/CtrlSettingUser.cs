@@ -58,7 +58,7 @@ namespace Renrenex.Rapid.Module
 			ctrlUserList.DataSource = UserCacheListManager.Instance.Cache;
 		}
 
-		private void RefreshAccessGroupListing()
+		public void RefreshAccessGroupListing()
 		{
 			try
 			{
