@@ -56,7 +56,7 @@ namespace SwitchToMultiUser
             _view.SetupDataSources(_viewModel);
 
             // start switcher depending on the setup mode
-            if (_setupType == SetupType.SwitchToMultiUserMode)
+            if (_setupType == SetupType.SwitchToMultiUser)
             {
                 _viewModel.Title = LanguageHelper.GetMessage("Multi-User Mode");
                 _viewModel.HeaderMessage = LanguageHelper.GetMessage("Setting this computer as a server");
@@ -77,7 +77,7 @@ namespace SwitchToMultiUser
             try
             {
                 // The troubleshooting page matches the direction of the switch that was requested.
-                string url = _setupType == SetupType.SwitchToMultiUserMode ? _setupMultiUserModeManuallyURL : _setupSingleUserModeManuallyURL;
+                string url = _setupType == SetupType.SwitchToMultiUser ? _setupMultiUserModeManuallyURL : _setupSingleUserModeManuallyURL;
                 System.Diagnostics.Process.Start(url);
             }
             catch

@@ -554,24 +554,24 @@ namespace Renrenex.Rapid.Module
 
       if (days > 0)
       {
-        string daysLeftStr = LanguageHelper.GetMessage("{0}  ({1} days left)", new string[0], promo, days.ToString());
+        string daysLeftStr = LanguageHelper.GetMessage("{0}  ({1} days left)", new string[0], new string[] { promo, days.ToString() });
         // On the final day, the label shows "Last Day TODAY" instead of the day count.
         if (days == 1)
         {
-          daysLeftStr = LanguageHelper.GetMessage("{0}  (Last Day TODAY)", new string[0], promo);
+          daysLeftStr = LanguageHelper.GetMessage("{0}  (Last Day TODAY)", new string[0], new string[] { promo });
         }
 
         // A percentage discount reads like "10%" and a fixed amount like "$10".
-        lblDiscountDesc.Text = LanguageHelper.GetMessage("{0} off discount promo code", new string[0], (percent ? dv + "%" : "$" + dv));
+        lblDiscountDesc.Text = LanguageHelper.GetMessage("{0} off discount promo code", new string[0], new string[] { (percent ? dv + "%" : "$" + dv) });
         lblDiscount.Text = daysLeftStr;
         lblDiscountDesc.Visible = true;
         lblDiscount.Visible = true;
       }
       else if (isInCountDown)
       {
-        string daysLeftStr = LanguageHelper.GetMessage("{0}  (Just for TODAY)", new string[0], promo);
+        string daysLeftStr = LanguageHelper.GetMessage("{0}  (Just for TODAY)", new string[0], new string[] { promo });
 
-        lblDiscountDesc.Text = LanguageHelper.GetMessage("{0} off discount promo code", new string[0], (percent ? dv + "%" : "$" + dv));
+        lblDiscountDesc.Text = LanguageHelper.GetMessage("{0} off discount promo code", new string[0], new string[] { (percent ? dv + "%" : "$" + dv) });
         lblDiscount.Text = daysLeftStr;
         lblDiscountDesc.Visible = true;
         lblDiscount.Visible = true;
@@ -594,8 +594,8 @@ namespace Renrenex.Rapid.Module
       LinkAction linkAction = (LinkAction)((LinkLabel)sender).Tag;
       linkAction.Title.LinkBehavior = System.Windows.Forms.LinkBehavior.AlwaysUnderline;
       linkAction.Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.AlwaysUnderline;
-      CtrlLinkLabel.ChangeLinkColor(linkAction.Title, Color.FromArgb(64, 64, 64));
-      CtrlLinkLabel.ChangeLinkColor(linkAction.Desc, Color.FromArgb(90, 90, 90));
+      ((CtrlLinkLabel)linkAction.Title).ChangeLinkColor(Color.FromArgb(64, 64, 64));
+      ((CtrlLinkLabel)linkAction.Desc).ChangeLinkColor(Color.FromArgb(90, 90, 90));
       ResumeLayout(false);
     }
 
@@ -606,8 +606,8 @@ namespace Renrenex.Rapid.Module
       linkAction.Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       linkAction.Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       
-      CtrlLinkLabel.ChangeLinkColor(linkAction.Title, Color.FromArgb(90, 90, 90));
-      CtrlLinkLabel.ChangeLinkColor(linkAction.Desc, Color.FromArgb(120, 120, 120));
+      ((CtrlLinkLabel)linkAction.Title).ChangeLinkColor(Color.FromArgb(90, 90, 90));
+      ((CtrlLinkLabel)linkAction.Desc).ChangeLinkColor(Color.FromArgb(120, 120, 120));
       ResumeLayout(false);
     }
 

@@ -98,7 +98,7 @@ namespace Renrenex.Rapid.Module {
         /// </summary>
         public bool? PinnedColumnVisibility(DataGridViewColumn col) {
             if (col == IsActive) {
-                return searchCriteria.Show != EnumActive.Enums.Active;
+                return searchCriteria.Show != (int)EnumActive.Enums.Active;
             } else if (col == descriptionDataGridViewColumn) {
                 if (CompanyPreferences.Instance.ShowDescription) {
                     return null;

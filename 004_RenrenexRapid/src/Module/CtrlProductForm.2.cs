@@ -20,6 +20,22 @@ namespace Renrenex.Rapid.Module
 			IControlByEdition,
 			ISavedWithNewObject
 	{
+		#region Fields
+
+		private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
+		/// <summary>
+		/// An instance field, as SaveRecord reads it through this. "Product" fills the {0} of the
+		/// start and no-change templates.
+		/// </summary>
+		private BaseUserControl.SaveMessages DefaultSaveMessages = new BaseUserControl.SaveMessages(
+			LanguageHelper.GetMessage(MessageTemplate.StartSaving, "Product", null),
+			LanguageHelper.GetMessage(MessageTemplate.FinishSavingNoChange, "Product", null),
+			LanguageHelper.GetMessage(MessageTemplate.FinishSavingSuccess),
+			LanguageHelper.GetMessage(MessageTemplate.FinishSavingFailed));
+
+		#endregion
+
 		#region Data Binding Functions
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
@@ -293,7 +309,7 @@ namespace Renrenex.Rapid.Module
 			
 			if (!this._ParentListing.AllowNavigateAway()) return;
 				
-			base.ShowLoadVersionStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Product"));
+			base.ShowLoadVersionStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Product", null));
 			var success = false;
 			try
 			{
@@ -334,7 +350,7 @@ namespace Renrenex.Rapid.Module
 			}
 			// else normal editing mode
 			base.ShowLoadVersionFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithoutName, "Product", this._Product.Name),
-			                           LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Product version"),
+			                           LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Product version", null),
 			                           success);
 		}
 
@@ -418,7 +434,7 @@ namespace Renrenex.Rapid.Module
 				return NavigationResult.Cancelled;
 			}
 
-			base.ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Product"));
+			base.ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Product", null));
 
 			Product thisProduct;
 			var success = false;
@@ -439,7 +455,7 @@ namespace Renrenex.Rapid.Module
 			this.RebindProduct(thisProduct);
 			this.ctrlTab.SelectedIndex = 0;
 			base.ShowLoadRecordFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithoutName, "Product", this._Product.Name),
-			                          LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Product"),
+			                          LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Product", null),
 			                          success);
 			if (success)
 			{
@@ -618,9 +634,9 @@ namespace Renrenex.Rapid.Module
 				// quantity between locations, and otherwise it becomes an adjustment. With
 				// verifyStockChanges set, the user confirms in a dialog and the dialog's result
 				// counts. Without it, the change is applied directly.
-				if (this.CanDoStockTransfer(d))
+				if (CanDoStockTransfer(d))
 				{
-					StockTransfer transfer = this.DoStockTransfer(this._Product.ProdId, d);
+					StockTransfer transfer = DoStockTransfer(this._Product.ProdId, d);
 					if (verifyStockChanges)
 					{
 						using (FmStockTransfer form = new FmStockTransfer(transfer))
@@ -663,7 +679,7 @@ namespace Renrenex.Rapid.Module
 				// registered here applies only to this stock update.
 				StandardExceptionHandler seh = StandardExceptionHandler.NewInstance;
 				seh.RegisterErrorHandler(NEGATIVE_INVENTORY_ERROR,
-				                         new ErrorHandlerWithParameters(new ErrorHandlerDelegate(this.NegativeInventoryHandler)));
+				                         new ErrorHandlerWithParameters(new ErrorHandlerDelegate(this.NegativeInventoryHandler), null));
 				// A Retry answer repeats the whole stock update with negative inventory allowed.
 				// The outcome of that retry is not passed back, so this call still returns false
 				// and the caller skips refreshing current stock.

@@ -32,8 +32,8 @@ namespace Renrenex.Rapid.Module
             new BaseUserControl.SaveMessages(
                 isActive ? "Activating Product..." : "Deactivating Product...",
                 "Product was not changed.  No saving occurred!",
-                LanguageHelper.GetMessage(isActive ? "{0} Activated!" : "{0} Deactivated!", "Product"),
-                LanguageHelper.GetMessage("{0} Product Failed.  Changes are NOT saved.  Please try again.", isActive ? "Activating" : "Deactivating")
+                LanguageHelper.GetMessage(isActive ? "{0} Activated!" : "{0} Deactivated!", "Product", null),
+                LanguageHelper.GetMessage("{0} Product Failed.  Changes are NOT saved.  Please try again.", isActive ? "Activating" : "Deactivating", null)
             ), false, false
         );
 
@@ -180,7 +180,7 @@ namespace Renrenex.Rapid.Module
         ls = new LocationStruct(i.LocationId, i.Sublocation);
         // Locations with an id of zero or less and special locations are skipped on both sides.
         // Edits to them never produce a delta.
-        if (ls.LocationId <= 0 || Location.IsSpecialLocation(ls.LocationId))
+        if (ls.LocationId <= 0 || Renrenex.Rapid.Module.Location.IsSpecialLocation(ls.LocationId))
         {
           continue;
         }
@@ -200,7 +200,7 @@ namespace Renrenex.Rapid.Module
       foreach (var cq in cqal)
       {
         ls = new LocationStruct(cq.LocationId, cq.Sublocation);
-        if (ls.LocationId <= 0 || Location.IsSpecialLocation(ls.LocationId))
+        if (ls.LocationId <= 0 || Renrenex.Rapid.Module.Location.IsSpecialLocation(ls.LocationId))
         {
           continue;
         }
@@ -408,6 +408,52 @@ namespace Renrenex.Rapid.Module
 
     #endregion Image control
 
+    #region Attachments
+
+    private void bttnAttachment_Click(object sender, EventArgs e)
+    {
+      // The menu shortcut comes through here as well, so the button's Enabled state gates both.
+      if (!bttnAttachment.Enabled) return;
+
+      try
+      {
+        using (FmAttachment form = new FmAttachment(_Product, _Product.ProductAttachmentList, ColorSchemeConstants.InventoryModuleTheme, AccessRights.INV_Product_Edit))
+        {
+          // The count on the button is refreshed when the dialog closes.
+          form.FormClosed += FormClosedEventHandler_FormClosed;
+          form.ShowDialog(this.ParentForm);
+        }
+      }
+      catch (Exception ex)
+      {
+        StandardExceptionHandler.PublicInstance.HandleException(ex);
+      }
+    }
+
+    private void FormClosedEventHandler_FormClosed(object sender, FormClosedEventArgs e)
+    {
+      RefreshAttachmentDisplay();
+    }
+
+    private void RefreshAttachmentDisplay()
+    {
+      // Pending attachment updates are counted when present, else the saved list. For example, 3
+      // attachments show "Attachment (3)" and none shows just the label.
+      int count = _Product.UpdateAttachments != null ? _Product.UpdateAttachments.Count : _Product.ProductAttachmentList.Count;
+      bttnAttachment.Text = LanguageHelper.GetResource("Attachment");
+      if (count > 0)
+      {
+        bttnAttachment.Text += " (" + count + ")";
+      }
+    }
+
+    private void addAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
+    {
+      bttnAttachment_Click(sender, e);
+    }
+
+    #endregion Attachments
+
 
 
     private void RebindProduct(Product product)
@@ -549,6 +595,19 @@ namespace Renrenex.Rapid.Module
 
     #endregion
 
+    #region IControlByEdition Members
+
+    /// <summary>
+    /// The bill of materials is what work orders assemble, and work orders belong to the Premium
+    /// edition, so the tip over its heading names that edition when the current one is lower.
+    /// </summary>
+    public void RefreshUIFromEdition()
+    {
+      EditionControlsManager.SetToolTipTitleByEdition(this.visualTipProvider1, this.lblBOM, EnumEdition.Enums.Standard);
+    }
+
+    #endregion
+
 
     private void dataGridView2_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
     {
@@ -676,8 +735,8 @@ namespace Renrenex.Rapid.Module
 
       bool isStockItem = this._Product.ItemType == (int)EnumItemType.Enums.StockedProduct;
 
-      this.salesInfoLblHider.ShowHideControls((CompanyPreferences.Instance.ShowItemTax));
-      this.salesInfoCtrlHider.ShowHideControls((CompanyPreferences.Instance.ShowItemTax), true);
+      this.salesInfoLblHider.ShowHideControls(new bool[] { CompanyPreferences.Instance.ShowItemTax });
+      this.salesInfoCtrlHider.ShowHideControls(new bool[] { CompanyPreferences.Instance.ShowItemTax, true });
 
       // One flag per control, in the order given to the hiders: barcode, reorder point, reorder
       // quantity, location, sublocation, last vendor. Changing the hider lists means changing this

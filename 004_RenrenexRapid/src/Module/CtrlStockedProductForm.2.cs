@@ -38,7 +38,7 @@ namespace Renrenex.Rapid.Module {
             RefreshEntityComboBoxes();
             InitRefTables();
 
-            OptionControlsManager.RegisterOptionControls(this);
+            OptionControlsManager.Instance.RegisterOptionControls(this);
             SecurityManager.Instance.RegisterSecuredControls(this);
         }
 
@@ -174,7 +174,7 @@ namespace Renrenex.Rapid.Module {
             Product product = this._Product;
             // The source product is kept in a local because NewRecord rebinds _Product to a fresh
             // object; the copy is made only if that navigation is not cancelled.
-            if (product != null && ((CtrlProduct)this.ParentListing).NewRecord(EnumItemType.Enums.StockedProduct) == NavigationResult.OK) {
+            if (product != null && ((CtrlProduct)this.ParentListing).NewRecord() == NavigationResult.OK) {
                 this._Product.CloneFrom(product);
                 // The duplicate gets a reset version and always starts active, whatever the state
                 // of the source.
@@ -197,7 +197,7 @@ namespace Renrenex.Rapid.Module {
                 try {
                     using (FmVersion form = new FmVersion(
 
-                            ProductVersionList.GetFromStoredProcedure(_Product.ProductId), 
+                            ProductVersionList.GetFromStoredProcedure(_Product.ProdId), 
                             ColorSchemeConstants.InventoryModuleTheme)
                         ) {
                         form.ShowDialog();
@@ -226,7 +226,7 @@ namespace Renrenex.Rapid.Module {
                     // Picking the latest version refetches the product from the database; any
                     // older version is applied to the current object with SetToVersion.
                     if (max > 0 && selected == max) {
-                        this._Product = Product.GetProduct(_Product.ProductId);
+                        this._Product = Product.GetProduct(_Product.ProdId);
                     } else {
                         _Product.SetToVersion(selected, max);
                     }
@@ -466,7 +466,7 @@ namespace Renrenex.Rapid.Module {
         public void GetCurrentStock() {
             try {
                 decimal onHand, onSales, onOrder;
-                ItemInventoryList itemInventoryList = ItemInventoryList.GetFromStoredProcedureWithSummary(this._Product.ProductId, false, out onHand, out onSales, out onOrder);    
+                ItemInventoryList itemInventoryList = ItemInventoryList.GetFromStoredProcedureWithSummary(this._Product.ProdId, false, out onHand, out onSales, out onOrder);    
                 
                 InPlaceSortedBindingList<ItemInventory> sortedItemInventoryList = new InPlaceSortedBindingList<ItemInventory>(itemInventoryList);
                 
@@ -490,7 +490,7 @@ namespace Renrenex.Rapid.Module {
         public void GetTransactionHistory() {
 
             try {
-                ItemTransactionHistoryList itemTransactionHistoryList = ItemTransactionHistoryList.GetFromStoredProcedure(this._Product.ProductId);
+                ItemTransactionHistoryList itemTransactionHistoryList = ItemTransactionHistoryList.GetFromStoredProcedure(this._Product.ProdId);
                 InPlaceSortedBindingList<ItemTransactionHistory> sortedItemTransactionHistoryList = new InPlaceSortedBindingList<ItemTransactionHistory>(itemTransactionHistoryList);
 
                 this.itemTransactionHistoryListBindingSource.DataSource = null;
@@ -520,7 +520,7 @@ namespace Renrenex.Rapid.Module {
 
             this.ctrlPrices1.ProductPriceList = _Product.ProductPriceList;
 
-            RebindProductDefaultVendorItem(_Product.DefaultVendorId);
+            RebindProductDefaultVendorItem(_Product.LastVendorId);
 
 
             GetCurrentStock();
@@ -539,7 +539,7 @@ namespace Renrenex.Rapid.Module {
             RefreshUIFromSecurityRightsHelper(); 
 
             this._Product.PropertyChanged += new PropertyChangedEventHandler(_Product_PropertyChanged);
-            this._CurrentShowingId = new ItemIdStruct(_Product.ProductId, _Product.ItemType);
+            this._CurrentShowingId = new ItemIdStruct(_Product.ProdId, _Product.ItemType);
 
             ResumeLayout();
 
@@ -585,7 +585,7 @@ namespace Renrenex.Rapid.Module {
 
         private void ctrlPreferredVendor_SelectedIndexChanged(object sender, EventArgs e) {
             if (this._Product != null) {
-                RebindProductDefaultVendorItem(this._Product.DefaultVendorId);
+                RebindProductDefaultVendorItem(this._Product.LastVendorId);
             }
         }
 
@@ -608,7 +608,7 @@ namespace Renrenex.Rapid.Module {
                 if (purchasable) {
                     // Even when purchasable, the vendor price fields stay disabled until a default
                     // vendor is chosen.
-                    Boolean enablePurchaseInfo = this._Product.DefaultVendorId != null && this._Product.DefaultVendorId > 0;
+                    Boolean enablePurchaseInfo = this._Product.LastVendorId != null && this._Product.LastVendorId > 0;
 
                     this.label34.Enabled = enablePurchaseInfo;
                     this.label35.Enabled = enablePurchaseInfo;
@@ -705,15 +705,11 @@ namespace Renrenex.Rapid.Module {
                 case (int)EnumInventoryBatchType.Enums.Picking :
                 case (int)EnumInventoryBatchType.Enums.Shipping :
                 case (int)EnumInventoryBatchType.Enums.Restock :
-                    CtrlSalesOrder page0 = (CtrlSalesOrder)FmRootWindow.PopupPage( FmRootWindow.Pages.SalesOrder);
-                    page0.Show(ShowPanel.PartialListingWithDetails);
-                    page0.ShowRecord( history.RecordId.Value );
+                    CtrlSalesOrder.ShowNewSalesOrderTab(history.RecordId.Value);
                     break;
                 case (int)EnumInventoryBatchType.Enums.Receiving :
                 case (int)EnumInventoryBatchType.Enums.Unstocking  :
-                    CtrlPurchaseOrder page1 = (CtrlPurchaseOrder)FmRootWindow.PopupPage(FmRootWindow.Pages.PurchaseOrder);
-                    page1.Show(ShowPanel.PartialListingWithDetails);
-                    page1.ShowRecord( history.RecordId.Value  );
+                    CtrlPurchaseOrder.ShowNewPurchaseOrderTab(history.RecordId.Value);
                     break;
             }
         }

@@ -162,7 +162,7 @@ namespace Renrenex.Rapid.Module
 			this.EndEditToDatabinding();
 			// A blank details pane has nothing to save, so navigation is allowed before any
 			// product checks run.
-			if (((CtrlProduct)this._ParentListing).NowShowing == CtrlProduct.States.Blank)
+			if (((CtrlProduct)this._ParentListing).NowShowing == ShowPanel.FullListing)
 			{
 				return true;
 			}
@@ -238,7 +238,7 @@ namespace Renrenex.Rapid.Module
                 
 				// Adjustment lines start at zero change, while transfer lines below start with the
 				// row's full quantity at the same location as source and destination.
-				form.AddNewLine(itemInventory.ItemId, itemInventory.ItemType, itemInventory.LocationId, itemInventory.Sublocation, 0);
+				form.AddNewLine(itemInventory.ProdId, this._Product.ItemType, itemInventory.LocationId, itemInventory.Sublocation, 0);
 				bAnyLinesAdded = true;
 			}
 
@@ -247,7 +247,7 @@ namespace Renrenex.Rapid.Module
 			// line because it has no stored identity yet.
 			if (!bAnyLinesAdded && !this._Product.IsNew)
 			{
-				form.AddNewLine(this._Product.ProductId, this._Product.ItemType, this._Product.DefaultLocationId ?? ((GenGlobalDefaults)GlobalDefaults.Instance).DefaultLocationId, this._Product.DefaultSublocation, 0);
+				form.AddNewLine(this._Product.ProdId, this._Product.ItemType, this._Product.DefaultLocationId ?? ((GenGlobalDefaults)GlobalDefaults.Instance).DefaultLocationId, this._Product.DefaultSublocation, 0);
 			}
 
 			// The forms are modeless, so stock and history are reloaded only when the form closes,
@@ -288,13 +288,13 @@ namespace Renrenex.Rapid.Module
 					continue;
 				}
                 
-				form.AddNewLine(itemInventory.ItemId, itemInventory.ItemType, itemInventory.LocationId, itemInventory.Sublocation,
+				form.AddNewLine(itemInventory.ProdId, this._Product.ItemType, itemInventory.LocationId, itemInventory.Sublocation,
 					itemInventory.LocationId, itemInventory.Sublocation, itemInventory.Quantity);
 				bAnyLinesAdded = true;
 			}
 			if (!bAnyLinesAdded && !this._Product.IsNew)
 			{
-				form.AddNewLine(this._Product.ProductId, this._Product.ItemType,
+				form.AddNewLine(this._Product.ProdId, this._Product.ItemType,
 					this._Product.DefaultLocationId ?? ((GenGlobalDefaults)GlobalDefaults.Instance).DefaultLocationId, this._Product.DefaultSublocation,
 					this._Product.DefaultLocationId ?? ((GenGlobalDefaults)GlobalDefaults.Instance).DefaultLocationId, this._Product.DefaultSublocation, 0);
 			}
@@ -357,7 +357,7 @@ namespace Renrenex.Rapid.Module
 			// A picked row still opens the form, but the form has no lines.
 			if (itemInventory.LocationId != Constants.PickedLocationId)
 			{
-				form.AddNewLine(itemInventory.ItemId, itemInventory.ItemType, itemInventory.LocationId, itemInventory.Sublocation, 0);
+				form.AddNewLine(itemInventory.ProdId, this._Product.ItemType, itemInventory.LocationId, itemInventory.Sublocation, 0);
 			}
 
 			form.FormClosed += new FormClosedEventHandler(form_FormClosed);
@@ -383,7 +383,7 @@ namespace Renrenex.Rapid.Module
 					continue;
 				}
 
-				form.AddNewLine(itemInventory.ItemId, itemInventory.ItemType, itemInventory.LocationId, itemInventory.Sublocation, 0);
+				form.AddNewLine(itemInventory.ProdId, this._Product.ItemType, itemInventory.LocationId, itemInventory.Sublocation, 0);
 			}
 			
 			form.FormClosed += new FormClosedEventHandler(form_FormClosed);
@@ -410,7 +410,7 @@ namespace Renrenex.Rapid.Module
 					continue;
 				}
 
-				form.AddNewLine(itemInventory.ItemId, itemInventory.ItemType, itemInventory.LocationId, itemInventory.Sublocation,
+				form.AddNewLine(itemInventory.ProdId, this._Product.ItemType, itemInventory.LocationId, itemInventory.Sublocation,
 					itemInventory.LocationId, itemInventory.Sublocation, itemInventory.Quantity);
 			}
 

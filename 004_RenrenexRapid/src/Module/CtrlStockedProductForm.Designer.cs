@@ -957,7 +957,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlPreferredVendor.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.ctrlPreferredVendor.BorderColor = System.Drawing.Color.LightGray;
             this.ctrlPreferredVendor.ConvertEnterToTabForDialogs = false;
-            this.ctrlPreferredVendor.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.productBindingSource, "DefaultVendorId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.ctrlPreferredVendor.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.productBindingSource, "LastVendorId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.ctrlPreferredVendor.DisplayAllForNull = false;
             this.ctrlPreferredVendor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ctrlPreferredVendor.EntityType = Renrenex.Rapid.Base.EnumEntities.Enum.Vendor;
@@ -1310,14 +1310,9 @@ namespace Renrenex.Rapid.Module
             this.ctrlPrices1.IncludeInactive = false;
             this.ctrlPrices1.Location = new System.Drawing.Point(15, 279);
             this.ctrlPrices1.Name = "ctrlPrices1";
-            this.ctrlPrices1.PriceHeight = 25;
             this.ctrlPrices1.PriceLabelWidth = 90;
             this.ctrlPrices1.ProductCost = null;
-            this.ctrlPrices1.ProductCostControl = this.ctrlCost;
             this.ctrlPrices1.ProductPriceList = null;
-            this.ctrlPrices1.ServiceCost = null;
-            this.ctrlPrices1.ServiceCostControl = null;
-            this.ctrlPrices1.ServicePriceList = null;
             this.ctrlPrices1.Size = new System.Drawing.Size(279, 73);
             this.ctrlPrices1.TabIndex = 14;
             // 

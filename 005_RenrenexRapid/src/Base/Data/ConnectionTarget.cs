@@ -34,6 +34,7 @@ namespace Renrenex.Rapid.Base
 		private const string REG_USESAMPLE = "UseSample";
 		private const string LOCAL_HOSTNAME = ".";
 		private const string SAMPLE_DATABASE_SUFFIX = "Sample";
+		private const int CONNECT_TIMEOUT_SECONDS = 5;
 
 		private static readonly ILog log = LogManager.GetLogger(typeof(ConnectionTarget));
 		private static ConnectionTarget _Instance;
@@ -296,8 +297,9 @@ namespace Renrenex.Rapid.Base
 		}
 
 		/// <summary>
-		/// The connection string for the current target. timeoutSeconds replaces the connect
-		/// timeout of the setting when given.
+		/// The connection string for the current target. The connect timeout is timeoutSeconds
+		/// when given, else CONNECT_TIMEOUT_SECONDS: the setting's own timeout is meant for
+		/// attaching a database file, not for reaching a server.
 		/// </summary>
 		public string GetConnectionString(int? timeoutSeconds)
 		{
@@ -315,7 +317,7 @@ namespace Renrenex.Rapid.Base
 				result.UserID = settings.UserID;
 				result.Password = _Password;
 			}
-			result.ConnectTimeout = timeoutSeconds ?? settings.ConnectTimeout;
+			result.ConnectTimeout = timeoutSeconds ?? CONNECT_TIMEOUT_SECONDS;
 			return result.ConnectionString;
 		}
 

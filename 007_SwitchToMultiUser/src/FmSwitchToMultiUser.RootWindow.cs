@@ -1,0 +1,28 @@
+namespace SwitchToMultiUser
+{
+    using System.ComponentModel;
+
+    /// <summary>
+    /// The dialog is the root window the RootWindowPresenter drives: the presenter gives it its
+    /// title and tells it which screen to show.
+    /// </summary>
+    public partial class FmSwitchToMultiUser : IRootWindow
+    {
+        void IRootWindow.SetupDataSources(RootWindowViewModel viewModel)
+        {
+            this.Text = viewModel.Title;
+            viewModel.PropertyChanged += delegate(object sender, PropertyChangedEventArgs e)
+            {
+                this.Text = viewModel.Title;
+            };
+        }
+
+        void IRootWindow.ChangeScreens(Screens screen)
+        {
+            if (screen == Screens.SwitchToSingleUser)
+                this.SwitchToSingleUser();
+            else if (screen == Screens.FinishMultiUser)
+                this.FinishSwitchToMultiUser(null);
+        }
+    }
+}
