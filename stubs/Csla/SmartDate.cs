@@ -1,5 +1,7 @@
 // Stand-in for the CSLA .NET framework, written from this program's calls.
 using System;
+using System.ComponentModel;
+using System.Globalization;
 
 namespace Csla
 {
@@ -9,6 +11,7 @@ namespace Csla
 	/// The default value is an empty date.
 	/// </summary>
 	[Serializable]
+	[TypeConverter(typeof(SmartDateConverter))]
 	public struct SmartDate : IComparable, IComparable<SmartDate>
 	{
 		private DateTime _date;
@@ -155,6 +158,40 @@ namespace Csla
 		public static explicit operator DateTime(SmartDate value)
 		{
 			return value._date;
+		}
+	}
+
+	/// <summary>
+	/// Lets data binding turn the text of a date box into a SmartDate and back.
+	/// </summary>
+	public class SmartDateConverter : TypeConverter
+	{
+		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		{
+			return sourceType == typeof(string) || sourceType == typeof(DateTime) || base.CanConvertFrom(context, sourceType);
+		}
+
+		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+		{
+			if (value is string)
+				return new SmartDate((string)value);
+			if (value is DateTime)
+				return new SmartDate((DateTime)value);
+			return base.ConvertFrom(context, culture, value);
+		}
+
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			return destinationType == typeof(string) || destinationType == typeof(DateTime) || base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+		{
+			if (value is SmartDate && destinationType == typeof(string))
+				return ((SmartDate)value).Text;
+			if (value is SmartDate && destinationType == typeof(DateTime))
+				return ((SmartDate)value).Date;
+			return base.ConvertTo(context, culture, value, destinationType);
 		}
 	}
 }

@@ -306,17 +306,8 @@ namespace Renrenex.Rapid.Module
             this.ctrlUnstockRemarks = new Renrenex.Rapid.Base.CtrlStyledTextBox();
             this.ctrlQuickUnstock = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlUnstockAll = new Renrenex.Rapid.Base.CtrlStyledButton();
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderLineListBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderReceiveLineListBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderPaymentLineListBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderReturnLineListBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderUnstockLineListBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.enumPurchaseOrderStatusBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.paymentTermsCacheListBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.vendorListCacheListBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.orderTaxCodeCacheListBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.customFieldsBindingSource)).BeginInit();
+            // The binding sources are not put through BeginInit/EndInit: ending their init resets the
+            // grids bound to them, whose row events need a record bound first.
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ctrlErrorOrder)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ctrlErrorReceive)).BeginInit();
@@ -911,6 +902,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlVendorAddress.DataBindings.Add(new System.Windows.Forms.Binding("PostalCode", this.purchaseOrderBindingSource, "VendorPostalCode", true));
             this.ctrlVendorAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressRemarks", this.purchaseOrderBindingSource, "VendorAddressRemarks", true));
             this.ctrlVendorAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressType", this.purchaseOrderBindingSource, "VendorAddressType", true));
+            this.ctrlVendorAddress.DataBindings["AddressType"].DataSourceNullValue = null;
             this.ctrlVendorAddress.HasAddressRemarks = true;
             this.ctrlVendorAddress.HasAddressType = true;
             this.ctrlVendorAddress.Location = new System.Drawing.Point(8, 110);
@@ -1003,6 +995,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlShipToAddress.DataBindings.Add(new System.Windows.Forms.Binding("PostalCode", this.purchaseOrderBindingSource, "ShipToPostalCode", true));
             this.ctrlShipToAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressRemarks", this.purchaseOrderBindingSource, "ShipToAddressRemarks", true));
             this.ctrlShipToAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressType", this.purchaseOrderBindingSource, "ShipToAddressType", true));
+            this.ctrlShipToAddress.DataBindings["AddressType"].DataSourceNullValue = null;
             this.ctrlShipToAddress.HasAddressName = true;
             this.ctrlShipToAddress.HasAddressRemarks = true;
             this.ctrlShipToAddress.HasAddressType = true;
@@ -1022,6 +1015,7 @@ namespace Renrenex.Rapid.Module
             // ctrlPaymentTerms
             // 
             this.ctrlPaymentTerms.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.purchaseOrderBindingSource, "PaymentTermsId", true));
+            this.ctrlPaymentTerms.DataBindings["SelectedValue"].DataSourceNullValue = null;
             this.ctrlPaymentTerms.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ctrlPaymentTerms.EntityType = Renrenex.Rapid.Base.EnumEntities.Enum.PaymentTerms;
             this.ctrlPaymentTerms.Location = new System.Drawing.Point(695, 10);
@@ -1057,6 +1051,7 @@ namespace Renrenex.Rapid.Module
             // ctrlLocation
             // 
             this.ctrlLocation.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.purchaseOrderBindingSource, "LocationId", true));
+            this.ctrlLocation.DataBindings["Value"].DataSourceNullValue = null;
             this.ctrlLocation.Location = new System.Drawing.Point(695, 60);
             this.ctrlLocation.Name = "ctrlLocation";
             this.ctrlLocation.Size = new System.Drawing.Size(185, 21);
@@ -1404,6 +1399,7 @@ namespace Renrenex.Rapid.Module
             // ctrlSWDueDate
             // 
             this.ctrlSWDueDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.purchaseOrderBindingSource, "DueDate", true));
+            this.ctrlSWDueDate.DataBindings["Text"].DataSourceNullValue = null;
             this.ctrlSWDueDate.Location = new System.Drawing.Point(115, 8);
             this.ctrlSWDueDate.Name = "ctrlSWDueDate";
             this.ctrlSWDueDate.Size = new System.Drawing.Size(165, 21);
@@ -1520,6 +1516,7 @@ namespace Renrenex.Rapid.Module
             // ctrlSWReqShipDate
             // 
             this.ctrlSWReqShipDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.purchaseOrderBindingSource, "RequestShipDate", true));
+            this.ctrlSWReqShipDate.DataBindings["Text"].DataSourceNullValue = null;
             this.ctrlSWReqShipDate.Location = new System.Drawing.Point(395, 8);
             this.ctrlSWReqShipDate.Name = "ctrlSWReqShipDate";
             this.ctrlSWReqShipDate.Size = new System.Drawing.Size(200, 21);
@@ -1633,6 +1630,7 @@ namespace Renrenex.Rapid.Module
             // 
             this.ctrlSWFreight.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ctrlSWFreight.DataBindings.Add(new System.Windows.Forms.Binding("NullableValue", this.purchaseOrderBindingSource, "OrderExtra", true));
+            this.ctrlSWFreight.DataBindings["NullableValue"].DataSourceNullValue = null;
             this.ctrlSWFreight.Location = new System.Drawing.Point(735, 77);
             this.ctrlSWFreight.Name = "ctrlSWFreight";
             this.ctrlSWFreight.Size = new System.Drawing.Size(110, 20);
@@ -1938,6 +1936,7 @@ namespace Renrenex.Rapid.Module
             // ctrlReqShipDate
             // 
             this.ctrlReqShipDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.purchaseOrderBindingSource, "RequestShipDate", true));
+            this.ctrlReqShipDate.DataBindings["Text"].DataSourceNullValue = null;
             this.ctrlReqShipDate.Location = new System.Drawing.Point(395, 8);
             this.ctrlReqShipDate.Name = "ctrlReqShipDate";
             this.ctrlReqShipDate.Size = new System.Drawing.Size(200, 21);
@@ -2061,6 +2060,7 @@ namespace Renrenex.Rapid.Module
             // 
             this.ctrlOrderExtra.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ctrlOrderExtra.DataBindings.Add(new System.Windows.Forms.Binding("NullableValue", this.purchaseOrderBindingSource, "OrderExtra", true));
+            this.ctrlOrderExtra.DataBindings["NullableValue"].DataSourceNullValue = null;
             this.ctrlOrderExtra.Location = new System.Drawing.Point(735, 77);
             this.ctrlOrderExtra.Name = "ctrlOrderExtra";
             this.ctrlOrderExtra.Size = new System.Drawing.Size(110, 20);
@@ -2125,14 +2125,14 @@ namespace Renrenex.Rapid.Module
             this.receiveNameColumn.DataPropertyName = "ProdId";
             this.receiveNameColumn.HeaderText = "Item";
             this.receiveNameColumn.Name = "receiveNameColumn";
-            this.receiveNameColumn.Width = 150;
+            this.receiveNameColumn.Width = 130;
             // 
             // receiveDescriptionColumn
             // 
             this.receiveDescriptionColumn.DataPropertyName = "Description";
             this.receiveDescriptionColumn.HeaderText = "Description";
             this.receiveDescriptionColumn.Name = "receiveDescriptionColumn";
-            this.receiveDescriptionColumn.Width = 150;
+            this.receiveDescriptionColumn.Width = 130;
             // 
             // receiveVendorProductCodeColumn
             // 
@@ -2354,6 +2354,7 @@ namespace Renrenex.Rapid.Module
             // ctrlDueDate
             // 
             this.ctrlDueDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.purchaseOrderBindingSource, "DueDate", true));
+            this.ctrlDueDate.DataBindings["Text"].DataSourceNullValue = null;
             this.ctrlDueDate.Location = new System.Drawing.Point(115, 33);
             this.ctrlDueDate.Name = "ctrlDueDate";
             this.ctrlDueDate.Size = new System.Drawing.Size(165, 21);
@@ -2370,6 +2371,7 @@ namespace Renrenex.Rapid.Module
             // ctrlDatePaid
             // 
             this.ctrlDatePaid.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.purchaseOrderBindingSource, "DatePaid", true));
+            this.ctrlDatePaid.DataBindings["Text"].DataSourceNullValue = null;
             this.ctrlDatePaid.Location = new System.Drawing.Point(115, 58);
             this.ctrlDatePaid.Name = "ctrlDatePaid";
             this.ctrlDatePaid.Size = new System.Drawing.Size(165, 21);
@@ -2479,6 +2481,7 @@ namespace Renrenex.Rapid.Module
             // 
             this.ctrlPaymentExtra.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ctrlPaymentExtra.DataBindings.Add(new System.Windows.Forms.Binding("NullableValue", this.purchaseOrderBindingSource, "PaymentExtra", true));
+            this.ctrlPaymentExtra.DataBindings["NullableValue"].DataSourceNullValue = null;
             this.ctrlPaymentExtra.Location = new System.Drawing.Point(735, 77);
             this.ctrlPaymentExtra.Name = "ctrlPaymentExtra";
             this.ctrlPaymentExtra.Size = new System.Drawing.Size(110, 20);
@@ -2679,6 +2682,7 @@ namespace Renrenex.Rapid.Module
             // ctrlReturnDate
             // 
             this.ctrlReturnDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.purchaseOrderBindingSource, "ReturnDate", true));
+            this.ctrlReturnDate.DataBindings["Text"].DataSourceNullValue = null;
             this.ctrlReturnDate.Location = new System.Drawing.Point(115, 8);
             this.ctrlReturnDate.Name = "ctrlReturnDate";
             this.ctrlReturnDate.Size = new System.Drawing.Size(165, 21);
@@ -2798,6 +2802,7 @@ namespace Renrenex.Rapid.Module
             // 
             this.ctrlReturnExtra.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ctrlReturnExtra.DataBindings.Add(new System.Windows.Forms.Binding("NullableValue", this.purchaseOrderBindingSource, "ReturnExtra", true));
+            this.ctrlReturnExtra.DataBindings["NullableValue"].DataSourceNullValue = null;
             this.ctrlReturnExtra.Location = new System.Drawing.Point(735, 77);
             this.ctrlReturnExtra.Name = "ctrlReturnExtra";
             this.ctrlReturnExtra.Size = new System.Drawing.Size(110, 20);
@@ -3001,17 +3006,6 @@ namespace Renrenex.Rapid.Module
             this.Controls.Add(this.ctrlToptoolbarSplitPanel);
             this.Name = "CtrlPurchaseOrderForm";
             this.Size = new System.Drawing.Size(900, 720);
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderLineListBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderReceiveLineListBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderPaymentLineListBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderReturnLineListBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.purchaseOrderUnstockLineListBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.enumPurchaseOrderStatusBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.paymentTermsCacheListBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.vendorListCacheListBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.orderTaxCodeCacheListBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.customFieldsBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ctrlErrorOrder)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ctrlErrorReceive)).EndInit();

@@ -133,13 +133,8 @@ namespace Renrenex.Rapid.Module
             this.ctrlStyledTextBox1 = new Renrenex.Rapid.Base.CtrlStyledTextBox();
             this.label11 = new System.Windows.Forms.Label();
             this.ctrlQuickPack = new Renrenex.Rapid.Base.CtrlStyledButton();
-            ((System.ComponentModel.ISupportInitialize)(this.workOrderBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.workOrderLineListBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.workOrderLineBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.workOrderPickLineListBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.workOrderPutLineListBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.enumWorkOrderStatusBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.customFieldsBindingSource)).BeginInit();
+            // The binding sources are not put through BeginInit/EndInit: ending their init resets the
+            // grids bound to them, whose row events need a record bound first.
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider2)).BeginInit();
             this.ctrlToptoolbarSplitPanel.Panel1.SuspendLayout();
@@ -652,6 +647,7 @@ namespace Renrenex.Rapid.Module
             // ctrlCompletedDate
             // 
             this.ctrlCompletedDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.workOrderBindingSource, "CompletedDate", true));
+            this.ctrlCompletedDate.DataBindings["Text"].DataSourceNullValue = null;
             this.ctrlCompletedDate.Location = new System.Drawing.Point(105, 85);
             this.ctrlCompletedDate.Name = "ctrlCompletedDate";
             this.ctrlCompletedDate.Size = new System.Drawing.Size(185, 21);
@@ -685,6 +681,7 @@ namespace Renrenex.Rapid.Module
             // ctrlLocation
             // 
             this.ctrlLocation.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.workOrderBindingSource, "LocationId", true));
+            this.ctrlLocation.DataBindings["Value"].DataSourceNullValue = null;
             this.ctrlLocation.Location = new System.Drawing.Point(405, 35);
             this.ctrlLocation.Name = "ctrlLocation";
             this.ctrlLocation.Size = new System.Drawing.Size(185, 21);
@@ -702,6 +699,7 @@ namespace Renrenex.Rapid.Module
             // 
             this.ctrlOtherCosts.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ctrlOtherCosts.DataBindings.Add(new System.Windows.Forms.Binding("NullableValue", this.workOrderBindingSource, "ExtraCosts", true));
+            this.ctrlOtherCosts.DataBindings["NullableValue"].DataSourceNullValue = null;
             this.ctrlOtherCosts.Location = new System.Drawing.Point(405, 60);
             this.ctrlOtherCosts.Name = "ctrlOtherCosts";
             this.ctrlOtherCosts.Size = new System.Drawing.Size(185, 20);
@@ -1283,13 +1281,6 @@ namespace Renrenex.Rapid.Module
             this.Name = "CtrlWorkOrderForm";
             this.Size = new System.Drawing.Size(900, 650);
             this.timer.Tick += new System.EventHandler(this.timer_Tick);
-            ((System.ComponentModel.ISupportInitialize)(this.workOrderBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.workOrderLineListBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.workOrderLineBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.workOrderPickLineListBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.workOrderPutLineListBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.enumWorkOrderStatusBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.customFieldsBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider2)).EndInit();
             this.ctrlToptoolbarSplitPanel.Panel1.ResumeLayout(false);
