@@ -100,6 +100,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlMainSplitPanel.Panel1.Controls.Add(this.bttnGraphZoomOut);
             this.ctrlMainSplitPanel.Panel1.Controls.Add(this.ctrlLoadingIcon);
             this.ctrlMainSplitPanel.Panel1.Controls.Add(this.ctrlGraph);
+            this.ctrlMainSplitPanel.Panel1.Padding = new System.Windows.Forms.Padding(10, 40, 10, 5);
             // 
             // ctrlMainSplitPanel.Panel2
             // 
@@ -252,9 +253,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlGraph
             // 
-            this.ctrlGraph.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlGraph.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlGraph.Location = new System.Drawing.Point(10, 40);
             this.ctrlGraph.Name = "ctrlGraph";
             this.ctrlGraph.Size = new System.Drawing.Size(980, 295);
@@ -274,6 +273,7 @@ namespace Renrenex.Rapid.Module
             this.splitContainer1.Panel1.Controls.Add(this.label4);
             this.splitContainer1.Panel1.Controls.Add(this.ctrlToDoDetailsSummary);
             this.splitContainer1.Panel1.Controls.Add(this.ctrlToDoListPanel);
+            this.splitContainer1.Panel1.Padding = new System.Windows.Forms.Padding(10, 40, 10, 5);
             // 
             // splitContainer1.Panel2
             // 
@@ -281,6 +281,7 @@ namespace Renrenex.Rapid.Module
             this.splitContainer1.Panel2.Controls.Add(this.ctrlTopSmallTitle);
             this.splitContainer1.Panel2.Controls.Add(this.ctrlDropdownHostDashboardTopOptions1);
             this.splitContainer1.Panel2.Controls.Add(this.ctrlTopListPanel);
+            this.splitContainer1.Panel2.Padding = new System.Windows.Forms.Padding(10, 40, 10, 5);
             this.splitContainer1.Size = new System.Drawing.Size(1000, 307);
             this.splitContainer1.SplitterDistance = 490;
             this.splitContainer1.SplitterWidth = 3;
@@ -300,26 +301,23 @@ namespace Renrenex.Rapid.Module
             // ctrlToDoDetailsSummary
             // 
             this.ctrlToDoDetailsSummary.ActiveLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-            this.ctrlToDoDetailsSummary.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlToDoDetailsSummary.AutoSize = true;
             this.ctrlToDoDetailsSummary.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-            this.ctrlToDoDetailsSummary.Location = new System.Drawing.Point(380, 12);
+            this.ctrlToDoDetailsSummary.Location = new System.Drawing.Point(110, 13);
             this.ctrlToDoDetailsSummary.Name = "ctrlToDoDetailsSummary";
-            this.ctrlToDoDetailsSummary.Size = new System.Drawing.Size(100, 16);
+            this.ctrlToDoDetailsSummary.Size = new System.Drawing.Size(38, 13);
             this.ctrlToDoDetailsSummary.TabIndex = 1;
             this.ctrlToDoDetailsSummary.TabStop = true;
             this.ctrlToDoDetailsSummary.Text = "details";
-            this.ctrlToDoDetailsSummary.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.ctrlToDoDetailsSummary.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
             this.ctrlToDoDetailsSummary.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.ctrlToDoDetailsSummary_LinkClicked);
             // 
             // ctrlToDoListPanel
             // 
-            this.ctrlToDoListPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
             this.ctrlToDoListPanel.AutoScroll = true;
             this.ctrlToDoListPanel.BackColor = System.Drawing.Color.White;
             this.ctrlToDoListPanel.Controls.Add(this.ctrlToDoSummaryPanel);
+            this.ctrlToDoListPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlToDoListPanel.Location = new System.Drawing.Point(10, 40);
             this.ctrlToDoListPanel.Name = "ctrlToDoListPanel";
             this.ctrlToDoListPanel.Size = new System.Drawing.Size(470, 260);
@@ -524,13 +522,11 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlTopListPanel
             // 
-            this.ctrlTopListPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
             this.ctrlTopListPanel.AutoScroll = true;
             this.ctrlTopListPanel.BackColor = System.Drawing.Color.White;
             this.ctrlTopListPanel.Controls.Add(this.ctrlCustomPanel4);
             this.ctrlTopListPanel.Controls.Add(this.ctrlCustomPanel3);
+            this.ctrlTopListPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlTopListPanel.Location = new System.Drawing.Point(10, 40);
             this.ctrlTopListPanel.Name = "ctrlTopListPanel";
             this.ctrlTopListPanel.Size = new System.Drawing.Size(487, 260);

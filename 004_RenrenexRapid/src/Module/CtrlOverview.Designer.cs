@@ -210,6 +210,7 @@ namespace Renrenex.Rapid.Module
       this.splitContainer1.Panel1.Controls.Add(this.LnkCustomer1Desc);
       this.splitContainer1.Panel1.Controls.Add(this.LnkCustomer2Title);
       this.splitContainer1.Panel1.Controls.Add(this.LnkCustomer2Desc);
+      this.splitContainer1.Panel1.Controls.Add(this.ctrlTip);
       this.splitContainer1.Panel1.Controls.Add(this.lblTrialStatus);
       this.splitContainer1.Panel1.BackColor = System.Drawing.Color.White;
       // 
@@ -228,7 +229,10 @@ namespace Renrenex.Rapid.Module
       this.splitContainer1.Panel2.Controls.Add(this.ctrlExport);
       this.splitContainer1.Panel2.Controls.Add(this.lnkExport);
       this.splitContainer1.Panel2.Controls.Add(this.lblTitleInspiration);
+      this.splitContainer1.Panel2.Controls.Add(this.ctrlMsg1);
+      this.splitContainer1.Panel2.Controls.Add(this.ctrlMsg2);
       this.splitContainer1.Panel2.Controls.Add(this.lblTitleWhyUpgrade);
+      this.splitContainer1.Panel2.Controls.Add(this.ctrlUpgradeMsg);
       this.splitContainer1.Panel2.Controls.Add(this.lblDiscountDesc);
       this.splitContainer1.Panel2.Controls.Add(this.lblDiscount);
       this.splitContainer1.Panel2.BackColor = System.Drawing.Color.White;
@@ -365,9 +369,9 @@ namespace Renrenex.Rapid.Module
       this.ctrlVendorPic.BackColor = System.Drawing.Color.Transparent;
       this.ctrlVendorPic.Cursor = System.Windows.Forms.Cursors.Hand;
       this.ctrlVendorPic.Image = global::Renrenex.Rapid.Base.Properties.Resources.Overview_Vendor_Normal;
-      this.ctrlVendorPic.Location = new System.Drawing.Point(20, 100);
+      this.ctrlVendorPic.Location = new System.Drawing.Point(25, 100);
       this.ctrlVendorPic.Name = "ctrlVendorPic";
-      this.ctrlVendorPic.Size = new System.Drawing.Size(110, 110);
+      this.ctrlVendorPic.Size = new System.Drawing.Size(100, 100);
       this.ctrlVendorPic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
       this.ctrlVendorPic.TabIndex = 6;
       this.ctrlVendorPic.TabStop = false;
@@ -379,7 +383,7 @@ namespace Renrenex.Rapid.Module
       this.ctrlVendorLink.Cursor = System.Windows.Forms.Cursors.Hand;
       this.ctrlVendorLink.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.ctrlVendorLink.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.ctrlVendorLink.Location = new System.Drawing.Point(10, 215);
+      this.ctrlVendorLink.Location = new System.Drawing.Point(10, 205);
       this.ctrlVendorLink.Name = "ctrlVendorLink";
       this.ctrlVendorLink.Size = new System.Drawing.Size(130, 20);
       this.ctrlVendorLink.TabIndex = 7;
@@ -392,9 +396,9 @@ namespace Renrenex.Rapid.Module
       this.ctrlPOPic.BackColor = System.Drawing.Color.Transparent;
       this.ctrlPOPic.Cursor = System.Windows.Forms.Cursors.Hand;
       this.ctrlPOPic.Image = global::Renrenex.Rapid.Base.Properties.Resources.Overview_PO_Normal;
-      this.ctrlPOPic.Location = new System.Drawing.Point(165, 100);
+      this.ctrlPOPic.Location = new System.Drawing.Point(155, 100);
       this.ctrlPOPic.Name = "ctrlPOPic";
-      this.ctrlPOPic.Size = new System.Drawing.Size(110, 110);
+      this.ctrlPOPic.Size = new System.Drawing.Size(100, 100);
       this.ctrlPOPic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
       this.ctrlPOPic.TabIndex = 8;
       this.ctrlPOPic.TabStop = false;
@@ -406,7 +410,7 @@ namespace Renrenex.Rapid.Module
       this.ctrlPOLink.Cursor = System.Windows.Forms.Cursors.Hand;
       this.ctrlPOLink.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.ctrlPOLink.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.ctrlPOLink.Location = new System.Drawing.Point(155, 215);
+      this.ctrlPOLink.Location = new System.Drawing.Point(140, 205);
       this.ctrlPOLink.Name = "ctrlPOLink";
       this.ctrlPOLink.Size = new System.Drawing.Size(130, 20);
       this.ctrlPOLink.TabIndex = 9;
@@ -419,9 +423,9 @@ namespace Renrenex.Rapid.Module
       this.ctrlInventoryPic.BackColor = System.Drawing.Color.Transparent;
       this.ctrlInventoryPic.Cursor = System.Windows.Forms.Cursors.Hand;
       this.ctrlInventoryPic.Image = global::Renrenex.Rapid.Base.Properties.Resources.Overview_Inventory_Normal;
-      this.ctrlInventoryPic.Location = new System.Drawing.Point(310, 100);
+      this.ctrlInventoryPic.Location = new System.Drawing.Point(285, 100);
       this.ctrlInventoryPic.Name = "ctrlInventoryPic";
-      this.ctrlInventoryPic.Size = new System.Drawing.Size(110, 110);
+      this.ctrlInventoryPic.Size = new System.Drawing.Size(100, 100);
       this.ctrlInventoryPic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
       this.ctrlInventoryPic.TabIndex = 10;
       this.ctrlInventoryPic.TabStop = false;
@@ -433,7 +437,7 @@ namespace Renrenex.Rapid.Module
       this.ctrlInventoryLink.Cursor = System.Windows.Forms.Cursors.Hand;
       this.ctrlInventoryLink.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.ctrlInventoryLink.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.ctrlInventoryLink.Location = new System.Drawing.Point(300, 215);
+      this.ctrlInventoryLink.Location = new System.Drawing.Point(270, 205);
       this.ctrlInventoryLink.Name = "ctrlInventoryLink";
       this.ctrlInventoryLink.Size = new System.Drawing.Size(130, 20);
       this.ctrlInventoryLink.TabIndex = 11;
@@ -446,9 +450,9 @@ namespace Renrenex.Rapid.Module
       this.ctrlSOPic.BackColor = System.Drawing.Color.Transparent;
       this.ctrlSOPic.Cursor = System.Windows.Forms.Cursors.Hand;
       this.ctrlSOPic.Image = global::Renrenex.Rapid.Base.Properties.Resources.Overview_SO_Normal;
-      this.ctrlSOPic.Location = new System.Drawing.Point(455, 100);
+      this.ctrlSOPic.Location = new System.Drawing.Point(415, 100);
       this.ctrlSOPic.Name = "ctrlSOPic";
-      this.ctrlSOPic.Size = new System.Drawing.Size(110, 110);
+      this.ctrlSOPic.Size = new System.Drawing.Size(100, 100);
       this.ctrlSOPic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
       this.ctrlSOPic.TabIndex = 12;
       this.ctrlSOPic.TabStop = false;
@@ -460,7 +464,7 @@ namespace Renrenex.Rapid.Module
       this.ctrlSOLink.Cursor = System.Windows.Forms.Cursors.Hand;
       this.ctrlSOLink.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.ctrlSOLink.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.ctrlSOLink.Location = new System.Drawing.Point(445, 215);
+      this.ctrlSOLink.Location = new System.Drawing.Point(400, 205);
       this.ctrlSOLink.Name = "ctrlSOLink";
       this.ctrlSOLink.Size = new System.Drawing.Size(130, 20);
       this.ctrlSOLink.TabIndex = 13;
@@ -473,9 +477,9 @@ namespace Renrenex.Rapid.Module
       this.ctrlCustomerPic.BackColor = System.Drawing.Color.Transparent;
       this.ctrlCustomerPic.Cursor = System.Windows.Forms.Cursors.Hand;
       this.ctrlCustomerPic.Image = global::Renrenex.Rapid.Base.Properties.Resources.Overview_Customer_Normal;
-      this.ctrlCustomerPic.Location = new System.Drawing.Point(600, 100);
+      this.ctrlCustomerPic.Location = new System.Drawing.Point(545, 100);
       this.ctrlCustomerPic.Name = "ctrlCustomerPic";
-      this.ctrlCustomerPic.Size = new System.Drawing.Size(110, 110);
+      this.ctrlCustomerPic.Size = new System.Drawing.Size(100, 100);
       this.ctrlCustomerPic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
       this.ctrlCustomerPic.TabIndex = 14;
       this.ctrlCustomerPic.TabStop = false;
@@ -487,7 +491,7 @@ namespace Renrenex.Rapid.Module
       this.ctrlCustomerLink.Cursor = System.Windows.Forms.Cursors.Hand;
       this.ctrlCustomerLink.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.ctrlCustomerLink.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.ctrlCustomerLink.Location = new System.Drawing.Point(590, 215);
+      this.ctrlCustomerLink.Location = new System.Drawing.Point(530, 205);
       this.ctrlCustomerLink.Name = "ctrlCustomerLink";
       this.ctrlCustomerLink.Size = new System.Drawing.Size(130, 20);
       this.ctrlCustomerLink.TabIndex = 15;
@@ -498,7 +502,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel10
       // 
       this.ctrlCustomPanel10.Curvature = 4;
-      this.ctrlCustomPanel10.Location = new System.Drawing.Point(85, 256);
+      this.ctrlCustomPanel10.Location = new System.Drawing.Point(80, 246);
       this.ctrlCustomPanel10.Name = "ctrlCustomPanel10";
       this.ctrlCustomPanel10.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel10.TabIndex = 16;
@@ -506,7 +510,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel9
       // 
       this.ctrlCustomPanel9.Curvature = 4;
-      this.ctrlCustomPanel9.Location = new System.Drawing.Point(113, 256);
+      this.ctrlCustomPanel9.Location = new System.Drawing.Point(106, 246);
       this.ctrlCustomPanel9.Name = "ctrlCustomPanel9";
       this.ctrlCustomPanel9.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel9.TabIndex = 17;
@@ -514,7 +518,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel8
       // 
       this.ctrlCustomPanel8.Curvature = 4;
-      this.ctrlCustomPanel8.Location = new System.Drawing.Point(141, 256);
+      this.ctrlCustomPanel8.Location = new System.Drawing.Point(132, 246);
       this.ctrlCustomPanel8.Name = "ctrlCustomPanel8";
       this.ctrlCustomPanel8.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel8.TabIndex = 18;
@@ -522,7 +526,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel7
       // 
       this.ctrlCustomPanel7.Curvature = 4;
-      this.ctrlCustomPanel7.Location = new System.Drawing.Point(169, 256);
+      this.ctrlCustomPanel7.Location = new System.Drawing.Point(158, 246);
       this.ctrlCustomPanel7.Name = "ctrlCustomPanel7";
       this.ctrlCustomPanel7.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel7.TabIndex = 19;
@@ -530,7 +534,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel6
       // 
       this.ctrlCustomPanel6.Curvature = 4;
-      this.ctrlCustomPanel6.Location = new System.Drawing.Point(197, 256);
+      this.ctrlCustomPanel6.Location = new System.Drawing.Point(184, 246);
       this.ctrlCustomPanel6.Name = "ctrlCustomPanel6";
       this.ctrlCustomPanel6.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel6.TabIndex = 20;
@@ -538,7 +542,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel15
       // 
       this.ctrlCustomPanel15.Curvature = 4;
-      this.ctrlCustomPanel15.Location = new System.Drawing.Point(225, 256);
+      this.ctrlCustomPanel15.Location = new System.Drawing.Point(210, 246);
       this.ctrlCustomPanel15.Name = "ctrlCustomPanel15";
       this.ctrlCustomPanel15.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel15.TabIndex = 21;
@@ -546,7 +550,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel14
       // 
       this.ctrlCustomPanel14.Curvature = 4;
-      this.ctrlCustomPanel14.Location = new System.Drawing.Point(253, 256);
+      this.ctrlCustomPanel14.Location = new System.Drawing.Point(236, 246);
       this.ctrlCustomPanel14.Name = "ctrlCustomPanel14";
       this.ctrlCustomPanel14.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel14.TabIndex = 22;
@@ -554,7 +558,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel13
       // 
       this.ctrlCustomPanel13.Curvature = 4;
-      this.ctrlCustomPanel13.Location = new System.Drawing.Point(281, 256);
+      this.ctrlCustomPanel13.Location = new System.Drawing.Point(262, 246);
       this.ctrlCustomPanel13.Name = "ctrlCustomPanel13";
       this.ctrlCustomPanel13.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel13.TabIndex = 23;
@@ -562,7 +566,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel12
       // 
       this.ctrlCustomPanel12.Curvature = 4;
-      this.ctrlCustomPanel12.Location = new System.Drawing.Point(309, 256);
+      this.ctrlCustomPanel12.Location = new System.Drawing.Point(288, 246);
       this.ctrlCustomPanel12.Name = "ctrlCustomPanel12";
       this.ctrlCustomPanel12.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel12.TabIndex = 24;
@@ -570,7 +574,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel11
       // 
       this.ctrlCustomPanel11.Curvature = 4;
-      this.ctrlCustomPanel11.Location = new System.Drawing.Point(337, 256);
+      this.ctrlCustomPanel11.Location = new System.Drawing.Point(314, 246);
       this.ctrlCustomPanel11.Name = "ctrlCustomPanel11";
       this.ctrlCustomPanel11.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel11.TabIndex = 25;
@@ -578,7 +582,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel21
       // 
       this.ctrlCustomPanel21.Curvature = 4;
-      this.ctrlCustomPanel21.Location = new System.Drawing.Point(375, 256);
+      this.ctrlCustomPanel21.Location = new System.Drawing.Point(340, 246);
       this.ctrlCustomPanel21.Name = "ctrlCustomPanel21";
       this.ctrlCustomPanel21.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel21.TabIndex = 26;
@@ -586,7 +590,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel20
       // 
       this.ctrlCustomPanel20.Curvature = 4;
-      this.ctrlCustomPanel20.Location = new System.Drawing.Point(403, 256);
+      this.ctrlCustomPanel20.Location = new System.Drawing.Point(366, 246);
       this.ctrlCustomPanel20.Name = "ctrlCustomPanel20";
       this.ctrlCustomPanel20.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel20.TabIndex = 27;
@@ -594,7 +598,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel19
       // 
       this.ctrlCustomPanel19.Curvature = 4;
-      this.ctrlCustomPanel19.Location = new System.Drawing.Point(431, 256);
+      this.ctrlCustomPanel19.Location = new System.Drawing.Point(392, 246);
       this.ctrlCustomPanel19.Name = "ctrlCustomPanel19";
       this.ctrlCustomPanel19.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel19.TabIndex = 28;
@@ -602,7 +606,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel18
       // 
       this.ctrlCustomPanel18.Curvature = 4;
-      this.ctrlCustomPanel18.Location = new System.Drawing.Point(459, 256);
+      this.ctrlCustomPanel18.Location = new System.Drawing.Point(418, 246);
       this.ctrlCustomPanel18.Name = "ctrlCustomPanel18";
       this.ctrlCustomPanel18.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel18.TabIndex = 29;
@@ -610,7 +614,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel16
       // 
       this.ctrlCustomPanel16.Curvature = 4;
-      this.ctrlCustomPanel16.Location = new System.Drawing.Point(487, 256);
+      this.ctrlCustomPanel16.Location = new System.Drawing.Point(444, 246);
       this.ctrlCustomPanel16.Name = "ctrlCustomPanel16";
       this.ctrlCustomPanel16.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel16.TabIndex = 30;
@@ -618,7 +622,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel26
       // 
       this.ctrlCustomPanel26.Curvature = 4;
-      this.ctrlCustomPanel26.Location = new System.Drawing.Point(515, 256);
+      this.ctrlCustomPanel26.Location = new System.Drawing.Point(470, 246);
       this.ctrlCustomPanel26.Name = "ctrlCustomPanel26";
       this.ctrlCustomPanel26.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel26.TabIndex = 31;
@@ -626,7 +630,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel25
       // 
       this.ctrlCustomPanel25.Curvature = 4;
-      this.ctrlCustomPanel25.Location = new System.Drawing.Point(543, 256);
+      this.ctrlCustomPanel25.Location = new System.Drawing.Point(496, 246);
       this.ctrlCustomPanel25.Name = "ctrlCustomPanel25";
       this.ctrlCustomPanel25.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel25.TabIndex = 32;
@@ -634,7 +638,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel24
       // 
       this.ctrlCustomPanel24.Curvature = 4;
-      this.ctrlCustomPanel24.Location = new System.Drawing.Point(571, 256);
+      this.ctrlCustomPanel24.Location = new System.Drawing.Point(522, 246);
       this.ctrlCustomPanel24.Name = "ctrlCustomPanel24";
       this.ctrlCustomPanel24.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel24.TabIndex = 33;
@@ -642,7 +646,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel23
       // 
       this.ctrlCustomPanel23.Curvature = 4;
-      this.ctrlCustomPanel23.Location = new System.Drawing.Point(599, 256);
+      this.ctrlCustomPanel23.Location = new System.Drawing.Point(548, 246);
       this.ctrlCustomPanel23.Name = "ctrlCustomPanel23";
       this.ctrlCustomPanel23.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel23.TabIndex = 34;
@@ -650,7 +654,7 @@ namespace Renrenex.Rapid.Module
       // ctrlCustomPanel22
       // 
       this.ctrlCustomPanel22.Curvature = 4;
-      this.ctrlCustomPanel22.Location = new System.Drawing.Point(627, 256);
+      this.ctrlCustomPanel22.Location = new System.Drawing.Point(574, 246);
       this.ctrlCustomPanel22.Name = "ctrlCustomPanel22";
       this.ctrlCustomPanel22.Size = new System.Drawing.Size(9, 9);
       this.ctrlCustomPanel22.TabIndex = 35;
@@ -658,9 +662,9 @@ namespace Renrenex.Rapid.Module
       // ctrlPOBackground
       // 
       this.ctrlPOBackground.Image = global::Renrenex.Rapid.Base.Properties.Resources.Overview_Arc;
-      this.ctrlPOBackground.Location = new System.Drawing.Point(75, 245);
+      this.ctrlPOBackground.Location = new System.Drawing.Point(75, 235);
       this.ctrlPOBackground.Name = "ctrlPOBackground";
-      this.ctrlPOBackground.Size = new System.Drawing.Size(290, 30);
+      this.ctrlPOBackground.Size = new System.Drawing.Size(260, 30);
       this.ctrlPOBackground.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
       this.ctrlPOBackground.TabIndex = 36;
       this.ctrlPOBackground.TabStop = false;
@@ -668,9 +672,9 @@ namespace Renrenex.Rapid.Module
       // ctrlSOBackground
       // 
       this.ctrlSOBackground.Image = global::Renrenex.Rapid.Base.Properties.Resources.Overview_Arc;
-      this.ctrlSOBackground.Location = new System.Drawing.Point(365, 245);
+      this.ctrlSOBackground.Location = new System.Drawing.Point(335, 235);
       this.ctrlSOBackground.Name = "ctrlSOBackground";
-      this.ctrlSOBackground.Size = new System.Drawing.Size(290, 30);
+      this.ctrlSOBackground.Size = new System.Drawing.Size(260, 30);
       this.ctrlSOBackground.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
       this.ctrlSOBackground.TabIndex = 37;
       this.ctrlSOBackground.TabStop = false;
@@ -682,7 +686,7 @@ namespace Renrenex.Rapid.Module
       this.LnkVendor1Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkVendor1Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkVendor1Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkVendor1Title.Location = new System.Drawing.Point(40, 295);
+      this.LnkVendor1Title.Location = new System.Drawing.Point(40, 285);
       this.LnkVendor1Title.Name = "LnkVendor1Title";
       this.LnkVendor1Title.Size = new System.Drawing.Size(200, 17);
       this.LnkVendor1Title.TabIndex = 38;
@@ -700,7 +704,7 @@ namespace Renrenex.Rapid.Module
       this.LnkVendor1Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkVendor1Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkVendor1Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkVendor1Desc.Location = new System.Drawing.Point(40, 314);
+      this.LnkVendor1Desc.Location = new System.Drawing.Point(40, 304);
       this.LnkVendor1Desc.Name = "LnkVendor1Desc";
       this.LnkVendor1Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkVendor1Desc.TabIndex = 39;
@@ -718,7 +722,7 @@ namespace Renrenex.Rapid.Module
       this.LnkVendor2Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkVendor2Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkVendor2Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkVendor2Title.Location = new System.Drawing.Point(40, 343);
+      this.LnkVendor2Title.Location = new System.Drawing.Point(40, 333);
       this.LnkVendor2Title.Name = "LnkVendor2Title";
       this.LnkVendor2Title.Size = new System.Drawing.Size(200, 17);
       this.LnkVendor2Title.TabIndex = 40;
@@ -736,7 +740,7 @@ namespace Renrenex.Rapid.Module
       this.LnkVendor2Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkVendor2Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkVendor2Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkVendor2Desc.Location = new System.Drawing.Point(40, 362);
+      this.LnkVendor2Desc.Location = new System.Drawing.Point(40, 352);
       this.LnkVendor2Desc.Name = "LnkVendor2Desc";
       this.LnkVendor2Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkVendor2Desc.TabIndex = 41;
@@ -754,7 +758,7 @@ namespace Renrenex.Rapid.Module
       this.LnkPO1Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkPO1Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkPO1Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkPO1Title.Location = new System.Drawing.Point(40, 295);
+      this.LnkPO1Title.Location = new System.Drawing.Point(40, 285);
       this.LnkPO1Title.Name = "LnkPO1Title";
       this.LnkPO1Title.Size = new System.Drawing.Size(200, 17);
       this.LnkPO1Title.TabIndex = 42;
@@ -772,7 +776,7 @@ namespace Renrenex.Rapid.Module
       this.LnkPO1Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkPO1Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkPO1Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkPO1Desc.Location = new System.Drawing.Point(40, 314);
+      this.LnkPO1Desc.Location = new System.Drawing.Point(40, 304);
       this.LnkPO1Desc.Name = "LnkPO1Desc";
       this.LnkPO1Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkPO1Desc.TabIndex = 43;
@@ -790,7 +794,7 @@ namespace Renrenex.Rapid.Module
       this.LnkPO2Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkPO2Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkPO2Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkPO2Title.Location = new System.Drawing.Point(40, 343);
+      this.LnkPO2Title.Location = new System.Drawing.Point(40, 333);
       this.LnkPO2Title.Name = "LnkPO2Title";
       this.LnkPO2Title.Size = new System.Drawing.Size(200, 17);
       this.LnkPO2Title.TabIndex = 44;
@@ -808,7 +812,7 @@ namespace Renrenex.Rapid.Module
       this.LnkPO2Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkPO2Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkPO2Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkPO2Desc.Location = new System.Drawing.Point(40, 362);
+      this.LnkPO2Desc.Location = new System.Drawing.Point(40, 352);
       this.LnkPO2Desc.Name = "LnkPO2Desc";
       this.LnkPO2Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkPO2Desc.TabIndex = 45;
@@ -826,7 +830,7 @@ namespace Renrenex.Rapid.Module
       this.LnkInv1Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkInv1Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkInv1Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkInv1Title.Location = new System.Drawing.Point(40, 295);
+      this.LnkInv1Title.Location = new System.Drawing.Point(40, 285);
       this.LnkInv1Title.Name = "LnkInv1Title";
       this.LnkInv1Title.Size = new System.Drawing.Size(200, 17);
       this.LnkInv1Title.TabIndex = 46;
@@ -844,7 +848,7 @@ namespace Renrenex.Rapid.Module
       this.LnkInv1Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkInv1Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkInv1Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkInv1Desc.Location = new System.Drawing.Point(40, 314);
+      this.LnkInv1Desc.Location = new System.Drawing.Point(40, 304);
       this.LnkInv1Desc.Name = "LnkInv1Desc";
       this.LnkInv1Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkInv1Desc.TabIndex = 47;
@@ -862,7 +866,7 @@ namespace Renrenex.Rapid.Module
       this.LnkInv2Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkInv2Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkInv2Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkInv2Title.Location = new System.Drawing.Point(40, 343);
+      this.LnkInv2Title.Location = new System.Drawing.Point(40, 333);
       this.LnkInv2Title.Name = "LnkInv2Title";
       this.LnkInv2Title.Size = new System.Drawing.Size(200, 17);
       this.LnkInv2Title.TabIndex = 48;
@@ -880,7 +884,7 @@ namespace Renrenex.Rapid.Module
       this.LnkInv2Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkInv2Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkInv2Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkInv2Desc.Location = new System.Drawing.Point(40, 362);
+      this.LnkInv2Desc.Location = new System.Drawing.Point(40, 352);
       this.LnkInv2Desc.Name = "LnkInv2Desc";
       this.LnkInv2Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkInv2Desc.TabIndex = 49;
@@ -898,7 +902,7 @@ namespace Renrenex.Rapid.Module
       this.LnkInv3Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkInv3Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkInv3Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkInv3Title.Location = new System.Drawing.Point(40, 391);
+      this.LnkInv3Title.Location = new System.Drawing.Point(40, 381);
       this.LnkInv3Title.Name = "LnkInv3Title";
       this.LnkInv3Title.Size = new System.Drawing.Size(200, 17);
       this.LnkInv3Title.TabIndex = 50;
@@ -916,7 +920,7 @@ namespace Renrenex.Rapid.Module
       this.LnkInv3Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkInv3Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkInv3Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkInv3Desc.Location = new System.Drawing.Point(40, 410);
+      this.LnkInv3Desc.Location = new System.Drawing.Point(40, 400);
       this.LnkInv3Desc.Name = "LnkInv3Desc";
       this.LnkInv3Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkInv3Desc.TabIndex = 51;
@@ -934,7 +938,7 @@ namespace Renrenex.Rapid.Module
       this.LnkInv4Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkInv4Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkInv4Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkInv4Title.Location = new System.Drawing.Point(40, 439);
+      this.LnkInv4Title.Location = new System.Drawing.Point(40, 429);
       this.LnkInv4Title.Name = "LnkInv4Title";
       this.LnkInv4Title.Size = new System.Drawing.Size(200, 17);
       this.LnkInv4Title.TabIndex = 52;
@@ -952,7 +956,7 @@ namespace Renrenex.Rapid.Module
       this.LnkInv4Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkInv4Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkInv4Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkInv4Desc.Location = new System.Drawing.Point(40, 458);
+      this.LnkInv4Desc.Location = new System.Drawing.Point(40, 448);
       this.LnkInv4Desc.Name = "LnkInv4Desc";
       this.LnkInv4Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkInv4Desc.TabIndex = 53;
@@ -970,7 +974,7 @@ namespace Renrenex.Rapid.Module
       this.LnkInv5Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkInv5Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkInv5Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkInv5Title.Location = new System.Drawing.Point(40, 487);
+      this.LnkInv5Title.Location = new System.Drawing.Point(40, 477);
       this.LnkInv5Title.Name = "LnkInv5Title";
       this.LnkInv5Title.Size = new System.Drawing.Size(200, 17);
       this.LnkInv5Title.TabIndex = 54;
@@ -988,7 +992,7 @@ namespace Renrenex.Rapid.Module
       this.LnkInv5Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkInv5Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkInv5Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkInv5Desc.Location = new System.Drawing.Point(40, 506);
+      this.LnkInv5Desc.Location = new System.Drawing.Point(40, 496);
       this.LnkInv5Desc.Name = "LnkInv5Desc";
       this.LnkInv5Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkInv5Desc.TabIndex = 55;
@@ -1006,7 +1010,7 @@ namespace Renrenex.Rapid.Module
       this.LnkSO1Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkSO1Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkSO1Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkSO1Title.Location = new System.Drawing.Point(40, 295);
+      this.LnkSO1Title.Location = new System.Drawing.Point(40, 285);
       this.LnkSO1Title.Name = "LnkSO1Title";
       this.LnkSO1Title.Size = new System.Drawing.Size(200, 17);
       this.LnkSO1Title.TabIndex = 56;
@@ -1024,7 +1028,7 @@ namespace Renrenex.Rapid.Module
       this.LnkSO1Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkSO1Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkSO1Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkSO1Desc.Location = new System.Drawing.Point(40, 314);
+      this.LnkSO1Desc.Location = new System.Drawing.Point(40, 304);
       this.LnkSO1Desc.Name = "LnkSO1Desc";
       this.LnkSO1Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkSO1Desc.TabIndex = 57;
@@ -1042,7 +1046,7 @@ namespace Renrenex.Rapid.Module
       this.LnkSO2Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkSO2Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkSO2Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkSO2Title.Location = new System.Drawing.Point(40, 343);
+      this.LnkSO2Title.Location = new System.Drawing.Point(40, 333);
       this.LnkSO2Title.Name = "LnkSO2Title";
       this.LnkSO2Title.Size = new System.Drawing.Size(200, 17);
       this.LnkSO2Title.TabIndex = 58;
@@ -1060,7 +1064,7 @@ namespace Renrenex.Rapid.Module
       this.LnkSO2Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkSO2Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkSO2Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkSO2Desc.Location = new System.Drawing.Point(40, 362);
+      this.LnkSO2Desc.Location = new System.Drawing.Point(40, 352);
       this.LnkSO2Desc.Name = "LnkSO2Desc";
       this.LnkSO2Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkSO2Desc.TabIndex = 59;
@@ -1078,7 +1082,7 @@ namespace Renrenex.Rapid.Module
       this.LnkCustomer1Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkCustomer1Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkCustomer1Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkCustomer1Title.Location = new System.Drawing.Point(40, 295);
+      this.LnkCustomer1Title.Location = new System.Drawing.Point(40, 285);
       this.LnkCustomer1Title.Name = "LnkCustomer1Title";
       this.LnkCustomer1Title.Size = new System.Drawing.Size(200, 17);
       this.LnkCustomer1Title.TabIndex = 60;
@@ -1096,7 +1100,7 @@ namespace Renrenex.Rapid.Module
       this.LnkCustomer1Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkCustomer1Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkCustomer1Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkCustomer1Desc.Location = new System.Drawing.Point(40, 314);
+      this.LnkCustomer1Desc.Location = new System.Drawing.Point(40, 304);
       this.LnkCustomer1Desc.Name = "LnkCustomer1Desc";
       this.LnkCustomer1Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkCustomer1Desc.TabIndex = 61;
@@ -1114,7 +1118,7 @@ namespace Renrenex.Rapid.Module
       this.LnkCustomer2Title.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkCustomer2Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkCustomer2Title.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.LnkCustomer2Title.Location = new System.Drawing.Point(40, 343);
+      this.LnkCustomer2Title.Location = new System.Drawing.Point(40, 333);
       this.LnkCustomer2Title.Name = "LnkCustomer2Title";
       this.LnkCustomer2Title.Size = new System.Drawing.Size(200, 17);
       this.LnkCustomer2Title.TabIndex = 62;
@@ -1132,7 +1136,7 @@ namespace Renrenex.Rapid.Module
       this.LnkCustomer2Desc.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.LnkCustomer2Desc.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
       this.LnkCustomer2Desc.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(120)))), ((int)(((byte)(120)))), ((int)(((byte)(120)))));
-      this.LnkCustomer2Desc.Location = new System.Drawing.Point(40, 362);
+      this.LnkCustomer2Desc.Location = new System.Drawing.Point(40, 352);
       this.LnkCustomer2Desc.Name = "LnkCustomer2Desc";
       this.LnkCustomer2Desc.Size = new System.Drawing.Size(200, 14);
       this.LnkCustomer2Desc.TabIndex = 63;
@@ -1368,39 +1372,36 @@ namespace Renrenex.Rapid.Module
       // 
       // ctrlMsg1
       // 
-      this.ctrlMsg1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
       this.ctrlMsg1.AutoAdjustHeight = true;
       this.ctrlMsg1.BackColor = System.Drawing.Color.Transparent;
       this.ctrlMsg1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.ctrlMsg1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.ctrlMsg1.Location = new System.Drawing.Point(761, 273);
+      this.ctrlMsg1.Location = new System.Drawing.Point(20, 273);
       this.ctrlMsg1.Name = "ctrlMsg1";
       this.ctrlMsg1.Size = new System.Drawing.Size(220, 60);
-      this.ctrlMsg1.TabIndex = 1;
+      this.ctrlMsg1.TabIndex = 16;
       // 
       // ctrlMsg2
       // 
-      this.ctrlMsg2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
       this.ctrlMsg2.AutoAdjustHeight = true;
       this.ctrlMsg2.BackColor = System.Drawing.Color.Transparent;
       this.ctrlMsg2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.ctrlMsg2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.ctrlMsg2.Location = new System.Drawing.Point(761, 340);
+      this.ctrlMsg2.Location = new System.Drawing.Point(20, 340);
       this.ctrlMsg2.Name = "ctrlMsg2";
       this.ctrlMsg2.Size = new System.Drawing.Size(220, 40);
-      this.ctrlMsg2.TabIndex = 2;
+      this.ctrlMsg2.TabIndex = 17;
       // 
       // ctrlUpgradeMsg
       // 
-      this.ctrlUpgradeMsg.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
       this.ctrlUpgradeMsg.AutoAdjustHeight = true;
       this.ctrlUpgradeMsg.BackColor = System.Drawing.Color.Transparent;
       this.ctrlUpgradeMsg.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.ctrlUpgradeMsg.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
-      this.ctrlUpgradeMsg.Location = new System.Drawing.Point(761, 428);
+      this.ctrlUpgradeMsg.Location = new System.Drawing.Point(20, 428);
       this.ctrlUpgradeMsg.Name = "ctrlUpgradeMsg";
       this.ctrlUpgradeMsg.Size = new System.Drawing.Size(220, 40);
-      this.ctrlUpgradeMsg.TabIndex = 3;
+      this.ctrlUpgradeMsg.TabIndex = 18;
       // 
       // ctrlTip
       // 
@@ -1411,8 +1412,8 @@ namespace Renrenex.Rapid.Module
       this.ctrlTip.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
       this.ctrlTip.Location = new System.Drawing.Point(20, 570);
       this.ctrlTip.Name = "ctrlTip";
-      this.ctrlTip.Size = new System.Drawing.Size(700, 40);
-      this.ctrlTip.TabIndex = 4;
+      this.ctrlTip.Size = new System.Drawing.Size(680, 40);
+      this.ctrlTip.TabIndex = 65;
       // 
       // timerPO
       // 
@@ -1429,10 +1430,6 @@ namespace Renrenex.Rapid.Module
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.BackColor = System.Drawing.Color.White;
-      this.Controls.Add(this.ctrlMsg1);
-      this.Controls.Add(this.ctrlMsg2);
-      this.Controls.Add(this.ctrlUpgradeMsg);
-      this.Controls.Add(this.ctrlTip);
       this.Controls.Add(this.splitContainer1);
       this.Name = "CtrlOverview";
       this.Size = new System.Drawing.Size(1000, 650);
