@@ -120,7 +120,8 @@ namespace Renrenex.Rapid.Base
 			{
 				_AddressType = value;
 				var b = DataBindings["AddressType"];
-				if (b != null) b.WriteValue();
+				// An empty type goes back as null, not DBNull, which the int? property cannot take.
+				if (b != null) { b.DataSourceNullValue = null; b.WriteValue(); }
 				RefreshTextBox();
 			}
 		}

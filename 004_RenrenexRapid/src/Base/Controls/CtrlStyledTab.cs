@@ -30,6 +30,8 @@ namespace Renrenex.Rapid.Base
         public CtrlStyledTab()
         {
             DrawMode = TabDrawMode.OwnerDrawFixed;
+            // Pages name their icons by ImageKey, which needs an image list to look them up in.
+            ImageList = new ImageList();
         }
 
         #region Style properties

@@ -715,8 +715,16 @@ namespace Renrenex.Rapid.Base
     /// Money column whose rows are all in one currency: the CurrencyGetter's, else CurrencyId,
     /// else the company's.
     /// </summary>
-    public class CtrlDGVSameCurrencyColumn : DataGridViewColumn, ICurrencySetter, IControlByOptions
+    public class CtrlDGVSameCurrencyColumn : DataGridViewColumn, ICurrencySetter, IControlByOptions, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private CurrencyGetterDelegate _CurrencyGetter;
         private int _CurrencyId;
         private decimal _ExchangeRate = 1;
