@@ -445,7 +445,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlCustomer
             // 
-            this.ctrlCustomer.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "CustomerId", true));
+            this.ctrlCustomer.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "CustomerId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.ctrlCustomer.Location = new System.Drawing.Point(105, 10);
             this.ctrlCustomer.Name = "ctrlCustomer";
             this.ctrlCustomer.Size = new System.Drawing.Size(230, 21);
@@ -573,6 +573,7 @@ namespace Renrenex.Rapid.Module
             // ctrlLocation
             // 
             this.ctrlLocation.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "LocationId", true));
+            this.ctrlLocation.DataBindings["Value"].DataSourceNullValue = null;
             this.ctrlLocation.Location = new System.Drawing.Point(460, 91);
             this.ctrlLocation.Name = "ctrlLocation";
             this.ctrlLocation.Size = new System.Drawing.Size(200, 21);
@@ -588,6 +589,7 @@ namespace Renrenex.Rapid.Module
             // ctrlReqShipDate
             // 
             this.ctrlReqShipDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "RequestShipDate", true));
+            this.ctrlReqShipDate.DataBindings["Text"].DataSourceNullValue = null;
             this.ctrlReqShipDate.Location = new System.Drawing.Point(460, 118);
             this.ctrlReqShipDate.Name = "ctrlReqShipDate";
             this.ctrlReqShipDate.Size = new System.Drawing.Size(200, 21);
@@ -610,6 +612,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlBillingAddress.DataBindings.Add(new System.Windows.Forms.Binding("PostalCode", this.salesOrderBindingSource, "BillingPostalCode", true));
             this.ctrlBillingAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressRemarks", this.salesOrderBindingSource, "BillingAddressRemarks", true));
             this.ctrlBillingAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressType", this.salesOrderBindingSource, "BillingAddressType", true));
+            this.ctrlBillingAddress.DataBindings["AddressType"].DataSourceNullValue = null;
             this.ctrlBillingAddress.Location = new System.Drawing.Point(105, 145);
             this.ctrlBillingAddress.Name = "ctrlBillingAddress";
             this.ctrlBillingAddress.Size = new System.Drawing.Size(230, 80);
@@ -632,6 +635,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlShippingAddress.DataBindings.Add(new System.Windows.Forms.Binding("PostalCode", this.salesOrderBindingSource, "ShippingPostalCode", true));
             this.ctrlShippingAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressRemarks", this.salesOrderBindingSource, "ShippingAddressRemarks", true));
             this.ctrlShippingAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressType", this.salesOrderBindingSource, "ShippingAddressType", true));
+            this.ctrlShippingAddress.DataBindings["AddressType"].DataSourceNullValue = null;
             this.ctrlShippingAddress.Location = new System.Drawing.Point(460, 145);
             this.ctrlShippingAddress.Name = "ctrlShippingAddress";
             this.ctrlShippingAddress.Size = new System.Drawing.Size(200, 80);
@@ -837,6 +841,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlOrderExtra.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.ctrlOrderExtra.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ctrlOrderExtra.DataBindings.Add(new System.Windows.Forms.Binding("NullableValue", this.salesOrderBindingSource, "OrderExtra", true));
+            this.ctrlOrderExtra.DataBindings["NullableValue"].DataSourceNullValue = null;
             this.ctrlOrderExtra.Location = new System.Drawing.Point(620, 232);
             this.ctrlOrderExtra.Name = "ctrlOrderExtra";
             this.ctrlOrderExtra.Nullable = true;

@@ -477,13 +477,12 @@ namespace Renrenex.Rapid.Module
                     break;
             }
 
-            if (tabControl1.TabCount > 0)
-                tabControl1.SelectedIndex = 0;
+            RebindSalesOrder(so);
+            tabControl1.SelectedIndex = 0;
             if (ParentForm != null)
             {
                 ((IFormWithStatusBar)ParentForm).ShowStatusbarText(text);
             }
-            RebindSalesOrder(so);
             UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Sales, UsageTracker.Entity.Sales_SO, UsageTracker.Action.New);
             if (updateUIBackForwardButton)
             {
@@ -536,8 +535,7 @@ namespace Renrenex.Rapid.Module
             }
 
             RebindSalesOrder(so);
-            if (tabControl1.TabCount > 0)
-                tabControl1.SelectedIndex = 0;
+            tabControl1.SelectedIndex = 0;
 
             ShowLoadRecordFinish(
                 LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithName, new[] { "Sales Order", "Order #" }, new[] { _SalesOrder.OrderNumber }),
@@ -569,7 +567,7 @@ namespace Renrenex.Rapid.Module
         /// Asks to save only a changed, conflict-free order shown in its latest version; any other
         /// state lets the user leave.
         /// </summary>
-        public bool PromptOrAutoSave(Form parentForm, bool autoSaveEvenForNew)
+        private bool PromptOrAutoSave(Form parentForm, bool autoSaveEvenForNew)
         {
             EndEditToDatabinding();
 
@@ -612,11 +610,7 @@ namespace Renrenex.Rapid.Module
         {
             TabPage tabPage = DynamicTabs.ElementAtOrDefault((int)t);
             if (tabPage == null || !tabControl1.TabPages.Contains(tabPage))
-            {
-                if (tabControl1.TabCount == 0)
-                    return;
                 tabPage = tabControl1.TabPages[0];
-            }
             tabControl1.SelectTab(tabPage);
         }
 

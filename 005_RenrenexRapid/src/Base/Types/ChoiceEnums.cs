@@ -171,14 +171,15 @@ namespace Renrenex.Rapid.Base
 	}
 
 	/// <summary>
-	/// The kind of sales order a new order screen starts with.
+	/// The kind of sales order a new order screen starts with. The main window keeps the value in
+	/// its back/forward history (a new quote is 1, a new order 2).
 	/// </summary>
 	public class EnumSalesOrderType
 	{
 		public enum Enums
 		{
-			Order = 1,
-			Quote = 2,
+			Quote = 1,
+			Order = 2,
 			StandAloneInvoice = 3
 		}
 	}
