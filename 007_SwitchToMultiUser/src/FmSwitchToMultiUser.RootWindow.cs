@@ -19,8 +19,13 @@ namespace SwitchToMultiUser
 
         void IRootWindow.ChangeScreens(Screens screen)
         {
-            if (screen == Screens.SwitchToSingleUser)
+            if (screen == Screens.SwitchToSingleUser && this.ToMultiUser)
+            {
+                // The presenter has set the title for this screen already.
+                string title = this.Text;
                 this.SwitchToSingleUser();
+                this.Text = title;
+            }
             else if (screen == Screens.FinishMultiUser)
                 this.FinishSwitchToMultiUser(null);
         }

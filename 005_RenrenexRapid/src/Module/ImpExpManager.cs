@@ -159,7 +159,9 @@ namespace Renrenex.Rapid.Module
             }
             try
             {
-                using (FileStream fs = file.Open(FileMode.Open, FileAccess.Read))
+                // Opened for writing as well, because locking a range takes write access under
+                // Mono.
+                using (FileStream fs = file.Open(FileMode.Open, FileAccess.ReadWrite))
                 {
                     // Locks the whole file for as long as it is being parsed. The using block
                     // closes the stream before the finally block runs, so the copied file is no

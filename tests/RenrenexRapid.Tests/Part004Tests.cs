@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+using Renrenex.Rapid.Base;
+using Renrenex.Rapid.Module;
+using Xunit;
+
+namespace RenrenexRapid.Tests
+{
+	/// <summary>
+	/// 004: screens and dialogs that work without a database.
+	/// </summary>
+	public class Part004Tests
+	{
+		public Part004Tests()
+		{
+			TestEnv.UseUnreachableServer();
+		}
+
+		[Fact]
+		public void ConnectToServer_ByNameToAnUnreachableServer_ShowsTheErrorAndHelp_AndKeepsTheSavedServer()
+		{
+			ConnectionTarget.Instance.SaveToRegistry("saved-host.invalid", "saved-pw", false);
+			TestEnv.Ui(() =>
+			{
+				using (ConnectToServerForm form = new ConnectToServerForm())
+				{
+					form.Show();
+					TextBox name = TestEnv.Find<TextBox>(form, "txtServerName");
+					TestEnv.Find<RadioButton>(form, "rdoConnectFromInput").Checked = true;
+					Assert.True(name.Enabled);
+					Assert.False(TestEnv.Find<TextBox>(form, "txtConnectionSettingsFile").Enabled);
+
+					name.Text = TestEnv.UnreachableServer;
+					TestEnv.Find<TextBox>(form, "txtServerPassword").Text = "secret";
+					TestEnv.Find<Button>(form, "bttnConnect").PerformClick();
+
+					// Mono's SqlClient fails the lookup of the named instance with a plain exception,
+					// which the presenter reports as the generic connection error.
+					Label status = TestEnv.Find<Label>(form, "lblStatus");
+					Assert.True(status.Visible);
+					Assert.Equal("There was an error trying to connect to the database.", status.Text);
+					Assert.Equal(Color.FromArgb(192, 0, 0).ToArgb(), status.ForeColor.ToArgb());
+					Assert.True(TestEnv.Find<LinkLabel>(form, "linkNeedHelp").Visible);
+				}
+			});
+
+			// The failed server is not kept: the saved one is put back for the next start.
+			ConnectionTarget.Instance.Initialize();
+			Assert.Equal("saved-host.invalid", ConnectionTarget.Instance.Hostname);
+			Assert.Equal("saved-pw", ConnectionTarget.Instance.Password);
+		}
+
+		[Fact]
+		public void ConnectionSettings_ShowsTheSavedServer_AndShowPasswordUnmasksThePassword()
+		{
+			ConnectionTarget.Instance.SaveToRegistry("saved-host.invalid", "saved-pw", false);
+			TestEnv.Ui(() =>
+			{
+				using (ConnectionSettingsForm form = new ConnectionSettingsForm())
+				{
+					form.Show();
+					TextBox password = TestEnv.Find<TextBox>(form, "txtServerPassword");
+					Assert.Equal("saved-host.invalid", TestEnv.Find<TextBox>(form, "txtServerName").Text);
+					Assert.Equal("saved-pw", password.Text);
+					Assert.True(password.UseSystemPasswordChar);
+
+					TestEnv.Find<CheckBox>(form, "chkShowPassword").Checked = true;
+					Assert.False(password.UseSystemPasswordChar);
+				}
+			});
+		}
+
+		[Fact]
+		public void PurchaseOrderForm_NewRecord_ShowsANewOpenOrderDatedToday()
+		{
+			TestEnv.Ui(() =>
+			{
+				using (Form form = new Form())
+				{
+					CtrlPurchaseOrderForm detail = new CtrlPurchaseOrderForm();
+					Assert.Equal(NavigationResult.OK, detail.NewRecord(true, false));
+					detail.Dock = DockStyle.Fill;
+					form.Controls.Add(detail);
+					form.Show();
+
+					Assert.Equal(DateTime.Now.ToShortDateString(), TestEnv.Find<CtrlDropdownHostDate>(detail, "ctrlOrderDate").Text);
+					Assert.Equal("Open", TestEnv.Find<ComboBox>(detail, "ctrlOrderStatus").Text);
+				}
+			});
+		}
+
+		/// <summary>
+		/// Shows the dialog and, once it is up, presses the button that choose picks.
+		/// </summary>
+		private static PopupDialogResult Answer(Func<PopupDialogResult> show, Func<DlgPopupDialog, IButtonControl> choose, out bool shown)
+		{
+			PopupDialogResult result = PopupDialogResult.None;
+			bool wasShown = false;
+			TestEnv.Ui(() =>
+			{
+				using (Timer timer = new Timer())
+				{
+					timer.Interval = 50;
+					timer.Tick += delegate
+					{
+						DlgPopupDialog dialog = Application.OpenForms.OfType<DlgPopupDialog>().FirstOrDefault(x => x.Visible);
+						if (dialog != null)
+						{
+							timer.Stop();
+							wasShown = true;
+							choose(dialog).PerformClick();
+						}
+					};
+					timer.Start();
+					result = show();
+				}
+			});
+			shown = wasShown;
+			return result;
+		}
+
+		[Theory]
+		[InlineData(PopupDialogType.Question3Bttns, "Escape", PopupDialogResult.Bttn3)]
+		[InlineData(PopupDialogType.Warning, "bttnCancel", PopupDialogResult.Cancel)]
+		[InlineData(PopupDialogType.Question, "bttnProceed", PopupDialogResult.Proceed)]
+		public void PopupDialog_ReturnsTheChoiceOfTheButtonPressed(PopupDialogType type, string button, PopupDialogResult expected)
+		{
+			bool shown;
+			PopupDialogResult result = Answer(
+				() => DlgPopupDialog.ShowDialog(null, type, "Yes", "No", "Later", "Go on?", true),
+				dialog => button == "Escape" ? dialog.CancelButton : TestEnv.Find<Button>(dialog, button),
+				out shown);
+
+			Assert.True(shown);
+			Assert.Equal(expected, result);
+		}
+
+		[Fact]
+		public void PopupDialog_WhenTheUserSkipsDialogs_AnswersQuestionsAlone_ButStillShowsWarnings()
+		{
+			int saved = PersonalPreferences.Instance.ShowWarningDialog;
+			PersonalPreferences.Instance.ShowWarningDialog = 3;
+			try
+			{
+				bool shown;
+				Assert.Equal(PopupDialogResult.Proceed, Answer(
+					() => DlgPopupDialog.ShowDialog(null, "Go on?", "Title", MessageBoxButtons.YesNo, MessageBoxIcon.Question),
+					dialog => dialog.CancelButton, out shown));
+				Assert.False(shown);
+
+				Assert.Equal(PopupDialogResult.Cancel, Answer(
+					() => DlgPopupDialog.ShowDialog(null, PopupDialogType.Warning, "Delete?"),
+					dialog => TestEnv.Find<Button>(dialog, "bttnCancel"), out shown));
+				Assert.True(shown);
+			}
+			finally
+			{
+				PersonalPreferences.Instance.ShowWarningDialog = saved;
+			}
+		}
+
+		[Fact]
+		public void ReportSidebar_AdjustUILayout_ClosesTheGapOfEachHiddenOption()
+		{
+			TestEnv.Ui(() =>
+			{
+				using (Form form = new Form())
+				{
+					CtrlReportSidebarBase sidebar = new CtrlReportSidebarBase();
+					SplitContainer split = new SplitContainer();
+					split.Orientation = Orientation.Horizontal;
+					split.Dock = DockStyle.Fill;
+					sidebar.Dock = DockStyle.Fill;
+					sidebar.Controls.Add(split);
+					form.Controls.Add(sidebar);
+					form.Size = new Size(300, 500);
+					List<Control[]> options = new List<Control[]>();
+					for (int i = 0; i < 3; i++)
+					{
+						Label label = new Label { Location = new Point(5, 10 + 25 * i), Height = 20 };
+						CheckBox check = new CheckBox { Location = new Point(100, 12 + 25 * i), Height = 20 };
+						split.Panel1.Controls.Add(label);
+						split.Panel1.Controls.Add(check);
+						options.Add(new Control[] { label, check });
+					}
+					form.Show();
+					split.SplitterDistance = 200;
+					sidebar.RegisterUIComponents(split, options);
+					int distance = split.SplitterDistance;
+
+					options[1][0].Visible = false;
+					sidebar.AdjustUILayout();
+					sidebar.AdjustUILayout();
+					Assert.Equal(new[] { 10, 35, 35 }, options.Select(o => o[0].Top));
+					Assert.Equal(new[] { 12, 37, 37 }, options.Select(o => o[1].Top));
+					Assert.Equal(distance - 25, split.SplitterDistance);
+
+					// The last option, hidden, gives back its own height.
+					options[1][0].Visible = true;
+					options[2][0].Visible = false;
+					sidebar.AdjustUILayout();
+					Assert.Equal(new[] { 10, 35, 60 }, options.Select(o => o[0].Top));
+					Assert.Equal(distance - 20, split.SplitterDistance);
+				}
+			});
+		}
+	}
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Concurrent;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+
+using Microsoft.Win32;
+using Renrenex.Rapid.Base;
+using Xunit;
+
+// The program is one process with one UI thread and shared singletons; so are the tests.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RenrenexRapid.Tests
+{
+	/// <summary>
+	/// What the program's start sets up, for the tests: controls out of design mode, and a saved
+	/// server whose name does not resolve, so that each data call fails at once as when the
+	/// server cannot be reached. Windows Forms work runs on one STA thread, as in the program.
+	/// </summary>
+	internal static class TestEnv
+	{
+		public const string UnreachableServer = "srv-not-here.invalid";
+
+		/// <summary>
+		/// The HOME that test.runsettings gives the test run.
+		/// </summary>
+		private const string TestHome = "/tmp/renrenexrapid-tests-home";
+
+		private static readonly BlockingCollection<Action> uiQueue = new BlockingCollection<Action>();
+
+		static TestEnv()
+		{
+			// The web service must be this machine's closed port, as in the program's App.config. It
+			// is read here, first: under Mono the test host reads no appSettings once a web service
+			// client has read its own setting.
+			if (!Constants.WebServiceURL.StartsWith("http://localhost:9/"))
+				throw new InvalidOperationException("The tests' App.config must point WebServiceURL at localhost:9.");
+			// The tests write the program's registry folder (under Mono it lives in HOME): only in the
+			// temporary HOME, and from an empty folder on each run.
+			if (Environment.GetFolderPath(Environment.SpecialFolder.Personal) != TestHome)
+				throw new InvalidOperationException("Run the tests with test.runsettings, which gives them HOME=" + TestHome + ".");
+			Registry.CurrentUser.DeleteSubKeyTree(BasicRegistryHelper.RegistryFolder, false);
+			BaseUserControl.SetDesignMode(false);
+			Thread ui = new Thread(() => { foreach (Action action in uiQueue.GetConsumingEnumerable()) action(); });
+			ui.IsBackground = true;
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.Start();
+		}
+
+		/// <summary>
+		/// Each test class that reaches the program's services calls this first.
+		/// </summary>
+		public static void UseUnreachableServer()
+		{
+			ConnectionTarget.Instance.SaveToRegistry(UnreachableServer, "pw", false);
+		}
+
+		/// <summary>
+		/// Runs the action on the UI thread and waits for it; its exception is thrown here.
+		/// </summary>
+		public static void Ui(Action action)
+		{
+			ExceptionDispatchInfo error = null;
+			using (ManualResetEventSlim done = new ManualResetEventSlim())
+			{
+				uiQueue.Add(() =>
+				{
+					try { action(); }
+					catch (Exception ex) { error = ExceptionDispatchInfo.Capture(ex); }
+					finally { done.Set(); }
+				});
+				if (!done.Wait(TimeSpan.FromSeconds(60)))
+					throw new TimeoutException("The UI thread did not finish within a minute.");
+			}
+			if (error != null)
+				error.Throw();
+		}
+
+		/// <summary>
+		/// The control named name inside parent; the screens' tests reach controls as a user does.
+		/// </summary>
+		public static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+	}
+}
