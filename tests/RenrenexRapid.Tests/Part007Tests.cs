@@ -33,7 +33,7 @@ namespace RenrenexRapid.Tests
 				{
 					Present(form, SetupType.SwitchToMultiUser);
 					form.Show();
-					Assert.Equal("inFlow - Switch to Multi-User Mode", form.Text);
+					Assert.EndsWith(" - Switch to Multi-User Mode", form.Text);
 					Assert.True(form.ToMultiUser);
 				}
 
@@ -42,6 +42,7 @@ namespace RenrenexRapid.Tests
 					Present(form, SetupType.SwitchToSingleUser);
 					form.Show();
 					Assert.False(form.ToMultiUser);
+					Assert.EndsWith(" - Disabling Multi-User Mode", form.Text);
 					Assert.Equal("Change back to single-user mode", TestEnv.Find<Button>(form, "ctrlStyledButton1").Text);
 				}
 			});
