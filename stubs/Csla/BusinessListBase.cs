@@ -201,11 +201,6 @@ namespace Csla
 
 		#region Undo
 
-		int Core.IUndoableObject.EditLevel
-		{
-			get { return _editLevel; }
-		}
-
 		void Core.IUndoableObject.CopyState(int toLevel, bool cascade)
 		{
 			if (_editLevel >= toLevel)

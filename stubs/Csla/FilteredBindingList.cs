@@ -76,15 +76,6 @@ namespace Csla
 			OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
 		}
 
-		public void RemoveFilter()
-		{
-			_filtered = false;
-			_filterBy = null;
-			_filter = null;
-			_index.Clear();
-			OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
-		}
-
 		private bool Passes(T item)
 		{
 			object value = _filterBy == null ? item : _filterBy.GetValue(item);

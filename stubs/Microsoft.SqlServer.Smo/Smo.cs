@@ -15,7 +15,7 @@ namespace Microsoft.SqlServer.Management.Common
 			SqlConnectionObject = sqlConnection;
 		}
 
-		public SqlConnection SqlConnectionObject { get; private set; }
+		internal SqlConnection SqlConnectionObject { get; private set; }
 
 		internal SqlCommand CreateCommand(string sql)
 		{
@@ -65,7 +65,7 @@ namespace Microsoft.SqlServer.Management.Smo
 			Settings = new Settings(this);
 		}
 
-		public ServerConnection ConnectionContext { get; private set; }
+		internal ServerConnection ConnectionContext { get; private set; }
 
 		public Settings Settings { get; private set; }
 	}
@@ -100,25 +100,15 @@ namespace Microsoft.SqlServer.Management.Smo
 		}
 	}
 
-	public class BackupDeviceList : List<BackupDeviceItem>
+	/// <summary>
+	/// The names of the backup files (the only device type here).
+	/// </summary>
+	public class BackupDeviceList : List<string>
 	{
 		public void AddDevice(string name, DeviceType deviceType)
 		{
-			Add(new BackupDeviceItem(name, deviceType));
+			Add(name);
 		}
-	}
-
-	public class BackupDeviceItem
-	{
-		public BackupDeviceItem(string name, DeviceType deviceType)
-		{
-			Name = name;
-			DeviceType = deviceType;
-		}
-
-		public string Name { get; private set; }
-
-		public DeviceType DeviceType { get; private set; }
 	}
 
 	public abstract class BackupRestoreBase
@@ -148,7 +138,7 @@ namespace Microsoft.SqlServer.Management.Smo
 				{
 					command.Parameters.AddWithValue("@database", Database ?? "");
 					for (int i = 0; i < _Devices.Count; i++)
-						command.Parameters.AddWithValue("@device" + i, _Devices[i].Name);
+						command.Parameters.AddWithValue("@device" + i, _Devices[i]);
 					command.Parameters.AddWithValue("@backupSetName", backupSetName ?? "");
 					command.ExecuteNonQuery();
 				}

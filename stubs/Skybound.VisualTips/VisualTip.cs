@@ -64,8 +64,6 @@ namespace Skybound.VisualTips
 		Never,
 		Always,
 		Soft,
-		Sides,
-		Bottom,
 		Office,
 		Translucent,
 		Small,

@@ -12,7 +12,7 @@ namespace Renrenex.Rapid.Base
 		{
 			CustomerControl ctrlCustomer= new CustomerControl();
 
-			ctrlCustomer.Show(ShowPanel.PartialListingWithDetails);
+			ctrlCustomer.Show(ShowPanel.DetailsOnly);
 			// Starts a new blank record so the pop-up always opens for entering a new customer.
 			ctrlCustomer.NewRecord();
 			this.ctrlCustomPanel1.BackColor= FmRootWindow.Instance.ModuleBkgdColor[FmRootWindow.Modules.Sales];

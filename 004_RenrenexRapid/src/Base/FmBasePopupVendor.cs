@@ -13,7 +13,7 @@ namespace Renrenex.Rapid.Base {
 		public FmBasePopupVendor() {
 
 			CtrlVendor c = new CtrlVendor();
-			c.Show(ShowPanel.PartialListingWithDetails);
+			c.Show(ShowPanel.DetailsOnly);
 			c.NewRecord();
 			this.ctrlCustomPanel1.BackColor = FmRootWindow.Instance.ModuleBkgdColor[FmRootWindow.Modules.Purchase];
 			this.Text = "inFlow - Vendor";

@@ -825,7 +825,7 @@ namespace Renrenex.Rapid.Base
             ResizeTabsToFit();
             return tab;
         }
-        public void PushCurrentTabHistory(Page page, Action action, ShowPanel? show, int? id1, int? id2, String historyUIText, EnumHelpArticles[] contextArticleIds)
+        public void PushCurrentTabHistory(Page page, Action action, ShowPanel? show, int? id1, int? id2, String historyUIText, params EnumHelpArticles[] contextArticleIds)
         {
             PushCurrentTabHistory(page, action, show, id1, id2, historyUIText, contextArticleIds, null);
         }

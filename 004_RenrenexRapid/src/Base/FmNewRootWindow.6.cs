@@ -526,11 +526,11 @@ namespace Renrenex.Rapid.Base
             // Otherwise it names the licensed one.
             if (ActivationManager.Instance.HasValidTrial && CurrentSession.EditionCurrent != CurrentSession.EditionLicensed)
             {
-                Text = LanguageHelper.GetMessage("inFlow Inventory - {0} Edition Trial", EnumEdition.GetDisplayText(CurrentSession.EditionCurrent), null);
+                Text = LanguageHelper.GetMessage("inFlow Inventory - {0} Edition Trial", EnumEdition.GetDisplayText(CurrentSession.EditionCurrent));
             }
             else
             {
-                Text = LanguageHelper.GetMessage("inFlow Inventory - {0} Edition", EnumEdition.GetDisplayText(CurrentSession.EditionLicensed), null);
+                Text = LanguageHelper.GetMessage("inFlow Inventory - {0} Edition", EnumEdition.GetDisplayText(CurrentSession.EditionLicensed));
             }
 
 

@@ -116,7 +116,7 @@ IControlByOptions {
 
 						// The new record is created only after the search filter is set, so the
 						// partial listing beside the new quote already reflects the filter.
-						ctrlSalesOrder1.NewRecord(EnumSalesOrderType.Enums.Quote, false, true);
+						ctrlSalesOrder1.NewRecord(EnumSalesOrderType.Enums.Quote, true);
 						ctrlSalesOrder1.Show(ShowPanel.PartialListingWithDetails);
 						ctrlToReturn = ctrlSalesOrder1;
 					}
@@ -133,7 +133,7 @@ IControlByOptions {
 						doctype.Add(3);  // Sales Work Order
 						ctrlSalesOrder2.UpdateSearchStatus(doctype, false);
 
-						ctrlSalesOrder2.NewRecord(EnumSalesOrderType.Enums.Order, false, true);
+						ctrlSalesOrder2.NewRecord(EnumSalesOrderType.Enums.Order, true);
 						ctrlSalesOrder2.ShowTab(CtrlSalesOrder.Tabs.Order);
 						ctrlSalesOrder2.Show(ShowPanel.PartialListingWithDetails);
 						ctrlToReturn = ctrlSalesOrder2;
@@ -149,7 +149,7 @@ IControlByOptions {
 						// The true argument here differs from the new-record screens, which call
 						// RefreshWholeList(false).
 						ctrlSalesOrder3.RefreshWholeList(true);    // Make sure that the search and the list itself are sync
-						ctrlSalesOrder3.NewRecord(EnumSalesOrderType.Enums.Order, false, true);
+						ctrlSalesOrder3.NewRecord(EnumSalesOrderType.Enums.Order, true);
 						ctrlSalesOrder3.Show(ShowPanel.FullListing);
 						ctrlToReturn = ctrlSalesOrder3;
 					}
@@ -162,7 +162,7 @@ IControlByOptions {
 						// The "recent" presets widen the date filter to All instead of changing
 						// the status filter.
 						ctrlSalesOrder4.UpdateSearchDate(new DateRange(EnumDateRanges.Enums.All));
-						ctrlSalesOrder4.NewRecord(EnumSalesOrderType.Enums.Order, false, true);
+						ctrlSalesOrder4.NewRecord(EnumSalesOrderType.Enums.Order, true);
 						ctrlSalesOrder4.Show(ShowPanel.FullListing);
 						ctrlToReturn = ctrlSalesOrder4;
 					}
@@ -180,7 +180,7 @@ IControlByOptions {
 						// orders 2 and 3, shipped/invoiced 4 and 5, paid 6. All of them share the
 						// one Sales Order tab page.
 						ctrlSalesOrder5.UpdateSearchStatus(kv, true);
-						ctrlSalesOrder5.NewRecord(EnumSalesOrderType.Enums.Order, false, true);
+						ctrlSalesOrder5.NewRecord(EnumSalesOrderType.Enums.Order, true);
 						ctrlSalesOrder5.Show(ShowPanel.FullListing);
 						ctrlToReturn = ctrlSalesOrder5;
 					}
@@ -195,7 +195,7 @@ IControlByOptions {
 						kv.Add(5);  // Sales Invoiced Order
 						
 						ctrlSalesOrder6.UpdateSearchStatus(kv, true);
-						ctrlSalesOrder6.NewRecord(EnumSalesOrderType.Enums.Order, false, true);
+						ctrlSalesOrder6.NewRecord(EnumSalesOrderType.Enums.Order, true);
 						ctrlSalesOrder6.Show(ShowPanel.FullListing);
 						ctrlToReturn = ctrlSalesOrder6;
 					}
@@ -209,7 +209,7 @@ IControlByOptions {
 						kv.Add(6); // Sales Paid Order
 						
 						ctrlSalesOrder7.UpdateSearchStatus(kv, true);
-						ctrlSalesOrder7.NewRecord(EnumSalesOrderType.Enums.Order, false, true);
+						ctrlSalesOrder7.NewRecord(EnumSalesOrderType.Enums.Order, true);
 						ctrlSalesOrder7.Show(ShowPanel.FullListing);
 						ctrlToReturn = ctrlSalesOrder7;
 					}

@@ -5,6 +5,11 @@ using System.ComponentModel;
 using System.Collections.Generic;
 
 using Renrenex.Rapid;
+using Renrenex.Rapid.BusinessObjects;
+using Renrenex.Rapid.BusinessRules;
+using Renrenex.Rapid.Generic;
+using Renrenex.Rapid.Library;
+using Renrenex.WindowsBase;
 
 namespace Renrenex.Rapid.Base
 {

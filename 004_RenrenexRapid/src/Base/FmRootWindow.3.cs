@@ -9,6 +9,17 @@ using Skybound.VisualTips;
 using CrystalDecisions.CrystalReports.Engine;
 
 using Renrenex.Rapid;
+using Renrenex.Rapid.Editions;
+using Renrenex.Rapid.Licensing;
+using Renrenex.Rapid.Modularity;
+using Renrenex.Rapid.Modules;
+using Renrenex.Rapid.Options;
+using Renrenex.Rapid.Report;
+using Renrenex.Rapid.ResourceUsage;
+using Renrenex.Rapid.Security;
+using Renrenex.Rapid.Settings;
+using Renrenex.Rapid.UX;
+using Renrenex.Tools;
 
 namespace Renrenex.Rapid.Base
 {

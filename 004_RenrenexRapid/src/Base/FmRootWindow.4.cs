@@ -7,6 +7,7 @@ using System.Reflection;
 #pragma warning disable 436
 using Renrenex.Rapid.Base;
 using Renrenex.Rapid.Module;
+using Security;
 #pragma warning restore 436
 
 namespace Renrenex.Rapid.Base

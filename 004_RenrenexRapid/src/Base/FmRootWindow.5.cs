@@ -5,7 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using log4net;
 using Renrenex.Rapid.Base;
+using Renrenex.Rapid.Listing;
 using Renrenex.Rapid.Module;
+using Rapid.Library;
 
 using Csla;
 using Skybound.VisualTips;

@@ -4,8 +4,13 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 
+using Rapid.WinClientBase;
 using Csla.Core;
+using RenrenexControlLibrary;
+using Renrenex.Rapid.Domain;
 using Renrenex.Rapid.Module;
+using Security;
+using ErrorMessages;
 using Skybound.VisualTips;
 
 namespace Renrenex.Rapid.Base

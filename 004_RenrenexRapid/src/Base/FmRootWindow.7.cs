@@ -8,7 +8,13 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Renrenex.Rapid.Module;
+using Renrenex.Rapid.Util;
+using Rapid.OL.Business;
+using Rapid.OL.Cache;
+using Rapid.OL.DataAccess.Others;
+using Rapid.OL.Session;
 using Csla;
+using Renrenex.Rapid.Library;
 
 #endregion
 
@@ -112,7 +118,7 @@ namespace Renrenex.Rapid.Base {
             // dialog just leaves the status text in place.
             if (DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Question, "Upgrade Now", "Later",
                     "Sorry, this feature is not available in Free Edition.\nDo you want to upgrade to inFlow Inventory Standard Edition now?", true) ==
-                PopupDialogResult.Proceed) {
+                PopupDialogResult.First) {
                 ActionUpgradeToStandardEdition();
             }
         }
@@ -330,7 +336,7 @@ namespace Renrenex.Rapid.Base {
                 "This will de-activate your copy of inFlow and downgrade it to Free Edition.  Proceed?");
             // Any answer other than the first button, including closing the dialog, leaves the
             // license unchanged.
-            if (result != PopupDialogResult.Proceed) {
+            if (result != PopupDialogResult.First) {
                 return;
             }
 

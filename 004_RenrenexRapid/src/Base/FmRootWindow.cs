@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
+using inFlow.BusinessObject;
 using log4net;
 using System.Collections.Generic;
 

@@ -325,8 +325,8 @@ namespace Renrenex.Rapid.Base
         {
 
 
-            // Users without TranslationWrite get an error dialog, and the settings window is not
-            // opened.
+            // Users without the customization edit right get an error dialog, and the settings
+            // window is not opened.
             if (!CurrentSession.AppPrincipal.HasAccess(AccessRights.SETG_Customization_Edit))
             {
                 DlgPopupDialog.ShowDialog(FmNewRootWindow.Instance, PopupDialogType.Error, "Sorry, your system administrator needs to grant you the security access rights for this action.");

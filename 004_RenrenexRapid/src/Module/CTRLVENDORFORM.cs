@@ -170,7 +170,7 @@ namespace Renrenex.Rapid.Module
 					new BaseUserControl.SaveMessages(
 						isActive ? "Activating Vendor..." : "Deactivating Vendor...",
 						"Vendor was not changed.  No saving occurred!",
-						LanguageHelper.GetMessage(isActive ? "{0} Activated!" : "{0} Deactivated!", "Vendor", ""),
+						LanguageHelper.GetMessage(isActive ? "{0} Activated!" : "{0} Deactivated!", "Vendor"),
 						LanguageHelper.GetMessage("{0} Vendor Failed.  Changes are NOT saved.  Please try again.",
 							isActive ? "Activating" : "Deactivating", "")),
 					false);

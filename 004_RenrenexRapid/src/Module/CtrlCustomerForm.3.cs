@@ -223,7 +223,7 @@ namespace Renrenex.Rapid.Module
 
 			if (!_ParentListing.AllowNavigateAway()) return;
 
-			ShowLoadVersionStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Customer", ""));
+			ShowLoadVersionStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Customer"));
 			bool success = false;
 			try
 			{
@@ -251,7 +251,7 @@ namespace Renrenex.Rapid.Module
 				SetReadOnly();
 			}
 			ShowLoadVersionFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithoutName, "Customer", _Customer.Name),
-				LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Customer version", ""),
+				LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Customer version"),
 				success);
 		}
 
@@ -710,7 +710,7 @@ namespace Renrenex.Rapid.Module
 				return NavigationResult.Cancelled;
 			}
 
-			ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Customer", ""));
+			ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Customer"));
 			Customer customer;
 			bool success = false;
 			try
@@ -727,7 +727,7 @@ namespace Renrenex.Rapid.Module
 			RebindCustomer(customer);
 			ctrlTab.SelectedIndex = 0;
 			ShowLoadRecordFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithoutName, "Customer", _Customer.Name),
-				LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Customer", ""),
+				LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Customer"),
 				success);
 
 			if (!success)
@@ -864,8 +864,8 @@ namespace Renrenex.Rapid.Module
 					new BaseUserControl.SaveMessages(
 						isActive ? "Activating Customer..." : "Deactivating Customer...",
 						"Customer was not changed.  No saving occurred!",
-						LanguageHelper.GetMessage(isActive ? "{0} Activated!" : "{0} Deactivated!", "Customer", ""),
-						LanguageHelper.GetMessage("{0} Customer Failed.  Changes are NOT saved.  Please try again.", isActive ? "Activating" : "Deactivating", "")),
+						LanguageHelper.GetMessage(isActive ? "{0} Activated!" : "{0} Deactivated!", "Customer"),
+						LanguageHelper.GetMessage("{0} Customer Failed.  Changes are NOT saved.  Please try again.", isActive ? "Activating" : "Deactivating")),
 					false);
 				if (status == BaseUserControl.SaveStatus.PassedWithAllTasks)
 				{

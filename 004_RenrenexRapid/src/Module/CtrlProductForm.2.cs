@@ -29,8 +29,8 @@ namespace Renrenex.Rapid.Module
 		/// start and no-change templates.
 		/// </summary>
 		private BaseUserControl.SaveMessages DefaultSaveMessages = new BaseUserControl.SaveMessages(
-			LanguageHelper.GetMessage(MessageTemplate.StartSaving, "Product", null),
-			LanguageHelper.GetMessage(MessageTemplate.FinishSavingNoChange, "Product", null),
+			LanguageHelper.GetMessage(MessageTemplate.StartSaving, "Product"),
+			LanguageHelper.GetMessage(MessageTemplate.FinishSavingNoChange, "Product"),
 			LanguageHelper.GetMessage(MessageTemplate.FinishSavingSuccess),
 			LanguageHelper.GetMessage(MessageTemplate.FinishSavingFailed));
 
@@ -309,7 +309,7 @@ namespace Renrenex.Rapid.Module
 			
 			if (!this._ParentListing.AllowNavigateAway()) return;
 				
-			base.ShowLoadVersionStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Product", null));
+			base.ShowLoadVersionStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Product"));
 			var success = false;
 			try
 			{
@@ -350,7 +350,7 @@ namespace Renrenex.Rapid.Module
 			}
 			// else normal editing mode
 			base.ShowLoadVersionFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithoutName, "Product", this._Product.Name),
-			                           LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Product version", null),
+			                           LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Product version"),
 			                           success);
 		}
 
@@ -434,7 +434,7 @@ namespace Renrenex.Rapid.Module
 				return NavigationResult.Cancelled;
 			}
 
-			base.ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Product", null));
+			base.ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Product"));
 
 			Product thisProduct;
 			var success = false;
@@ -455,7 +455,7 @@ namespace Renrenex.Rapid.Module
 			this.RebindProduct(thisProduct);
 			this.ctrlTab.SelectedIndex = 0;
 			base.ShowLoadRecordFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithoutName, "Product", this._Product.Name),
-			                          LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Product", null),
+			                          LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Product"),
 			                          success);
 			if (success)
 			{

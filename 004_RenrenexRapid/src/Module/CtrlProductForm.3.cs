@@ -32,8 +32,8 @@ namespace Renrenex.Rapid.Module
             new BaseUserControl.SaveMessages(
                 isActive ? "Activating Product..." : "Deactivating Product...",
                 "Product was not changed.  No saving occurred!",
-                LanguageHelper.GetMessage(isActive ? "{0} Activated!" : "{0} Deactivated!", "Product", null),
-                LanguageHelper.GetMessage("{0} Product Failed.  Changes are NOT saved.  Please try again.", isActive ? "Activating" : "Deactivating", null)
+                LanguageHelper.GetMessage(isActive ? "{0} Activated!" : "{0} Deactivated!", "Product"),
+                LanguageHelper.GetMessage("{0} Product Failed.  Changes are NOT saved.  Please try again.", isActive ? "Activating" : "Deactivating")
             ), false, false
         );
 

@@ -372,7 +372,7 @@ namespace Renrenex.Rapid.Module
 
         #region ItemTypeUiHandling
         /// <summary>
-        /// Gets/sets the current itemtype as it's displayed on the UI. Value could be EnumItemType.InventoryCode (1) or (non-inventory code)-EnumItemType.InventoryCode. Setting this property will trigger a UI refresh.
+        /// Gets/sets the current itemtype as it's displayed on the UI. Value could be EnumItemType.Enums.StockedProduct (1) or (non-inventory code)-EnumItemType.Enums.StockedProduct. Setting this property will trigger a UI refresh.
         /// </summary>
         public int ItemTypeUi
         {

@@ -254,12 +254,12 @@ namespace Renrenex.Rapid.Module
             {
                 FmNewRootWindow.Instance.PushCurrentTabHistory(
                     FmNewRootWindow.Page.P_PO, FmNewRootWindow.Action.New, ((CtrlPurchaseOrder)ParentListing).NowShowing, null, null, "New Purchase Order",
-                    new[] { EnumHelpArticles.DH_PurchaseOrder_Table,
+                    EnumHelpArticles.DH_PurchaseOrder_Table,
                     EnumHelpArticles.DH_Vendor_Table,
                     EnumHelpArticles.DH_WarehouseLocation_Table,
                     EnumHelpArticles.DH_Carrier_Table,
                     EnumHelpArticles.DH_PaymentMethod_Table,
-                    EnumHelpArticles.DH_PurchasingModuleTheme });
+                    EnumHelpArticles.DH_PurchasingModuleTheme);
             }
             return NavigationResult.OK;
         }
@@ -335,12 +335,12 @@ namespace Renrenex.Rapid.Module
                 {
                     FmNewRootWindow.Instance.PushCurrentTabHistory(
                         FmNewRootWindow.Page.P_PO, FmNewRootWindow.Action.View, ((CtrlPurchaseOrder)ParentListing).NowShowing, id, null, "Purchase Order - Order #" + po.OrderNumber,
-                        new[] { EnumHelpArticles.DH_PurchaseOrder_Table,
+                        EnumHelpArticles.DH_PurchaseOrder_Table,
                         EnumHelpArticles.DH_Vendor_Table,
                         EnumHelpArticles.DH_WarehouseLocation_Table,
                         EnumHelpArticles.DH_Carrier_Table,
                         EnumHelpArticles.DH_PaymentMethod_Table,
-                        EnumHelpArticles.DH_PurchasingModuleTheme });
+                        EnumHelpArticles.DH_PurchasingModuleTheme);
                 }
 
                 return NavigationResult.OK;
@@ -562,12 +562,12 @@ namespace Renrenex.Rapid.Module
                     _PurchaseOrder = _PurchaseOrder.Save(vendorName);
                     FmNewRootWindow.Instance.PushCurrentTabHistory(
                         FmNewRootWindow.Page.P_PO, FmNewRootWindow.Action.View, ((CtrlPurchaseOrder)ParentListing).NowShowing, _PurchaseOrder.PurchaseOrderId, null, "Purchase Order - Order #" + _PurchaseOrder.OrderNumber,
-                        new[] { EnumHelpArticles.DH_PurchaseOrder_Table,
+                        EnumHelpArticles.DH_PurchaseOrder_Table,
                         EnumHelpArticles.DH_Vendor_Table,
                         EnumHelpArticles.DH_WarehouseLocation_Table,
                         EnumHelpArticles.DH_Carrier_Table,
                         EnumHelpArticles.DH_PaymentMethod_Table,
-                        EnumHelpArticles.DH_PurchasingModuleTheme });
+                        EnumHelpArticles.DH_PurchasingModuleTheme);
                 }
                 else
                     _PurchaseOrder = _PurchaseOrder.Save(vendorName, true);

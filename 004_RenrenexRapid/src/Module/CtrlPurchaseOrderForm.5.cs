@@ -96,7 +96,7 @@ namespace Renrenex.Rapid.Module
             purchaseOrder.CancelVendorChange = PurchaseOrder.VendorChangePromptResult.Overwrite;
 
             // No prompt is shown when there was no previous vendor or the order has never been
-            // saved, so the defaults of the new vendor apply as the Default result.
+            // saved, so the defaults of the new vendor apply as the Overwrite result.
             if (purchaseOrder.Vendor == null)
                 return;
             if (purchaseOrder.IsNew)
@@ -107,7 +107,7 @@ namespace Renrenex.Rapid.Module
                 "Overwrite", "Don't Overwrite", "Cancel",
                 "Do you want to overwrite the existing order information with the defaults for the selected vendor?", false);
 
-            // A dialog closed without a choice leaves the Default result.
+            // A dialog closed without a choice leaves the Overwrite result.
             if (result == PopupDialogResult.None)
                 return;
 

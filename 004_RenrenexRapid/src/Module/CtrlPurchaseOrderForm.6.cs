@@ -13,8 +13,8 @@ namespace Renrenex.Rapid.Module
         /// language in effect at that moment.
         /// </summary>
         private static SaveMessages DefaultSaveMessages = new SaveMessages(
-            LanguageHelper.GetMessage(MessageTemplate.StartSaving, "Purchase Order", ""),
-            LanguageHelper.GetMessage(MessageTemplate.FinishSavingNoChange, "Purchase Order", ""),
+            LanguageHelper.GetMessage(MessageTemplate.StartSaving, "Purchase Order"),
+            LanguageHelper.GetMessage(MessageTemplate.FinishSavingNoChange, "Purchase Order"),
             LanguageHelper.GetMessage(MessageTemplate.FinishSavingSuccess),
             LanguageHelper.GetMessage(MessageTemplate.FinishSavingFailed));
 

@@ -80,8 +80,7 @@ namespace Renrenex.Rapid.Module
         private ICtrlListing _ParentListing;
 
         /// <summary>
-        /// Created inline, so add and remove on InventoryUpdatedEvent never run against a null
-        /// field.
+        /// Created inline, so InventoryUpdatedEvent never hands out a null field.
         /// </summary>
         private WeakEvent<EventArgs> _InventoryUpdatedEvent = new WeakEvent<EventArgs>();
 

@@ -383,6 +383,10 @@ namespace Renrenex.Rapid.Module
 		{ 
 			return this.NewRecord(orderType, false, false); 
 		} 
+		public NavigationResult NewRecord(EnumSalesOrderType.Enums orderType, bool updateUIBackForwardButton) 
+		{ 
+			return this.NewRecord(orderType, false, updateUIBackForwardButton); 
+		} 
 		public NavigationResult NewRecord(EnumSalesOrderType.Enums  orderType, bool preAuthorizeNavigateAway, bool updateUIBackForwardButton) 
 		{ 
 			NavigationResult result = this.ctrlSalesOrder.NewRecord(orderType, preAuthorizeNavigateAway,updateUIBackForwardButton); 

@@ -23,8 +23,8 @@ namespace Renrenex.Rapid.Module
         /// at that moment.
         /// </summary>
         private static SaveMessages DefaultSaveMessages = new SaveMessages(
-            LanguageHelper.GetMessage(MessageTemplate.StartSaving, "Sales Order", ""),
-            LanguageHelper.GetMessage(MessageTemplate.FinishSavingNoChange, "Sales Order", ""),
+            LanguageHelper.GetMessage(MessageTemplate.StartSaving, "Sales Order"),
+            LanguageHelper.GetMessage(MessageTemplate.FinishSavingNoChange, "Sales Order"),
             LanguageHelper.GetMessage(MessageTemplate.FinishSavingSuccess),
             LanguageHelper.GetMessage(MessageTemplate.FinishSavingFailed));
 
@@ -520,7 +520,7 @@ namespace Renrenex.Rapid.Module
             if (!preAuthorizeNavigateAway && !AllowNavigateAway())
                 return NavigationResult.Cancelled;
 
-            ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Sales Order", ""));
+            ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Sales Order"));
             bool success = false;
             SalesOrder so;
             try
@@ -539,7 +539,7 @@ namespace Renrenex.Rapid.Module
 
             ShowLoadRecordFinish(
                 LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithName, new[] { "Sales Order", "Order #" }, new[] { _SalesOrder.OrderNumber }),
-                LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Sales Order", ""), success);
+                LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Sales Order"), success);
 
             if (!success)
                 return NavigationResult.Failed;

@@ -84,7 +84,7 @@ namespace Renrenex.Rapid.Module
 
         public void SetButtonsPostPreview()
         {
-            // Re-enabled only for users holding PrintOptionsEdit.
+            // Re-enabled only for users holding the customization edit right.
             this.bttnPreview.Enabled = CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.SETG_Customization_Edit);
             this.bttnReset.Enabled = CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.SETG_Customization_Edit);
         }

@@ -216,7 +216,7 @@ namespace Renrenex.Rapid.Module
 
 			if (!_ParentListing.AllowNavigateAway()) return;
 
-			ShowLoadVersionStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Vendor", ""));
+			ShowLoadVersionStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Vendor"));
 			bool success = false;
 			try
 			{
@@ -245,7 +245,7 @@ namespace Renrenex.Rapid.Module
 				SetReadOnly();
 			}
 			ShowLoadVersionFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithoutName, "Vendor", _Vendor.Name),
-				LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Vendor version", ""),
+				LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Vendor version"),
 				success);
 		}
 
@@ -351,7 +351,7 @@ namespace Renrenex.Rapid.Module
 				return NavigationResult.Cancelled;
 			}
 
-			ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Vendor", ""));
+			ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Vendor"));
 			Vendor vendor;
 			bool success = false;
 			try
@@ -368,7 +368,7 @@ namespace Renrenex.Rapid.Module
 			RebindVendor(vendor);
 			ctrlTab.SelectedIndex = 0;
 			ShowLoadRecordFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithoutName, "Vendor", _Vendor.Name),
-				LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Vendor", ""),
+				LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Vendor"),
 				success);
 
 			if (!success)

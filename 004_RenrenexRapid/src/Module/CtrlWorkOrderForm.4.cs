@@ -450,7 +450,7 @@ namespace Renrenex.Rapid.Module
 
         private void ctrlCancelOrder_Click(object sender, EventArgs e)
 		{
-		    // Open and InProcess orders are cancelled, with a confirmation only when pick or put
+		    // Open and InProgress orders are cancelled, with a confirmation only when pick or put
 		    // lines exist. Completed orders are reopened. Every other status asks first, then
 		    // cancels.
 		    switch (_WorkOrder.Status)

@@ -15,8 +15,8 @@ namespace Renrenex.Rapid.Module
     	/// effect at first use applies.
     	/// </summary>
     	private static BaseUserControl.SaveMessages DefaultSaveMessages = new BaseUserControl.SaveMessages (
-    	LanguageHelper.GetMessage(MessageTemplate.StartSaving, "Work Order", ""),
-    	LanguageHelper.GetMessage(MessageTemplate.FinishSavingNoChange, "Work Order", ""),
+    	LanguageHelper.GetMessage(MessageTemplate.StartSaving, "Work Order"),
+    	LanguageHelper.GetMessage(MessageTemplate.FinishSavingNoChange, "Work Order"),
     	LanguageHelper.GetMessage(MessageTemplate.FinishSavingSuccess),
     	LanguageHelper.GetMessage(MessageTemplate.FinishSavingFailed)
     	);

@@ -255,13 +255,13 @@ namespace Renrenex.Rapid.Module {
 		private void InitEntitySpecificUI() {
 			// Column-width menu items are added to the header context menus of the pick and
 			// put-away tables so their printed layouts can be saved or reset separately.
-			ToolStripMenuItem item = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.SaveColumnProportions, "Work Order Pick Lists", ""), null, SavePrintedDocumentColumnWidthPickList);
+			ToolStripMenuItem item = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.SaveColumnProportions, "Work Order Pick Lists"), null, SavePrintedDocumentColumnWidthPickList);
 			ctrlPickTable.AddColumnHeaderContextMenuStripItem(item);
-			ToolStripMenuItem item2 = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.ClearColumnProportions, "Work Order Pick Lists", ""), null, ClearPrintedDocumentColumnWidthPickList);
+			ToolStripMenuItem item2 = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.ClearColumnProportions, "Work Order Pick Lists"), null, ClearPrintedDocumentColumnWidthPickList);
 			ctrlPickTable.AddColumnHeaderContextMenuStripItem(item2);
-			ToolStripMenuItem item1 = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.SaveColumnProportions, "Work Order Put Away Lists", ""), null, SavePrintedDocumentColumnWidthPutAway);
+			ToolStripMenuItem item1 = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.SaveColumnProportions, "Work Order Put Away Lists"), null, SavePrintedDocumentColumnWidthPutAway);
 			ctrlPutTable.AddColumnHeaderContextMenuStripItem(item1);
-			ToolStripMenuItem item3 = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.ClearColumnProportions, "Work Order Put Away Lists", ""), null, ClearPrintedDocumentColumnWidthPutAway);
+			ToolStripMenuItem item3 = new ToolStripMenuItem(LanguageHelper.GetMessage(MessageTemplate.ClearColumnProportions, "Work Order Put Away Lists"), null, ClearPrintedDocumentColumnWidthPutAway);
 			ctrlPutTable.AddColumnHeaderContextMenuStripItem(item3);
 		}
 
@@ -348,7 +348,7 @@ namespace Renrenex.Rapid.Module {
 					return;
 				}
 				// Try to load
-				ShowLoadVersionStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Work Order", ""));
+				ShowLoadVersionStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Work Order"));
 				bool success = false;
 				try {
 					// Selecting the newest version reloads the full record from storage instead of
@@ -374,7 +374,7 @@ namespace Renrenex.Rapid.Module {
 					this.bttnSticky.Enabled = false;
 					this.SetReadOnly();
 				}
-				this.ShowLoadVersionFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithName, new[] { "Work Order", "Order #" }, new[] { _WorkOrder.WorkOrderNumber }), LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Work Order version", ""), success);
+				this.ShowLoadVersionFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithName, new[] { "Work Order", "Order #" }, new[] { _WorkOrder.WorkOrderNumber }), LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Work Order version"), success);
 			}
 		}
 
@@ -478,7 +478,7 @@ namespace Renrenex.Rapid.Module {
 			if (!preAuthorizeNavigateAway && !AllowNavigateAway()) {
 				return NavigationResult.Cancelled;
 			}
-			ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Work Order", ""));
+			ShowLoadRecordStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Work Order"));
 			WorkOrder wo;
 			bool success = false;
 			try {
@@ -492,7 +492,7 @@ namespace Renrenex.Rapid.Module {
 			}
 			RebindWorkOrder(wo);
 			// This reads _WorkOrder, so it must come after RebindWorkOrder has set it to wo.
-			this.ShowLoadRecordFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithName, new[] { "Work Order", "Order #" }, new[] { _WorkOrder.WorkOrderNumber }), LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Work Order", ""), success);
+			this.ShowLoadRecordFinish(LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithName, new[] { "Work Order", "Order #" }, new[] { _WorkOrder.WorkOrderNumber }), LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Work Order"), success);
 			if (success) {
 				if (updateUIBackForwardButton) {
 					PushCurrentTabHistoryOldWorkOrder();

@@ -387,7 +387,7 @@ namespace Renrenex.Rapid.Module
             EditionControlsManager.Instance.RefreshAllUIFromEditionAndSecurity();
 
             GoToFinished(UILanguage.GetUpdatedResource("Trial Edition Set!"),
-                            LanguageHelper.GetMessage("Your copy of inFlow Inventory has been set to {0} trial version.", EnumEdition.GetDisplayText(CurrentSession.EditionCurrent), null));
+                            LanguageHelper.GetMessage("Your copy of inFlow Inventory has been set to {0} trial version.", EnumEdition.GetDisplayText(CurrentSession.EditionCurrent)));
         }
 
         internal void RequestTrialKey(string email)

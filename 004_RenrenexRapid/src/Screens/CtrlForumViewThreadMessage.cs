@@ -7,11 +7,26 @@ namespace Renrenex.Rapid.Base
 {
 	/// <summary>
 	/// One message of a forum thread: who wrote it and when, and the message itself. The thread
-	/// stacks one of these per message in its scrolling panel. The tag of a message's edit button
-	/// is declared with the base controls; the thread reads it when the button is clicked.
+	/// stacks one of these per message in its scrolling panel; the thread reads the tag of a
+	/// message's edit button when the button is clicked.
 	/// </summary>
-	public partial class CtrlForumViewThreadMessage : UserControl
+	public class CtrlForumViewThreadMessage : UserControl
 	{
+		/// <summary>
+		/// Tag of a message's edit button: which message it edits, and whether it now saves.
+		/// </summary>
+		public class BttnEditPostData
+		{
+			public int msgId;
+			public bool isUsingSave;
+
+			public BttnEditPostData(int msgId, bool isUsingSave)
+			{
+				this.msgId = msgId;
+				this.isUsingSave = isUsingSave;
+			}
+		}
+
 		private static readonly Color OddColor = Color.FromArgb(245, 245, 245);
 
 		private ForumMessageListObject _ListObject;

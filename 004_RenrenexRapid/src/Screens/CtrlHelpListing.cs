@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
 
@@ -87,22 +86,7 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		private static string GetTitle(string name)
 		{
-			StringBuilder title = new StringBuilder();
-			for (int i = 0; i < name.Length; i++)
-			{
-				char c = name[i];
-				if (c == '_')
-				{
-					title.Append(' ');
-					continue;
-				}
-				if (i > 0 && char.IsUpper(c) && char.IsLower(name[i - 1]))
-				{
-					title.Append(' ');
-				}
-				title.Append(c);
-			}
-			return title.ToString();
+			return Util.CodeToHumanReadable(name);
 		}
 
 		private void OpenSelectedArticle()

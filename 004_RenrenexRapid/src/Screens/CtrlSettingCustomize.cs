@@ -64,7 +64,7 @@ namespace Renrenex.Rapid.Module
 			top += 28;
 			for (int i = 1; i <= count; i++)
 			{
-				CheckBox use = SettingPageLayout.AddCheckBox(page, customFieldsBindingSource, prefix + "Custom" + i, string.Format("Custom field {0}", i), 15, top, 140);
+				SettingPageLayout.AddCheckBox(page, customFieldsBindingSource, prefix + "Custom" + i, string.Format("Custom field {0}", i), 15, top, 140);
 				CtrlStyledTextBox name = new CtrlStyledTextBox();
 				ScreenStyle.TextBox(name, "txt" + prefix + "CustomName" + i, new Point(165, top), 220);
 				name.DataBindings.Add(new Binding("Text", customFieldsBindingSource, prefix + "CustomName" + i, true));

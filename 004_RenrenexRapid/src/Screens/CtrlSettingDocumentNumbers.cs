@@ -64,17 +64,6 @@ namespace Renrenex.Rapid.Module
 			}
 		}
 
-		private void AddColumn(string property, string header, int width, bool readOnly)
-		{
-			DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-			column.DataPropertyName = property;
-			column.HeaderText = header;
-			column.Name = property + "Column";
-			column.ReadOnly = readOnly;
-			column.Width = width;
-			ctrlDocNoList.Columns.Add(column);
-		}
-
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
@@ -89,7 +78,7 @@ namespace Renrenex.Rapid.Module
 			components = new Container();
 			docNoListBindingSource = new BindingSource(components);
 			ctrlPagePanel = SettingPageLayout.NewPagePanel();
-			ctrlDocNoList = new DataGridView();
+			ctrlDocNoList = GridColumns.NewGrid("ctrlDocNoList", new Point(15, 45), new Size(620, 300));
 			((ISupportInitialize)docNoListBindingSource).BeginInit();
 			((ISupportInitialize)ctrlDocNoList).BeginInit();
 			ctrlPagePanel.SuspendLayout();
@@ -103,19 +92,13 @@ namespace Renrenex.Rapid.Module
 			// 
 			ctrlDocNoList.AllowUserToAddRows = false;
 			ctrlDocNoList.AllowUserToDeleteRows = false;
-			ctrlDocNoList.AutoGenerateColumns = false;
-			ctrlDocNoList.BackgroundColor = Color.White;
 			ctrlDocNoList.DataSource = docNoListBindingSource;
-			ctrlDocNoList.Location = new Point(15, 45);
-			ctrlDocNoList.Name = "ctrlDocNoList";
-			ctrlDocNoList.RowHeadersWidth = 25;
-			ctrlDocNoList.Size = new Size(620, 300);
 			ctrlDocNoList.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { log.Warn("Document number grid error", e.Exception); };
-			AddColumn("Preview", "Next Document Number", 180, true);
-			AddColumn("Prefix", "Prefix", 110, false);
-			AddColumn("NextNumber", "Next Number", 110, false);
-			AddColumn("MinDigits", "Digits", 80, false);
-			AddColumn("Suffix", "Suffix", 110, false);
+			GridColumns.AddText(ctrlDocNoList, "Preview", "Next Document Number", 180, true);
+			GridColumns.AddText(ctrlDocNoList, "Prefix", "Prefix", 110, false);
+			GridColumns.AddText(ctrlDocNoList, "NextNumber", "Next Number", 110, false);
+			GridColumns.AddText(ctrlDocNoList, "MinDigits", "Digits", 80, false);
+			GridColumns.AddText(ctrlDocNoList, "Suffix", "Suffix", 110, false);
 			ctrlPagePanel.Controls.Add(ctrlDocNoList);
 
 			Controls.Add(ctrlPagePanel);

@@ -154,17 +154,6 @@ namespace Renrenex.Rapid.Module
 
 		private const int customValueColumnIndex = 1;
 
-		private void AddColumn(string property, string header, int width, bool readOnly)
-		{
-			DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-			column.DataPropertyName = property;
-			column.HeaderText = header;
-			column.Name = property + "Column";
-			column.ReadOnly = readOnly;
-			column.Width = width;
-			ctrlResourceList.Columns.Add(column);
-		}
-
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
@@ -183,7 +172,7 @@ namespace Renrenex.Rapid.Module
 			lnkLanguages = new LinkLabel();
 			lblFind = new Label();
 			txtFind = new CtrlStyledTextBox();
-			ctrlResourceList = new DataGridView();
+			ctrlResourceList = GridColumns.NewGrid("ctrlResourceList", new Point(15, 110), new Size(680, 380));
 			((ISupportInitialize)resourcesBindingSource).BeginInit();
 			((ISupportInitialize)ctrlResourceList).BeginInit();
 			ctrlPagePanel.SuspendLayout();
@@ -220,16 +209,10 @@ namespace Renrenex.Rapid.Module
 			// 
 			ctrlResourceList.AllowUserToAddRows = false;
 			ctrlResourceList.AllowUserToDeleteRows = false;
-			ctrlResourceList.AutoGenerateColumns = false;
-			ctrlResourceList.BackgroundColor = Color.White;
 			ctrlResourceList.DataSource = resourcesBindingSource;
-			ctrlResourceList.Location = new Point(15, 110);
-			ctrlResourceList.Name = "ctrlResourceList";
-			ctrlResourceList.RowHeadersWidth = 25;
-			ctrlResourceList.Size = new Size(680, 380);
 			ctrlResourceList.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { log.Warn("Language grid error", e.Exception); };
-			AddColumn("DefaultValue", "Default Text", 320, true);
-			AddColumn("CustomValue", "Your Text", 320, false);
+			GridColumns.AddText(ctrlResourceList, "DefaultValue", "Default Text", 320, true);
+			GridColumns.AddText(ctrlResourceList, "CustomValue", "Your Text", 320, false);
 			ctrlPagePanel.Controls.Add(ctrlResourceList);
 
 			Controls.Add(ctrlPagePanel);

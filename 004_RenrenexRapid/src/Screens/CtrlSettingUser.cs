@@ -125,28 +125,14 @@ namespace Renrenex.Rapid.Module
 
 		private static DataGridView NewList(string name, Point location, Size size)
 		{
-			DataGridView grid = new DataGridView();
+			DataGridView grid = GridColumns.NewGrid(name, location, size);
 			grid.AllowUserToAddRows = false;
 			grid.AllowUserToDeleteRows = false;
-			grid.AutoGenerateColumns = false;
-			grid.BackgroundColor = Color.White;
-			grid.Location = location;
 			grid.MultiSelect = false;
-			grid.Name = name;
 			grid.ReadOnly = true;
 			grid.RowHeadersVisible = false;
 			grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			grid.Size = size;
 			return grid;
-		}
-
-		private static void AddColumn(DataGridView grid, DataGridViewColumn column, string property, string header, int width)
-		{
-			column.DataPropertyName = property;
-			column.HeaderText = header;
-			column.Name = property + "Column";
-			column.Width = width;
-			grid.Columns.Add(column);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -179,9 +165,9 @@ namespace Renrenex.Rapid.Module
 			// users
 			// 
 			SettingPageLayout.AddHeading(ctrlPagePanel, "lblUsersHeading", "Users", 15, 15, 420);
-			AddColumn(ctrlUserList, new DataGridViewTextBoxColumn(), "Name", "User Name", 220);
-			AddColumn(ctrlUserList, new DataGridViewCheckBoxColumn(), "IsAdministrator", "Administrator", 100);
-			AddColumn(ctrlUserList, new DataGridViewCheckBoxColumn(), "IsActive", "Active", 80);
+			GridColumns.AddText(ctrlUserList, "Name", "User Name", 220, false);
+			GridColumns.AddCheck(ctrlUserList, "IsAdministrator", "Administrator", 100, false);
+			GridColumns.AddCheck(ctrlUserList, "IsActive", "Active", 80, false);
 			ctrlUserList.CellDoubleClick += delegate(object sender, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) EditUser(); };
 			ctrlPagePanel.Controls.Add(ctrlUserList);
 			ScreenStyle.Button(bttnAddUser, "bttnAddUser", "&Add User", new Point(450, 45));
@@ -196,7 +182,7 @@ namespace Renrenex.Rapid.Module
 			// access groups
 			// 
 			SettingPageLayout.AddHeading(ctrlPagePanel, "lblAccessGroupsHeading", "Access Groups", 15, 300, 420);
-			AddColumn(ctrlAccessGroupList, new DataGridViewTextBoxColumn(), "Name", "Access Group", 400);
+			GridColumns.AddText(ctrlAccessGroupList, "Name", "Access Group", 400, false);
 			ctrlAccessGroupList.CellDoubleClick += delegate(object sender, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) EditAccessGroup(); };
 			ctrlPagePanel.Controls.Add(ctrlAccessGroupList);
 			ScreenStyle.Button(bttnAddAccessGroup, "bttnAddAccessGroup", "A&dd Group", new Point(450, 330));

@@ -119,27 +119,18 @@ namespace Renrenex.Rapid.Module
 
 		private static DataGridView NewList(string name, BindingSource source, Point location, bool readOnly)
 		{
-			DataGridView grid = new DataGridView();
+			DataGridView grid = GridColumns.NewGrid(name, location, new Size(450, 140));
 			grid.AllowUserToAddRows = false;
 			grid.AllowUserToDeleteRows = false;
-			grid.AutoGenerateColumns = false;
-			grid.BackgroundColor = Color.White;
 			grid.DataSource = source;
-			grid.Location = location;
-			grid.Name = name;
 			grid.ReadOnly = readOnly;
 			grid.RowHeadersVisible = false;
 			grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			grid.Size = new Size(450, 140);
-			foreach (string[] column in new string[][] { new string[] { "Name", "Name", "130" }, new string[] { "Tax1Name", "1st Tax", "80" }, new string[] { "Tax1Rate", "1st Rate", "70" }, new string[] { "Tax2Name", "2nd Tax", "80" }, new string[] { "Tax2Rate", "2nd Rate", "70" } })
-			{
-				DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
-				c.DataPropertyName = column[0];
-				c.HeaderText = column[1];
-				c.Name = column[0] + "Column";
-				c.Width = int.Parse(column[2]);
-				grid.Columns.Add(c);
-			}
+			GridColumns.AddText(grid, "Name", "Name", 130, false);
+			GridColumns.AddText(grid, "Tax1Name", "1st Tax", 80, false);
+			GridColumns.AddText(grid, "Tax1Rate", "1st Rate", 70, false);
+			GridColumns.AddText(grid, "Tax2Name", "2nd Tax", 80, false);
+			GridColumns.AddText(grid, "Tax2Rate", "2nd Rate", 70, false);
 			return grid;
 		}
 

@@ -68,38 +68,19 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		protected abstract object SaveList(object list);
 
-		protected DataGridViewTextBoxColumn AddTextColumn(string property, string header, int width)
+		protected void AddTextColumn(string property, string header, int width)
 		{
-			DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-			SetupColumn(column, property, header, width);
-			return column;
+			GridColumns.AddText(ctrlEditableListing, property, header, width, false);
 		}
 
-		protected DataGridViewCheckBoxColumn AddCheckColumn(string property, string header, int width)
+		protected void AddCheckColumn(string property, string header, int width)
 		{
-			DataGridViewCheckBoxColumn column = new DataGridViewCheckBoxColumn();
-			SetupColumn(column, property, header, width);
-			return column;
+			GridColumns.AddCheck(ctrlEditableListing, property, header, width, false);
 		}
 
-		protected DataGridViewComboBoxColumn AddComboColumn(string property, string header, int width, object dataSource, string displayMember, string valueMember)
+		protected void AddComboColumn(string property, string header, int width, object dataSource, string displayMember, string valueMember)
 		{
-			DataGridViewComboBoxColumn column = new DataGridViewComboBoxColumn();
-			column.DataSource = dataSource;
-			column.DisplayMember = displayMember;
-			column.ValueMember = valueMember;
-			column.FlatStyle = FlatStyle.Flat;
-			SetupColumn(column, property, header, width);
-			return column;
-		}
-
-		private void SetupColumn(DataGridViewColumn column, string property, string header, int width)
-		{
-			column.DataPropertyName = property;
-			column.HeaderText = header;
-			column.Name = property + "Column";
-			column.Width = width;
-			ctrlEditableListing.Columns.Add(column);
+			GridColumns.AddCombo(ctrlEditableListing, property, header, width, dataSource, displayMember, valueMember);
 		}
 
 		private void bttnSave_Click(object sender, EventArgs e)
@@ -147,7 +128,7 @@ namespace Renrenex.Rapid.Module
 			listBindingSource = new BindingSource(components);
 			ctrlCustomPanel1 = new CtrlCustomPanel();
 			lblTitle = new Label();
-			ctrlEditableListing = new DataGridView();
+			ctrlEditableListing = GridColumns.NewGrid("ctrlEditableListing", new Point(15, 45), new Size(530, 280));
 			bttnSave = new CtrlStyledButton();
 			bttnCancel = new CtrlStyledButton();
 			((ISupportInitialize)listBindingSource).BeginInit();
@@ -174,18 +155,9 @@ namespace Renrenex.Rapid.Module
 			// 
 			// ctrlEditableListing
 			// 
-			ctrlEditableListing.AllowUserToResizeRows = false;
-			ctrlEditableListing.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(240, 240, 240);
 			ctrlEditableListing.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			ctrlEditableListing.AutoGenerateColumns = false;
-			ctrlEditableListing.BackgroundColor = Color.White;
 			ctrlEditableListing.BorderStyle = BorderStyle.FixedSingle;
 			ctrlEditableListing.DataSource = listBindingSource;
-			ctrlEditableListing.GridColor = Color.DarkGray;
-			ctrlEditableListing.Location = new Point(15, 45);
-			ctrlEditableListing.Name = "ctrlEditableListing";
-			ctrlEditableListing.RowHeadersWidth = 25;
-			ctrlEditableListing.Size = new Size(530, 280);
 			ctrlEditableListing.TabIndex = 0;
 			ctrlEditableListing.DataError += ctrlEditableListing_DataError;
 			// 

@@ -449,7 +449,7 @@ namespace Renrenex.Rapid.Base
 
         /// <returns>a formatted message with the resource values</returns>
         /// <param name="template">a resource key for the template</param>
-        public static string GetMessage(string template, string i18NArg, string nonI18NArg)
+        public static string GetMessage(string template, string i18NArg, string nonI18NArg = null)
         {
             return GetMessage(template, new string[] { i18NArg }, new string[] { nonI18NArg });
         }

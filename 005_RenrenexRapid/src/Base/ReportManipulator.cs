@@ -85,7 +85,7 @@ namespace Renrenex.Rapid.Base
     {
       get 
       {
-        // The Demo edition always uses the system default colours instead of the company
+        // The free edition always uses the system default colours instead of the company
         // preference.
         if (CurrentSession.EditionCurrent == EnumEdition.Free)
           return CompanyPreferences.PrintSystemDefaultFont2Color;
@@ -471,7 +471,7 @@ namespace Renrenex.Rapid.Base
 
       if (CurrentSession.EditionCurrent == EnumEdition.Free)
       {
-        // If demo, use system default colours
+        // In the free edition, use system default colours
         darker = CompanyPreferences.PrintSystemDefaultFont1Color;
         lighter = CompanyPreferences.PrintSystemDefaultFont2Color;
         accent = CompanyPreferences.PrintSystemDefaultFontSalesColor;
@@ -553,7 +553,7 @@ namespace Renrenex.Rapid.Base
       Color borderColor = CompanyPreferences.Instance.PrintDefaultFont1Color;
       if (CurrentSession.EditionCurrent == EnumEdition.Free)
       {
-        // If demo, use system default colours
+        // In the free edition, use system default colours
         borderColor = CompanyPreferences.PrintSystemDefaultFont1Color;
       }
 
@@ -561,7 +561,7 @@ namespace Renrenex.Rapid.Base
       String currentFontFamily = CompanyPreferences.Instance.PrintDefaultFontFamily;
       if (CurrentSession.EditionCurrent == EnumEdition.Free)
       {
-        // If demo, use system default font
+        // In the free edition, use system default font
         currentFontFamily = CompanyPreferences.PrintSystemDefaultFontFamily;
       }
 

@@ -75,7 +75,7 @@ namespace Renrenex.Rapid.Module {
 		}
 		protected override void SetItemType (Renrenex.Rapid.Module.ImpExpManager.IImportResult import, ImpExpImportDataItem newEntity, string rawData, ImpExpImportDataItem oldEntity) {
 			// Prefix tests run in order, so "se..." maps to Service before any other check;
-			// "un..." is treated the same as "non..." and both become NonStock.
+			// "un..." is treated the same as "non..." and both become UnstockedProduct.
 			if (rawData.StartsWith("se", StringComparison.CurrentCultureIgnoreCase)) {
 				newEntity.ItemType = (int) EnumItemType.Enums.Service;
 				return;
@@ -89,8 +89,8 @@ namespace Renrenex.Rapid.Module {
 				return;
 			}
 			int i;
-			// A numeric value matching NonStock or Service is kept; any other number, and any text
-			// that matched no prefix, falls back to Stock.
+			// A numeric value matching UnstockedProduct or Service is kept; any other number, and
+			// any text that matched no prefix, falls back to StockedProduct.
 			if (Int32.TryParse(rawData, out i)) {
 				if (i == (int) EnumItemType.Enums.UnstockedProduct) {
 					newEntity.ItemType = (int) EnumItemType.Enums.UnstockedProduct;

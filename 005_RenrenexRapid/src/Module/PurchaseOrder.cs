@@ -754,8 +754,8 @@ namespace Renrenex.Rapid.Module
         {
             if (this.OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Cancelled)
                 return;
-            // Statuses from Completed up are treated as completed, and they become Paid once the
-            // payment balance is zero or below.
+            // Statuses from Received In Full up are treated as completed, and they become Paid once
+            // the payment balance is zero or below.
             if (this.OrderStatus >= (int)EnumPurchaseOrderStatus.Enums.ReceivedInFull)
                 if (PaymentBalance <= 0)
                     this.OrderStatus = (int)EnumPurchaseOrderStatus.Enums.Paid;
@@ -2179,7 +2179,7 @@ namespace Renrenex.Rapid.Module
                 Vendor cachedVendor = Vendor.GetVendor(VendorId);
                 _Vendor = cachedVendor;
             }
-            // A copy starts as a new active order dated today. Everything past the order lines is
+            // A copy starts as a new open order dated today. Everything past the order lines is
             // cleared with list events off.
             base._OrderDate = new SmartDate(DateTime.Today);
             base._OrderNumber = "";
@@ -2259,7 +2259,7 @@ namespace Renrenex.Rapid.Module
         private Dictionary<int, decimal> InitialQuantityOnOrderCheckpoint;
 
         /// <summary>
-        /// Quantity on order counts only Active and Received orders. It is ordered quantity minus
+        /// Quantity on order counts only Open and In Progress orders. It is ordered quantity minus
         /// received quantity, floored at zero per product. Example: 10 ordered and 12 received
         /// gives 0, not -2.
         /// </summary>

@@ -9,7 +9,6 @@ namespace Csla.Core
 		bool IsValid { get; }
 		bool IsDirty { get; }
 		bool IsNew { get; }
-		bool IsDeleted { get; }
 	}
 
 	/// <summary>
@@ -28,8 +27,6 @@ namespace Csla.Core
 	/// </summary>
 	internal interface IUndoableObject
 	{
-		int EditLevel { get; }
-
 		/// <summary>Takes snapshots until the edit level is <paramref name="toLevel"/>.</summary>
 		void CopyState(int toLevel, bool cascade);
 

@@ -24,11 +24,6 @@ namespace Csla.Core
 			get { return _stateStack.Count; }
 		}
 
-		int IUndoableObject.EditLevel
-		{
-			get { return EditLevel; }
-		}
-
 		internal void CopyState(int toLevel, bool cascade)
 		{
 			while (EditLevel < toLevel)

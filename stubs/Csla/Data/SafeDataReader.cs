@@ -9,18 +9,13 @@ namespace Csla.Data
 	/// string, zero, false, DateTime.MinValue, Guid.Empty, an empty SmartDate, or null from
 	/// GetValue. Columns can be named instead of numbered.
 	/// </summary>
-	public class SafeDataReader : IDataReader
+	public class SafeDataReader : IDisposable
 	{
 		private readonly IDataReader _dataReader;
 
 		public SafeDataReader(IDataReader dataReader)
 		{
 			_dataReader = dataReader;
-		}
-
-		protected IDataReader DataReader
-		{
-			get { return _dataReader; }
 		}
 
 		public virtual string GetString(string name)
@@ -35,11 +30,7 @@ namespace Csla.Data
 
 		public virtual object GetValue(string name)
 		{
-			return GetValue(_dataReader.GetOrdinal(name));
-		}
-
-		public virtual object GetValue(int i)
-		{
+			int i = _dataReader.GetOrdinal(name);
 			return _dataReader.IsDBNull(i) ? null : _dataReader.GetValue(i);
 		}
 
@@ -55,27 +46,13 @@ namespace Csla.Data
 
 		public virtual short GetInt16(string name)
 		{
-			return GetInt16(_dataReader.GetOrdinal(name));
-		}
-
-		public virtual short GetInt16(int i)
-		{
+			int i = _dataReader.GetOrdinal(name);
 			return _dataReader.IsDBNull(i) ? (short)0 : _dataReader.GetInt16(i);
-		}
-
-		public virtual long GetInt64(int i)
-		{
-			return _dataReader.IsDBNull(i) ? 0 : _dataReader.GetInt64(i);
 		}
 
 		public virtual double GetDouble(int i)
 		{
 			return _dataReader.IsDBNull(i) ? 0 : _dataReader.GetDouble(i);
-		}
-
-		public virtual float GetFloat(int i)
-		{
-			return _dataReader.IsDBNull(i) ? 0 : _dataReader.GetFloat(i);
 		}
 
 		public virtual decimal GetDecimal(string name)
@@ -123,38 +100,15 @@ namespace Csla.Data
 			return !_dataReader.IsDBNull(i) && _dataReader.GetBoolean(i);
 		}
 
-		public virtual byte GetByte(int i)
-		{
-			return _dataReader.IsDBNull(i) ? (byte)0 : _dataReader.GetByte(i);
-		}
-
 		public virtual long GetBytes(string name, long fieldOffset, byte[] buffer, int bufferOffset, int length)
 		{
-			return GetBytes(_dataReader.GetOrdinal(name), fieldOffset, buffer, bufferOffset, length);
-		}
-
-		public virtual long GetBytes(int i, long fieldOffset, byte[] buffer, int bufferOffset, int length)
-		{
+			int i = _dataReader.GetOrdinal(name);
 			return _dataReader.IsDBNull(i) ? 0 : _dataReader.GetBytes(i, fieldOffset, buffer, bufferOffset, length);
-		}
-
-		public virtual char GetChar(int i)
-		{
-			return _dataReader.IsDBNull(i) ? char.MinValue : _dataReader.GetChar(i);
-		}
-
-		public virtual long GetChars(int i, long fieldOffset, char[] buffer, int bufferOffset, int length)
-		{
-			return _dataReader.IsDBNull(i) ? 0 : _dataReader.GetChars(i, fieldOffset, buffer, bufferOffset, length);
 		}
 
 		public virtual Guid GetGuid(string name)
 		{
-			return GetGuid(_dataReader.GetOrdinal(name));
-		}
-
-		public virtual Guid GetGuid(int i)
-		{
+			int i = _dataReader.GetOrdinal(name);
 			return _dataReader.IsDBNull(i) ? Guid.Empty : _dataReader.GetGuid(i);
 		}
 
@@ -178,74 +132,9 @@ namespace Csla.Data
 			return _dataReader.NextResult();
 		}
 
-		public void Close()
-		{
-			_dataReader.Close();
-		}
-
-		public int Depth
-		{
-			get { return _dataReader.Depth; }
-		}
-
-		public int FieldCount
-		{
-			get { return _dataReader.FieldCount; }
-		}
-
-		public bool IsClosed
-		{
-			get { return _dataReader.IsClosed; }
-		}
-
-		public int RecordsAffected
-		{
-			get { return _dataReader.RecordsAffected; }
-		}
-
-		public object this[int i]
-		{
-			get { return GetValue(i); }
-		}
-
-		public object this[string name]
-		{
-			get { return GetValue(name); }
-		}
-
-		public IDataReader GetData(int i)
-		{
-			return _dataReader.GetData(i);
-		}
-
-		public string GetDataTypeName(int i)
-		{
-			return _dataReader.GetDataTypeName(i);
-		}
-
-		public Type GetFieldType(int i)
-		{
-			return _dataReader.GetFieldType(i);
-		}
-
-		public string GetName(int i)
-		{
-			return _dataReader.GetName(i);
-		}
-
 		public int GetOrdinal(string name)
 		{
 			return _dataReader.GetOrdinal(name);
-		}
-
-		public DataTable GetSchemaTable()
-		{
-			return _dataReader.GetSchemaTable();
-		}
-
-		public int GetValues(object[] values)
-		{
-			return _dataReader.GetValues(values);
 		}
 
 		public void Dispose()

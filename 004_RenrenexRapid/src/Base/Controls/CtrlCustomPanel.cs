@@ -21,10 +21,6 @@ namespace Renrenex.Rapid.Base
     public static class CtrlCustomPanel_CornerCurveMode
     {
         public const CtrlCustomPanel.CornerCurveMode None = CtrlCustomPanel.CornerCurveMode.None;
-        public const CtrlCustomPanel.CornerCurveMode TopLeftCurve = CtrlCustomPanel.CornerCurveMode.TopLeft;
-        public const CtrlCustomPanel.CornerCurveMode TopRightCurve = CtrlCustomPanel.CornerCurveMode.TopRight;
-        public const CtrlCustomPanel.CornerCurveMode BottomLeftCurve = CtrlCustomPanel.CornerCurveMode.BottomLeft;
-        public const CtrlCustomPanel.CornerCurveMode BottomRightCurve = CtrlCustomPanel.CornerCurveMode.BottomRight;
         public const CtrlCustomPanel.CornerCurveMode TopLeftTopRightCurved = CtrlCustomPanel.CornerCurveMode.TopLeftTopRight;
     }
 
@@ -42,8 +38,7 @@ namespace Renrenex.Rapid.Base
             TopRight = 2,
             BottomLeft = 4,
             BottomRight = 8,
-            TopLeftTopRight = TopLeft | TopRight,
-            TopLeftBottomRight = TopLeft | BottomRight
+            TopLeftTopRight = TopLeft | TopRight
         }
 
         private const CornerCurveMode AllCorners = CornerCurveMode.TopLeft | CornerCurveMode.TopRight | CornerCurveMode.BottomLeft | CornerCurveMode.BottomRight;

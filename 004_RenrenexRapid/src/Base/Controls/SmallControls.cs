@@ -19,7 +19,6 @@ namespace Renrenex.Rapid.Base
         private Color _TopLineColor = Color.DarkGray;
         private Color _BottomLineColor = Color.White;
         private float _Angle = 90;
-        private Orientation _Orientation = Orientation.Horizontal;
 
         public CtrlLine()
         {
@@ -45,15 +44,6 @@ namespace Renrenex.Rapid.Base
         {
             get { return _Angle; }
             set { _Angle = value; Invalidate(); }
-        }
-
-        /// <summary>
-        /// Direction the line runs in; a vertical line's length follows its height.
-        /// </summary>
-        public Orientation Orientation
-        {
-            get { return _Orientation; }
-            set { _Orientation = value; Invalidate(); }
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -543,11 +533,6 @@ namespace Renrenex.Rapid.Base
             public EnumStandardDocumentType.Enums? Standard
             {
                 get { return _Standard; }
-            }
-
-            public CustomDocumentCacheObject Custom
-            {
-                get { return _Custom; }
             }
 
             public bool IsStandardDocument
@@ -1054,24 +1039,6 @@ namespace Renrenex.Rapid.Base
                 txtPassword.Enabled = false;
             }
             return merged;
-        }
-    }
-
-    public partial class CtrlForumViewThreadMessage
-    {
-        /// <summary>
-        /// Tag of a message's edit button: which message it edits, and whether it now saves.
-        /// </summary>
-        public class BttnEditPostData
-        {
-            public int msgId;
-            public bool isUsingSave;
-
-            public BttnEditPostData(int msgId, bool isUsingSave)
-            {
-                this.msgId = msgId;
-                this.isUsingSave = isUsingSave;
-            }
         }
     }
 }

@@ -111,8 +111,7 @@ namespace Renrenex.Rapid.Base
 			if (value == null)
 				return true;
 			decimal number = Math.Abs(Convert.ToDecimal(value));
-			decimal normalized = number / 1.000000000000000000000000000000000m;
-			int decimals = (decimal.GetBits(normalized)[3] >> 16) & 0xFF;
+			int decimals = StringUtil.GetDecimalPlaces(number);
 			int wholeDigits = decimal.Truncate(number).ToString(System.Globalization.CultureInfo.InvariantCulture).TrimStart('0').Length;
 			if (decimals > args.Scale || wholeDigits > args.Precision - args.Scale)
 			{

@@ -71,7 +71,7 @@ namespace Renrenex.Rapid.Base
 		/// <summary>
 		/// The number of significant decimals, so 1.2500 gives 2.
 		/// </summary>
-		private static int GetDecimalPlaces(decimal value)
+		internal static int GetDecimalPlaces(decimal value)
 		{
 			value = value / 1.000000000000000000000000000000000m;
 			return (decimal.GetBits(value)[3] >> 16) & 0xFF;

@@ -22,12 +22,6 @@ namespace Renrenex.Rapid.Base
 
 		private readonly List<Subscription> _Subscriptions = new List<Subscription>();
 
-		public event EventHandler<T> Handler
-		{
-			add { AddHandler(value); }
-			remove { RemoveHandler(value); }
-		}
-
 		public void AddHandler(EventHandler<T> handler)
 		{
 			Add(handler);

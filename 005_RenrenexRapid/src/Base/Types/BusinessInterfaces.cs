@@ -37,8 +37,6 @@ namespace Renrenex.Rapid.Base
 	/// </summary>
 	public interface IObjectWithItemAndQuantity : IObjectWithItem, IObjectWithBasicQuantity
 	{
-		string ItemName { get; }
-		string ItemDescription { get; }
 	}
 
 	/// <summary>
@@ -113,7 +111,6 @@ namespace Renrenex.Rapid.Base
 	/// </summary>
 	public interface ICacheList : System.Collections.IList
 	{
-		byte[] Timestamp { get; }
 	}
 
 	/// <summary>
@@ -125,7 +122,6 @@ namespace Renrenex.Rapid.Base
 		Type ItemType { get; }
 		string ValueMember { get; }
 		string DisplayMember { get; }
-		ICacheList CacheAsICacheList { get; }
 		void WeakSubscribe(EventHandler handler);
 	}
 
@@ -137,7 +133,6 @@ namespace Renrenex.Rapid.Base
 		ICacheListManager CacheListManager { get; }
 		ArrayList GetFilteredArrayList();
 		ArrayList GetFilteredArrayList(object includeValue);
-		void RebuildFilteredArrayList();
 		bool CanReuseStandardList(object idValue);
 		void WeakSubscribe(EventHandler handler);
 		void Unsubscribe(EventHandler handler);
@@ -148,7 +143,6 @@ namespace Renrenex.Rapid.Base
 	/// </summary>
 	public interface IDisplayDataSource : IEnumerable
 	{
-		void AddUnknownItem(object id);
 	}
 
 	/// <summary>
@@ -167,11 +161,8 @@ namespace Renrenex.Rapid.Base
 	/// </summary>
 	public interface IReferenceTable
 	{
-		event EventHandler ReferenceTableUpdatedEvent;
-		int ReferenceTableSize { get; }
 		bool CheckEntry(string[] entry);
 		List<string> GetFilter(int position, string[] existingEntries);
-		void Load();
 	}
 
 	#endregion
@@ -184,8 +175,6 @@ namespace Renrenex.Rapid.Base
 	public interface IListingSearchCriteria
 	{
 		int PageNum { get; set; }
-		int PageSize { get; }
-		bool FetchAll { get; set; }
 		IListingSearchCriteria Clone();
 	}
 
@@ -208,7 +197,6 @@ namespace Renrenex.Rapid.Base
 	/// </summary>
 	public interface ISearchDialogCriteria
 	{
-		void ResetSearchCriteria();
 	}
 
 	#endregion
@@ -251,7 +239,6 @@ namespace Renrenex.Rapid.Base
 	public interface ICustomerInformationUpdated : IInformationUpdated
 	{
 		bool IsUpdated(SalesOrder so, Customer c);
-		void UpdateToCustomer(SalesOrder so, Customer c);
 	}
 
 	public interface IVendorInformationUpdated : IInformationUpdated

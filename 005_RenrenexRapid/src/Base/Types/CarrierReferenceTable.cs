@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Renrenex.Rapid.Base;
 
@@ -10,8 +9,6 @@ namespace Renrenex.Rapid.Module
 	/// </summary>
 	public class CarrierReferenceTable : IReferenceTable
 	{
-		public const int referenceTableSize = 1;
-
 		private static CarrierReferenceTable instance;
 		private readonly ReferenceTable table = ReferenceTableManager.Get("Carrier");
 
@@ -33,20 +30,6 @@ namespace Renrenex.Rapid.Module
 
 		#region IReferenceTable Members
 
-		public event EventHandler ReferenceTableUpdatedEvent;
-
-		private void RaiseUpdateEvent()
-		{
-			EventHandler handler = ReferenceTableUpdatedEvent;
-			if (handler != null)
-				handler(this, EventArgs.Empty);
-		}
-
-		public int ReferenceTableSize
-		{
-			get { return referenceTableSize; }
-		}
-
 		/// <summary>
 		/// True when the carrier is already known; an unknown one is added and false returned. An
 		/// empty carrier is neither.
@@ -55,10 +38,7 @@ namespace Renrenex.Rapid.Module
 		{
 			if (entry == null || string.IsNullOrEmpty(entry[0]))
 				return false;
-			bool known = table.CheckEntry(entry[0]);
-			if (!known)
-				RaiseUpdateEvent();
-			return known;
+			return table.CheckEntry(entry[0]);
 		}
 
 		/// <summary>
@@ -67,12 +47,6 @@ namespace Renrenex.Rapid.Module
 		public List<string> GetFilter(int position, string[] existingEntries)
 		{
 			return new List<string>(table.Entries);
-		}
-
-		public void Load()
-		{
-			table.Load();
-			RaiseUpdateEvent();
 		}
 
 		#endregion

@@ -19,13 +19,11 @@ namespace Renrenex.Rapid.Base
 			[Description("Premium")]
 			Premium = 2,
 
-			FreeEdition = Free,
 			Edition_Free = Free,
 			Lite = Free,
 			BASIC = Free,
 			ET_Express = Free,
 			EvalOrFree = Free,
-			Trial = Free,
 			DataFiller = Free,
 
 			Core = Regular,
@@ -118,7 +116,6 @@ namespace Renrenex.Rapid.Base
 			Failure = Error,
 			Red = Error,
 			NotifyError = Error,
-			Warning = Error,
 			Alert = Error
 		}
 	}

@@ -14,9 +14,6 @@ namespace Renrenex.Rapid.Base
 	[Serializable]
 	public class CurrencyFormatter
 	{
-		private const int NegativeLeadingMinus = 1;
-		private const int NegativeTrailingMinus = 2;
-		private const int NegativeBracketed = 3;
 		private const int PositionFirstTrailing = 2;
 
 		[Serializable]
@@ -69,12 +66,12 @@ namespace Renrenex.Rapid.Base
 			// "EUR ") carries it itself.
 			bool prefix = Convert.ToInt32(currencyPositionType) < PositionFirstTrailing;
 			nfi.CurrencyPositivePattern = prefix ? 0 : 1;
-			switch (Convert.ToInt32(negativeType))
+			switch (negativeType)
 			{
-				case NegativeBracketed:
+				case EnumCurrencyNegativeType.Bracketed:
 					nfi.CurrencyNegativePattern = prefix ? 0 : 4;	// ($n) / (n$)
 					break;
-				case NegativeTrailingMinus:
+				case EnumCurrencyNegativeType.TrailingMinus:
 					nfi.CurrencyNegativePattern = prefix ? 3 : 7;	// $n- / n$-
 					break;
 				default:
@@ -101,14 +98,14 @@ namespace Renrenex.Rapid.Base
 			bool prefix = nfi.CurrencyPositivePattern == 0 || nfi.CurrencyPositivePattern == 2;
 			_CurrencyPositionType = (EnumCurrencyPositionType)Enum.ToObject(typeof(EnumCurrencyPositionType), prefix ? 0 : PositionFirstTrailing);
 
-			int negative;
+			EnumCurrencyNegativeType negative;
 			switch (nfi.CurrencyNegativePattern)
 			{
 				case 0:
 				case 4:
 				case 14:
 				case 15:
-					negative = NegativeBracketed;
+					negative = EnumCurrencyNegativeType.Bracketed;
 					break;
 				case 3:
 				case 6:
@@ -116,13 +113,13 @@ namespace Renrenex.Rapid.Base
 				case 10:
 				case 11:
 				case 13:
-					negative = NegativeTrailingMinus;
+					negative = EnumCurrencyNegativeType.TrailingMinus;
 					break;
 				default:
-					negative = NegativeLeadingMinus;
+					negative = EnumCurrencyNegativeType.LeadingMinus;
 					break;
 			}
-			_NegativeType = (EnumCurrencyNegativeType)Enum.ToObject(typeof(EnumCurrencyNegativeType), negative);
+			_NegativeType = negative;
 			_FormatInfo = new CurrencyFormatInfo(nfi);
 		}
 

@@ -55,18 +55,6 @@ namespace Renrenex.Rapid.Module
             return hashtable;
         }
         /// <summary>
-        /// Returns null for an id that is not in the cache instead of throwing.
-        /// </summary>
-        public object GetCacheObject(int id) {
-            try {
-                return CacheLookup[id];
-            } catch {
-                return null;
-            }
-
-        }
-        
-        /// <summary>
         /// Rows from newList replace rows of this with the same ForumMessageId. newList rows go in
         /// first, and an old row is kept only when Contains, which compares by id, finds no match.
         /// Example: this holds ids 1, 2, 3 and newList holds 2, 5; the result is 2 (new), 5, 1, 3.

@@ -147,48 +147,6 @@ namespace Renrenex.Rapid.Module
 		    return true;
 		}
 		
-		/// <summary>
-		/// Forces the cache to be initalized, regardless if one exists already
-		/// </summary>
-		public void ForceInitializeCache()
-		{
-		    rwLock.AcquireWriterLock(Timeout.Infinite);
-		    try
-		    {
-		        // Must use Readonly database ConnectionString
-		        CategoryCacheList newCache = CategoryCacheList.GetCategoryList();
-		        _cache = newCache;
-		    }
-		    finally
-		    {
-		        rwLock.ReleaseWriterLock();
-		    }
-		    
-		    RaiseUpdateEvent();
-		}
-
-		private bool _OverrideSkipUpdate = false;
-        /// <summary>
-        /// If set to True, cache updates will not be performed
-        /// </summary>
-        public bool OverrideSkipUpdate
-		{
-			get { return _OverrideSkipUpdate; }
-			set { _OverrideSkipUpdate = value; }
-		}
-
-		public void UpdateCacheAsync()
-		{
-			// With OverrideSkipUpdate set, no refresh is queued.
-			if (!this.OverrideSkipUpdate)
-				System.Threading.ThreadPool.QueueUserWorkItem(TryUpdateCache);
-		}
-
-        private void TryUpdateCache(object state)
-        {
-            TryUpdateCache();
-        }
-
 		public bool TryUpdateCache()
 		{
 			bool result = false;
@@ -251,56 +209,6 @@ namespace Renrenex.Rapid.Module
 		    	RaiseUpdateEvent();
 		    
 	        return cacheWasChanged;
-		}
-
-	    /// <summary>
-		/// Updates the cache by merging the single changed item with the list in memory.
-		/// Lists never updated will not be updated.
-		/// This has now effect on MyCache in ObjectCache.
-		/// To update the MyCache in ObjectCache, UpdateCache must be called.
-		/// NOTE: This will check for a timestamp later than what's already in the cache, so it's safe to call this method for every retrieved Category object.
-		/// </summary>
-		/// <param name="o">The updated CategoryCacheObject object</param>
-		public void UpdateCacheLocal(CategoryCacheObject o)
-		{
-		    // Check for an existing update in progress
-			bool cacheWasChanged = false;
-		    rwLock.AcquireWriterLock(Timeout.Infinite);
-		    
-		    try
-		    {
-		    	log.Debug("UpdateCacheLocal() START");
-		        CategoryCacheList oldList = this.Cache;
-		        CategoryCacheList newData = new CategoryCacheList(o);
-		        
-		        // The single object is merged as a one-item list. The merge decides whether it
-		        // replaces the cached entry.
-		        CategoryCacheList updateCache = oldList.MergeLists(newData, false, out cacheWasChanged);
-		        
-				if (cacheWasChanged)
-					_cache = updateCache;
-			    
-			    
-				log.Debug("UpdateCacheLocal() END");
-		    }
-		    finally
-		    {
-		        rwLock.ReleaseWriterLock();
-		    }
-		    
-		    if (cacheWasChanged)
-			    RaiseUpdateEvent();
-		}
-
-		public void UpdateCacheLocal(Category o)
-		{
-			this.UpdateCacheLocal(CategoryCacheObject.GetCategoryCacheObject(o));
-		}
-
-		private DateTime LastFailCheck
-		{
-			get { lock (this){ return lastFailCheck; } }
-			set { lock (this){ lastFailCheck = value; } }
 		}
 
 	    /// <summary>

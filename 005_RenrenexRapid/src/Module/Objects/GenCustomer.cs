@@ -1174,11 +1174,6 @@ namespace Renrenex.Rapid.Module
 		{
 		}
 		
-		public bool NoNeedForSaving()
-		{
-			return (this.IsNew || !this.IsDirty || (MaxVersion > 0 && this.Version != MaxVersion));
-		}
-		
 		protected override void AddAuthorizationRules()
 		{
 		}
@@ -1216,14 +1211,6 @@ namespace Renrenex.Rapid.Module
 			return _CustomerId;
 		}
 		
-		public static void DeleteCustomer(int id)
-		{
-			if(!Customer.SecurityInstance.CanDeleteObject())
-				throw new System.Security.SecurityException("User not authorized to remove Customer");
-
-			Csla.DataPortal.Delete(new Criteria(id));
-		}
-
 		public override Customer Save()
 		{
 			if (IsDeleted && !CanDeleteObject())
@@ -1416,15 +1403,6 @@ namespace Renrenex.Rapid.Module
 
 		#region Version Related
 
-		public void MarkAsDirty()
-		{
-			foreach(var x in this.CustomerAddressList)
-				x.MarkAsDirty();
-			foreach(var x in this.CustomerAttachmentList)
-				x.MarkAsDirty();
-			this.MarkDirty();
-		}
-
 		// Used after a version is loaded, to prevent saving it by accident.
 		public void MarkAsClean()
 		{
@@ -1470,9 +1448,6 @@ namespace Renrenex.Rapid.Module
 	
 		#region Data Access
 
-		[NonSerialized]
-		protected static readonly ILog log = LogManager.GetLogger(typeof(Customer));
-		
 		protected virtual SqlErrorParser DataPortal_GetSqlErrorParser()
 		{
 			return SqlErrorParser.PublicInstance;

@@ -14,11 +14,6 @@ namespace Renrenex.Rapid.Module
     {
         protected ImpExpImportDataVendor[] records;
 
-        public virtual bool CanExecuteCommand()
-        {
-            return true;
-        }
-
         /// <summary>
         /// Null leaves the command's default timeout in place; 0 means no limit.
         /// </summary>

@@ -147,26 +147,6 @@ namespace Renrenex.Rapid.Module
 		    return true;
 		}
 		
-		/// <summary>
-		/// Forces the cache to be initalized, regardless if one exists already
-		/// </summary>
-		public void ForceInitializeCache()
-		{
-		    rwLock.AcquireWriterLock(Timeout.Infinite);
-		    try
-		    {
-		        // Must use Readonly database ConnectionString
-		        ItemCacheList newCache = ItemCacheList.GetItemList();
-		        _cache = newCache;
-		    }
-		    finally
-		    {
-		        rwLock.ReleaseWriterLock();
-		    }
-		    
-		    RaiseUpdateEvent();
-		}
-
 		private bool _OverrideSkipUpdate = false;
         /// <summary>
         /// If set to True, cache updates will not be performed
@@ -251,12 +231,6 @@ namespace Renrenex.Rapid.Module
 		    	RaiseUpdateEvent();
 		    
 	        return cacheWasChanged;
-		}
-
-		private DateTime LastFailCheck
-		{
-			get { lock (this){ return lastFailCheck; } }
-			set { lock (this){ lastFailCheck = value; } }
 		}
 
 	    /// <summary>

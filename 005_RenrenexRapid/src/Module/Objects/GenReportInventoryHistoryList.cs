@@ -13,19 +13,6 @@ namespace Renrenex.Rapid.Module
 	{
 		#region Collection Business Methods
 
-		/// <summary>
-		/// Returns the 1-based line number of the item, or null when it is not in the list.
-		/// </summary>
-		public virtual int? GetLineNumber(ReportInventoryHistory item)
-		{
-			for (int index = 0; index < this.Count; index++)
-			{
-				if (item == this[index])
-					return index + 1;
-			}
-			return null;
-		}
-
 		public ReportInventoryHistory AddNew()
 		{
 			var item = ReportInventoryHistory.NewReportInventoryHistory();

@@ -14,11 +14,6 @@ namespace Renrenex.Rapid.Module
 	///</summary>
 	public abstract class GenReportPurchaseOrderDetailsInfo : IReportInfo
 	{
-		#region Logging Infrastructure
-		[NonSerialized] 
-		protected static readonly ILog log = LogManager.GetLogger(typeof(ReportPurchaseOrderDetailsInfo));
-		#endregion
-
 		#region Filter/Sort Options
 
 		public enum GroupBy
@@ -41,8 +36,8 @@ namespace Renrenex.Rapid.Module
 		public enum ReportColumns
 		{
 			/// <summary>
-			/// Enum values must stay consecutive from 1 and in the same order as GetColumnNumber,
-			/// because the column array is indexed by value minus one.
+			/// Enum values must stay consecutive from 1, because the column array is indexed by
+			/// value minus one.
 			/// </summary>
 			[ReportColumn("ItemNameDescription", "ItemNameDescription", "ItemNameDescription", "Item", 2500, true, true, 0, false)]
 			ItemNameDescription = 1,
@@ -149,27 +144,6 @@ namespace Renrenex.Rapid.Module
 		{
 			get {
 				return EnumReports.Enum.PODetails;
-			}
-		}
-		public virtual string ReportFileName
-		{
-			get
-			{
-				return "PurchaseOrderDetails.rpt";
-			}
-		}
-		public virtual string ReportDirectory
-		{
-			get
-			{
-				return "Reports";
-			}
-		}
-		public virtual string ReportFile
-		{
-			get
-			{
-				return string.Format("{0}/{1}", this.ReportDirectory, this.ReportFileName);
 			}
 		}
 		#endregion Helper
@@ -971,73 +945,6 @@ namespace Renrenex.Rapid.Module
 		#endregion
 
 		#region Column Lookups
-		
-		public virtual int? GetColumnNumber(string columnName)
-		{
-			switch(columnName)
-			{
-				case "ItemNameDescription":
-					return 1;
-				case "CategoryOrder":
-					return 2;
-				case "OrderNumber":
-					return 3;
-				case "OrderDate":
-					return 4;
-				case "RequestShipDate":
-					return 5;
-				case "VendorName":
-					return 6;
-				case "OrderStatus":
-					return 7;
-				case "Location":
-					return 8;
-				case "PaymentTerms":
-					return 9;
-				case "VendorOrderNumber":
-					return 10;
-				case "CurrencyId":
-					return 11;
-				case "ProductCustom1":
-					return 12;
-				case "ProductCustom2":
-					return 13;
-				case "ProductCustom3":
-					return 14;
-				case "ProductCustom4":
-					return 15;
-				case "ProductCustom5":
-					return 16;
-				case "ProductCustom6":
-					return 17;
-				case "ProductCustom7":
-					return 18;
-				case "ProductCustom8":
-					return 19;
-				case "ProductCustom9":
-					return 20;
-				case "ProductCustom10":
-					return 21;
-				case "PoCustom1":
-					return 22;
-				case "PoCustom2":
-					return 23;
-				case "PoCustom3":
-					return 24;
-				case "Quantity":
-					return 25;
-				case "CuHUnitPrice":
-					return 26;
-				case "CuFUnitPrice":
-					return 27;
-				case "CuHSubtotal":
-					return 28;
-				case "CuFSubtotal":
-					return 29;
-				default: // null when the column name is not known
-					return null;
-			}
-		}
 		
 		public virtual string[] GetGroupByColumns(int groupBy)
 		{

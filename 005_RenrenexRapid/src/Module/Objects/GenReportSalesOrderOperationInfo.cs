@@ -14,11 +14,6 @@ namespace Renrenex.Rapid.Module
 	///</summary>
 	public abstract class GenReportSalesOrderOperationInfo : IReportInfo
 	{
-		#region Logging Infrastructure
-		[NonSerialized] 
-		protected static readonly ILog log = LogManager.GetLogger(typeof(ReportSalesOrderOperationInfo));
-		#endregion
-
 		#region Filter/Sort Options
 
 		public enum GroupBy
@@ -43,8 +38,8 @@ namespace Renrenex.Rapid.Module
 		public enum ReportColumns
 		{
 			/// <summary>
-			/// Enum values must stay consecutive from 1 and in the same order as GetColumnNumber,
-			/// because the column array is indexed by value minus one.
+			/// Enum values must stay consecutive from 1, because the column array is indexed by
+			/// value minus one.
 			/// </summary>
 			[ReportColumn("OrderNumber", "OrderNumber", "OrderNumber", "Order #", 1440, false, true, 0, false)]
 			OrderNumber = 1,
@@ -125,27 +120,6 @@ namespace Renrenex.Rapid.Module
 		{
 			get {
 				return EnumReports.Enum.SalesOrderOperationalReport;
-			}
-		}
-		public virtual string ReportFileName
-		{
-			get
-			{
-				return "SalesOrderOperation.rpt";
-			}
-		}
-		public virtual string ReportDirectory
-		{
-			get
-			{
-				return "Reports";
-			}
-		}
-		public virtual string ReportFile
-		{
-			get
-			{
-				return string.Format("{0}/{1}", this.ReportDirectory, this.ReportFileName);
 			}
 		}
 		#endregion Helper
@@ -703,47 +677,6 @@ namespace Renrenex.Rapid.Module
 		#endregion
 
 		#region Column Lookups
-		
-		public virtual int? GetColumnNumber(string columnName)
-		{
-			switch(columnName)
-			{
-				case "OrderNumber":
-					return 1;
-				case "PONumber":
-					return 2;
-				case "CustomerName":
-					return 3;
-				case "BillingAddress":
-					return 4;
-				case "ShippingAddress":
-					return 5;
-				case "OrderStatus":
-					return 6;
-				case "Location":
-					return 7;
-				case "PaymentTerms":
-					return 8;
-				case "PaymentMethod":
-					return 9;
-				case "OrderDate":
-					return 10;
-				case "RequestShipDate":
-					return 11;
-				case "SoCustom1":
-					return 12;
-				case "SoCustom2":
-					return 13;
-				case "SoCustom3":
-					return 14;
-				case "CuHTotal":
-					return 15;
-				case "CuFTotal":
-					return 16;
-				default: // null when the column name is not known
-					return null;
-			}
-		}
 		
 		public virtual string[] GetGroupByColumns(int groupBy)
 		{

@@ -14,11 +14,6 @@ namespace Renrenex.Rapid.Module
 	///</summary>
 	public abstract class GenReportSalesOrderSummaryInfo : IReportInfo
 	{
-		#region Logging Infrastructure
-		[NonSerialized] 
-		protected static readonly ILog log = LogManager.GetLogger(typeof(ReportSalesOrderSummaryInfo));
-		#endregion
-
 		#region Filter/Sort Options
 
 		public enum GroupBy
@@ -43,8 +38,8 @@ namespace Renrenex.Rapid.Module
 		public enum ReportColumns
 		{
 			/// <summary>
-			/// Enum values must stay consecutive from 1 and in the same order as GetColumnNumber,
-			/// because the column array is indexed by value minus one.
+			/// Enum values must stay consecutive from 1, because the column array is indexed by
+			/// value minus one.
 			/// </summary>
 			[ReportColumn("OrderNumber", "OrderNumber", "OrderNumber", "Order #", 1440, false, true, 0, false)]
 			OrderNumber = 1,
@@ -169,27 +164,6 @@ namespace Renrenex.Rapid.Module
 		{
 			get {
 				return EnumReports.Enum.SalesOrderSummary;
-			}
-		}
-		public virtual string ReportFileName
-		{
-			get
-			{
-				return "SalesOrderSummary.rpt";
-			}
-		}
-		public virtual string ReportDirectory
-		{
-			get
-			{
-				return "Reports";
-			}
-		}
-		public virtual string ReportFile
-		{
-			get
-			{
-				return string.Format("{0}/{1}", this.ReportDirectory, this.ReportFileName);
 			}
 		}
 		#endregion Helper
@@ -1173,91 +1147,6 @@ namespace Renrenex.Rapid.Module
 		#endregion
 
 		#region Column Lookups
-		
-		public virtual int? GetColumnNumber(string columnName)
-		{
-			switch(columnName)
-			{
-				case "OrderNumber":
-					return 1;
-				case "PONumber":
-					return 2;
-				case "CustomerName":
-					return 3;
-				case "BillingAddress":
-					return 4;
-				case "ShippingAddress":
-					return 5;
-				case "OrderStatus":
-					return 6;
-				case "Location":
-					return 7;
-				case "PaymentTerms":
-					return 8;
-				case "PaymentMethod":
-					return 9;
-				case "TaxingSchemeName":
-					return 10;
-				case "PricingSchemeName":
-					return 11;
-				case "OrderDate":
-					return 12;
-				case "InvoicedDate":
-					return 13;
-				case "CombinedDate":
-					return 14;
-				case "DatePaid":
-					return 15;
-				case "SoCustom1":
-					return 16;
-				case "SoCustom2":
-					return 17;
-				case "SoCustom3":
-					return 18;
-				case "CustomerCustom1":
-					return 19;
-				case "CustomerCustom2":
-					return 20;
-				case "CustomerCustom3":
-					return 21;
-				case "CustomerCustom4":
-					return 22;
-				case "CustomerCustom5":
-					return 23;
-				case "CustomerCustom6":
-					return 24;
-				case "CustomerCustom7":
-					return 25;
-				case "CustomerCustom8":
-					return 26;
-				case "CustomerCustom9":
-					return 27;
-				case "CustomerCustom10":
-					return 28;
-				case "CuHSubtotal":
-					return 29;
-				case "CuHExtra":
-					return 30;
-				case "CuHTax":
-					return 31;
-				case "CuHTotal":
-					return 32;
-				case "CuHPaid":
-					return 33;
-				case "CuFSubtotal":
-					return 34;
-				case "CuFExtra":
-					return 35;
-				case "CuFTax":
-					return 36;
-				case "CuFTotal":
-					return 37;
-				case "CuFPaid":
-					return 38;
-				default: // null when the column name is not known
-					return null;
-			}
-		}
 		
 		public virtual string[] GetGroupByColumns(int groupBy)
 		{

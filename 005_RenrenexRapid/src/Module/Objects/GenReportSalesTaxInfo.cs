@@ -14,11 +14,6 @@ namespace Renrenex.Rapid.Module
 	///</summary>
 	public abstract class GenReportSalesTaxInfo : IReportInfo
 	{
-		#region Logging Infrastructure
-		[NonSerialized] 
-		protected static readonly ILog log = LogManager.GetLogger(typeof(ReportSalesTaxInfo));
-		#endregion
-
 		#region Filter/Sort Options
 
 		public enum GroupBy
@@ -35,8 +30,8 @@ namespace Renrenex.Rapid.Module
 		public enum ReportColumns
 		{
 			/// <summary>
-			/// Enum values must stay consecutive from 1 and in the same order as GetColumnNumber,
-			/// because the column array is indexed by value minus one.
+			/// Enum values must stay consecutive from 1, because the column array is indexed by
+			/// value minus one.
 			/// </summary>
 			[ReportColumn("OrderNumber", "OrderNumber", "OrderNumber", "Order #", 1440, false, true, 0, false)]
 			OrderNumber = 1,
@@ -135,27 +130,6 @@ namespace Renrenex.Rapid.Module
 		{
 			get {
 				return EnumReports.Enum.SalesTax;
-			}
-		}
-		public virtual string ReportFileName
-		{
-			get
-			{
-				return "SalesTax.rpt";
-			}
-		}
-		public virtual string ReportDirectory
-		{
-			get
-			{
-				return "Reports";
-			}
-		}
-		public virtual string ReportFile
-		{
-			get
-			{
-				return string.Format("{0}/{1}", this.ReportDirectory, this.ReportFileName);
 			}
 		}
 		#endregion Helper
@@ -879,65 +853,6 @@ namespace Renrenex.Rapid.Module
 		#endregion
 
 		#region Column Lookups
-		
-		public virtual int? GetColumnNumber(string columnName)
-		{
-			switch(columnName)
-			{
-				case "OrderNumber":
-					return 1;
-				case "PONumber":
-					return 2;
-				case "CustomerName":
-					return 3;
-				case "BillingAddress":
-					return 4;
-				case "ShippingAddress":
-					return 5;
-				case "InvoicedDate":
-					return 6;
-				case "DatePaid":
-					return 7;
-				case "Location":
-					return 8;
-				case "PaymentTerms":
-					return 9;
-				case "PaymentMethod":
-					return 10;
-				case "TaxingSchemeName":
-					return 11;
-				case "CuHSubtotal":
-					return 12;
-				case "CuFSubtotal":
-					return 13;
-				case "CuHTaxable1":
-					return 14;
-				case "CuFTaxable1":
-					return 15;
-				case "CuHTaxable2":
-					return 16;
-				case "CuFTaxable2":
-					return 17;
-				case "CuHTax1":
-					return 18;
-				case "CuFTax1":
-					return 19;
-				case "CuHTax2":
-					return 20;
-				case "CuFTax2":
-					return 21;
-				case "CuHExtra":
-					return 22;
-				case "CuFExtra":
-					return 23;
-				case "CuHTotal":
-					return 24;
-				case "CuFTotal":
-					return 25;
-				default: // null when the column name is not known
-					return null;
-			}
-		}
 		
 		public virtual string[] GetGroupByColumns(int groupBy)
 		{

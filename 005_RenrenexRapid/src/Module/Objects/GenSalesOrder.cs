@@ -1708,11 +1708,6 @@ namespace Renrenex.Rapid.Module
 		{
 		}
 		
-		public bool NoNeedForSaving()
-		{
-			return (this.IsNew || !this.IsDirty || (MaxVersion > 0 && this.Version != MaxVersion));
-		}
-		
 		protected override void AddAuthorizationRules()
 		{
 		}
@@ -1750,14 +1745,6 @@ namespace Renrenex.Rapid.Module
 			return _SalesOrderId;
 		}
 		
-		public static void DeleteSalesOrder(int id)
-		{
-			if(!SalesOrder.SecurityInstance.CanDeleteObject())
-				throw new System.Security.SecurityException("User not authorized to remove SalesOrder");
-
-			Csla.DataPortal.Delete(new Criteria(id));
-		}
-
 		public override SalesOrder Save()
 		{
 			if (IsDeleted && !CanDeleteObject())
@@ -2030,29 +2017,6 @@ namespace Renrenex.Rapid.Module
 
 		#region Version Related
 
-		public void MarkAsDirty()
-		{
-			foreach(var x in this.SalesOrderLineList)
-				x.MarkAsDirty();
-			foreach(var x in this.SalesOrderPickLineList)
-				x.MarkAsDirty();
-			foreach(var x in this.SalesOrderPackLineList)
-				x.MarkAsDirty();
-			foreach(var x in this.SalesOrderShipLineList)
-				x.MarkAsDirty();
-			foreach(var x in this.SalesOrderInvoiceLineList)
-				x.MarkAsDirty();
-			foreach(var x in this.SalesOrderReturnLineList)
-				x.MarkAsDirty();
-			foreach(var x in this.SalesOrderRestockLineList)
-				x.MarkAsDirty();
-			foreach(var x in this.SalesOrderStickyList)
-				x.MarkAsDirty();
-			foreach(var x in this.SalesOrderAttachmentList)
-				x.MarkAsDirty();
-			this.MarkDirty();
-		}
-
 		// Used after a version is loaded, to prevent saving it by accident.
 		public void MarkAsClean()
 		{
@@ -2085,34 +2049,6 @@ namespace Renrenex.Rapid.Module
 			{
 				base.OnUnknownPropertyChanged();
 			}
-		}
-
-		/// <summary>
-		/// Loads the requested version of this object and copies its values, including the
-		/// child collections, into this instance.
-		/// </summary>
-		public void SetToVersion(int version, int maxVersion)
-		{
-			var source = SalesOrder.GetSalesOrder(_SalesOrderId, version, maxVersion);
-			CloneFrom(source, false);
-		}
-		
-		/// <summary>
-		/// Sets the object back to non versioned (so it saves as a new document), together with
-		/// its children.
-		/// </summary>
-		public void ResetVersion()
-		{
-			_Version = 0;
-			_MaxVersion = -1;
-			_SalesOrderLineList.ResetVersion();
-			_SalesOrderPickLineList.ResetVersion();
-			_SalesOrderPackLineList.ResetVersion();
-			_SalesOrderShipLineList.ResetVersion();
-			_SalesOrderInvoiceLineList.ResetVersion();
-			_SalesOrderReturnLineList.ResetVersion();
-			_SalesOrderRestockLineList.ResetVersion();
-			_SalesOrderStickyList.ResetVersion();
 		}
 
 		#endregion

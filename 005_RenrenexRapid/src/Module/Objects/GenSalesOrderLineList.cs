@@ -32,17 +32,8 @@ namespace Renrenex.Rapid.Module
             return null;
         }
     
-        public virtual void AddNewSalesOrderLine()
-        {
-            SalesOrderLine item = SalesOrderLine.NewSalesOrderLine();
-            // The line is added before its defaults are set, so the defaulting code already runs
-            // with the line inside the list.
-            base.Add(item);
-            item.DoSetDefaultValues();
-        }
-        
         /// <summary>
-        /// Same steps as AddNewSalesOrderLine, but returns the new line to the caller.
+        /// Adds a new line, then sets its defaults once it is in the list, and returns it.
         /// </summary>
         public SalesOrderLine AddNew()
         {
@@ -189,21 +180,5 @@ namespace Renrenex.Rapid.Module
             this.RaiseListChangedEvents = true;
         }
         #endregion // Enterprise Update Methods
-        #region Fetch Helpers
-        public virtual List<SalesOrderLine> ExportToList()
-        {
-            // A shallow copy: the returned list holds the same line objects, so edits through it
-            // change this list.
-            var exportedList = new List<SalesOrderLine>();
-        
-            foreach (SalesOrderLine item in this)
-            {
-                exportedList.Add(item);
-            }
-        
-            return exportedList;
-        }
-        
-        #endregion // Fetch Helpers
     }
 }

@@ -216,11 +216,6 @@ namespace Renrenex.Rapid.Module
 		{
 		}
 		
-		public bool NoNeedForSaving()
-		{
-			return (this.IsNew || !this.IsDirty);
-		}
-		
 		protected override void AddAuthorizationRules()
 		{
 		}
@@ -305,42 +300,6 @@ namespace Renrenex.Rapid.Module
 		
 		#endregion
 
-		#region Clone From
-
-		/// <summary>
-		/// Clone all properties in source into this.
-		/// </summary>
-		public virtual void CloneFrom(SavedReportSettings source)
-		{
-			CloneFrom(source, true);
-		}
-
-		/// <summary>
-		/// Version that allows skipping DoCustomCloneFrom (when used to load versions).
-		/// </summary>
-		protected virtual void CloneFrom(SavedReportSettings source, bool doCustomCloneFrom)
-		{
-			_Name = source._Name;
-			_Description = source._Description;
-			_IsManualDescription = source._IsManualDescription;
-			_SoftwareVersion = source._SoftwareVersion;
-			_ReportType = source._ReportType;
-			_IsAutoSave = source._IsAutoSave;
-			_IsLandscape = source._IsLandscape;
-			_ShowFullOptions = source._ShowFullOptions;
-			_Data = source._Data;
-			MarkDirty();
-			if(doCustomCloneFrom)
-				DoCustomCloneFrom(source);
-			ValidationRules.CheckRules();
-		}
-		
-		internal virtual void DoCustomCloneFrom(SavedReportSettings source)
-		{
-		}
-
-		#endregion
-
 		#region Object Initialization
 
 		protected virtual void AddPropertyChangedHandler()
@@ -383,36 +342,8 @@ namespace Renrenex.Rapid.Module
 
 		#endregion
 
-		#region Version Related
-
-		public void MarkAsDirty()
-		{
-			this.MarkDirty();
-		}
-
-		// Used after a version is loaded, to prevent saving it by accident.
-		public void MarkAsClean()
-		{
-			suppressUnknowPropertyChanged = true;
-			this.MarkClean();
-			suppressUnknowPropertyChanged = false;
-		}
-		private bool suppressUnknowPropertyChanged = false;
-		protected override void OnUnknownPropertyChanged()
-		{
-			if(!suppressUnknowPropertyChanged)
-			{
-				base.OnUnknownPropertyChanged();
-			}
-		}
-
-		#endregion
-	
 		#region Data Access
 
-		[NonSerialized]
-		protected static readonly ILog log = LogManager.GetLogger(typeof(SavedReportSettings));
-		
 		protected virtual SqlErrorParser DataPortal_GetSqlErrorParser()
 		{
 			return SqlErrorParser.PublicInstance;
@@ -442,26 +373,10 @@ namespace Renrenex.Rapid.Module
 				get { return _id; }
 			}
 			
-			/// <summary>
-			/// -1 asks for the base version; a version is sent only when it is greater than 0.
-			/// </summary>
-			protected int _version = -1;
-			public int Version
-			{
-				get { return _version; }
-			}
-			
 			public Criteria(int id)
 				: base(typeof(SavedReportSettings))
 			{
 				_id = id;
-			}
-			
-			public Criteria(int id, int version)
-				: base(typeof(SavedReportSettings))
-			{
-				_id = id;
-				_version = version;
 			}
 		}
 
@@ -526,10 +441,6 @@ namespace Renrenex.Rapid.Module
 				cmd.CommandType = CommandType.StoredProcedure;
 				cmd.CommandText = "RPT_SavedReportSettings_Retrieve";
 				cmd.Parameters.AddWithValue("@SavedReportSettingsId", criteria.Id);
-				if (criteria.Version > 0)
-					cmd.Parameters.AddWithValue("@Version", criteria.Version);
-				// The procedure returns the own row first, then one result set per child list in
-				// the order below.
 				using (var dr = new NullableDataReader(cmd.ExecuteReader()))
 				{
 					dr.Read();

@@ -4,7 +4,7 @@ namespace Renrenex.Rapid.Module
 {
     /// <summary>
     /// Represents the search criteria for the work order listing. No search filter is defined for
-    /// work orders, so a reset has nothing to clear.
+    /// work orders.
     /// </summary>
     public class GenWorkOrderListingSearchCriteria :
         RenrenexBusinessBase<WorkOrderListingSearchCriteria>
@@ -18,10 +18,6 @@ namespace Renrenex.Rapid.Module
         protected override object GetIdValue()
         {
             return 0;
-        }
-
-        public virtual void ResetSearchCriteria()
-        {
         }
     }
 }

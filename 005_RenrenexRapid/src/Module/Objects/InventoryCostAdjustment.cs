@@ -7,27 +7,19 @@ namespace Renrenex.Rapid.Module
 {
 	/// <summary>
 	/// A one-off change of an item's average cost, written to the inventory cost log as a
-	/// Cost Adjustment batch (remarks = Reason) with a single detail of quantity 0. Only the
-	/// costs that are set are sent; the procedure keeps the others. DoAdjustment runs on the
-	/// thread's shared connection, so when called from server-side save code it joins that save's
-	/// connection and transaction.
+	/// Cost Adjustment batch (remarks = Reason) with a single detail of quantity 0; the procedure
+	/// keeps the last purchase cost. DoAdjustment runs on the thread's shared connection, so when
+	/// called from server-side save code it joins that save's connection and transaction.
 	/// </summary>
 	public class InventoryCostAdjustment
 	{
 		private readonly int _ProdId;
 		private string _Reason = string.Empty;
 		private decimal? _AverageCostAfter;
-		private decimal? _LastPurchaseCostAfter;
-		private DateTime? _TransactionDate;
 
 		public InventoryCostAdjustment(int prodId)
 		{
 			_ProdId = prodId;
-		}
-
-		public int ProdId
-		{
-			get { return _ProdId; }
 		}
 
 		public string Reason
@@ -42,27 +34,12 @@ namespace Renrenex.Rapid.Module
 			set { _AverageCostAfter = value; }
 		}
 
-		public decimal? LastPurchaseCostAfter
-		{
-			get { return _LastPurchaseCostAfter; }
-			set { _LastPurchaseCostAfter = value; }
-		}
-
 		/// <summary>
-		/// Null means now.
-		/// </summary>
-		public DateTime? TransactionDate
-		{
-			get { return _TransactionDate; }
-			set { _TransactionDate = value; }
-		}
-
-		/// <summary>
-		/// Writes the adjustment. Does nothing when no cost is set.
+		/// Writes the adjustment, dated now. Does nothing when no cost is set.
 		/// </summary>
 		public void DoAdjustment()
 		{
-			if (!_AverageCostAfter.HasValue && !_LastPurchaseCostAfter.HasValue)
+			if (!_AverageCostAfter.HasValue)
 			{
 				return;
 			}
@@ -70,7 +47,7 @@ namespace Renrenex.Rapid.Module
 			{
 				SqlConnection cn = cm.Connection;
 				InventoryCostLogUpdate log = new InventoryCostLogUpdate(cn);
-				log.CreateBatch(_TransactionDate, EnumInventoryBatchType.Enums.CostAdjustment, _ProdId, _Reason);
+				log.CreateBatch(null, EnumInventoryBatchType.Enums.CostAdjustment, _ProdId, _Reason);
 
 				using (SqlCommand cmd = cn.CreateCommand())
 				{
@@ -80,10 +57,7 @@ namespace Renrenex.Rapid.Module
 					cmd.Parameters.AddWithValue("@ProdId", _ProdId);
 					// Quantity 0: the detail records a cost change only.
 					cmd.Parameters.AddWithValue("@Quantity", 0m);
-					if (_AverageCostAfter.HasValue)
-						cmd.Parameters.AddWithValue("@NewAverageCost", _AverageCostAfter.Value);
-					if (_LastPurchaseCostAfter.HasValue)
-						cmd.Parameters.AddWithValue("@NewLastPurchaseCost", _LastPurchaseCostAfter.Value);
+					cmd.Parameters.AddWithValue("@NewAverageCost", _AverageCostAfter.Value);
 					cmd.Parameters.AddWithValue("@CreatedUserId", CurrentSession.LoggedInUserId);
 
 					SqlParameter param = new SqlParameter("@newId", SqlDbType.Int);

@@ -167,19 +167,6 @@ namespace Renrenex.Rapid.Module
             /* force use of factory methods */
         }
 
-        /// <summary>
-        /// The read-only flag is lifted only for the add, so the list stays immutable to outside
-        /// code.
-        /// </summary>
-        internal ItemCacheList(ItemCacheObject o)
-        {
-            RaiseListChangedEvents = false;
-            IsReadOnly = false;
-            this.Add(o);
-            IsReadOnly = true;
-            RaiseListChangedEvents = true;
-        }
-
         #endregion
 
         protected override int FindCore(PropertyDescriptor prop, object key)

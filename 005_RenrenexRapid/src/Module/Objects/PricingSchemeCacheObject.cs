@@ -67,14 +67,6 @@ namespace Renrenex.Rapid.Module
             }
             return _PricingSchemeId == p._PricingSchemeId;
         }
-        public bool Equals(PricingSchemeCacheObject p)
-        {
-            if (p == null)
-            {
-                return false;
-            }
-            return _PricingSchemeId == p._PricingSchemeId;
-        }
 
         #region "Factory Methods"
 	    public PricingSchemeCacheObject()

@@ -54,11 +54,6 @@ namespace Renrenex.Rapid.Module
 			}
 		}
 
-		internal void SetReadOnly(bool value)
-		{
-			base.IsReadOnly = value;
-		}
-
 	}
 
 

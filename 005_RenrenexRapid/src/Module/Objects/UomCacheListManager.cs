@@ -1,13 +1,10 @@
-using System;
 using System.Collections.Generic;
 
 namespace Renrenex.Rapid.Module
 {
 	/// <summary>
-	/// Process-wide store of read-only Uom objects, keyed by unit name. Known units come from the
-	/// unit of measure reference table; the store is rebuilt whenever that table reloads. A unit
-	/// name that is not (yet) in the table still gets an object, because a unit is nothing more
-	/// than its name and rows may carry units entered elsewhere.
+	/// Process-wide store of read-only Uom objects, keyed by unit name. A unit is nothing more
+	/// than its name, so any name gets an object the first time it is asked for.
 	/// </summary>
 	public class UomCacheListManager
 	{
@@ -29,41 +26,10 @@ namespace Renrenex.Rapid.Module
 			}
 		}
 
-		private readonly object _cacheLock = new object();
-		private Dictionary<string, Uom> _cache;
+		private readonly Dictionary<string, Uom> _cache = new Dictionary<string, Uom>();
 
 		private UomCacheListManager()
 		{
-			UomReferenceTable.Instance.ReferenceTableUpdatedEvent += ReferenceTable_Updated;
-		}
-
-		private void ReferenceTable_Updated(object sender, EventArgs e)
-		{
-			lock (_cacheLock)
-			{
-				_cache = null;
-			}
-		}
-
-		private Dictionary<string, Uom> Cache
-		{
-			get
-			{
-				// Called with _cacheLock held.
-				if (_cache == null)
-				{
-					Dictionary<string, Uom> cache = new Dictionary<string, Uom>();
-					foreach (string name in UomReferenceTable.Instance.GetFilter(0, new string[UomReferenceTable.referenceTableSize]))
-					{
-						if (name != null && !cache.ContainsKey(name))
-						{
-							cache.Add(name, new Uom(name));
-						}
-					}
-					_cache = cache;
-				}
-				return _cache;
-			}
 		}
 
 		/// <summary>
@@ -75,13 +41,13 @@ namespace Renrenex.Rapid.Module
 			{
 				return null;
 			}
-			lock (_cacheLock)
+			lock (_cache)
 			{
 				Uom uom;
-				if (!Cache.TryGetValue(name, out uom))
+				if (!_cache.TryGetValue(name, out uom))
 				{
 					uom = new Uom(name);
-					Cache.Add(name, uom);
+					_cache.Add(name, uom);
 				}
 				return uom;
 			}

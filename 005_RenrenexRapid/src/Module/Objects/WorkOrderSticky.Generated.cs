@@ -28,17 +28,6 @@ namespace Renrenex.Rapid.Module
     IRenrenexBusinessBase,
     IObjectWithTimestamp
   {
-    #region Static Fields
-
-    /// <summary>
-    /// The logger is static and not serialized, so a deserialized object keeps using the class-wide
-    /// logger.
-    /// </summary>
-    [NonSerialized]
-    protected static new readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(WorkOrderSticky));
-
-    #endregion // Static Fields
-
     #region Business Properties
 
     protected int _WorkOrderStickyId = default(int);
@@ -232,16 +221,6 @@ namespace Renrenex.Rapid.Module
     {
     }
 
-    /// <summary>
-    /// Only implemented in the root object; always throws here.
-    /// </summary>
-    /// <returns></returns>
-    public bool NoNeedForSaving()
-    {
-      // Always throws, so the return below is never reached.
-      ApplicationFlowException.ThrowNewApplicationFlowException("This is only implemented in root object.");
-      return true;
-    }
     #endregion // Business Rules & Validation
 
     #region Authorization Rules
@@ -251,22 +230,6 @@ namespace Renrenex.Rapid.Module
     /// </summary>
     protected override void AddAuthorizationRules()
     {
-    }
-
-    public virtual bool CanAddObject()
-    {
-      return true;
-    }
-
-    public virtual bool CanGetObject()
-    {
-      return true;
-    }
-
-    public virtual bool CanDeleteObject()
-    {
-      bool result = true;
-      return result;
     }
 
     public virtual bool CanEditObject()
@@ -285,24 +248,6 @@ namespace Renrenex.Rapid.Module
     }
 
     #endregion // Identity
-
-    #region Factory Methods
-
-    /// <summary>
-    /// Factory method. Deletes the <see cref="WorkOrderSticky"/> object with the given id.
-    /// </summary>
-    /// <param name="id">The WorkOrderStickyId parameter of the WorkOrderSticky to delete.</param>
-    public static void DeleteWorkOrderSticky(int id)
-    {
-      if (!WorkOrderSticky.SecurityInstance.CanDeleteObject())
-        throw new System.Security.SecurityException("User not authorized to remove WorkOrderSticky");
-
-      // Deletion goes through the data portal using the id-only criteria; the version stays -1.
-      Csla.DataPortal.Delete(new GenWorkOrderSticky.Criteria((int) id));
-    }
-
-
-    #endregion
 
     #region Parent Delegates and Property
 
@@ -546,25 +491,6 @@ namespace Renrenex.Rapid.Module
 
     #region Preroutines
 
-    /// <summary>
-    /// Method used in programmer's DataAccess region to let him listen to any SqlExceptions
-    /// the way his/hers want it.
-    /// </summary>
-    /// <returns>An instance of a SqlErrorParser object.</returns>
-    protected virtual SqlErrorParser DataPortal_GetSqlErrorParser()
-    {
-      return SqlErrorParser.PublicInstance;
-    }
-
-    protected virtual void DoBeforeSaveServer(SqlConnection cn)
-    {
-    }
-
-    protected virtual void DoAfterSaveServer(SqlConnection cn)
-    {
-    }
-
-
     [Csla.RunLocal()]
     protected override void DataPortal_Create()
     {
@@ -741,49 +667,6 @@ namespace Renrenex.Rapid.Module
 
     #endregion // Delete Methods
 
-    #region Criteria
-
-    [Serializable()]
-    protected class Criteria : Csla.CriteriaBase
-    {
-      protected int _id;
-
-      new public int Id
-      {
-        get { return _id; }
-      }
-
-      /// <summary>
-      /// -1 stands for no version given, and stays so when only the id constructor is used.
-      /// </summary>
-      protected int _version = -1;
-
-      /// <summary>
-      /// Standard css constructor.
-      /// </summary>
-      public Criteria(int id) : base(typeof (WorkOrderSticky))
-      {
-        _id = id;
-      }
-
-      /// <summary>
-      /// The Version-attribute of the WorkOrderSticky object.
-      /// </summary>
-      public int Version
-      {
-        get { return _version; }
-      }
-
-      /// <summary>
-      /// Version specific css constructor.
-      /// </summary>
-      public Criteria(int id, int version) : base(typeof(WorkOrderSticky))
-      {
-        _id = id;
-        _version = version;
-      }
-    }
-    #endregion
 
     #endregion // Data Access
   }

@@ -42,13 +42,6 @@ namespace Renrenex.Rapid.Module
       return new WorkOrderStickyList();
     }
 
-    internal static WorkOrderStickyList GetWorkOrderStickyList(NullableDataReader dr)
-    {
-      WorkOrderStickyList obj = new WorkOrderStickyList();
-      obj.Fetch(dr);
-      return obj;
-    }
-
     /// <summary>
     /// Standard constructor.
     /// </summary>

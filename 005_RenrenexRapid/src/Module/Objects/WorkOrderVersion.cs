@@ -12,23 +12,6 @@ namespace Renrenex.Rapid.Module
 	[Serializable]
 	public class WorkOrderVersion : GenWorkOrderVersion, IVersionListObject
 	{
-        protected static WorkOrderVersion securityInstance;
-        /// <summary>
-        /// Lazily built instance used only to ask the Can... authorization methods; the null check
-        /// is not locked, so two threads may each build one.
-        /// </summary>
-        public static WorkOrderVersion SecurityInstance
-        {
-            get
-            {
-                if (securityInstance == null)
-                {
-                    securityInstance = new WorkOrderVersion();
-                }
-                return securityInstance;
-            }
-        }
-		
 		#region Factory Methods
 
 		internal static WorkOrderVersion NewWorkOrderVersion()
@@ -56,7 +39,7 @@ namespace Renrenex.Rapid.Module
         #region IVersionListObject Members
 
         /// <summary>
-        /// Exposes the parent sheet's id, so all versions of one sheet report the same Id.
+        /// Exposes the parent work order's id, so all versions of one order report the same Id.
         /// </summary>
         public int Id
         {

@@ -14,11 +14,6 @@ namespace Renrenex.Rapid.Module
 	{
 		#region Contructors and Factory methods
 
-		internal static WorkOrderVersionList NewWorkOrderVersionList()
-		{
-			return new WorkOrderVersionList();
-		}
-
 		public WorkOrderVersionList()
 		{ }
 		
