@@ -12,6 +12,9 @@ namespace Renrenex.Rapid.Module
 		public CtrlExportWizardStart()
 		{
 			InitializeComponent();
+			// Under Mono the combo has no BindingContext before it is parented, so it would list
+			// nothing and select nothing.
+			ctrlDataType.BindingContext = BindingContext;
 
 			// The list must be bound before the remembered type can be selected.
 			impExpEnumEntitiesTypeBindingSource.DataSource = ImpExpEnumEntitiesType.List;

@@ -47,6 +47,9 @@ namespace Renrenex.Rapid.Module
         public CtrlImportWizardStart()
         {
             InitializeComponent();
+            // Under Mono the combo has no BindingContext before it is parented, so it would list
+            // nothing and select nothing.
+            ctrlDataType.BindingContext = BindingContext;
             // The list must be bound before the remembered type is restored, because SelectedValue
             // can only match an item that is already in the list.
             impExpEnumEntitiesTypeBindingSource.DataSource = ImpExpEnumEntitiesType.List;
