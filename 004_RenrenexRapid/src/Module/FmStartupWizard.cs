@@ -73,6 +73,12 @@ namespace Renrenex.Rapid.Module
             ctrlWizardFinished.Dock = DockStyle.Fill;
             ctrlWizardCompany.CompanyToBind = _Company;
             ctrlWizardFinished.inFlowRegistrationToBind = _inFlowRegistration;
+            // Each page starts from what is set now, so clicking through keeps the settings.
+            ctrlWizardProductDescription.ShowProductDescription = _CompanyPreferences.ShowDescription;
+            ctrlWizardSublocation.ShowSublocation = _CompanyPreferences.ShowSublocation;
+            ctrlWizardChargeTaxes.ChargeTaxes = !_CompanyPreferences.ChargeTaxes ? CtrlStartupWizardChargeTaxes.Taxes.NoTax
+                : _CompanyPreferences.ShowSecondaryTax ? CtrlStartupWizardChargeTaxes.Taxes.TwoTax : CtrlStartupWizardChargeTaxes.Taxes.OneTax;
+            ctrlWizardFinished.AllowUsageStats = _PersonalPreferences.AllowUsageTracking;
 
             #region Handle Gui language
 

@@ -38,6 +38,7 @@ namespace Renrenex.Rapid.Module
 		public bool AllowUsageStats
 		{
 			get { return chkAllowUsageStats.Checked; }
+			set { chkAllowUsageStats.Checked = value; }
 		}
 
 		/// <summary>

@@ -31,6 +31,11 @@ namespace Renrenex.Rapid.Module
 		public bool ShowProductDescription
 		{
 			get { return rdoYes.Checked; }
+			set
+			{
+				rdoYes.Checked = value;
+				rdoNo.Checked = !value;
+			}
 		}
 	}
 }

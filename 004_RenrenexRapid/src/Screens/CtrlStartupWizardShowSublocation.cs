@@ -32,6 +32,11 @@ namespace Renrenex.Rapid.Module
 		public bool ShowSublocation
 		{
 			get { return rdoYes.Checked; }
+			set
+			{
+				rdoYes.Checked = value;
+				rdoNo.Checked = !value;
+			}
 		}
 	}
 }
