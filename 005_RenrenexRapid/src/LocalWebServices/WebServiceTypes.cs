@@ -271,6 +271,102 @@ namespace Renrenex.Rapid.LocalWebServices {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://stockservice.example/")]
     public partial class OverviewMessage {
+        
+        private int wSServerMessageIdField;
+        
+        private System.DateTime wSServerSynchDttmField;
+        
+        private int msgLanguageField;
+        
+        private int msgTypeField;
+        
+        private string msgContentField;
+        
+        private int msgOrderField;
+        
+        private System.DateTime msgDttmField;
+        
+        private System.DateTime expireDttmField;
+        
+        /// <remarks/>
+        public int WSServerMessageId {
+            get {
+                return this.wSServerMessageIdField;
+            }
+            set {
+                this.wSServerMessageIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime WSServerSynchDttm {
+            get {
+                return this.wSServerSynchDttmField;
+            }
+            set {
+                this.wSServerSynchDttmField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int MsgLanguage {
+            get {
+                return this.msgLanguageField;
+            }
+            set {
+                this.msgLanguageField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int MsgType {
+            get {
+                return this.msgTypeField;
+            }
+            set {
+                this.msgTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string MsgContent {
+            get {
+                return this.msgContentField;
+            }
+            set {
+                this.msgContentField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int MsgOrder {
+            get {
+                return this.msgOrderField;
+            }
+            set {
+                this.msgOrderField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime MsgDttm {
+            get {
+                return this.msgDttmField;
+            }
+            set {
+                this.msgDttmField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime ExpireDttm {
+            get {
+                return this.expireDttmField;
+            }
+            set {
+                this.expireDttmField = value;
+            }
+        }
     }
     
     /// <remarks/>

@@ -1,16 +1,18 @@
 using System;
 using System.Reflection;
 using System.Threading;
+using Csla;
 using log4net;
 using Renrenex.Rapid.LocalWebServices;
+using Renrenex.Rapid.Module;
 
 namespace Renrenex.Rapid.Base
 {
 	/// <summary>
 	/// Keeps the news messages shown on the Overview page. After login the messages published
-	/// since the last download are fetched from the web service on a pool thread, so a slow or
+	/// since the last stored one are fetched from the web service on a pool thread, so a slow or
 	/// missing connection never delays the login; WSProxy already turns a failure into an empty
-	/// result. MessagesUpdated is raised on that pool thread when new messages arrive.
+	/// result. Each received message is stored in the database, where the Overview page reads it.
 	/// </summary>
 	public class OverviewMessageManager : IInitializeClass
 	{
@@ -34,39 +36,29 @@ namespace Renrenex.Rapid.Base
 			}
 		}
 
-		private readonly object _messagesLock = new object();
-		private OverviewMessage[] _Messages = new OverviewMessage[0];
-		private DateTime _LastSynchDttm = DateTime.MinValue;
 		private int _fetching;
-
-		public event EventHandler MessagesUpdated;
 
 		private OverviewMessageManager()
 		{
 		}
 
 		/// <summary>
-		/// The messages downloaded so far; never null.
+		/// The newest server sync date of the stored messages, or DateTime.MinValue when none is
+		/// stored: the download asks for the messages published since then.
 		/// </summary>
-		public OverviewMessage[] Messages
+		private static DateTime LastSynchDttm
 		{
 			get
 			{
-				lock (_messagesLock)
+				DateTime last = DateTime.MinValue;
+				foreach (inFlowMessageListCacheObject msg in inFlowMessageListCacheListManager.Instance.Cache)
 				{
-					return (OverviewMessage[])_Messages.Clone();
+					if (msg.WSServerSynchDttm.Date > last)
+					{
+						last = msg.WSServerSynchDttm.Date;
+					}
 				}
-			}
-		}
-
-		public DateTime LastSynchDttm
-		{
-			get
-			{
-				lock (_messagesLock)
-				{
-					return _LastSynchDttm;
-				}
+				return last;
 			}
 		}
 
@@ -95,26 +87,7 @@ namespace Renrenex.Rapid.Base
 		{
 			try
 			{
-				DateTime since = LastSynchDttm;
-				DateTime started = DateTime.Now;
-				OverviewMessage[] received = WSProxy.GetOverviewMessages(since, false);
-				if (received == null || received.Length == 0)
-				{
-					return;
-				}
-				lock (_messagesLock)
-				{
-					OverviewMessage[] combined = new OverviewMessage[_Messages.Length + received.Length];
-					received.CopyTo(combined, 0);
-					_Messages.CopyTo(combined, received.Length);
-					_Messages = combined;
-					_LastSynchDttm = started;
-				}
-				EventHandler handler = MessagesUpdated;
-				if (handler != null)
-				{
-					handler(this, EventArgs.Empty);
-				}
+				StoreMessages(WSProxy.GetOverviewMessages(LastSynchDttm, false));
 			}
 			catch (Exception ex)
 			{
@@ -124,6 +97,32 @@ namespace Renrenex.Rapid.Base
 			{
 				Interlocked.Exchange(ref _fetching, 0);
 			}
+		}
+
+		/// <summary>
+		/// Stores each received message through the message object, then refreshes the message
+		/// cache that the Overview page reads.
+		/// </summary>
+		public void StoreMessages(OverviewMessage[] received)
+		{
+			if (received == null || received.Length == 0)
+			{
+				return;
+			}
+			foreach (OverviewMessage message in received)
+			{
+				inFlowMessage msg = inFlowMessage.NewinFlowMessage();
+				msg.WSServerMessageId = message.WSServerMessageId;
+				msg.WSServerSynchDttm = new SmartDate(message.WSServerSynchDttm);
+				msg.MsgLanguage = message.MsgLanguage;
+				msg.MsgType = message.MsgType;
+				msg.MsgContent = message.MsgContent;
+				msg.MsgOrder = message.MsgOrder;
+				msg.MsgDttm = new SmartDate(message.MsgDttm);
+				msg.ExpireDttm = new SmartDate(message.ExpireDttm);
+				msg.Save();
+			}
+			inFlowMessageListCacheListManager.Instance.UpdateCache();
 		}
 	}
 }
