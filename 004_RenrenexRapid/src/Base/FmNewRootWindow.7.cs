@@ -1089,6 +1089,7 @@ namespace Renrenex.Rapid.Base
             this.cmRefreshCache.Size = new System.Drawing.Size(180, 22);
             this.cmRefreshCache.Text = "&Refresh Local Data";
             this.visualTipProvider1.SetVisualTip(this.cmRefreshCache, visualTip66);
+            this.cmRefreshCache.Click += new System.EventHandler(this.cmRefreshCache_Click);
             // 
             // cmChangeConnection
             // 
@@ -1096,6 +1097,7 @@ namespace Renrenex.Rapid.Base
             this.cmChangeConnection.Size = new System.Drawing.Size(180, 22);
             this.cmChangeConnection.Text = "Change &Connection";
             this.visualTipProvider1.SetVisualTip(this.cmChangeConnection, visualTip67);
+            this.cmChangeConnection.Click += new System.EventHandler(this.cmChangeConnection_Click);
             // 
             // ctrlStatusStripPanel
             // 
@@ -1199,6 +1201,8 @@ namespace Renrenex.Rapid.Base
             this.toolStripConnectionStatus.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
             this.toolStripConnectionStatus.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.visualTipProvider1.SetVisualTip(this.toolStripConnectionStatus, visualTip75);
+            this.toolStripConnectionStatus.Click += new System.EventHandler(this.toolStripConnectionStatus_Click);
+            this.toolStripConnectionStatus.MouseDown += new System.Windows.Forms.MouseEventHandler(this.toolStripConnectionStatus_MouseDown);
             // 
             // bttnBackContextMenuStrip
             // 
