@@ -1,0 +1,169 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+using Csla;
+using Renrenex.Rapid.Base;
+using Renrenex.Rapid.LocalWebServices;
+using Renrenex.Rapid.Module;
+using Xunit;
+
+namespace RenrenexRapid.Tests
+{
+	/// <summary>
+	/// The import and export wizards, the start-up questionnaire, the Overview page's web messages
+	/// and the main window's status-bar menu.
+	/// </summary>
+	public class WizardAndHomepageTests
+	{
+		public WizardAndHomepageTests()
+		{
+			TestEnv.UseUnreachableServer();
+		}
+
+		[Fact]
+		public void ImportAndExportWizards_OpenOnTheirStartPage_ListingTheDataKinds_AndExportTellsWhenTheDataCannotBeRead()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "renrenex-export-customers.csv");
+			RegistryHelper.ImportLastType = (int)ImpExpEnumEntitiesType.Enums.Vendor;
+			RegistryHelper.SaveImportLastFile(ImpExpEnumEntitiesType.Enums.Vendor, "/tmp/vendors.csv");
+			RegistryHelper.ExportLastType = (int)ImpExpEnumEntitiesType.Enums.Customer;
+			RegistryHelper.SaveExportLastFile(ImpExpEnumEntitiesType.Enums.Customer, file);
+			// The language that the database gives at login; the export page lists the languages.
+			LanguageHelper.Instance.CurrentLanguage = new LanguageCacheObject();
+			try
+			{
+				TestEnv.Ui(() =>
+				{
+					using (FmImportWizard import = new FmImportWizard())
+					{
+						AssertStartPage(import, "Vendors", "/tmp/vendors.csv");
+					}
+					using (FmExportWizard export = new FmExportWizard())
+					{
+						AssertStartPage(export, "Customers", file);
+						CtrlExportWizardStart start = TestEnv.Find<CtrlExportWizardStart>(export, "ctrlWizardStart");
+						Assert.Equal(ImpExpManager.ExportResultCode.Failed, start.StartExporting());
+						Assert.True(TestEnv.Find<Label>(export, "lblExportingFailed").Visible);
+					}
+				});
+			}
+			finally
+			{
+				LanguageHelper.Instance.CurrentLanguage = null;
+				File.Delete(file);
+			}
+		}
+
+		/// <summary>
+		/// Shows the wizard: its start page lists the eight kinds of data, with the last kind and
+		/// its file chosen.
+		/// </summary>
+		private static void AssertStartPage(Form wizard, string kind, string file)
+		{
+			wizard.Show();
+			ComboBox kinds = TestEnv.Find<ComboBox>(wizard, "ctrlDataType");
+			Assert.Equal(8, kinds.Items.Count);
+			Assert.Equal(kind, kinds.Text);
+			Assert.Equal(file, TestEnv.Find<TextBox>(wizard, "ctrlFileLocation").Text);
+		}
+
+		[Fact]
+		public void StartupQuestionnaire_EachPageShowsWhatIsSetNow()
+		{
+			CompanyPreferences.Instance.ShowDescription = true;
+			CompanyPreferences.Instance.ShowSublocation = true;
+			CompanyPreferences.Instance.ChargeTaxes = true;
+			CompanyPreferences.Instance.ShowSecondaryTax = true;
+			PersonalPreferences.Instance.AllowUsageTracking = true;
+			try
+			{
+				TestEnv.Ui(() =>
+				{
+					using (FmStartupWizard wizard = new FmStartupWizard(true))
+					{
+						wizard.Show();
+						wizard.bttnNext.PerformClick();
+						Assert.True(TestEnv.Find<RadioButton>(wizard, "rdoYes").Checked);
+						wizard.bttnNext.PerformClick();
+						Assert.True(TestEnv.Find<RadioButton>(wizard, "rdoYes").Checked);
+						wizard.bttnNext.PerformClick();
+						Assert.True(TestEnv.Find<RadioButton>(wizard, "rdoTwoTax").Checked);
+						wizard.bttnNext.PerformClick();
+						Assert.True(TestEnv.Find<CheckBox>(wizard, "chkAllowUsageStats").Checked);
+					}
+				});
+			}
+			finally
+			{
+				CompanyPreferences.Instance = null;
+				PersonalPreferences.Instance = null;
+			}
+		}
+
+		[Fact]
+		public void OverviewMessages_AReceivedMessageIsStoredThroughTheMessageObject()
+		{
+			OverviewMessage received = new OverviewMessage
+			{
+				WSServerMessageId = 41,
+				WSServerSynchDttm = DateTime.Now,
+				MsgLanguage = 1,
+				MsgType = (int)EnuminFlowMessageType.Enums.Tip,
+				MsgContent = "Count your stock once a month.",
+				MsgOrder = 1,
+				MsgDttm = DateTime.Today,
+				ExpireDttm = DateTime.Today.AddDays(30)
+			};
+
+			DataPortalException ex = Assert.Throws<DataPortalException>(() => OverviewMessageManager.Instance.StoreMessages(new[] { received }));
+			// The message object's insert is where the database would answer.
+			Assert.Contains("inFlowMessage.DataPortal_Insert", ex.BusinessException.StackTrace);
+		}
+
+		[Fact]
+		public void StatusBar_TheConnectionStatusOpensItsMenu_WhoseItemsRefreshTheLocalDataAndChangeTheConnection()
+		{
+			TestEnv.Ui(() =>
+			{
+				FmNewRootWindow window = FmNewRootWindow.Instance;
+				ContextMenuStrip menu = (ContextMenuStrip)typeof(FmNewRootWindow)
+					.GetField("connectionStatusContextMenuStrip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+				TestEnv.Find<StatusStrip>(window, "ctrlStatusStrip").Items["toolStripConnectionStatus"].PerformClick();
+				Assert.True(menu.Visible);
+				menu.Close();
+
+				using (ManualResetEventSlim refreshed = new ManualResetEventSlim())
+				{
+					EventHandler<CacheManager.CacheIsUpdatingChangedEventArgs> handler = (s, e) => refreshed.Set();
+					CacheManager.Instance.CacheIsUpdatingChanged.AddHandler(handler);
+					menu.Items["cmRefreshCache"].PerformClick();
+					Assert.True(refreshed.Wait(TimeSpan.FromSeconds(30)));
+					CacheManager.Instance.CacheIsUpdatingChanged.RemoveHandler(handler);
+				}
+
+				// Change Connection opens the connection settings, closed here once they show.
+				bool shown = false;
+				using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+				{
+					timer.Tick += delegate
+					{
+						ConnectionSettingsForm settings = Application.OpenForms.OfType<ConnectionSettingsForm>().FirstOrDefault(x => x.Visible);
+						if (settings != null)
+						{
+							timer.Stop();
+							shown = true;
+							settings.Close();
+						}
+					};
+					timer.Start();
+					menu.Items["cmChangeConnection"].PerformClick();
+				}
+				Assert.True(shown);
+			});
+		}
+	}
+}
