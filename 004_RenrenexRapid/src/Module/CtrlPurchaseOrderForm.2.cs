@@ -412,8 +412,9 @@ namespace Renrenex.Rapid.Module
 			returnItemTaxCodeColumn.Visible = showItemTax;
 			swOrderItemTaxCodeColumn.Visible = showItemTax;
 
-			// These read _PurchaseOrder.ShowShipping without a null check, so this method needs a
-			// loaded order, unlike the rearrange methods, which return early on null.
+			// These read _PurchaseOrder.ShowShipping, so with no order loaded yet they wait for the
+			// rebind, which shows or hides the same fields.
+			if (_PurchaseOrder == null) return;
 			ShowHideOrderFields();
 			ShowHideSWOrderFields();
 		}

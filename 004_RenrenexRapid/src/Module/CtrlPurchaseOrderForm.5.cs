@@ -322,8 +322,8 @@ namespace Renrenex.Rapid.Module
         {
             // Setting icons can raise events that call back here, such as EnabledChanged or
             // TextChanged. The flag stops that recursion, and the finally block clears it even if
-            // a lookup throws.
-            if (this.AvoidUpdatingTabIcons)
+            // a lookup throws. With no order bound yet there is nothing to show.
+            if (this.AvoidUpdatingTabIcons || this._PurchaseOrder == null)
                 return;
             this.AvoidUpdatingTabIcons = true;
 
