@@ -673,6 +673,74 @@ namespace Renrenex.Rapid.Module
                 Base.CustomDocument.EnumCustomDocumentType.Enums.PO_SingleDocument);
         }
 
+        private void bttnPrint_ItemClickedEvent(object sender, EventArgs e)
+        {
+            CtrlToolbarPrintBttn.ItemClickEventArgs ie = (CtrlToolbarPrintBttn.ItemClickEventArgs)e;
+            CtrlToolbarPrintBttn.Doc doc = ie.doc;
+            if (doc.IsStandardDocument)
+            {
+                this.EndEditToDatabinding();
+                if (!this.ConfigureGenericDoc())
+                    return;
+                PrintPurchaseOrder printDoc = new PrintPurchaseOrder(this._PurchaseOrder);
+                // The invoice and the return print the same columns as the order.
+                PrintedDocumentColumns orderColumns = GetPrintedDocumentColumnWidthPurchaseOrder();
+                orderColumns.LoadDocumentWidths();
+                switch (doc.Standard.Value)
+                {
+                    case EnumStandardDocumentType.Enums.PO_PurchaseOrder:
+                        PrintDocument(ie.action, "Purchase Order", printDoc.GetGenericDocBOForPurchaseOrder(orderColumns));
+                        break;
+                    case EnumStandardDocumentType.Enums.PO_ReceivingNote:
+                        if (!this._PurchaseOrder.IsFullWorkflow)
+                            printDoc.PrepareReceivingNoteForSW();
+                        PrintedDocumentColumns receiveColumns = GetPrintedDocumentColumnWidthReceivingNote();
+                        receiveColumns.LoadDocumentWidths();
+                        PrintDocument(ie.action, "Receiving Note", printDoc.GetGenericDocBOForReceivingNote(receiveColumns, printDoc.PrintPurchaseOrderReceiveLineList.ToList()));
+                        break;
+                    case EnumStandardDocumentType.Enums.PO_PurchaseInvoice:
+                        if (!this._PurchaseOrder.IsFullWorkflow)
+                            printDoc.PrepareInvoiceForSW();
+                        PrintDocument(ie.action, "Purchase Invoice", printDoc.GetGenericDocBOForPurchaseInvoice(orderColumns));
+                        break;
+                    case EnumStandardDocumentType.Enums.PO_PurchaseReturn:
+                        PrintDocument(ie.action, "Purchase Return", printDoc.GetGenericDocBOForPurchaseReturn(orderColumns));
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the document in a preview, or prints or exports it from a hidden one, as the work
+        /// order's documents do.
+        /// </summary>
+        private void PrintDocument(EnumPrintTask action, string documentName, PrtGenericDocBO genericDoc)
+        {
+            bool export = action == EnumPrintTask.Export;
+            if (this.ParentForm != null)
+                ((IFormWithStatusBar)this.ParentForm).StartProgressBar(LanguageHelper.GetMessage(export ? MessageTemplate.StartExportingDocument : MessageTemplate.StartPrintingDocument, documentName, ""));
+            FmBasePrintPreview fm = new FmBasePrintPreview();
+            if (action == EnumPrintTask.Preview)
+                fm.Show();
+            else
+                fm.Hide();
+
+            if (!PreparePrintedDocument(this.ParentForm, this.prtGenericDoc, genericDoc))
+            {
+                fm.Dispose();
+                return;
+            }
+            fm.LoadDocument(this.prtGenericDoc, documentName.Replace(" ", "") + "-" + this._PurchaseOrder.OrderNumber);
+            if (export)
+                fm.SaveDoc();
+            else if (action == EnumPrintTask.Print)
+                fm.PrintDoc();
+
+            if (this.ParentForm != null)
+                ((IFormWithStatusBar)this.ParentForm).EndProgressBar(EnumStatusBarStatusType.StatusType.Confirmed, LanguageHelper.GetMessage(export ? MessageTemplate.FinishExportingDocument : MessageTemplate.FinishPrintingDocument, documentName, ""));
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Purchase, UsageTracker.Entity.Purchase_PO, export ? UsageTracker.Action.Export : UsageTracker.Action.Print, documentName);
+        }
+
         private void bttnPrint_ButtonClick(object sender, EventArgs e)
         {
             // The print menu item calls this handler directly, so the button's own enabled state

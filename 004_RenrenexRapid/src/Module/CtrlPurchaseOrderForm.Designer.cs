@@ -501,6 +501,7 @@ namespace Renrenex.Rapid.Module
             this.bttnPrint.Name = "bttnPrint";
             this.bttnPrint.Text = "Print";
             this.bttnPrint.ButtonClick += new System.EventHandler(this.bttnPrint_ButtonClick);
+            this.bttnPrint.ItemClickedEvent += new System.EventHandler(this.bttnPrint_ItemClickedEvent);
             // 
             // purchaseOrderToolStripMenuItem
             // 
