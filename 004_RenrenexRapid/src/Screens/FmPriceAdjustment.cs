@@ -39,20 +39,29 @@ namespace Renrenex.Rapid.Base
 			cboOperationType.DataSource = PriceAdjustment.OperationTypeList;
 
 			_PriceAdjustment = PriceAdjustment.NewPriceAdjustment();
+			// A price worked out from a cost would show that cost, so without the right to see
+			// costs the new prices start from the current ones.
+			if (!CanViewCost)
+				_PriceAdjustment.BaseType = new PriceAdjustmentBaseType(PriceAdjustment.EnumBasePriceType.Current);
 			priceAdjustmentBindingSource.DataSource = _PriceAdjustment;
 			lineListBindingSource.DataSource = _PriceAdjustment.PriceAdjustmentLineList;
 		}
 
+		private static bool CanViewCost
+		{
+			get { return CurrentSession.AppPrincipal.HasAccess(Security.AccessRights.INV_CostInfo_View); }
+		}
+
 		/// <summary>
-		/// The prices a new price can be worked out from: the kinds of cost and price, then each
-		/// pricing scheme.
+		/// The prices a new price can be worked out from: the kinds of price, and of cost for users
+		/// who may see costs, then each pricing scheme.
 		/// </summary>
 		private static List<PriceAdjustmentBaseTypeDisplay> GetBaseTypes()
 		{
 			List<PriceAdjustmentBaseTypeDisplay> list = new List<PriceAdjustmentBaseTypeDisplay>();
-			foreach (PriceAdjustment.EnumBasePriceType type in Enum.GetValues(typeof(PriceAdjustment.EnumBasePriceType)))
+			foreach (EnumDisplay type in CanViewCost ? PriceAdjustment.BasePriceTypeList : PriceAdjustment.NoCostPriceTypeList)
 			{
-				list.Add(new PriceAdjustmentBaseTypeDisplay(new PriceAdjustmentBaseType(type)));
+				list.Add(new PriceAdjustmentBaseTypeDisplay(new PriceAdjustmentBaseType((PriceAdjustment.EnumBasePriceType)type.Value)));
 			}
 			foreach (PricingSchemeCacheObject scheme in PricingSchemeCacheListManager.Instance.Cache)
 			{
@@ -143,7 +152,7 @@ namespace Renrenex.Rapid.Base
 			ctrlLineList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			ctrlLineList.DataSource = lineListBindingSource;
 			GridColumns.AddCombo(ctrlLineList, "ProdId", "Product", 230, ItemCacheListManager.Instance.Cache, "Name", "ProdId");
-			GridColumns.AddText(ctrlLineList, "Cost", "Cost", 100, true);
+			GridColumns.AddText(ctrlLineList, "Cost", "Cost", 100, true).Visible = CanViewCost;
 			GridColumns.AddText(ctrlLineList, "OldPrice", "Old Price", 100, true);
 			GridColumns.AddText(ctrlLineList, "NewPrice", "New Price", 100, false);
 			ctrlLineList.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
