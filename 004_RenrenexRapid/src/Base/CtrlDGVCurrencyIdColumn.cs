@@ -36,13 +36,13 @@ namespace Renrenex.Rapid.Base
             }
             set
             {
-                CtrlDGVCurrencyIdCell cell = value as CtrlDGVCurrencyIdCell;
-                // Null is passed through, but any other cell type is refused.
-                if (value != null && cell == null)
+                // Null is passed through, and so is the base class's own cell, which its constructor
+                // sets before this one replaces it; any other cell type is refused.
+                if (value != null && !(value is CtrlDGVCurrencyIdCell) && base.CellTemplate != null)
                 {
                     throw new InvalidCastException("Value provided for CellTemplate must be of type CtrlDGVCurrencyIdCell or derive from it.");
                 }
-                base.CellTemplate = cell;
+                base.CellTemplate = value;
             }
         }
     }

@@ -1754,7 +1754,7 @@ namespace Renrenex.Rapid.Module
          // ctrlIsActive
          // 
          this.ctrlIsActive.AutoSize = true;
-         this.ctrlIsActive.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.userBindingSource, "IsActive", true));
+         this.ctrlIsActive.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.userBindingSource, "IsActive", true));
          this.ctrlIsActive.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
          this.ctrlIsActive.ForeColor = System.Drawing.Color.Black;
          this.ctrlIsActive.Location = new System.Drawing.Point(91, 102);

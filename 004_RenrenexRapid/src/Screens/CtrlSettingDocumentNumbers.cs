@@ -1,14 +1,15 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Renrenex.Rapid.Base;
 
 namespace Renrenex.Rapid.Module
 {
 	/// <summary>
-	/// The document numbers page of the settings: the prefix, next number, digits and suffix that
-	/// each kind of document is numbered with, with a preview of the next number. The settings
+	/// The document numbers page of the settings: the prefix, next number (with its leading zeroes)
+	/// and suffix that each kind of document is numbered with, with a preview of the next number. The settings
 	/// form saves DocNoList apart from the other settings and reloads it after a conflict.
 	/// </summary>
 	public class CtrlSettingDocumentNumbers : BaseUserControl
@@ -94,11 +95,22 @@ namespace Renrenex.Rapid.Module
 			ctrlDocNoList.AllowUserToDeleteRows = false;
 			ctrlDocNoList.DataSource = docNoListBindingSource;
 			ctrlDocNoList.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { log.Warn("Document number grid error", e.Exception); };
-			GridColumns.AddText(ctrlDocNoList, "Preview", "Next Document Number", 180, true);
-			GridColumns.AddText(ctrlDocNoList, "Prefix", "Prefix", 110, false);
-			GridColumns.AddText(ctrlDocNoList, "NextNumber", "Next Number", 110, false);
-			GridColumns.AddText(ctrlDocNoList, "MinDigits", "Digits", 80, false);
-			GridColumns.AddText(ctrlDocNoList, "Suffix", "Suffix", 110, false);
+			// Each row is named by its document type, the value of DocNoTypes its id holds.
+			DataGridViewColumn documentColumn = GridColumns.AddText(ctrlDocNoList, "DocNoFormatId", "Document", 120, true);
+			ctrlDocNoList.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
+			{
+				if (e.ColumnIndex == documentColumn.Index && e.Value is int)
+				{
+					e.Value = LanguageHelper.GetResource(Regex.Replace(((DocNoFormatEditableList.DocNoTypes)e.Value).ToString(), "(\\B[A-Z])", " $1"));
+					e.FormattingApplied = true;
+				}
+			};
+			GridColumns.AddText(ctrlDocNoList, "Preview", "Next Document Number", 170, true);
+			GridColumns.AddText(ctrlDocNoList, "Prefix", "Prefix", 100, false);
+			// The number with its leading zeroes, which the preview reads; it sets NextNumber and
+			// MinDigits.
+			GridColumns.AddText(ctrlDocNoList, "CombinedNextNumber", "Next Number", 110, false);
+			GridColumns.AddText(ctrlDocNoList, "Suffix", "Suffix", 100, false);
 			ctrlPagePanel.Controls.Add(ctrlDocNoList);
 
 			Controls.Add(ctrlPagePanel);
