@@ -8,7 +8,8 @@ namespace Renrenex.Rapid.Base
 {
 	/// <summary>
 	/// The signed-in user's own settings: language, e-mail program and sender details, online help
-	/// and anonymous usage reports. The dialog edits a copy of PersonalPreferences.Instance and
+	/// and anonymous usage reports; it also opens the choices of which order changes are saved back
+	/// (DlgSavePreferences). The dialog edits a copy of PersonalPreferences.Instance and
 	/// puts the saved copy in its place on Save.
 	/// </summary>
 	public class DlgPersonalPreferences : FormWithFormClicked
@@ -31,6 +32,7 @@ namespace Renrenex.Rapid.Base
 		private CtrlStyledTextBox txtEmailFooter;
 		private CheckBox chkUseOnlineHelp;
 		private CheckBox chkAllowUsageTracking;
+		private CtrlStyledButton bttnSavePreferences;
 		private CtrlStyledButton bttnSave;
 		private CtrlStyledButton bttnCancel;
 
@@ -83,6 +85,14 @@ namespace Renrenex.Rapid.Base
 			}
 		}
 
+		private void bttnSavePreferences_Click(object sender, EventArgs e)
+		{
+			using (DlgSavePreferences dlg = new DlgSavePreferences())
+			{
+				dlg.ShowDialog(this);
+			}
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
@@ -120,6 +130,7 @@ namespace Renrenex.Rapid.Base
 			txtEmailFooter = new CtrlStyledTextBox();
 			chkUseOnlineHelp = new CheckBox();
 			chkAllowUsageTracking = new CheckBox();
+			bttnSavePreferences = new CtrlStyledButton();
 			bttnSave = new CtrlStyledButton();
 			bttnCancel = new CtrlStyledButton();
 			((ISupportInitialize)personalPreferencesBindingSource).BeginInit();
@@ -144,6 +155,7 @@ namespace Renrenex.Rapid.Base
 			ctrlCustomPanel1.Controls.Add(txtEmailFooter);
 			ctrlCustomPanel1.Controls.Add(chkUseOnlineHelp);
 			ctrlCustomPanel1.Controls.Add(chkAllowUsageTracking);
+			ctrlCustomPanel1.Controls.Add(bttnSavePreferences);
 			ctrlCustomPanel1.Controls.Add(bttnSave);
 			ctrlCustomPanel1.Controls.Add(bttnCancel);
 			ctrlCustomPanel1.Name = "ctrlCustomPanel1";
@@ -206,6 +218,14 @@ namespace Renrenex.Rapid.Base
 			ScreenStyle.Option(chkAllowUsageTracking, "chkAllowUsageTracking", "Send anonymous usage reports to help improve the program", new Point(25, 270), new Size(350, 20));
 			chkAllowUsageTracking.DataBindings.Add(new Binding("Checked", personalPreferencesBindingSource, "AllowUsageTracking", true));
 			chkAllowUsageTracking.TabIndex = 5;
+			// 
+			// bttnSavePreferences
+			// 
+			ScreenStyle.Button(bttnSavePreferences, "bttnSavePreferences", "&Order Changes...", new Point(25, 325));
+			bttnSavePreferences.OverriddenSize = new Size(130, 21);
+			bttnSavePreferences.Size = new Size(130, 21);
+			bttnSavePreferences.TabIndex = 8;
+			bttnSavePreferences.Click += bttnSavePreferences_Click;
 			// 
 			// bttnSave
 			// 
