@@ -75,17 +75,14 @@ namespace Renrenex.Rapid.Base
 		}
 
 		/// <summary>
-		/// 16 hexadecimal digits from a SHA-1 hash of all the parts.
+		/// The SHA-1 hash of all the parts, its 20 bytes as 32 base 32 characters: the form of the
+		/// hardware part of the activation and trial keys.
 		/// </summary>
 		public string GetShortHardwareKey()
 		{
 			using (SHA1 sha = SHA1.Create())
 			{
-				byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes(EncodeFullHardwareInfo()));
-				StringBuilder sb = new StringBuilder();
-				for (int i = 0; i < 8; i++)
-					sb.Append(hash[i].ToString("x2"));
-				return sb.ToString();
+				return Base32.ToBase32String(sha.ComputeHash(Encoding.UTF8.GetBytes(EncodeFullHardwareInfo())), 32);
 			}
 		}
 
