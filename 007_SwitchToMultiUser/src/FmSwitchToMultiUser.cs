@@ -515,9 +515,9 @@ namespace SwitchToMultiUser
             try {
                 pc = new Process();
                 // With the default shell execute, the relative file name is looked up in
-                // WorkingDirectory, so InstalledDirectory decides which inFlow.exe starts.
+                // WorkingDirectory, so InstalledDirectory decides which RenrenexRapid.exe starts.
                 pc.StartInfo.WorkingDirectory = InFlowConstants.InstalledDirectory;
-                pc.StartInfo.FileName = "inFlow.exe";
+                pc.StartInfo.FileName = "RenrenexRapid.exe";
                 pc.Start();
             }
             catch (System.ComponentModel.Win32Exception ex) {

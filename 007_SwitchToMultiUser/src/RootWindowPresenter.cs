@@ -71,7 +71,7 @@ namespace SwitchToMultiUser
         }
 
         /// <summary>
-        /// Starts inFlow.exe from the installed directory, then disposes the view; must run on the
+        /// Starts RenrenexRapid.exe from the installed directory, then disposes the view; must run on the
         /// UI thread.
         /// </summary>
         void CloseAndRestartInFlow()
@@ -84,7 +84,7 @@ namespace SwitchToMultiUser
 
             System.Diagnostics.Process inFlowProcess = new System.Diagnostics.Process();
             inFlowProcess.StartInfo.WorkingDirectory = InFlowConstants.InstalledDirectory;
-            inFlowProcess.StartInfo.FileName = "inFlow.exe";
+            inFlowProcess.StartInfo.FileName = "RenrenexRapid.exe";
 
             try
             {
