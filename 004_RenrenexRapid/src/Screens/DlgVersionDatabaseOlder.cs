@@ -62,9 +62,10 @@ namespace Renrenex.Rapid.Base
 				bttnClose.Enabled = true;
 			}
 
-			// DBPatch returns a positive code when the database is up to date and a negative one
-			// for each kind of failure.
-			if (exitCode > 0)
+			// DBPatch's success codes (DBPatchHelper.ReturnCode) are 1, nothing to update, and 2,
+			// updated; its failures are negative, which arrive as 256 less the code on some
+			// platforms (-1 as 255).
+			if (exitCode == 1 || exitCode == 2)
 			{
 				DialogResult = DialogResult.Retry;
 				return;
