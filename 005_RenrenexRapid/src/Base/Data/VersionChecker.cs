@@ -58,10 +58,14 @@ namespace Renrenex.Rapid.Base
 
 		/// <summary>
 		/// Compares dotted version numbers part by part, so "2.10.0.0" is above "2.9.1.0"; missing
-		/// parts count as 0. Text that is not a version compares as false.
+		/// parts count as 0. A missing version (null or empty) is older than any other, such as a
+		/// CLR assembly or version row that is not there; other text that is not a version compares
+		/// as false.
 		/// </summary>
 		public static bool v1LessThanV2(string v1, string v2)
 		{
+			if (string.IsNullOrEmpty(v1) || string.IsNullOrEmpty(v2))
+				return string.IsNullOrEmpty(v1) && !string.IsNullOrEmpty(v2);
 			Version version1;
 			Version version2;
 			if (!TryParseVersion(v1, out version1) || !TryParseVersion(v2, out version2))
