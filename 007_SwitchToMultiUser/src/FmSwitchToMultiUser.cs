@@ -352,14 +352,14 @@ namespace SwitchToMultiUser
 
                 //   8) ALERT USER OF SUCCESS AND GIVE MESSAGE TO WORKSTATIONS
 
-                this.FinishSwitchToMultiUser(null);
+                EventBroker.Instance.RaiseChangeScreens(Screens.FinishMultiUser);
             }
         }
 
         /// <summary>
-        /// Invoked when switching to multi-user has finished successfully.
-        /// Expected to be invoked on the background thread.  This method
-        /// uses .this.BeginInvoke to execute the second half of its logic
+        /// Invoked when switching to multi-user has finished successfully, by
+        /// the FinishMultiUser screen on the main thread.  From another thread this
+        /// method uses .this.BeginInvoke to execute the second half of its logic
         /// on the main thread because it updates the UI.
         /// </summary>
         /// <param name="ignored"></param>
@@ -500,8 +500,9 @@ namespace SwitchToMultiUser
         }
 
         private void bttnRestart_Click(object sender, EventArgs e) {
-            // This button is made visible only after a successful switch to multi-user mode.
-            this.ExitAndRestartInFlow();
+            // This button is made visible only after a successful switch to multi-user mode, on
+            // the finish screen.
+            _finishPresenter.DoneButton_Clicked();
         }
 
         /// <summary>
