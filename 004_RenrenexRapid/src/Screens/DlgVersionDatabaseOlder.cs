@@ -63,7 +63,7 @@ namespace Renrenex.Rapid.Base
 			}
 
 			// DBPatch's success codes (DBPatchHelper.ReturnCode) are 1, nothing to update, and 2,
-			// updated; its failures are negative, which arrive as 256 less the code on some
+			// updated; its failures are negative, which arrive as the code plus 256 on some
 			// platforms (-1 as 255).
 			if (exitCode == 1 || exitCode == 2)
 			{
