@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -11,7 +12,7 @@ namespace Renrenex.Rapid.Module
 	/// count, the quantities on record when counting starts and the counted quantities. Completing
 	/// the sheet adjusts the stock by the differences.
 	/// </summary>
-	public class CtrlCountSheetForm : BaseUserControl, ICtrlDetails, IAllowNavigateAway
+	public class CtrlCountSheetForm : BaseCtrlForm, ICtrlDetails, IAllowNavigateAway
 	{
 		private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
@@ -34,6 +35,10 @@ namespace Renrenex.Rapid.Module
 		private CtrlStyledButton bttnSnapshot;
 		private CtrlStyledButton bttnComplete;
 		private CtrlStyledButton bttnCancelSheet;
+		private CtrlStyledButton bttnAddByProducts;
+		private CtrlStyledButton bttnAddByLocations;
+		private ToolStrip ctrlPrintToolbar;
+		private CtrlToolbarPrintBttn bttnPrint;
 
 		public CtrlCountSheetForm()
 		{
@@ -199,10 +204,16 @@ namespace Renrenex.Rapid.Module
 			}
 		}
 
-		private void EndEditToDatabinding()
+		/// <summary>
+		/// Commits the edit in progress and ends the binding sources' edits, so that the sheet can
+		/// be copied and saved.
+		/// </summary>
+		private new void EndEditToDatabinding()
 		{
 			ctrlLineList.EndEdit();
 			BaseCtrlForm.EndEditToDatabinding(this);
+			lineListBindingSource.EndEdit();
+			countSheetBindingSource.EndEdit();
 		}
 
 		private void Rebind(CountSheet countSheet)
@@ -213,6 +224,9 @@ namespace Renrenex.Rapid.Module
 			}
 			_CountSheet = countSheet;
 			_CountSheet.PropertyChanged += CountSheet_PropertyChanged;
+			// Under Mono the grid's new row breaks when the lines are bound or added from code; it
+			// is put back by RefreshFromStatus.
+			ctrlLineList.AllowUserToAddRows = false;
 			_CurrentShowingId = _CountSheet.IsNew ? (int?)null : _CountSheet.CountSheetId;
 			countSheetBindingSource.DataSource = _CountSheet;
 			lineListBindingSource.DataSource = _CountSheet.CountSheetLineList;
@@ -238,6 +252,8 @@ namespace Renrenex.Rapid.Module
 			bttnCancelSheet.Enabled = _CountSheet.EnableCancel;
 			ctrlLineList.AllowUserToAddRows = _CountSheet.EnableAddRemoveLines;
 			ctrlLineList.AllowUserToDeleteRows = _CountSheet.EnableAddRemoveLines;
+			bttnAddByProducts.Enabled = _CountSheet.EnableAddRemoveLines;
+			bttnAddByLocations.Enabled = _CountSheet.EnableAddRemoveLines;
 			EnableTableCountedQtyColumn = _CountSheet.EnableTableCountedQtyColumn;
 		}
 
@@ -312,6 +328,102 @@ namespace Renrenex.Rapid.Module
 			}
 		}
 
+		/// <summary>
+		/// Adds a line for each place where the chosen products are stocked.
+		/// </summary>
+		private void bttnAddByProducts_Click(object sender, EventArgs e)
+		{
+			using (DlgAddByProducts dlg = new DlgAddByProducts())
+			{
+				if (dlg.ShowDialog(ParentForm) == DialogResult.OK)
+				{
+					AddLines(delegate { return _CountSheet.AddByProducts(dlg.SelectedProdIds); });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Adds a line for each product stocked in the chosen locations.
+		/// </summary>
+		private void bttnAddByLocations_Click(object sender, EventArgs e)
+		{
+			using (DlgAddByLocations dlg = new DlgAddByLocations("Choose the locations to count.  Each product stocked there gets a line."))
+			{
+				dlg.ShowDialog(ParentForm);
+				if (dlg.selectedLocationsId != null)
+				{
+					AddLines(delegate { return _CountSheet.AddByLocations(dlg.selectedLocationsId); });
+				}
+			}
+		}
+
+		private void AddLines(Func<int> add)
+		{
+			EndEditToDatabinding();
+			ctrlLineList.AllowUserToAddRows = false;
+			try
+			{
+				add();
+			}
+			catch (Exception ex)
+			{
+				StandardExceptionHandler.PublicInstance.HandleException(ex, _CountSheet);
+			}
+			lineListBindingSource.ResetBindings(false);
+			RefreshFromStatus();
+		}
+
+		/// <summary>
+		/// Prints, previews or exports the count sheet with its products, locations and quantities.
+		/// </summary>
+		private void bttnPrint_ItemClickedEvent(object sender, EventArgs e)
+		{
+			EnumPrintTask action = ((CtrlToolbarPrintBttn.ItemClickEventArgs)e).action;
+			EndEditToDatabinding();
+			if (!ConfigureGenericDoc())
+			{
+				return;
+			}
+			PrintedDocumentColumns columns = new PrintedDocumentColumns(new List<PrintedDocumentColumnInfo>(new PrintedDocumentColumnInfo[] {
+				new PrintedDocumentColumnInfo("Name", ctrlLineList.Columns[0].Width),
+				new PrintedDocumentColumnInfo("Description", ctrlLineList.Columns[0].Width),
+				new PrintedDocumentColumnInfo("Location", ctrlLineList.Columns[1].Width),
+				new PrintedDocumentColumnInfo("Sublocation", ctrlLineList.Columns[2].Width),
+				new PrintedDocumentColumnInfo("System Quantity", ctrlLineList.Columns[3].Width),
+				new PrintedDocumentColumnInfo("Counted Quantity", ctrlLineList.Columns[4].Width) }), "CountSheet");
+			columns.LoadDocumentWidths();
+			PrtGenericDocBO document;
+			try
+			{
+				document = new PrintCountSheet(_CountSheet).GetGenericDocBOForCountSheet(columns);
+			}
+			catch (Exception ex)
+			{
+				StandardExceptionHandler.PublicInstance.HandleException(ex, _CountSheet);
+				return;
+			}
+			if (!PreparePrintedDocument(ParentForm, prtGenericDoc, document))
+			{
+				return;
+			}
+			FmBasePrintPreview preview = new FmBasePrintPreview();
+			if (action == EnumPrintTask.Preview)
+			{
+				preview.Show();
+			}
+			preview.LoadDocument(prtGenericDoc, "CountSheet-" + _CountSheet.CountSheetNumber);
+			if (action == EnumPrintTask.Export)
+			{
+				preview.SaveDoc();
+			}
+			else if (action == EnumPrintTask.Print)
+			{
+				preview.PrintDoc();
+			}
+			((IFormWithStatusBar)ParentForm).EndProgressBar(EnumStatusBarStatusType.StatusType.Confirmed, LanguageHelper.GetMessage(action == EnumPrintTask.Export ? MessageTemplate.FinishExportingDocument : MessageTemplate.FinishPrintingDocument, "Count Sheet", ""));
+			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_CountSheet, action == EnumPrintTask.Export ? UsageTracker.Action.Export : UsageTracker.Action.Print);
+		}
+
 		private CtrlStyledButton AddButton(CtrlStyledButton button, string name, string text, int left, int width, EventHandler click)
 		{
 			ScreenStyle.Button(button, name, text, new Point(left, 10));
@@ -345,6 +457,10 @@ namespace Renrenex.Rapid.Module
 			bttnSnapshot = new CtrlStyledButton();
 			bttnComplete = new CtrlStyledButton();
 			bttnCancelSheet = new CtrlStyledButton();
+			bttnAddByProducts = new CtrlStyledButton();
+			bttnAddByLocations = new CtrlStyledButton();
+			ctrlPrintToolbar = new ToolStrip();
+			bttnPrint = new CtrlToolbarPrintBttn();
 			((ISupportInitialize)countSheetBindingSource).BeginInit();
 			((ISupportInitialize)lineListBindingSource).BeginInit();
 			ctrlPagePanel.SuspendLayout();
@@ -362,6 +478,21 @@ namespace Renrenex.Rapid.Module
 			AddButton(bttnSnapshot, "bttnSnapshot", "Start &Counting", 177, 110, bttnSnapshot_Click);
 			AddButton(bttnComplete, "bttnComplete", "Co&mplete", 293, 90, bttnComplete_Click);
 			AddButton(bttnCancelSheet, "bttnCancelSheet", "Cance&l Sheet", 389, 100, bttnCancelSheet_Click);
+			AddButton(bttnAddByProducts, "bttnAddByProducts", "Add &Products...", 495, 110, bttnAddByProducts_Click);
+			AddButton(bttnAddByLocations, "bttnAddByLocations", "Add L&ocations...", 611, 110, bttnAddByLocations_Click);
+			bttnPrint.Name = "bttnPrint";
+			bttnPrint.Text = "Print";
+			bttnPrint.Image = Renrenex.Rapid.Base.Properties.Resources.Icon_Print_16;
+			bttnPrint.SetDocsToPrint(new List<CtrlToolbarPrintBttn.Doc>(new CtrlToolbarPrintBttn.Doc[] { CtrlToolbarPrintBttn.Doc.CreateStandardDoc(EnumStandardDocumentType.Enums.CS_CountSheet) }));
+			bttnPrint.ButtonClick += delegate { bttnPrint.ShowDropDown(); };
+			bttnPrint.ItemClickedEvent += bttnPrint_ItemClickedEvent;
+			ctrlPrintToolbar.Name = "ctrlPrintToolbar";
+			ctrlPrintToolbar.Dock = DockStyle.None;
+			ctrlPrintToolbar.GripStyle = ToolStripGripStyle.Hidden;
+			ctrlPrintToolbar.BackColor = Color.Transparent;
+			ctrlPrintToolbar.Location = new Point(650, 45);
+			ctrlPrintToolbar.Items.Add(bttnPrint);
+			ctrlPagePanel.Controls.Add(ctrlPrintToolbar);
 			// 
 			// header
 			// 

@@ -154,8 +154,17 @@ namespace Renrenex.Rapid.Module
       return brokenRules;
     }
 
+    /// <summary>
+    /// A line needs a product and a location; the sheet skips lines that break these rules.
+    /// </summary>
     protected override void AddBusinessRules()
     {
+      ValidationRules.AddRule(CommonValidationRules.StringMaxLength, new CommonValidationRules.StringMaxLengthRuleArgs("Sublocation", 100));
+      ValidationRules.AddRule(CommonValidationRules.DecimalPrecision, new CommonValidationRules.DecimalPrecisionArgs("SnapshotQty", 18, 4));
+      ValidationRules.AddRule(CommonValidationRules.DecimalPrecision, new CommonValidationRules.DecimalPrecisionArgs("CountedQty", 18, 4));
+      ValidationRules.AddRule(CommonValidationRules.LocationRequired, "LocationId");
+      ValidationRules.AddRule(CommonValidationRules.ItemRequired, "ProdId");
+      ValidationRules.AddRule(CommonValidationRules.ProdIdRequired, "ProdId");
       DoAddCustomBusinessRules();
     }
 

@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+using Renrenex.Rapid.Base;
+using Renrenex.Rapid.Module;
+using Xunit;
+
+namespace RenrenexRapid.Tests
+{
+	/// <summary>
+	/// Count sheets, stock transfers, work orders, report sorting and custom documents, run by a
+	/// logged-in user with every right; data calls end at the unreachable server.
+	/// </summary>
+	public class InventoryDocumentTests : IDisposable
+	{
+		private const string NoServer = "Cannot connect to SQL Server Browser. Ensure SQL Server Browser has been started.";
+
+		public InventoryDocumentTests()
+		{
+			TestEnv.UseUnreachableServer();
+			// As a successful login leaves the session; the login itself needs the database.
+			BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+			AppIdentity identity = (AppIdentity)Activator.CreateInstance(typeof(AppIdentity), true);
+			typeof(AppIdentity).GetField("_isAuthenticated", flags).SetValue(identity, true);
+			typeof(AppIdentity).GetField("_accessRights", flags).SetValue(identity, Enum.GetValues(typeof(Security.AccessRights)).Cast<Security.AccessRights>().ToList());
+			AppPrincipal principal = (AppPrincipal)Activator.CreateInstance(typeof(AppPrincipal), flags, null, new object[] { identity }, null);
+			typeof(CurrentSession).GetProperty("AppPrincipal").GetSetMethod(true).Invoke(null, new object[] { principal });
+			Csla.ApplicationContext.User = principal;
+		}
+
+		public void Dispose()
+		{
+			CurrentSession.Logout();
+		}
+
+		/// <summary>
+		/// A window with a status bar, as the main window is for the screens it holds.
+		/// </summary>
+		private class Host : Form, IFormWithStatusBar
+		{
+			public void StartProgressBar(string statusText) { }
+			public void EndProgressBar(EnumStatusBarStatusType.StatusType type, string statusText) { }
+			public void ShowStatusbarText(string text) { }
+			public void ShowStatusbarText(EnumStatusBarStatusType.StatusType type, string text) { }
+		}
+
+		/// <summary>
+		/// Runs the action on the UI thread in a shown host holding control, if any. Each message
+		/// box it opens is closed and its text returned; other dialogs are passed to answer.
+		/// </summary>
+		private static List<string> Run(Control control, Action action, Action<Form> answer = null)
+		{
+			List<string> messages = new List<string>();
+			TestEnv.Ui(() =>
+			{
+				using (Host host = new Host())
+				using (Timer timer = new Timer())
+				{
+					if (control != null)
+					{
+						control.Dock = DockStyle.Fill;
+						host.Controls.Add(control);
+						host.Show();
+					}
+					timer.Interval = 50;
+					timer.Tick += delegate
+					{
+						foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+						{
+							if (dialog is DlgPopupDialog)
+							{
+								messages.Add(TestEnv.Find<Label>(dialog, "lblDialogText").Text);
+								dialog.Close();
+							}
+							else if (answer != null)
+							{
+								answer(dialog);
+							}
+						}
+					};
+					timer.Start();
+					action();
+				}
+			});
+			return messages;
+		}
+
+		private static void Click(Control parent, string button)
+		{
+			TestEnv.Find<CtrlStyledButton>(parent, button).PerformClick();
+		}
+
+		[Fact]
+		public void CountSheetForm_SavesAnEditedSheet_ToTheDatabase()
+		{
+			CtrlCountSheetForm form = new CtrlCountSheetForm();
+			List<string> messages = Run(form, () =>
+			{
+				form.NewRecord(true);
+				TextBox countedBy = TestEnv.Find<TextBox>(form, "txtCountedBy");
+				countedBy.Text = "Ann";
+				countedBy.DataBindings[0].WriteValue();
+				Click(form, "bttnSave");
+			});
+
+			Assert.Equal(new[] { NoServer }, messages);
+		}
+
+		[Fact]
+		public void CountSheetLine_NeedsAProductAndALocation_AndTheSheetSkipsABlankLine()
+		{
+			CountSheet sheet = CountSheet.NewCountSheet();
+			CountSheetLine counted = sheet.CountSheetLineList.AddNew();
+			CountSheetLine blank = sheet.CountSheetLineList.AddNew();
+			Assert.Equal(new[] { "LocationId", "ProdId" }, blank.BrokenRulesCollection.Select(r => r.Property).Distinct().OrderBy(p => p));
+
+			counted.ProdId = 5;
+			counted.LocationId = 2;
+			counted.SnapshotQty = 4;
+			counted.CountedQty = 3;
+			sheet.Status = CountSheet.STATUS_SNAPSHOT;
+			Assert.True(counted.IsValid);
+			Assert.False(blank.IsValid);
+			Assert.True(sheet.EnableComplete);
+		}
+
+		[Fact]
+		public void CountSheetForm_AddsByProductsAndByLocations_ThroughTheDatabase()
+		{
+			CtrlCountSheetForm form = new CtrlCountSheetForm();
+			List<string> shown = new List<string>();
+			List<string> messages = Run(form, () =>
+			{
+				form.NewRecord(true);
+				Click(form, "bttnAddByProducts");
+				Click(form, "bttnAddByLocations");
+			}, dialog =>
+			{
+				shown.Add(dialog.Name);
+				Click(dialog, dialog is DlgAddByProducts ? "bttnOK" : "bttnAdd");
+			});
+
+			Assert.Equal(new[] { "DlgAddByProducts", "DlgAddByLocations" }, shown);
+			Assert.Equal(new[] { NoServer, NoServer }, messages);
+		}
+
+		[Fact]
+		public void CountSheetForm_PrintPreview_BuildsTheDocumentFromTheDatabase()
+		{
+			CtrlCountSheetForm form = new CtrlCountSheetForm();
+			List<string> messages = Run(form, () =>
+			{
+				form.NewRecord(true);
+				ToolStrip toolbar = TestEnv.Find<ToolStrip>(form, "ctrlPrintToolbar");
+				ToolStripMenuItem countSheet = (ToolStripMenuItem)((CtrlToolbarPrintBttn)toolbar.Items["bttnPrint"]).DropDownItems[0];
+				Assert.Equal("Count Sheet", countSheet.Text);
+				countSheet.DropDownItems[1].PerformClick();
+			});
+
+			// The document's company header is read from the database.
+			Assert.Equal(new[] { NoServer }, messages);
+		}
+	}
+}
