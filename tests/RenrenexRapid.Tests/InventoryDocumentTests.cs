@@ -163,5 +163,20 @@ namespace RenrenexRapid.Tests
 			// The document's company header is read from the database.
 			Assert.Equal(new[] { NoServer }, messages);
 		}
+
+		[Fact]
+		public void StockTransfer_AddByLocations_AsksForLocationsAndReachesTheDatabase()
+		{
+			List<string> messages = Run(null, () =>
+			{
+				using (FmStockTransfer form = new FmStockTransfer())
+				{
+					form.Show();
+					Click(form, "bttnAddByLocations");
+				}
+			}, dialog => Click(dialog, "bttnAdd"));
+
+			Assert.Equal(new[] { NoServer }, messages);
+		}
 	}
 }

@@ -22,6 +22,7 @@ namespace Renrenex.Rapid.Base
 		private CtrlCustomPanel ctrlCustomPanel1;
 		private Label lblTitle;
 		private DataGridView ctrlLineList;
+		private CtrlStyledButton bttnAddByLocations;
 		private CtrlStyledButton bttnTransfer;
 		private CtrlStyledButton bttnCancel;
 
@@ -57,6 +58,33 @@ namespace Renrenex.Rapid.Base
 			line.ToSublocation = toSublocation;
 			line.Quantity = quantity;
 			lineListBindingSource.ResetBindings(false);
+		}
+
+		/// <summary>
+		/// Adds a line for each product stocked in the chosen locations, moving all of it.
+		/// </summary>
+		private void bttnAddByLocations_Click(object sender, EventArgs e)
+		{
+			using (DlgAddByLocations dlg = new DlgAddByLocations("Choose the locations to move stock from.  All of each product there is moved."))
+			{
+				dlg.ShowDialog(this);
+				if (dlg.selectedLocationsId == null)
+				{
+					return;
+				}
+				// Under Mono the grid's new row breaks when lines are added from code.
+				ctrlLineList.AllowUserToAddRows = false;
+				try
+				{
+					_StockTransfer.AddByLocations(dlg.selectedLocationsId);
+				}
+				catch (Exception ex)
+				{
+					StandardExceptionHandler.PublicInstance.HandleException(ex, _StockTransfer);
+				}
+				lineListBindingSource.ResetBindings(false);
+				ctrlLineList.AllowUserToAddRows = true;
+			}
 		}
 
 		private void bttnTransfer_Click(object sender, EventArgs e)
@@ -97,6 +125,7 @@ namespace Renrenex.Rapid.Base
 			ctrlCustomPanel1 = new CtrlCustomPanel();
 			lblTitle = new Label();
 			ctrlLineList = GridColumns.NewGrid("ctrlLineList", new Point(15, 50), new Size(690, 300));
+			bttnAddByLocations = new CtrlStyledButton();
 			bttnTransfer = new CtrlStyledButton();
 			bttnCancel = new CtrlStyledButton();
 			((ISupportInitialize)stockTransferBindingSource).BeginInit();
@@ -112,6 +141,7 @@ namespace Renrenex.Rapid.Base
 			ScreenStyle.Panel(ctrlCustomPanel1, new Size(720, 450));
 			ctrlCustomPanel1.Controls.Add(lblTitle);
 			ctrlCustomPanel1.Controls.Add(ctrlLineList);
+			ctrlCustomPanel1.Controls.Add(bttnAddByLocations);
 			ctrlCustomPanel1.Controls.Add(bttnTransfer);
 			ctrlCustomPanel1.Controls.Add(bttnCancel);
 			ctrlCustomPanel1.Name = "ctrlCustomPanel1";
@@ -143,6 +173,13 @@ namespace Renrenex.Rapid.Base
 					c.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 				}
 			}
+			// 
+			// bttnAddByLocations
+			// 
+			ScreenStyle.Button(bttnAddByLocations, "bttnAddByLocations", "Add L&ocations...", new Point(380, 410));
+			bttnAddByLocations.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			bttnAddByLocations.OverriddenSize = new Size(130, 21);
+			bttnAddByLocations.Click += bttnAddByLocations_Click;
 			// 
 			// bttnTransfer
 			// 
