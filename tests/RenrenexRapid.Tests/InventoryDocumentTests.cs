@@ -178,5 +178,57 @@ namespace RenrenexRapid.Tests
 
 			Assert.Equal(new[] { NoServer }, messages);
 		}
+
+		[Fact]
+		public void WorkOrderForm_ShowsAnOrderWithLines_PutsAway_AndSavesAndCompletesItThroughTheDatabase()
+		{
+			WorkOrder order = WorkOrder.NewWorkOrder();
+			WorkOrderLine line = order.WorkOrderLineList.AddNew();
+			line.ProdId = 5;
+			line.QuantityStruct = QuantityUomStruct.CreateStandardUom(5, 2);
+			CtrlWorkOrderForm form = new CtrlWorkOrderForm();
+			EnumEdition.Enums edition = CurrentSession.EditionCurrent;
+			CurrentSession.EditionCurrent = EnumEdition.Enums.Enterprise;
+			try
+			{
+				List<string> messages = Run(form, () =>
+				{
+					Assert.Equal(NavigationResult.OK, form.ShowRecord(order, true, false));
+					Click(form, "ctrlQuickPack");
+					form.SaveRecord();
+					Click(form, "ctrlCompleteOrder");
+				});
+
+				Assert.Equal(new[] { NoServer, NoServer }, messages);
+			}
+			finally
+			{
+				CurrentSession.EditionCurrent = edition;
+			}
+		}
+
+		[Fact]
+		public void WorkOrderAddItem_GivesTheNewLineItsQuantityInTheStandardUnit()
+		{
+			WorkOrderLine line = null;
+			TestEnv.Ui(() =>
+			{
+				using (DlgWorkOrderAddItem dialog = new DlgWorkOrderAddItem())
+				{
+					dialog.Show();
+					// The product list comes from the database's product cache.
+					ComboBox product = TestEnv.Find<ComboBox>(dialog, "cboProduct");
+					product.DataSource = new[] { new { ProdId = 5, Name = "Widget" } };
+					product.SelectedIndex = 0;
+					TestEnv.Find<TextBox>(dialog, "txtQuantity").Text = "3";
+					Click(dialog, "bttnOK");
+					line = dialog.Line;
+				}
+			});
+
+			Assert.Equal(5, line.ProdId);
+			Assert.Equal(3m, line.QuantityStruct.Quantity);
+			Assert.Equal(3m, line.QuantityStruct.QuantityDisplay);
+		}
 	}
 }

@@ -49,7 +49,7 @@ namespace Renrenex.Rapid.Base
 			}
 			_Line = new WorkOrderLine();
 			_Line.ProdId = (int)cboProduct.SelectedValue;
-			_Line.Quantity = quantity;
+			_Line.QuantityStruct = QuantityUomStruct.CreateStandardUom(_Line.ProdId, quantity);
 			DialogResult = DialogResult.OK;
 		}
 
