@@ -230,5 +230,14 @@ namespace RenrenexRapid.Tests
 			Assert.Equal(3m, line.QuantityStruct.Quantity);
 			Assert.Equal(3m, line.QuantityStruct.QuantityDisplay);
 		}
+
+		[Fact]
+		public void SalesTaxReport_SortsOnItsDefaultColumn_TheProtectedInvoicedDate()
+		{
+			ReportSalesTaxParam param = new ReportSalesTaxParam();
+			Assert.Equal("InvoicedDate", new ReportSalesTaxInfo().GetColumn(param.SortBy1).SortPropertyName);
+
+			Assert.Empty(new ReportSalesTaxInfo().GetSortedList(param, new ReportSalesTaxList()));
+		}
 	}
 }

@@ -41,7 +41,8 @@ namespace Renrenex.Rapid.Base
 			_SortList = sortList;
 			foreach (PropertyAndDirection sort in sortList)
 			{
-				PropertyInfo property = typeof(T).GetProperty(sort.PropertyName);
+				// Report rows declare many of their sort properties protected.
+				PropertyInfo property = typeof(T).GetProperty(sort.PropertyName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if (property == null)
 					throw new ArgumentException("No property " + sort.PropertyName + " on " + typeof(T).Name);
 				_Properties.Add(property);
