@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
 using Renrenex.Rapid.Base;
+using Renrenex.Rapid.Base.CustomDocument;
 using Renrenex.Rapid.Module;
 using Xunit;
 
@@ -238,6 +242,78 @@ namespace RenrenexRapid.Tests
 			Assert.Equal("InvoicedDate", new ReportSalesTaxInfo().GetColumn(param.SortBy1).SortPropertyName);
 
 			Assert.Empty(new ReportSalesTaxInfo().GetSortedList(param, new ReportSalesTaxList()));
+		}
+
+		[Fact]
+		public void PrintSettingsCustomPage_Loads_WithTheListOfCustomDocuments()
+		{
+			CtrlPrintSettingCustom page = new CtrlPrintSettingCustom();
+			List<string> messages = Run(page, () =>
+			{
+				Assert.Equal(4, TestEnv.Find<Pabo.MozBar.MozPane>(page, "ctrlMozPanel").ImageList.Images.Count);
+				Assert.True(TestEnv.Find<Control>(page, "ctrlNoCustomDocPanel").Visible);
+			});
+
+			Assert.Empty(messages);
+		}
+
+		[Fact]
+		public void CustomDocument_StoresItsTemplate_WithAPictureOfItsPage()
+		{
+			string template = Path.Combine(Path.GetTempPath(), "InventoryDocumentTests.docx");
+			using (ZipArchive docx = ZipFile.Open(template, ZipArchiveMode.Create))
+			using (StreamWriter body = new StreamWriter(docx.CreateEntry("word/document.xml").Open()))
+			{
+				body.Write("<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body><w:p><w:r><w:t>Dear \u00abVendorName\u00bb</w:t></w:r></w:p></w:body></w:document>");
+			}
+			Renrenex.Rapid.Module.CustomDocument document = Renrenex.Rapid.Module.CustomDocument.NewCustomDocument();
+
+			Assert.True(MailMergeLibrary.UpdateCustomDocumentData(template, document));
+			File.Delete(template);
+			Assert.Equal("InventoryDocumentTests.docx", document.FileName);
+			Assert.Equal((int)EnumFileAttachmentType.Enums.CustomDocumentPicture, document.UpdatePicture.FileAttachmentType);
+			using (Image page = Image.FromStream(new MemoryStream(document.UpdatePicture.Data)))
+			{
+				Assert.Equal(new Size(425, 550), page.Size);
+			}
+		}
+
+		[Fact]
+		public void PurchaseOrderCustomDocuments_MergeTheOrdersValues_LinesAsRows()
+		{
+			PurchaseOrder order = PurchaseOrder.NewPurchaseOrder();
+			order.OrderRemarks = "Rush \"now\"";
+			order.PurchaseOrderLineList.AddNew().Description = "First";
+			order.PurchaseOrderLineList.AddNew().Description = "Second";
+
+			List<string> rows = MailMergeLibrary.GetMergeData(EnumCustomDocumentType.Enums.PO_OrderLines, order);
+			Assert.StartsWith("OrderNumber,OrderDate,", rows[0]);
+			Assert.Contains(",ItemName,ItemDescription,", rows[0]);
+			Assert.Equal(3, rows.Count);
+			Assert.Contains("\"Rush \"\"now\"\"\"", rows[2]);
+			Assert.Contains("\"First\"", rows[1]);
+			Assert.Contains("\"Second\"", rows[2]);
+
+			rows = MailMergeLibrary.GetMergeData(EnumCustomDocumentType.Enums.PO_SingleDocument, order);
+			Assert.Equal(2, rows.Count);
+			Assert.DoesNotContain("ItemName", rows[0]);
+			// The program has merge fields for purchase orders only.
+			Assert.Throws<MailMergingException>(() => MailMergeLibrary.GetMergeData(EnumCustomDocumentType.Enums.SO_OrderLines, order));
+		}
+
+		[Fact]
+		public void OrderPrintMenu_CustomDocument_GoesToWord_WhichIsNotInstalledHere()
+		{
+			CustomDocumentCacheObject custom = new CustomDocumentCacheObject();
+			custom.DocumentName = "Order letter";
+			custom.FileName = "letter.docx";
+			custom.FileAttachmentId = 7;
+			custom.CustomDocumentType = (int)EnumCustomDocumentType.Enums.PO_SingleDocument;
+			CtrlToolbarPrintBttn.Doc doc = CtrlToolbarPrintBttn.Doc.CreateCustomDoc(custom);
+
+			List<string> messages = Run(null, () => MailMergeLibrary.PrintCustomDocument(EnumPrintTask.Preview, doc, PurchaseOrder.NewPurchaseOrder()));
+
+			Assert.Equal(new[] { "In order to work with Custom Documents, you need to have Microsoft Word on this computer." }, messages);
 		}
 	}
 }

@@ -535,6 +535,14 @@ namespace Renrenex.Rapid.Base
                 get { return _Standard; }
             }
 
+            /// <summary>
+            /// The custom document offered, or null for a standard document or a spacer.
+            /// </summary>
+            public CustomDocumentCacheObject Custom
+            {
+                get { return _Custom; }
+            }
+
             public bool IsStandardDocument
             {
                 get { return _Standard != null; }

@@ -20,7 +20,7 @@ namespace Renrenex.Rapid.Base
 	}
 
 	/// <summary>
-	/// A set of distinct items.
+	/// A set of distinct items; made from a null collection, it starts empty.
 	/// </summary>
 	[Serializable]
 	public class HashedSet<T> : HashSet<T>
@@ -30,7 +30,7 @@ namespace Renrenex.Rapid.Base
 		}
 
 		public HashedSet(IEnumerable<T> items)
-			: base(items)
+			: base(items ?? new T[0])
 		{
 		}
 

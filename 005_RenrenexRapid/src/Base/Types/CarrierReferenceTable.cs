@@ -53,38 +53,6 @@ namespace Renrenex.Rapid.Module
 	}
 }
 
-namespace Renrenex.Rapid.Base.CustomDocument
-{
-	using System.IO;
-
-	/// <summary>
-	/// Mail-merge templates of custom documents.
-	/// </summary>
-	public static class MailMergeLibrary
-	{
-		/// <summary>
-		/// Reads the template file into the document, to be saved with it. False when the file is
-		/// missing or empty, and the document is then left as it was.
-		/// </summary>
-		public static bool UpdateCustomDocumentData(string filename, Renrenex.Rapid.Module.CustomDocument document)
-		{
-			if (string.IsNullOrEmpty(filename) || !File.Exists(filename))
-				return false;
-			byte[] data = File.ReadAllBytes(filename);
-			if (data.Length == 0)
-				return false;
-
-			Renrenex.Rapid.Module.FileAttachment attachment = Renrenex.Rapid.Module.FileAttachment.NewFileAttachment();
-			attachment.FileName = Path.GetFileName(filename);
-			attachment.Data = data;
-			attachment.FileAttachmentType = (int)EnumFileAttachmentType.Enums.CustomDocument;
-			document.DocumentData = attachment;
-			document.FileName = attachment.FileName;
-			return true;
-		}
-	}
-}
-
 namespace Renrenex.Rapid.Reports.Print
 {
 	using CrystalDecisions.CrystalReports.Engine;
