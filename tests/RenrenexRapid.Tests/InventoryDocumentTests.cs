@@ -1,0 +1,319 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+using Renrenex.Rapid.Base;
+using Renrenex.Rapid.Base.CustomDocument;
+using Renrenex.Rapid.Module;
+using Xunit;
+
+namespace RenrenexRapid.Tests
+{
+	/// <summary>
+	/// Count sheets, stock transfers, work orders, report sorting and custom documents, run by a
+	/// logged-in user with every right; data calls end at the unreachable server.
+	/// </summary>
+	public class InventoryDocumentTests : IDisposable
+	{
+		private const string NoServer = "Cannot connect to SQL Server Browser. Ensure SQL Server Browser has been started.";
+
+		public InventoryDocumentTests()
+		{
+			TestEnv.UseUnreachableServer();
+			// As a successful login leaves the session; the login itself needs the database.
+			BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+			AppIdentity identity = (AppIdentity)Activator.CreateInstance(typeof(AppIdentity), true);
+			typeof(AppIdentity).GetField("_isAuthenticated", flags).SetValue(identity, true);
+			typeof(AppIdentity).GetField("_accessRights", flags).SetValue(identity, Enum.GetValues(typeof(Security.AccessRights)).Cast<Security.AccessRights>().ToList());
+			AppPrincipal principal = (AppPrincipal)Activator.CreateInstance(typeof(AppPrincipal), flags, null, new object[] { identity }, null);
+			typeof(CurrentSession).GetProperty("AppPrincipal").GetSetMethod(true).Invoke(null, new object[] { principal });
+			Csla.ApplicationContext.User = principal;
+		}
+
+		public void Dispose()
+		{
+			CurrentSession.Logout();
+		}
+
+		/// <summary>
+		/// A window with a status bar, as the main window is for the screens it holds.
+		/// </summary>
+		private class Host : Form, IFormWithStatusBar
+		{
+			public void StartProgressBar(string statusText) { }
+			public void EndProgressBar(EnumStatusBarStatusType.StatusType type, string statusText) { }
+			public void ShowStatusbarText(string text) { }
+			public void ShowStatusbarText(EnumStatusBarStatusType.StatusType type, string text) { }
+		}
+
+		/// <summary>
+		/// Runs the action on the UI thread in a shown host holding control, if any. Each message
+		/// box it opens is closed and its text returned; other dialogs are passed to answer.
+		/// </summary>
+		private static List<string> Run(Control control, Action action, Action<Form> answer = null)
+		{
+			List<string> messages = new List<string>();
+			TestEnv.Ui(() =>
+			{
+				using (Host host = new Host())
+				using (Timer timer = new Timer())
+				{
+					if (control != null)
+					{
+						control.Dock = DockStyle.Fill;
+						host.Controls.Add(control);
+						host.Show();
+					}
+					timer.Interval = 50;
+					timer.Tick += delegate
+					{
+						foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+						{
+							if (dialog is DlgPopupDialog)
+							{
+								messages.Add(TestEnv.Find<Label>(dialog, "lblDialogText").Text);
+								dialog.Close();
+							}
+							else if (answer != null)
+							{
+								answer(dialog);
+							}
+						}
+					};
+					timer.Start();
+					action();
+				}
+			});
+			return messages;
+		}
+
+		private static void Click(Control parent, string button)
+		{
+			TestEnv.Find<CtrlStyledButton>(parent, button).PerformClick();
+		}
+
+		[Fact]
+		public void CountSheetForm_SavesAnEditedSheet_ToTheDatabase()
+		{
+			CtrlCountSheetForm form = new CtrlCountSheetForm();
+			List<string> messages = Run(form, () =>
+			{
+				form.NewRecord(true);
+				TextBox countedBy = TestEnv.Find<TextBox>(form, "txtCountedBy");
+				countedBy.Text = "Ann";
+				countedBy.DataBindings[0].WriteValue();
+				Click(form, "bttnSave");
+			});
+
+			Assert.Equal(new[] { NoServer }, messages);
+		}
+
+		[Fact]
+		public void CountSheetLine_NeedsAProductAndALocation_AndTheSheetSkipsABlankLine()
+		{
+			CountSheet sheet = CountSheet.NewCountSheet();
+			CountSheetLine counted = sheet.CountSheetLineList.AddNew();
+			CountSheetLine blank = sheet.CountSheetLineList.AddNew();
+			Assert.Equal(new[] { "LocationId", "ProdId" }, blank.BrokenRulesCollection.Select(r => r.Property).Distinct().OrderBy(p => p));
+
+			counted.ProdId = 5;
+			counted.LocationId = 2;
+			counted.SnapshotQty = 4;
+			counted.CountedQty = 3;
+			sheet.Status = CountSheet.STATUS_SNAPSHOT;
+			Assert.True(counted.IsValid);
+			Assert.False(blank.IsValid);
+			Assert.True(sheet.EnableComplete);
+		}
+
+		[Fact]
+		public void CountSheetForm_AddsByProductsAndByLocations_ThroughTheDatabase()
+		{
+			CtrlCountSheetForm form = new CtrlCountSheetForm();
+			List<string> shown = new List<string>();
+			List<string> messages = Run(form, () =>
+			{
+				form.NewRecord(true);
+				Click(form, "bttnAddByProducts");
+				Click(form, "bttnAddByLocations");
+			}, dialog =>
+			{
+				shown.Add(dialog.Name);
+				Click(dialog, dialog is DlgAddByProducts ? "bttnOK" : "bttnAdd");
+			});
+
+			Assert.Equal(new[] { "DlgAddByProducts", "DlgAddByLocations" }, shown);
+			Assert.Equal(new[] { NoServer, NoServer }, messages);
+		}
+
+		[Fact]
+		public void CountSheetForm_PrintPreview_BuildsTheDocumentFromTheDatabase()
+		{
+			CtrlCountSheetForm form = new CtrlCountSheetForm();
+			List<string> messages = Run(form, () =>
+			{
+				form.NewRecord(true);
+				ToolStrip toolbar = TestEnv.Find<ToolStrip>(form, "ctrlPrintToolbar");
+				ToolStripMenuItem countSheet = (ToolStripMenuItem)((CtrlToolbarPrintBttn)toolbar.Items["bttnPrint"]).DropDownItems[0];
+				Assert.Equal("Count Sheet", countSheet.Text);
+				countSheet.DropDownItems[1].PerformClick();
+			});
+
+			// The document's company header is read from the database.
+			Assert.Equal(new[] { NoServer }, messages);
+		}
+
+		[Fact]
+		public void StockTransfer_AddByLocations_AsksForLocationsAndReachesTheDatabase()
+		{
+			List<string> messages = Run(null, () =>
+			{
+				using (FmStockTransfer form = new FmStockTransfer())
+				{
+					form.Show();
+					Click(form, "bttnAddByLocations");
+				}
+			}, dialog => Click(dialog, "bttnAdd"));
+
+			Assert.Equal(new[] { NoServer }, messages);
+		}
+
+		[Fact]
+		public void WorkOrderForm_ShowsAnOrderWithLines_PutsAway_AndSavesAndCompletesItThroughTheDatabase()
+		{
+			WorkOrder order = WorkOrder.NewWorkOrder();
+			WorkOrderLine line = order.WorkOrderLineList.AddNew();
+			line.ProdId = 5;
+			line.QuantityStruct = QuantityUomStruct.CreateStandardUom(5, 2);
+			CtrlWorkOrderForm form = new CtrlWorkOrderForm();
+			EnumEdition.Enums edition = CurrentSession.EditionCurrent;
+			CurrentSession.EditionCurrent = EnumEdition.Enums.Enterprise;
+			try
+			{
+				List<string> messages = Run(form, () =>
+				{
+					Assert.Equal(NavigationResult.OK, form.ShowRecord(order, true, false));
+					Click(form, "ctrlQuickPack");
+					form.SaveRecord();
+					Click(form, "ctrlCompleteOrder");
+				});
+
+				Assert.Equal(new[] { NoServer, NoServer }, messages);
+			}
+			finally
+			{
+				CurrentSession.EditionCurrent = edition;
+			}
+		}
+
+		[Fact]
+		public void WorkOrderAddItem_GivesTheNewLineItsQuantityInTheStandardUnit()
+		{
+			WorkOrderLine line = null;
+			TestEnv.Ui(() =>
+			{
+				using (DlgWorkOrderAddItem dialog = new DlgWorkOrderAddItem())
+				{
+					dialog.Show();
+					// The product list comes from the database's product cache.
+					ComboBox product = TestEnv.Find<ComboBox>(dialog, "cboProduct");
+					product.DataSource = new[] { new { ProdId = 5, Name = "Widget" } };
+					product.SelectedIndex = 0;
+					TestEnv.Find<TextBox>(dialog, "txtQuantity").Text = "3";
+					Click(dialog, "bttnOK");
+					line = dialog.Line;
+				}
+			});
+
+			Assert.Equal(5, line.ProdId);
+			Assert.Equal(3m, line.QuantityStruct.Quantity);
+			Assert.Equal(3m, line.QuantityStruct.QuantityDisplay);
+		}
+
+		[Fact]
+		public void SalesTaxReport_SortsOnItsDefaultColumn_TheProtectedInvoicedDate()
+		{
+			ReportSalesTaxParam param = new ReportSalesTaxParam();
+			Assert.Equal("InvoicedDate", new ReportSalesTaxInfo().GetColumn(param.SortBy1).SortPropertyName);
+
+			Assert.Empty(new ReportSalesTaxInfo().GetSortedList(param, new ReportSalesTaxList()));
+		}
+
+		[Fact]
+		public void PrintSettingsCustomPage_Loads_WithTheListOfCustomDocuments()
+		{
+			CtrlPrintSettingCustom page = new CtrlPrintSettingCustom();
+			List<string> messages = Run(page, () =>
+			{
+				Assert.Equal(4, TestEnv.Find<Pabo.MozBar.MozPane>(page, "ctrlMozPanel").ImageList.Images.Count);
+				Assert.True(TestEnv.Find<Control>(page, "ctrlNoCustomDocPanel").Visible);
+			});
+
+			Assert.Empty(messages);
+		}
+
+		[Fact]
+		public void CustomDocument_StoresItsTemplate_WithAPictureOfItsPage()
+		{
+			string template = Path.Combine(Path.GetTempPath(), "InventoryDocumentTests.docx");
+			using (ZipArchive docx = ZipFile.Open(template, ZipArchiveMode.Create))
+			using (StreamWriter body = new StreamWriter(docx.CreateEntry("word/document.xml").Open()))
+			{
+				body.Write("<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body><w:p><w:r><w:t>Dear \u00abVendorName\u00bb</w:t></w:r></w:p></w:body></w:document>");
+			}
+			Renrenex.Rapid.Module.CustomDocument document = Renrenex.Rapid.Module.CustomDocument.NewCustomDocument();
+
+			Assert.True(MailMergeLibrary.UpdateCustomDocumentData(template, document));
+			File.Delete(template);
+			Assert.Equal("InventoryDocumentTests.docx", document.FileName);
+			Assert.Equal((int)EnumFileAttachmentType.Enums.CustomDocumentPicture, document.UpdatePicture.FileAttachmentType);
+			using (Image page = Image.FromStream(new MemoryStream(document.UpdatePicture.Data)))
+			{
+				Assert.Equal(new Size(425, 550), page.Size);
+			}
+		}
+
+		[Fact]
+		public void PurchaseOrderCustomDocuments_MergeTheOrdersValues_LinesAsRows()
+		{
+			PurchaseOrder order = PurchaseOrder.NewPurchaseOrder();
+			order.OrderRemarks = "Rush \"now\"";
+			order.PurchaseOrderLineList.AddNew().Description = "First";
+			order.PurchaseOrderLineList.AddNew().Description = "Second";
+
+			List<string> rows = MailMergeLibrary.GetMergeData(EnumCustomDocumentType.Enums.PO_OrderLines, order);
+			Assert.StartsWith("OrderNumber,OrderDate,", rows[0]);
+			Assert.Contains(",ItemName,ItemDescription,", rows[0]);
+			Assert.Equal(3, rows.Count);
+			Assert.Contains("\"Rush \"\"now\"\"\"", rows[2]);
+			Assert.Contains("\"First\"", rows[1]);
+			Assert.Contains("\"Second\"", rows[2]);
+
+			rows = MailMergeLibrary.GetMergeData(EnumCustomDocumentType.Enums.PO_SingleDocument, order);
+			Assert.Equal(2, rows.Count);
+			Assert.DoesNotContain("ItemName", rows[0]);
+			// The program has merge fields for purchase orders only.
+			Assert.Throws<MailMergingException>(() => MailMergeLibrary.GetMergeData(EnumCustomDocumentType.Enums.SO_OrderLines, order));
+		}
+
+		[Fact]
+		public void OrderPrintMenu_CustomDocument_GoesToWord_WhichIsNotInstalledHere()
+		{
+			CustomDocumentCacheObject custom = new CustomDocumentCacheObject();
+			custom.DocumentName = "Order letter";
+			custom.FileName = "letter.docx";
+			custom.FileAttachmentId = 7;
+			custom.CustomDocumentType = (int)EnumCustomDocumentType.Enums.PO_SingleDocument;
+			CtrlToolbarPrintBttn.Doc doc = CtrlToolbarPrintBttn.Doc.CreateCustomDoc(custom);
+
+			List<string> messages = Run(null, () => MailMergeLibrary.PrintCustomDocument(EnumPrintTask.Preview, doc, PurchaseOrder.NewPurchaseOrder()));
+
+			Assert.Equal(new[] { "In order to work with Custom Documents, you need to have Microsoft Word on this computer." }, messages);
+		}
+	}
+}
