@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -261,11 +260,7 @@ namespace RenrenexRapid.Tests
 		public void CustomDocument_StoresItsTemplate_WithAPictureOfItsPage()
 		{
 			string template = Path.Combine(Path.GetTempPath(), "InventoryDocumentTests.docx");
-			using (ZipArchive docx = ZipFile.Open(template, ZipArchiveMode.Create))
-			using (StreamWriter body = new StreamWriter(docx.CreateEntry("word/document.xml").Open()))
-			{
-				body.Write("<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body><w:p><w:r><w:t>Dear \u00abVendorName\u00bb</w:t></w:r></w:p></w:body></w:document>");
-			}
+			File.WriteAllText(template, "Dear «VendorName»");
 			Renrenex.Rapid.Module.CustomDocument document = Renrenex.Rapid.Module.CustomDocument.NewCustomDocument();
 
 			Assert.True(MailMergeLibrary.UpdateCustomDocumentData(template, document));

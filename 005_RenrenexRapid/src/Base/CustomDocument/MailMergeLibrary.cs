@@ -3,18 +3,16 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using Renrenex.Rapid.Module;
 
 namespace Renrenex.Rapid.Base.CustomDocument
 {
 	/// <summary>
-	/// Mail-merge templates of custom documents: each is stored with a picture of its page, and
+	/// Mail-merge templates of custom documents: each is stored with a preview picture, and
 	/// merged with an order's values in Microsoft Word.
 	/// </summary>
 	public static class MailMergeLibrary
@@ -41,26 +39,16 @@ namespace Renrenex.Rapid.Base.CustomDocument
 			attachment.FileAttachmentType = (int)EnumFileAttachmentType.Enums.CustomDocument;
 			document.DocumentData = attachment;
 			document.FileName = attachment.FileName;
-			document.UpdatePicture = GetPreviewPicture(attachment.FileName, data);
+			document.UpdatePicture = GetPreviewPicture(attachment.FileName);
 			return true;
 		}
 
 		/// <summary>
-		/// A picture of the template's page: the text of a .docx template, its merge fields
-		/// included, on a white page; other templates show their file name.
+		/// The template's preview picture: a blank page that names the file (drawing the template's
+		/// own page is the word processor's work).
 		/// </summary>
-		private static FileAttachment GetPreviewPicture(string fileName, byte[] data)
+		private static FileAttachment GetPreviewPicture(string fileName)
 		{
-			string text = fileName;
-			if (fileName.EndsWith(".docx", StringComparison.OrdinalIgnoreCase))
-			{
-				XNamespace w = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
-				using (ZipArchive docx = new ZipArchive(new MemoryStream(data)))
-				using (Stream body = docx.GetEntry("word/document.xml").Open())
-				{
-					text = string.Join(Environment.NewLine, XDocument.Load(body).Descendants(w + "p").Select(p => string.Concat(p.Descendants(w + "t").Select(t => t.Value))));
-				}
-			}
 			using (Bitmap page = new Bitmap(425, 550))
 			using (Graphics g = Graphics.FromImage(page))
 			using (Font font = new Font("Arial", 8f))
@@ -68,7 +56,7 @@ namespace Renrenex.Rapid.Base.CustomDocument
 			{
 				g.Clear(Color.White);
 				g.DrawRectangle(Pens.Silver, 0, 0, page.Width - 1, page.Height - 1);
-				g.DrawString(text, font, Brushes.Black, new RectangleF(30, 30, page.Width - 60, page.Height - 60));
+				g.DrawString(fileName, font, Brushes.Black, new RectangleF(30, 30, page.Width - 60, page.Height - 60));
 				page.Save(png, ImageFormat.Png);
 				FileAttachment picture = FileAttachment.NewFileAttachment();
 				picture.FileName = Path.ChangeExtension(fileName, ".png");
