@@ -297,16 +297,23 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
-		public void OrderPrintMenu_CustomDocument_GoesToWord_WhichIsNotInstalledHere()
+		public void PurchaseOrderPrintMenu_CustomDocument_GoesToWord_WhichIsNotInstalledHere()
 		{
 			CustomDocumentCacheObject custom = new CustomDocumentCacheObject();
 			custom.DocumentName = "Order letter";
 			custom.FileName = "letter.docx";
 			custom.FileAttachmentId = 7;
 			custom.CustomDocumentType = (int)EnumCustomDocumentType.Enums.PO_SingleDocument;
-			CtrlToolbarPrintBttn.Doc doc = CtrlToolbarPrintBttn.Doc.CreateCustomDoc(custom);
+			CtrlPurchaseOrderForm detail = new CtrlPurchaseOrderForm();
 
-			List<string> messages = Run(null, () => MailMergeLibrary.PrintCustomDocument(EnumPrintTask.Preview, doc, PurchaseOrder.NewPurchaseOrder()));
+			List<string> messages = Run(detail, () =>
+			{
+				detail.ShowRecord(PurchaseOrder.NewPurchaseOrder(true, false), true);
+				CtrlToolbarPrintBttn print = (CtrlToolbarPrintBttn)TestEnv.Find<ToolStrip>(detail, "ctrlFormToolbar").Items["bttnPrint"];
+				// As a click on the custom document's Print Preview does.
+				EventHandler clicked = (EventHandler)typeof(CtrlToolbarPrintBttn).GetField("ItemClickedEvent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(print);
+				clicked(print, new CtrlToolbarPrintBttn.ItemClickEventArgs(EnumPrintTask.Preview, CtrlToolbarPrintBttn.Doc.CreateCustomDoc(custom)));
+			});
 
 			Assert.Equal(new[] { "In order to work with Custom Documents, you need to have Microsoft Word on this computer." }, messages);
 		}

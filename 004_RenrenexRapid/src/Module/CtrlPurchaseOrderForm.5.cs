@@ -708,6 +708,11 @@ namespace Renrenex.Rapid.Module
                         break;
                 }
             }
+            else
+            {
+                this.EndEditToDatabinding();
+                MailMergeLibrary.PrintCustomDocument(ie.action, doc, this._PurchaseOrder);
+            }
         }
 
         /// <summary>
