@@ -687,12 +687,12 @@ namespace Renrenex.Rapid.Base
 
         protected UIConstants.ErrorHandlingStatus HitRecordLimitErrorHandler(ServerReturnedError error, Exception ex, IRenrenexBusinessBase bo, object[] parameters)
         {
-            // The dialog result is compared as an int. 0 is taken as the first button, "Upgrade
-            // Now"; "Later" and closing the dialog only return ErrorHandled.
-            if ((int)DlgPopupDialog.ShowDialog(Form.ActiveForm, PopupDialogType.Question,
+            // "Upgrade Now" answers Proceed; "Later" and closing the dialog only return
+            // ErrorHandled.
+            if (DlgPopupDialog.ShowDialog(Form.ActiveForm, PopupDialogType.Question,
                 "Upgrade Now", "Later", String.Format("The Free edition of inFlow Inventory is limited to a combined total of {0} customers and products.  " +
                 "To add more customers or products, please upgrade inFlow.",
-                100)) == 0)
+                100)) == PopupDialogResult.Proceed)
             {
                 FmNewRootWindow.Instance.APIDoAction(FmNewRootWindow.SubmenuItem.ST_UpgradeEdition);
             }

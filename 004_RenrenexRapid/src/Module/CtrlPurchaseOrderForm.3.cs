@@ -456,7 +456,7 @@ namespace Renrenex.Rapid.Module
                     if ((parameter.ConfirmedComplete ?? true) && _PurchaseOrder.GetCanCompleteOrder() && _PurchaseOrder.AllReceiveLinesAreReceived())
                     {
                         if (parameter.ConfirmedComplete == true || DlgPopupDialog.ShowDialog(this.ParentForm, PopupDialogType.Question, "Yes", "No",
-                            "Mark order as Fully Received?") == 0)
+                            "Mark order as Fully Received?") == PopupDialogResult.Proceed)
                         {
                             parameter.ConfirmedComplete = true;
                             return _PurchaseOrder.CompleteOrder();

@@ -23,6 +23,14 @@ namespace Renrenex.Rapid.Module
             this.ctrlFormToolbar = new System.Windows.Forms.ToolStrip();
             this.bttnNew = new System.Windows.Forms.ToolStripButton();
             this.bttnSave = new System.Windows.Forms.ToolStripButton();
+            this.bttnPrint = new Renrenex.Rapid.Base.CtrlToolbarPrintBttn();
+            this.bttnCopy = new System.Windows.Forms.ToolStripSplitButton();
+            this.copyOrderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createPOToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createDropshipPOToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createWorkOrderInCopyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.splitOrderByPickedInCopyToolStripMenuItem = new Renrenex.Rapid.Base.BindableToolStripMenuItem();
+            this.bttnVersions = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.bttnSticky = new System.Windows.Forms.ToolStripSplitButton();
             this.addStickyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -34,6 +42,7 @@ namespace Renrenex.Rapid.Module
             this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.createBackOrderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.splitOrderByPickedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createBackOrderPOToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.createWorkOrderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.createWorkOrderAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ctrlMainOrderPanel = new Renrenex.Rapid.Base.CtrlCustomPanel();
@@ -58,6 +67,14 @@ namespace Renrenex.Rapid.Module
             this.ctrlLocation = new Renrenex.Rapid.Base.CtrlDropdownHostLocation();
             this.lblReqShipDate = new System.Windows.Forms.Label();
             this.ctrlReqShipDate = new Renrenex.Rapid.Base.CtrlDropdownHostDate();
+            this.lblPricingScheme = new System.Windows.Forms.Label();
+            this.ctrlPricingScheme = new Renrenex.Rapid.Base.CtrlEntityComboBox();
+            this.lblPaymentTerms = new System.Windows.Forms.Label();
+            this.ctrlPaymentTerms = new Renrenex.Rapid.Base.CtrlEntityComboBox();
+            this.lblOrderTaxCode = new System.Windows.Forms.Label();
+            this.ctrlOrderTaxCode = new Renrenex.Rapid.Base.CtrlEntityComboBox();
+            this.ctrlConvertToOrder = new Renrenex.Rapid.Base.CtrlStyledButton();
+            this.ctrlCancelOrder = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.lblBillingAddress = new System.Windows.Forms.Label();
             this.ctrlBillingAddress = new Renrenex.Rapid.Base.CtrlAddress();
             this.lblShippingAddress = new System.Windows.Forms.Label();
@@ -88,10 +105,15 @@ namespace Renrenex.Rapid.Module
             this.ctrlOrderRemarks = new Renrenex.Rapid.Base.CtrlStyledTextBox();
             this.lblOrderSubTotal = new System.Windows.Forms.Label();
             this.ctrlOrderSubTotal = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.lblOrderTax1 = new System.Windows.Forms.Label();
+            this.ctrlOrderTax1 = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.lblOrderTax2 = new System.Windows.Forms.Label();
+            this.ctrlOrderTax2 = new Renrenex.Rapid.Base.CtrlCurrency2();
             this.lblOrderExtra = new System.Windows.Forms.Label();
             this.ctrlOrderExtra = new Renrenex.Rapid.Base.CtrlCurrency2();
             this.lblOrderTotal = new System.Windows.Forms.Label();
             this.ctrlOrderTotal = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.ctrlNoShippingComplete = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlPickTable = new Renrenex.Rapid.Base.RenrenexDataGridView();
             this.pickNameColumn = new Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn();
             this.pickDescriptionColumn = new Renrenex.Rapid.Base.CtrlDGVDescription();
@@ -100,6 +122,7 @@ namespace Renrenex.Rapid.Module
             this.pickSublocationColumn = new Renrenex.Rapid.Base.CtrlDGVDropdownSublocationColumn();
             this.lblPickRemarks = new System.Windows.Forms.Label();
             this.ctrlPickRemarks = new Renrenex.Rapid.Base.CtrlStyledTextBox();
+            this.ctrlQuickPick = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlPackTable = new Renrenex.Rapid.Base.RenrenexDataGridView();
             this.packNameColumn = new Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn();
             this.packDescriptionColumn = new Renrenex.Rapid.Base.CtrlDGVDescription();
@@ -107,14 +130,16 @@ namespace Renrenex.Rapid.Module
             this.packContainerNumberColumn = new Renrenex.Rapid.Base.CtrlDGVTextBoxColumn();
             this.lblPackRemarks = new System.Windows.Forms.Label();
             this.ctrlPackRemarks = new Renrenex.Rapid.Base.CtrlStyledTextBox();
+            this.ctrlQuickPack = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlShipTable = new Renrenex.Rapid.Base.RenrenexDataGridView();
-            this.shipContainerNumbersColumn = new Renrenex.Rapid.Base.CtrlDGVTextBoxColumn();
+            this.shipContainerNumbersColumn = new Renrenex.Rapid.Base.CtrlDGVContainerNumbers();
             this.shipCarrierColumn = new Renrenex.Rapid.Base.CtrlDGVTextBoxColumn();
             this.shipDateColumn = new Renrenex.Rapid.Base.CtrlDGVDateColumn();
             this.shipTrackingNumberColumn = new Renrenex.Rapid.Base.CtrlDGVTextBoxColumn();
             this.shipIsShippedColumn = new CtrlDGVShipOut();
             this.lblShipRemarks = new System.Windows.Forms.Label();
             this.ctrlShipRemarks = new Renrenex.Rapid.Base.CtrlStyledTextBox();
+            this.ctrlQuickShip = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlInvoiceTable = new Renrenex.Rapid.Base.RenrenexDataGridView();
             this.invoiceNameColumn = new Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn();
             this.invoiceDescriptionColumn = new Renrenex.Rapid.Base.CtrlDGVDescription();
@@ -130,6 +155,8 @@ namespace Renrenex.Rapid.Module
             this.ctrlAmountPaid = new Renrenex.Rapid.Base.CtrlCurrency2();
             this.lblInvoiceBalance = new System.Windows.Forms.Label();
             this.ctrlInvoiceBalance = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.ctrlQuickInvoice = new Renrenex.Rapid.Base.CtrlStyledButton();
+            this.ctrlPaid = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlReturnTable = new Renrenex.Rapid.Base.RenrenexDataGridView();
             this.returnNameColumn = new Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn();
             this.returnDescriptionColumn = new Renrenex.Rapid.Base.CtrlDGVDescription();
@@ -141,6 +168,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlReturnRemarks = new Renrenex.Rapid.Base.CtrlStyledTextBox();
             this.lblReturnTotal = new System.Windows.Forms.Label();
             this.ctrlReturnTotal = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.ctrlRefund = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlRestockTable = new Renrenex.Rapid.Base.RenrenexDataGridView();
             this.restockNameColumn = new Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn();
             this.restockDescriptionColumn = new Renrenex.Rapid.Base.CtrlDGVDescription();
@@ -150,6 +178,7 @@ namespace Renrenex.Rapid.Module
             this.restockHasRestockedColumn = new CtrlDGVRestock();
             this.lblRestockRemarks = new System.Windows.Forms.Label();
             this.ctrlRestockRemarks = new Renrenex.Rapid.Base.CtrlStyledTextBox();
+            this.ctrlRestockAll = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlSWOrderTable = new Renrenex.Rapid.Base.RenrenexDataGridView();
             this.swOrderNameColumn = new Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn();
             this.swOrderDescriptionColumn = new Renrenex.Rapid.Base.CtrlDGVDescription();
@@ -163,6 +192,13 @@ namespace Renrenex.Rapid.Module
             this.ctrlSWTotal = new Renrenex.Rapid.Base.CtrlCurrency2();
             this.lblSWPaid = new System.Windows.Forms.Label();
             this.ctrlSWPaid = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.lblSWTax1 = new System.Windows.Forms.Label();
+            this.ctrlSWTax1 = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.lblSWTax2 = new System.Windows.Forms.Label();
+            this.ctrlSWTax2 = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.ctrlSWComplete = new Renrenex.Rapid.Base.CtrlStyledButton();
+            this.ctrlSWPay = new Renrenex.Rapid.Base.CtrlStyledButton();
+            this.ctrlSWCompleteAndPay = new Renrenex.Rapid.Base.CtrlStyledButton();
             ((System.ComponentModel.ISupportInitialize)(this.salesOrderBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.salesOrderLineListBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.salesOrderPickLineListBindingSource)).BeginInit();
@@ -257,7 +293,10 @@ namespace Renrenex.Rapid.Module
             this.ctrlFormToolbar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.bttnNew,
             this.bttnSave,
+            this.bttnPrint,
             this.toolStripSeparator1,
+            this.bttnCopy,
+            this.bttnVersions,
             this.bttnSticky,
             this.bttnClose,
             this.toolStripDropDownButton1});
@@ -287,6 +326,73 @@ namespace Renrenex.Rapid.Module
             this.bttnSave.Name = "bttnSave";
             this.bttnSave.Text = "Save";
             this.bttnSave.Click += new System.EventHandler(this.bttnSave_Click);
+            // 
+            // bttnPrint
+            // 
+            this.bttnPrint.AutoToolTip = false;
+            this.bttnPrint.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
+            this.bttnPrint.Image = global::Renrenex.Rapid.Base.Properties.Resources.Icon_Print_16;
+            this.bttnPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.bttnPrint.Name = "bttnPrint";
+            this.bttnPrint.Text = "Print";
+            this.bttnPrint.ButtonClick += new System.EventHandler(this.bttnPrint_ButtonClick);
+            this.bttnPrint.ItemClickedEvent += new System.EventHandler(this.bttnPrint_ItemClickedEvent);
+            // 
+            // bttnCopy
+            // 
+            this.bttnCopy.AutoToolTip = false;
+            this.bttnCopy.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.copyOrderToolStripMenuItem,
+            this.createPOToolStripMenuItem,
+            this.createDropshipPOToolStripMenuItem,
+            this.createWorkOrderInCopyToolStripMenuItem,
+            this.splitOrderByPickedInCopyToolStripMenuItem});
+            this.bttnCopy.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
+            this.bttnCopy.Image = global::Renrenex.Rapid.Base.Properties.Resources.Icon_Copy_16;
+            this.bttnCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.bttnCopy.Name = "bttnCopy";
+            this.bttnCopy.Text = "Copy";
+            this.bttnCopy.ButtonClick += new System.EventHandler(this.bttnCopy_ButtonClick);
+            // 
+            // copyOrderToolStripMenuItem
+            // 
+            this.copyOrderToolStripMenuItem.Name = "copyOrderToolStripMenuItem";
+            this.copyOrderToolStripMenuItem.Text = "Copy SO";
+            this.copyOrderToolStripMenuItem.Click += new System.EventHandler(this.copyOrderToolStripMenuItem_Click);
+            // 
+            // createPOToolStripMenuItem
+            // 
+            this.createPOToolStripMenuItem.Name = "createPOToolStripMenuItem";
+            this.createPOToolStripMenuItem.Text = "Create PO";
+            this.createPOToolStripMenuItem.Click += new System.EventHandler(this.createPOToolStripMenuItem_Click);
+            // 
+            // createDropshipPOToolStripMenuItem
+            // 
+            this.createDropshipPOToolStripMenuItem.Name = "createDropshipPOToolStripMenuItem";
+            this.createDropshipPOToolStripMenuItem.Text = "Create Dropship PO";
+            this.createDropshipPOToolStripMenuItem.Click += new System.EventHandler(this.createDropshipPOToolStripMenuItem_Click);
+            // 
+            // createWorkOrderInCopyToolStripMenuItem
+            // 
+            this.createWorkOrderInCopyToolStripMenuItem.Name = "createWorkOrderInCopyToolStripMenuItem";
+            this.createWorkOrderInCopyToolStripMenuItem.Text = "Create &Work Order";
+            this.createWorkOrderInCopyToolStripMenuItem.Click += new System.EventHandler(this.createWorkOrderToolStripMenuItem_Click);
+            // 
+            // splitOrderByPickedInCopyToolStripMenuItem
+            // 
+            this.splitOrderByPickedInCopyToolStripMenuItem.Name = "splitOrderByPickedInCopyToolStripMenuItem";
+            this.splitOrderByPickedInCopyToolStripMenuItem.Text = "&Split Order by Picked";
+            this.splitOrderByPickedInCopyToolStripMenuItem.Click += new System.EventHandler(this.splitOrderByPickedToolStripMenuItem_Click);
+            // 
+            // bttnVersions
+            // 
+            this.bttnVersions.AutoToolTip = false;
+            this.bttnVersions.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))));
+            this.bttnVersions.Image = global::Renrenex.Rapid.Base.Properties.Resources.Icon_Version_16;
+            this.bttnVersions.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.bttnVersions.Name = "bttnVersions";
+            this.bttnVersions.Text = "Versions";
+            this.bttnVersions.Click += new System.EventHandler(this.bttnVersions_Click);
             // 
             // toolStripSeparator1
             // 
@@ -365,6 +471,7 @@ namespace Renrenex.Rapid.Module
             this.menuOutOfStock.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.createBackOrderToolStripMenuItem,
             this.splitOrderByPickedToolStripMenuItem,
+            this.createBackOrderPOToolStripMenuItem,
             this.createWorkOrderToolStripMenuItem,
             this.createWorkOrderAllToolStripMenuItem});
             this.menuOutOfStock.Name = "menuOutOfStock";
@@ -380,6 +487,12 @@ namespace Renrenex.Rapid.Module
             this.splitOrderByPickedToolStripMenuItem.Name = "splitOrderByPickedToolStripMenuItem";
             this.splitOrderByPickedToolStripMenuItem.Text = "Split order by picked";
             this.splitOrderByPickedToolStripMenuItem.Click += new System.EventHandler(this.splitOrderByPickedToolStripMenuItem_Click);
+            // 
+            // createBackOrderPOToolStripMenuItem
+            // 
+            this.createBackOrderPOToolStripMenuItem.Name = "createBackOrderPOToolStripMenuItem";
+            this.createBackOrderPOToolStripMenuItem.Text = "Create purchase orders for back orders";
+            this.createBackOrderPOToolStripMenuItem.Click += new System.EventHandler(this.createBackOrderPOToolStripMenuItem_Click);
             // 
             // createWorkOrderToolStripMenuItem
             // 
@@ -419,6 +532,14 @@ namespace Renrenex.Rapid.Module
             this.ctrlMainOrderPanel.Controls.Add(this.ctrlLocation);
             this.ctrlMainOrderPanel.Controls.Add(this.lblReqShipDate);
             this.ctrlMainOrderPanel.Controls.Add(this.ctrlReqShipDate);
+            this.ctrlMainOrderPanel.Controls.Add(this.lblPricingScheme);
+            this.ctrlMainOrderPanel.Controls.Add(this.ctrlPricingScheme);
+            this.ctrlMainOrderPanel.Controls.Add(this.lblPaymentTerms);
+            this.ctrlMainOrderPanel.Controls.Add(this.ctrlPaymentTerms);
+            this.ctrlMainOrderPanel.Controls.Add(this.lblOrderTaxCode);
+            this.ctrlMainOrderPanel.Controls.Add(this.ctrlOrderTaxCode);
+            this.ctrlMainOrderPanel.Controls.Add(this.ctrlConvertToOrder);
+            this.ctrlMainOrderPanel.Controls.Add(this.ctrlCancelOrder);
             this.ctrlMainOrderPanel.Controls.Add(this.lblBillingAddress);
             this.ctrlMainOrderPanel.Controls.Add(this.ctrlBillingAddress);
             this.ctrlMainOrderPanel.Controls.Add(this.lblShippingAddress);
@@ -595,10 +716,78 @@ namespace Renrenex.Rapid.Module
             this.ctrlReqShipDate.Size = new System.Drawing.Size(200, 21);
             this.ctrlReqShipDate.TabIndex = 10;
             // 
+            // lblPricingScheme
+            // 
+            this.lblPricingScheme.AutoSize = true;
+            this.lblPricingScheme.Location = new System.Drawing.Point(10, 148);
+            this.lblPricingScheme.Name = "lblPricingScheme";
+            this.lblPricingScheme.Text = "Pricing / Currency";
+            // 
+            // ctrlPricingScheme
+            // 
+            this.ctrlPricingScheme.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.salesOrderBindingSource, "PricingSchemeId", true));
+            this.ctrlPricingScheme.EntityType = Renrenex.Rapid.Base.EnumEntities.Enum.PricingScheme;
+            this.ctrlPricingScheme.Location = new System.Drawing.Point(105, 145);
+            this.ctrlPricingScheme.Name = "ctrlPricingScheme";
+            this.ctrlPricingScheme.Size = new System.Drawing.Size(230, 21);
+            this.ctrlPricingScheme.TabIndex = 17;
+            // 
+            // lblPaymentTerms
+            // 
+            this.lblPaymentTerms.AutoSize = true;
+            this.lblPaymentTerms.Location = new System.Drawing.Point(365, 148);
+            this.lblPaymentTerms.Name = "lblPaymentTerms";
+            this.lblPaymentTerms.Text = "Payment Terms";
+            // 
+            // ctrlPaymentTerms
+            // 
+            this.ctrlPaymentTerms.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.salesOrderBindingSource, "PaymentTermsId", true));
+            this.ctrlPaymentTerms.EntityType = Renrenex.Rapid.Base.EnumEntities.Enum.PaymentTerms;
+            this.ctrlPaymentTerms.Location = new System.Drawing.Point(460, 145);
+            this.ctrlPaymentTerms.Name = "ctrlPaymentTerms";
+            this.ctrlPaymentTerms.Size = new System.Drawing.Size(200, 21);
+            this.ctrlPaymentTerms.TabIndex = 18;
+            // 
+            // lblOrderTaxCode
+            // 
+            this.lblOrderTaxCode.AutoSize = true;
+            this.lblOrderTaxCode.Location = new System.Drawing.Point(10, 175);
+            this.lblOrderTaxCode.Name = "lblOrderTaxCode";
+            this.lblOrderTaxCode.Text = "Taxing Scheme";
+            // 
+            // ctrlOrderTaxCode
+            // 
+            this.ctrlOrderTaxCode.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.salesOrderBindingSource, "OrderTaxCodeId", true));
+            this.ctrlOrderTaxCode.EntityType = Renrenex.Rapid.Base.EnumEntities.Enum.OrderTaxCode;
+            this.ctrlOrderTaxCode.Location = new System.Drawing.Point(105, 172);
+            this.ctrlOrderTaxCode.Name = "ctrlOrderTaxCode";
+            this.ctrlOrderTaxCode.Size = new System.Drawing.Size(230, 21);
+            this.ctrlOrderTaxCode.TabIndex = 19;
+            // 
+            // ctrlConvertToOrder
+            // 
+            this.ctrlConvertToOrder.Location = new System.Drawing.Point(460, 171);
+            this.ctrlConvertToOrder.Name = "ctrlConvertToOrder";
+            this.ctrlConvertToOrder.Size = new System.Drawing.Size(120, 23);
+            this.ctrlConvertToOrder.TabIndex = 20;
+            this.ctrlConvertToOrder.Text = "Convert to Order";
+            this.ctrlConvertToOrder.UseVisualStyleBackColor = true;
+            this.ctrlConvertToOrder.Click += new System.EventHandler(this.ctrlConvertToOrder_Click);
+            // 
+            // ctrlCancelOrder
+            // 
+            this.ctrlCancelOrder.Location = new System.Drawing.Point(460, 171);
+            this.ctrlCancelOrder.Name = "ctrlCancelOrder";
+            this.ctrlCancelOrder.Size = new System.Drawing.Size(120, 23);
+            this.ctrlCancelOrder.TabIndex = 21;
+            this.ctrlCancelOrder.Text = "Cancel Order";
+            this.ctrlCancelOrder.UseVisualStyleBackColor = true;
+            this.ctrlCancelOrder.Click += new System.EventHandler(this.ctrlCancelOrder_Click);
+            // 
             // lblBillingAddress
             // 
             this.lblBillingAddress.AutoSize = true;
-            this.lblBillingAddress.Location = new System.Drawing.Point(10, 148);
+            this.lblBillingAddress.Location = new System.Drawing.Point(10, 202);
             this.lblBillingAddress.Name = "lblBillingAddress";
             this.lblBillingAddress.Text = "Billing Address";
             // 
@@ -613,7 +802,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlBillingAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressRemarks", this.salesOrderBindingSource, "BillingAddressRemarks", true));
             this.ctrlBillingAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressType", this.salesOrderBindingSource, "BillingAddressType", true));
             this.ctrlBillingAddress.DataBindings["AddressType"].DataSourceNullValue = null;
-            this.ctrlBillingAddress.Location = new System.Drawing.Point(105, 145);
+            this.ctrlBillingAddress.Location = new System.Drawing.Point(105, 199);
             this.ctrlBillingAddress.Name = "ctrlBillingAddress";
             this.ctrlBillingAddress.Size = new System.Drawing.Size(230, 80);
             this.ctrlBillingAddress.TabIndex = 11;
@@ -621,7 +810,7 @@ namespace Renrenex.Rapid.Module
             // lblShippingAddress
             // 
             this.lblShippingAddress.AutoSize = true;
-            this.lblShippingAddress.Location = new System.Drawing.Point(365, 148);
+            this.lblShippingAddress.Location = new System.Drawing.Point(365, 202);
             this.lblShippingAddress.Name = "lblShippingAddress";
             this.lblShippingAddress.Text = "Shipping Address";
             // 
@@ -636,7 +825,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlShippingAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressRemarks", this.salesOrderBindingSource, "ShippingAddressRemarks", true));
             this.ctrlShippingAddress.DataBindings.Add(new System.Windows.Forms.Binding("AddressType", this.salesOrderBindingSource, "ShippingAddressType", true));
             this.ctrlShippingAddress.DataBindings["AddressType"].DataSourceNullValue = null;
-            this.ctrlShippingAddress.Location = new System.Drawing.Point(460, 145);
+            this.ctrlShippingAddress.Location = new System.Drawing.Point(460, 199);
             this.ctrlShippingAddress.Name = "ctrlShippingAddress";
             this.ctrlShippingAddress.Size = new System.Drawing.Size(200, 80);
             this.ctrlShippingAddress.TabIndex = 12;
@@ -644,7 +833,7 @@ namespace Renrenex.Rapid.Module
             // lblCustom1
             // 
             this.lblCustom1.AutoSize = true;
-            this.lblCustom1.Location = new System.Drawing.Point(10, 235);
+            this.lblCustom1.Location = new System.Drawing.Point(10, 289);
             this.lblCustom1.Name = "lblCustom1";
             this.lblCustom1.Text = "Custom1";
             // 
@@ -652,7 +841,7 @@ namespace Renrenex.Rapid.Module
             // 
             this.ctrlCustom1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ctrlCustom1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "Custom1", true));
-            this.ctrlCustom1.Location = new System.Drawing.Point(105, 232);
+            this.ctrlCustom1.Location = new System.Drawing.Point(105, 286);
             this.ctrlCustom1.Name = "ctrlCustom1";
             this.ctrlCustom1.Size = new System.Drawing.Size(230, 20);
             this.ctrlCustom1.TabIndex = 13;
@@ -660,7 +849,7 @@ namespace Renrenex.Rapid.Module
             // lblCustom2
             // 
             this.lblCustom2.AutoSize = true;
-            this.lblCustom2.Location = new System.Drawing.Point(365, 235);
+            this.lblCustom2.Location = new System.Drawing.Point(365, 289);
             this.lblCustom2.Name = "lblCustom2";
             this.lblCustom2.Text = "Custom2";
             // 
@@ -668,7 +857,7 @@ namespace Renrenex.Rapid.Module
             // 
             this.ctrlCustom2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ctrlCustom2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "Custom2", true));
-            this.ctrlCustom2.Location = new System.Drawing.Point(460, 232);
+            this.ctrlCustom2.Location = new System.Drawing.Point(460, 286);
             this.ctrlCustom2.Name = "ctrlCustom2";
             this.ctrlCustom2.Size = new System.Drawing.Size(200, 20);
             this.ctrlCustom2.TabIndex = 14;
@@ -676,7 +865,7 @@ namespace Renrenex.Rapid.Module
             // lblCustom3
             // 
             this.lblCustom3.AutoSize = true;
-            this.lblCustom3.Location = new System.Drawing.Point(10, 262);
+            this.lblCustom3.Location = new System.Drawing.Point(10, 316);
             this.lblCustom3.Name = "lblCustom3";
             this.lblCustom3.Text = "Custom3";
             // 
@@ -684,7 +873,7 @@ namespace Renrenex.Rapid.Module
             // 
             this.ctrlCustom3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ctrlCustom3.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "Custom3", true));
-            this.ctrlCustom3.Location = new System.Drawing.Point(105, 259);
+            this.ctrlCustom3.Location = new System.Drawing.Point(105, 313);
             this.ctrlCustom3.Name = "ctrlCustom3";
             this.ctrlCustom3.Size = new System.Drawing.Size(230, 20);
             this.ctrlCustom3.TabIndex = 15;
@@ -700,10 +889,10 @@ namespace Renrenex.Rapid.Module
             this.tabControl1.Controls.Add(this.tabPageReturn);
             this.tabControl1.Controls.Add(this.tabPageRestock);
             this.tabControl1.Controls.Add(this.tabPageSWOrder);
-            this.tabControl1.Location = new System.Drawing.Point(5, 290);
+            this.tabControl1.Location = new System.Drawing.Point(5, 344);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(785, 315);
+            this.tabControl1.Size = new System.Drawing.Size(785, 261);
             this.tabControl1.TabIndex = 16;
             // 
             // tabPageOrder
@@ -714,10 +903,15 @@ namespace Renrenex.Rapid.Module
             this.tabPageOrder.Controls.Add(this.ctrlOrderRemarks);
             this.tabPageOrder.Controls.Add(this.lblOrderSubTotal);
             this.tabPageOrder.Controls.Add(this.ctrlOrderSubTotal);
+            this.tabPageOrder.Controls.Add(this.lblOrderTax1);
+            this.tabPageOrder.Controls.Add(this.ctrlOrderTax1);
+            this.tabPageOrder.Controls.Add(this.lblOrderTax2);
+            this.tabPageOrder.Controls.Add(this.ctrlOrderTax2);
             this.tabPageOrder.Controls.Add(this.lblOrderExtra);
             this.tabPageOrder.Controls.Add(this.ctrlOrderExtra);
             this.tabPageOrder.Controls.Add(this.lblOrderTotal);
             this.tabPageOrder.Controls.Add(this.ctrlOrderTotal);
+            this.tabPageOrder.Controls.Add(this.ctrlNoShippingComplete);
             this.tabPageOrder.Location = new System.Drawing.Point(4, 22);
             this.tabPageOrder.Name = "tabPageOrder";
             this.tabPageOrder.Size = new System.Drawing.Size(777, 289);
@@ -740,7 +934,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlOrderTable.Location = new System.Drawing.Point(5, 5);
             this.ctrlOrderTable.Name = "ctrlOrderTable";
             this.ctrlOrderTable.RowHeadersWidth = 25;
-            this.ctrlOrderTable.Size = new System.Drawing.Size(765, 195);
+            this.ctrlOrderTable.Size = new System.Drawing.Size(765, 145);
             this.ctrlOrderTable.TabIndex = 0;
             this.ctrlOrderTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             this.ctrlOrderTable.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ctrlOrderTable_MouseUp);
@@ -812,7 +1006,7 @@ namespace Renrenex.Rapid.Module
             // 
             this.lblOrderSubTotal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.lblOrderSubTotal.AutoSize = true;
-            this.lblOrderSubTotal.Location = new System.Drawing.Point(540, 210);
+            this.lblOrderSubTotal.Location = new System.Drawing.Point(540, 160);
             this.lblOrderSubTotal.Name = "lblOrderSubTotal";
             this.lblOrderSubTotal.Text = "Sub-Total";
             // 
@@ -821,12 +1015,52 @@ namespace Renrenex.Rapid.Module
             this.ctrlOrderSubTotal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.ctrlOrderSubTotal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ctrlOrderSubTotal.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "OrderSubTotal", true));
-            this.ctrlOrderSubTotal.Location = new System.Drawing.Point(620, 207);
+            this.ctrlOrderSubTotal.Location = new System.Drawing.Point(620, 157);
             this.ctrlOrderSubTotal.Name = "ctrlOrderSubTotal";
             this.ctrlOrderSubTotal.ReadOnly = true;
             this.ctrlOrderSubTotal.Size = new System.Drawing.Size(150, 20);
             this.ctrlOrderSubTotal.TabIndex = 2;
             this.ctrlOrderSubTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // lblOrderTax1
+            // 
+            this.lblOrderTax1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblOrderTax1.AutoSize = true;
+            this.lblOrderTax1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "Tax1Name", true));
+            this.lblOrderTax1.Location = new System.Drawing.Point(540, 185);
+            this.lblOrderTax1.Name = "lblOrderTax1";
+            // 
+            // ctrlOrderTax1
+            // 
+            this.ctrlOrderTax1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlOrderTax1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ctrlOrderTax1.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "OrderTax1", true));
+            this.ctrlOrderTax1.Location = new System.Drawing.Point(620, 182);
+            this.ctrlOrderTax1.Name = "ctrlOrderTax1";
+            this.ctrlOrderTax1.ReadOnly = true;
+            this.ctrlOrderTax1.Size = new System.Drawing.Size(150, 20);
+            this.ctrlOrderTax1.TabIndex = 5;
+            this.ctrlOrderTax1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // lblOrderTax2
+            // 
+            this.lblOrderTax2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblOrderTax2.AutoSize = true;
+            this.lblOrderTax2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "Tax2Name", true));
+            this.lblOrderTax2.Location = new System.Drawing.Point(540, 210);
+            this.lblOrderTax2.Name = "lblOrderTax2";
+            // 
+            // ctrlOrderTax2
+            // 
+            this.ctrlOrderTax2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlOrderTax2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ctrlOrderTax2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "OrderTax2", true));
+            this.ctrlOrderTax2.Location = new System.Drawing.Point(620, 207);
+            this.ctrlOrderTax2.Name = "ctrlOrderTax2";
+            this.ctrlOrderTax2.ReadOnly = true;
+            this.ctrlOrderTax2.Size = new System.Drawing.Size(150, 20);
+            this.ctrlOrderTax2.TabIndex = 6;
+            this.ctrlOrderTax2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblOrderExtra
             // 
@@ -869,12 +1103,24 @@ namespace Renrenex.Rapid.Module
             this.ctrlOrderTotal.TabIndex = 4;
             this.ctrlOrderTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
+            // ctrlNoShippingComplete
+            // 
+            this.ctrlNoShippingComplete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlNoShippingComplete.Location = new System.Drawing.Point(445, 207);
+            this.ctrlNoShippingComplete.Name = "ctrlNoShippingComplete";
+            this.ctrlNoShippingComplete.Size = new System.Drawing.Size(90, 23);
+            this.ctrlNoShippingComplete.TabIndex = 7;
+            this.ctrlNoShippingComplete.Text = "Complete";
+            this.ctrlNoShippingComplete.UseVisualStyleBackColor = true;
+            this.ctrlNoShippingComplete.Click += new System.EventHandler(this.ctrlNoShippingComplete_Click);
+            // 
             // tabPagePick
             // 
             this.tabPagePick.BackColor = System.Drawing.Color.White;
             this.tabPagePick.Controls.Add(this.ctrlPickTable);
             this.tabPagePick.Controls.Add(this.lblPickRemarks);
             this.tabPagePick.Controls.Add(this.ctrlPickRemarks);
+            this.tabPagePick.Controls.Add(this.ctrlQuickPick);
             this.tabPagePick.Location = new System.Drawing.Point(4, 22);
             this.tabPagePick.Name = "tabPagePick";
             this.tabPagePick.Size = new System.Drawing.Size(777, 289);
@@ -955,12 +1201,24 @@ namespace Renrenex.Rapid.Module
             this.ctrlPickRemarks.Size = new System.Drawing.Size(330, 70);
             this.ctrlPickRemarks.TabIndex = 1;
             // 
+            // ctrlQuickPick
+            // 
+            this.ctrlQuickPick.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlQuickPick.Location = new System.Drawing.Point(445, 207);
+            this.ctrlQuickPick.Name = "ctrlQuickPick";
+            this.ctrlQuickPick.Size = new System.Drawing.Size(90, 23);
+            this.ctrlQuickPick.TabIndex = 2;
+            this.ctrlQuickPick.Text = "Auto Fill";
+            this.ctrlQuickPick.UseVisualStyleBackColor = true;
+            this.ctrlQuickPick.Click += new System.EventHandler(this.ctrlQuickPick_Click);
+            // 
             // tabPagePack
             // 
             this.tabPagePack.BackColor = System.Drawing.Color.White;
             this.tabPagePack.Controls.Add(this.ctrlPackTable);
             this.tabPagePack.Controls.Add(this.lblPackRemarks);
             this.tabPagePack.Controls.Add(this.ctrlPackRemarks);
+            this.tabPagePack.Controls.Add(this.ctrlQuickPack);
             this.tabPagePack.Location = new System.Drawing.Point(4, 22);
             this.tabPagePack.Name = "tabPagePack";
             this.tabPagePack.Size = new System.Drawing.Size(777, 289);
@@ -1032,12 +1290,24 @@ namespace Renrenex.Rapid.Module
             this.ctrlPackRemarks.Size = new System.Drawing.Size(330, 70);
             this.ctrlPackRemarks.TabIndex = 1;
             // 
+            // ctrlQuickPack
+            // 
+            this.ctrlQuickPack.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlQuickPack.Location = new System.Drawing.Point(445, 207);
+            this.ctrlQuickPack.Name = "ctrlQuickPack";
+            this.ctrlQuickPack.Size = new System.Drawing.Size(90, 23);
+            this.ctrlQuickPack.TabIndex = 2;
+            this.ctrlQuickPack.Text = "Auto Fill";
+            this.ctrlQuickPack.UseVisualStyleBackColor = true;
+            this.ctrlQuickPack.Click += new System.EventHandler(this.ctrlQuickPack_Click);
+            // 
             // tabPageShip
             // 
             this.tabPageShip.BackColor = System.Drawing.Color.White;
             this.tabPageShip.Controls.Add(this.ctrlShipTable);
             this.tabPageShip.Controls.Add(this.lblShipRemarks);
             this.tabPageShip.Controls.Add(this.ctrlShipRemarks);
+            this.tabPageShip.Controls.Add(this.ctrlQuickShip);
             this.tabPageShip.Location = new System.Drawing.Point(4, 22);
             this.tabPageShip.Name = "tabPageShip";
             this.tabPageShip.Size = new System.Drawing.Size(777, 289);
@@ -1117,6 +1387,17 @@ namespace Renrenex.Rapid.Module
             this.ctrlShipRemarks.Size = new System.Drawing.Size(330, 70);
             this.ctrlShipRemarks.TabIndex = 1;
             // 
+            // ctrlQuickShip
+            // 
+            this.ctrlQuickShip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlQuickShip.Location = new System.Drawing.Point(445, 207);
+            this.ctrlQuickShip.Name = "ctrlQuickShip";
+            this.ctrlQuickShip.Size = new System.Drawing.Size(90, 23);
+            this.ctrlQuickShip.TabIndex = 2;
+            this.ctrlQuickShip.Text = "Auto Fill";
+            this.ctrlQuickShip.UseVisualStyleBackColor = true;
+            this.ctrlQuickShip.Click += new System.EventHandler(this.ctrlQuickShip_Click);
+            // 
             // tabPageInvoice
             // 
             this.tabPageInvoice.BackColor = System.Drawing.Color.White;
@@ -1129,6 +1410,8 @@ namespace Renrenex.Rapid.Module
             this.tabPageInvoice.Controls.Add(this.ctrlAmountPaid);
             this.tabPageInvoice.Controls.Add(this.lblInvoiceBalance);
             this.tabPageInvoice.Controls.Add(this.ctrlInvoiceBalance);
+            this.tabPageInvoice.Controls.Add(this.ctrlQuickInvoice);
+            this.tabPageInvoice.Controls.Add(this.ctrlPaid);
             this.tabPageInvoice.Location = new System.Drawing.Point(4, 22);
             this.tabPageInvoice.Name = "tabPageInvoice";
             this.tabPageInvoice.Size = new System.Drawing.Size(777, 289);
@@ -1276,6 +1559,28 @@ namespace Renrenex.Rapid.Module
             this.ctrlInvoiceBalance.TabIndex = 4;
             this.ctrlInvoiceBalance.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
+            // ctrlQuickInvoice
+            // 
+            this.ctrlQuickInvoice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlQuickInvoice.Location = new System.Drawing.Point(445, 207);
+            this.ctrlQuickInvoice.Name = "ctrlQuickInvoice";
+            this.ctrlQuickInvoice.Size = new System.Drawing.Size(90, 23);
+            this.ctrlQuickInvoice.TabIndex = 5;
+            this.ctrlQuickInvoice.Text = "Auto Fill";
+            this.ctrlQuickInvoice.UseVisualStyleBackColor = true;
+            this.ctrlQuickInvoice.Click += new System.EventHandler(this.ctrlQuickInvoice_Click);
+            // 
+            // ctrlPaid
+            // 
+            this.ctrlPaid.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlPaid.Location = new System.Drawing.Point(445, 232);
+            this.ctrlPaid.Name = "ctrlPaid";
+            this.ctrlPaid.Size = new System.Drawing.Size(90, 23);
+            this.ctrlPaid.TabIndex = 6;
+            this.ctrlPaid.Text = "Pay";
+            this.ctrlPaid.UseVisualStyleBackColor = true;
+            this.ctrlPaid.Click += new System.EventHandler(this.ctrlPaid_Click);
+            // 
             // tabPageReturn
             // 
             this.tabPageReturn.BackColor = System.Drawing.Color.White;
@@ -1284,6 +1589,7 @@ namespace Renrenex.Rapid.Module
             this.tabPageReturn.Controls.Add(this.ctrlReturnRemarks);
             this.tabPageReturn.Controls.Add(this.lblReturnTotal);
             this.tabPageReturn.Controls.Add(this.ctrlReturnTotal);
+            this.tabPageReturn.Controls.Add(this.ctrlRefund);
             this.tabPageReturn.Location = new System.Drawing.Point(4, 22);
             this.tabPageReturn.Name = "tabPageReturn";
             this.tabPageReturn.Size = new System.Drawing.Size(777, 289);
@@ -1392,12 +1698,24 @@ namespace Renrenex.Rapid.Module
             this.ctrlReturnTotal.TabIndex = 2;
             this.ctrlReturnTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
+            // ctrlRefund
+            // 
+            this.ctrlRefund.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlRefund.Location = new System.Drawing.Point(445, 207);
+            this.ctrlRefund.Name = "ctrlRefund";
+            this.ctrlRefund.Size = new System.Drawing.Size(90, 23);
+            this.ctrlRefund.TabIndex = 3;
+            this.ctrlRefund.Text = "Refund";
+            this.ctrlRefund.UseVisualStyleBackColor = true;
+            this.ctrlRefund.Click += new System.EventHandler(this.ctrlRefund_Click);
+            // 
             // tabPageRestock
             // 
             this.tabPageRestock.BackColor = System.Drawing.Color.White;
             this.tabPageRestock.Controls.Add(this.ctrlRestockTable);
             this.tabPageRestock.Controls.Add(this.lblRestockRemarks);
             this.tabPageRestock.Controls.Add(this.ctrlRestockRemarks);
+            this.tabPageRestock.Controls.Add(this.ctrlRestockAll);
             this.tabPageRestock.Location = new System.Drawing.Point(4, 22);
             this.tabPageRestock.Name = "tabPageRestock";
             this.tabPageRestock.Size = new System.Drawing.Size(777, 289);
@@ -1486,6 +1804,17 @@ namespace Renrenex.Rapid.Module
             this.ctrlRestockRemarks.Size = new System.Drawing.Size(330, 70);
             this.ctrlRestockRemarks.TabIndex = 1;
             // 
+            // ctrlRestockAll
+            // 
+            this.ctrlRestockAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlRestockAll.Location = new System.Drawing.Point(445, 207);
+            this.ctrlRestockAll.Name = "ctrlRestockAll";
+            this.ctrlRestockAll.Size = new System.Drawing.Size(90, 23);
+            this.ctrlRestockAll.TabIndex = 2;
+            this.ctrlRestockAll.Text = "Restock All";
+            this.ctrlRestockAll.UseVisualStyleBackColor = true;
+            this.ctrlRestockAll.Click += new System.EventHandler(this.ctrlRestockAll_Click);
+            // 
             // tabPageSWOrder
             // 
             this.tabPageSWOrder.BackColor = System.Drawing.Color.White;
@@ -1496,6 +1825,13 @@ namespace Renrenex.Rapid.Module
             this.tabPageSWOrder.Controls.Add(this.ctrlSWTotal);
             this.tabPageSWOrder.Controls.Add(this.lblSWPaid);
             this.tabPageSWOrder.Controls.Add(this.ctrlSWPaid);
+            this.tabPageSWOrder.Controls.Add(this.lblSWTax1);
+            this.tabPageSWOrder.Controls.Add(this.ctrlSWTax1);
+            this.tabPageSWOrder.Controls.Add(this.lblSWTax2);
+            this.tabPageSWOrder.Controls.Add(this.ctrlSWTax2);
+            this.tabPageSWOrder.Controls.Add(this.ctrlSWComplete);
+            this.tabPageSWOrder.Controls.Add(this.ctrlSWPay);
+            this.tabPageSWOrder.Controls.Add(this.ctrlSWCompleteAndPay);
             this.tabPageSWOrder.Location = new System.Drawing.Point(4, 22);
             this.tabPageSWOrder.Name = "tabPageSWOrder";
             this.tabPageSWOrder.Size = new System.Drawing.Size(777, 289);
@@ -1518,7 +1854,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlSWOrderTable.Location = new System.Drawing.Point(5, 5);
             this.ctrlSWOrderTable.Name = "ctrlSWOrderTable";
             this.ctrlSWOrderTable.RowHeadersWidth = 25;
-            this.ctrlSWOrderTable.Size = new System.Drawing.Size(765, 195);
+            this.ctrlSWOrderTable.Size = new System.Drawing.Size(765, 145);
             this.ctrlSWOrderTable.TabIndex = 0;
             this.ctrlSWOrderTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             this.ctrlSWOrderTable.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ctrlOrderTable_MouseUp);
@@ -1625,6 +1961,79 @@ namespace Renrenex.Rapid.Module
             this.ctrlSWPaid.TabIndex = 3;
             this.ctrlSWPaid.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
+            // lblSWTax1
+            // 
+            this.lblSWTax1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblSWTax1.AutoSize = true;
+            this.lblSWTax1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "Tax1Name", true));
+            this.lblSWTax1.Location = new System.Drawing.Point(540, 160);
+            this.lblSWTax1.Name = "lblSWTax1";
+            // 
+            // ctrlSWTax1
+            // 
+            this.ctrlSWTax1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlSWTax1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ctrlSWTax1.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "OrderTax1", true));
+            this.ctrlSWTax1.Location = new System.Drawing.Point(620, 157);
+            this.ctrlSWTax1.Name = "ctrlSWTax1";
+            this.ctrlSWTax1.ReadOnly = true;
+            this.ctrlSWTax1.Size = new System.Drawing.Size(150, 20);
+            this.ctrlSWTax1.TabIndex = 4;
+            this.ctrlSWTax1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // lblSWTax2
+            // 
+            this.lblSWTax2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblSWTax2.AutoSize = true;
+            this.lblSWTax2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "Tax2Name", true));
+            this.lblSWTax2.Location = new System.Drawing.Point(540, 185);
+            this.lblSWTax2.Name = "lblSWTax2";
+            // 
+            // ctrlSWTax2
+            // 
+            this.ctrlSWTax2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlSWTax2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ctrlSWTax2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "OrderTax2", true));
+            this.ctrlSWTax2.Location = new System.Drawing.Point(620, 182);
+            this.ctrlSWTax2.Name = "ctrlSWTax2";
+            this.ctrlSWTax2.ReadOnly = true;
+            this.ctrlSWTax2.Size = new System.Drawing.Size(150, 20);
+            this.ctrlSWTax2.TabIndex = 5;
+            this.ctrlSWTax2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // ctrlSWComplete
+            // 
+            this.ctrlSWComplete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlSWComplete.Location = new System.Drawing.Point(445, 207);
+            this.ctrlSWComplete.Name = "ctrlSWComplete";
+            this.ctrlSWComplete.Size = new System.Drawing.Size(90, 23);
+            this.ctrlSWComplete.TabIndex = 6;
+            this.ctrlSWComplete.Text = "Complete";
+            this.ctrlSWComplete.UseVisualStyleBackColor = true;
+            this.ctrlSWComplete.Click += new System.EventHandler(this.ctrlSWComplete_Click);
+            // 
+            // ctrlSWPay
+            // 
+            this.ctrlSWPay.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlSWPay.Location = new System.Drawing.Point(445, 232);
+            this.ctrlSWPay.Name = "ctrlSWPay";
+            this.ctrlSWPay.Size = new System.Drawing.Size(90, 23);
+            this.ctrlSWPay.TabIndex = 7;
+            this.ctrlSWPay.Text = "Pay";
+            this.ctrlSWPay.UseVisualStyleBackColor = true;
+            this.ctrlSWPay.Click += new System.EventHandler(this.ctrlPaid_Click);
+            // 
+            // ctrlSWCompleteAndPay
+            // 
+            this.ctrlSWCompleteAndPay.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlSWCompleteAndPay.Location = new System.Drawing.Point(445, 257);
+            this.ctrlSWCompleteAndPay.Name = "ctrlSWCompleteAndPay";
+            this.ctrlSWCompleteAndPay.Size = new System.Drawing.Size(90, 23);
+            this.ctrlSWCompleteAndPay.TabIndex = 8;
+            this.ctrlSWCompleteAndPay.Text = "Complete and Pay";
+            this.ctrlSWCompleteAndPay.UseVisualStyleBackColor = true;
+            this.ctrlSWCompleteAndPay.Click += new System.EventHandler(this.ctrlSWCompleteAndPay_Click);
+            // 
             // CtrlSalesOrderForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -1693,6 +2102,14 @@ namespace Renrenex.Rapid.Module
         private System.Windows.Forms.ToolStrip ctrlFormToolbar;
         private System.Windows.Forms.ToolStripButton bttnNew;
         private System.Windows.Forms.ToolStripButton bttnSave;
+        private Renrenex.Rapid.Base.CtrlToolbarPrintBttn bttnPrint;
+        private System.Windows.Forms.ToolStripSplitButton bttnCopy;
+        private System.Windows.Forms.ToolStripMenuItem copyOrderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createPOToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createDropshipPOToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createWorkOrderInCopyToolStripMenuItem;
+        private Renrenex.Rapid.Base.BindableToolStripMenuItem splitOrderByPickedInCopyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripButton bttnVersions;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripSplitButton bttnSticky;
         private System.Windows.Forms.ToolStripMenuItem addStickyToolStripMenuItem;
@@ -1704,6 +2121,7 @@ namespace Renrenex.Rapid.Module
         private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem createBackOrderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem splitOrderByPickedToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createBackOrderPOToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem createWorkOrderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem createWorkOrderAllToolStripMenuItem;
         private Renrenex.Rapid.Base.CtrlCustomPanel ctrlMainOrderPanel;
@@ -1728,6 +2146,14 @@ namespace Renrenex.Rapid.Module
         private Renrenex.Rapid.Base.CtrlDropdownHostLocation ctrlLocation;
         private System.Windows.Forms.Label lblReqShipDate;
         private Renrenex.Rapid.Base.CtrlDropdownHostDate ctrlReqShipDate;
+        private System.Windows.Forms.Label lblPricingScheme;
+        private Renrenex.Rapid.Base.CtrlEntityComboBox ctrlPricingScheme;
+        private System.Windows.Forms.Label lblPaymentTerms;
+        private Renrenex.Rapid.Base.CtrlEntityComboBox ctrlPaymentTerms;
+        private System.Windows.Forms.Label lblOrderTaxCode;
+        private Renrenex.Rapid.Base.CtrlEntityComboBox ctrlOrderTaxCode;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlConvertToOrder;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlCancelOrder;
         private System.Windows.Forms.Label lblBillingAddress;
         private Renrenex.Rapid.Base.CtrlAddress ctrlBillingAddress;
         private System.Windows.Forms.Label lblShippingAddress;
@@ -1758,10 +2184,15 @@ namespace Renrenex.Rapid.Module
         private Renrenex.Rapid.Base.CtrlStyledTextBox ctrlOrderRemarks;
         private System.Windows.Forms.Label lblOrderSubTotal;
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlOrderSubTotal;
+        private System.Windows.Forms.Label lblOrderTax1;
+        private Renrenex.Rapid.Base.CtrlCurrency2 ctrlOrderTax1;
+        private System.Windows.Forms.Label lblOrderTax2;
+        private Renrenex.Rapid.Base.CtrlCurrency2 ctrlOrderTax2;
         private System.Windows.Forms.Label lblOrderExtra;
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlOrderExtra;
         private System.Windows.Forms.Label lblOrderTotal;
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlOrderTotal;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlNoShippingComplete;
         private Renrenex.Rapid.Base.RenrenexDataGridView ctrlPickTable;
         private Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn pickNameColumn;
         private Renrenex.Rapid.Base.CtrlDGVDescription pickDescriptionColumn;
@@ -1770,6 +2201,7 @@ namespace Renrenex.Rapid.Module
         private Renrenex.Rapid.Base.CtrlDGVDropdownSublocationColumn pickSublocationColumn;
         private System.Windows.Forms.Label lblPickRemarks;
         private Renrenex.Rapid.Base.CtrlStyledTextBox ctrlPickRemarks;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlQuickPick;
         private Renrenex.Rapid.Base.RenrenexDataGridView ctrlPackTable;
         private Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn packNameColumn;
         private Renrenex.Rapid.Base.CtrlDGVDescription packDescriptionColumn;
@@ -1777,14 +2209,16 @@ namespace Renrenex.Rapid.Module
         private Renrenex.Rapid.Base.CtrlDGVTextBoxColumn packContainerNumberColumn;
         private System.Windows.Forms.Label lblPackRemarks;
         private Renrenex.Rapid.Base.CtrlStyledTextBox ctrlPackRemarks;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlQuickPack;
         private Renrenex.Rapid.Base.RenrenexDataGridView ctrlShipTable;
-        private Renrenex.Rapid.Base.CtrlDGVTextBoxColumn shipContainerNumbersColumn;
+        private Renrenex.Rapid.Base.CtrlDGVContainerNumbers shipContainerNumbersColumn;
         private Renrenex.Rapid.Base.CtrlDGVTextBoxColumn shipCarrierColumn;
         private Renrenex.Rapid.Base.CtrlDGVDateColumn shipDateColumn;
         private Renrenex.Rapid.Base.CtrlDGVTextBoxColumn shipTrackingNumberColumn;
         private CtrlDGVShipOut shipIsShippedColumn;
         private System.Windows.Forms.Label lblShipRemarks;
         private Renrenex.Rapid.Base.CtrlStyledTextBox ctrlShipRemarks;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlQuickShip;
         private Renrenex.Rapid.Base.RenrenexDataGridView ctrlInvoiceTable;
         private Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn invoiceNameColumn;
         private Renrenex.Rapid.Base.CtrlDGVDescription invoiceDescriptionColumn;
@@ -1800,6 +2234,8 @@ namespace Renrenex.Rapid.Module
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlAmountPaid;
         private System.Windows.Forms.Label lblInvoiceBalance;
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlInvoiceBalance;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlQuickInvoice;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlPaid;
         private Renrenex.Rapid.Base.RenrenexDataGridView ctrlReturnTable;
         private Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn returnNameColumn;
         private Renrenex.Rapid.Base.CtrlDGVDescription returnDescriptionColumn;
@@ -1811,6 +2247,7 @@ namespace Renrenex.Rapid.Module
         private Renrenex.Rapid.Base.CtrlStyledTextBox ctrlReturnRemarks;
         private System.Windows.Forms.Label lblReturnTotal;
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlReturnTotal;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlRefund;
         private Renrenex.Rapid.Base.RenrenexDataGridView ctrlRestockTable;
         private Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn restockNameColumn;
         private Renrenex.Rapid.Base.CtrlDGVDescription restockDescriptionColumn;
@@ -1820,6 +2257,7 @@ namespace Renrenex.Rapid.Module
         private CtrlDGVRestock restockHasRestockedColumn;
         private System.Windows.Forms.Label lblRestockRemarks;
         private Renrenex.Rapid.Base.CtrlStyledTextBox ctrlRestockRemarks;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlRestockAll;
         private Renrenex.Rapid.Base.RenrenexDataGridView ctrlSWOrderTable;
         private Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn swOrderNameColumn;
         private Renrenex.Rapid.Base.CtrlDGVDescription swOrderDescriptionColumn;
@@ -1833,5 +2271,12 @@ namespace Renrenex.Rapid.Module
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlSWTotal;
         private System.Windows.Forms.Label lblSWPaid;
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlSWPaid;
+        private System.Windows.Forms.Label lblSWTax1;
+        private Renrenex.Rapid.Base.CtrlCurrency2 ctrlSWTax1;
+        private System.Windows.Forms.Label lblSWTax2;
+        private Renrenex.Rapid.Base.CtrlCurrency2 ctrlSWTax2;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlSWComplete;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlSWPay;
+        private Renrenex.Rapid.Base.CtrlStyledButton ctrlSWCompleteAndPay;
     }
 }

@@ -155,6 +155,30 @@ namespace Renrenex.Rapid.Module
             ctrlReturnTable.DataBindings.Add("CustomReadOnly", salesOrderBindingSource, "NotEnableEditReturn", true);
             ctrlRestockTable.DataBindings.Add("CustomReadOnly", salesOrderBindingSource, "NotEnableEditRestock", true);
             ctrlSWOrderTable.DataBindings.Add("CustomReadOnly", salesOrderBindingSource, "NotEnableEditSWOrder", true);
+
+            // Each operation is offered exactly when the order says it may run.
+            ctrlConvertToOrder.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableConvertToOrder", true);
+            ctrlConvertToOrder.DataBindings.Add("Visible", salesOrderBindingSource, "ShowConvertToOrder", true);
+            ctrlCancelOrder.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableCancelOrder", true);
+            ctrlCancelOrder.DataBindings.Add("Visible", salesOrderBindingSource, "ShowCancelOrder", true);
+            ctrlNoShippingComplete.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableNoShippingComplete", true);
+            ctrlNoShippingComplete.DataBindings.Add("Visible", salesOrderBindingSource, "ShowNoShippingComplete", true);
+            ctrlQuickPick.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableEditPick", true);
+            ctrlQuickPack.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableEditPack", true);
+            ctrlQuickShip.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableEditShip", true);
+            ctrlQuickInvoice.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableEditInvoice", true);
+            ctrlPaid.DataBindings.Add("Enabled", salesOrderBindingSource, "EnablePaid", true);
+            ctrlRefund.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableRefund", true);
+            ctrlRestockAll.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableRestockAll", true);
+            ctrlSWComplete.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableSWComplete", true);
+            ctrlSWPay.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableSWPaid", true);
+            ctrlSWCompleteAndPay.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableCompleteOrderAndPay", true);
+            splitOrderByPickedInCopyToolStripMenuItem.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableSplitOrderByPicked", true);
+
+            foreach (Control control in new Control[] { lblOrderTax2, ctrlOrderTax2, lblSWTax2, ctrlSWTax2 })
+            {
+                control.DataBindings.Add("Visible", salesOrderBindingSource, "ShowTax2", true);
+            }
         }
 
         #region Currency and search formatting
@@ -173,10 +197,10 @@ namespace Renrenex.Rapid.Module
                 invoiceUnitPriceColumn, invoiceDiscountColumn, invoiceSubTotalColumn,
                 returnUnitPriceColumn, returnDiscountColumn, returnSubTotalColumn,
                 swOrderUnitPriceColumn, swOrderDiscountColumn, swOrderSubTotalColumn,
-                ctrlOrderSubTotal, ctrlOrderExtra, ctrlOrderTotal,
+                ctrlOrderSubTotal, ctrlOrderTax1, ctrlOrderTax2, ctrlOrderExtra, ctrlOrderTotal,
                 ctrlInvoiceTotal, ctrlAmountPaid, ctrlInvoiceBalance,
                 ctrlReturnTotal,
-                ctrlSWTotal, ctrlSWPaid,
+                ctrlSWTax1, ctrlSWTax2, ctrlSWTotal, ctrlSWPaid,
             };
         }
 
@@ -304,6 +328,14 @@ namespace Renrenex.Rapid.Module
             // The stock icons of the order lines are worked out against a fresh inventory cache.
             _SalesOrder.InitInventoryCache();
 
+            // The lists keep the order's own scheme, terms and tax code even when these are inactive.
+            ctrlPricingScheme.RefreshDataSource();
+            ctrlPaymentTerms.RefreshDataSource();
+            ctrlOrderTaxCode.RefreshDataSource();
+            shipContainerNumbersColumn.SO = _SalesOrder;
+            bttnVersions.Enabled = !_SalesOrder.IsNew;
+            UpdatePrintOptions();
+
             UpdateShowShipping();
             ChangeControlsStateBasedOnOrderStatus();
             UpdateStickiesFromObject();
@@ -393,6 +425,9 @@ namespace Renrenex.Rapid.Module
 
         private void ChangeControlsStateBasedOnOrderStatus()
         {
+            // Cancelling is offered for an order with nothing processed; any other order is re-opened.
+            bool cancels = _SalesOrder.IsOrderUnprocessed() && _SalesOrder.OrderStatus != (int)EnumSalesOrderStatus.Enums.Cancelled;
+            ctrlCancelOrder.Text = LanguageHelper.GetResource(cancels ? "Cancel Order" : "Re-open Order");
             SetEnableControls(_SalesOrder.OrderStatus != (int)EnumSalesOrderStatus.Enums.Cancelled);
         }
 
@@ -760,7 +795,7 @@ namespace Renrenex.Rapid.Module
                     if ((parameter.ConfirmedComplete ?? true) && _SalesOrder.EnableComplete && _SalesOrder.GetCanCompleteOrder(true))
                     {
                         if (parameter.ConfirmedComplete == true || DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Question, "Yes", "No",
-                            "Mark order as Fully Shipped?") == 0)
+                            "Mark order as Fully Shipped?") == PopupDialogResult.Proceed)
                         {
                             parameter.ConfirmedComplete = true;
                             return _SalesOrder.CompleteOrder();
@@ -1073,6 +1108,376 @@ namespace Renrenex.Rapid.Module
 
         #endregion
 
+        #region Order operations
+
+        /// <summary>
+        /// Runs an operation of the order as the pre-save step of SaveRecord, so that a failed save
+        /// leaves the order as it was before the operation.
+        /// </summary>
+        private void SaveOrderOperation(BaseUserControl.PreSaveOperation operation, string startMessage, string successMessage, string failedMessage)
+        {
+            SaveRecord(operation, null, new BaseUserControl.SaveMessages(startMessage, null, successMessage, failedMessage + "  Changes are NOT saved.  Please try again."));
+        }
+
+        private void ctrlConvertToOrder_Click(object sender, EventArgs e)
+        {
+            SaveOrderOperation(delegate { _SalesOrder.ConvertQuoteToOrder(); return true; },
+                "Converting Sales Quote...", "Quote is converted to an order!", "Failed to convert quote.");
+        }
+
+        private void ctrlPaid_Click(object sender, EventArgs e)
+        {
+            SaveOrderOperation(delegate { return _SalesOrder.PayOrder(); },
+                "Paying Sales Order...", "Order is Paid!", "Failed to pay order.");
+        }
+
+        private void ctrlRefund_Click(object sender, EventArgs e)
+        {
+            SaveOrderOperation(delegate { return _SalesOrder.RefundOrder(); },
+                "Refunding Sales Order...", "Return is refunded!", "Failed to refund returns.");
+        }
+
+        private void ctrlSWComplete_Click(object sender, EventArgs e)
+        {
+            SaveOrderOperation(delegate { return _SalesOrder.SWCompleteOrder(); },
+                "Completing Sales Order...", "Order is completed!", "Failed to complete order.");
+        }
+
+        private void ctrlSWCompleteAndPay_Click(object sender, EventArgs e)
+        {
+            SaveOrderOperation(delegate { return _SalesOrder.SWCompleteOrderAndPay(); },
+                "Completing Sales Order...", "Order is completed and paid!", "Failed to complete order.");
+        }
+
+        private void ctrlNoShippingComplete_Click(object sender, EventArgs e)
+        {
+            SaveOrderOperation(delegate { return _SalesOrder.CompleteOrderNoShipping(); },
+                "Completing Sales Order...", "Order is completed!", "Failed to complete order.");
+        }
+
+        private void ctrlRestockAll_Click(object sender, EventArgs e)
+        {
+            SaveOrderOperation(delegate { _SalesOrder.RestockAll(); return true; },
+                "Restocking all products...", "All products are restocked!", "Failed to restock.");
+        }
+
+        /// <summary>
+        /// An order with nothing processed is cancelled and a cancelled one re-opened; re-opening
+        /// any other order clears what was processed, so the user is asked first.
+        /// </summary>
+        private void ctrlCancelOrder_Click(object sender, EventArgs e)
+        {
+            if (!_SalesOrder.IsOrderUnprocessed() && _SalesOrder.OrderStatus != (int)EnumSalesOrderStatus.Enums.Cancelled
+                && DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Warning, "Reopening the order will delete all the picking, packing, shipping, invoicing, return and restock information.  Continue?") != PopupDialogResult.Proceed)
+                return;
+            SaveOrderOperation(delegate { return _SalesOrder.ReopenOrCancelOrder(); },
+                "Updating Sales Order...", "Order is updated!", "Failed to update order.");
+        }
+
+        private void ctrlQuickPick_Click(object sender, EventArgs e)
+        {
+            EndEditToDatabinding();
+            _SalesOrder.QuickPick();
+        }
+
+        private void ctrlQuickPack_Click(object sender, EventArgs e)
+        {
+            EndEditToDatabinding();
+            _SalesOrder.QuickPack();
+        }
+
+        private void ctrlQuickShip_Click(object sender, EventArgs e)
+        {
+            EndEditToDatabinding();
+            _SalesOrder.QuickShip();
+        }
+
+        private void ctrlQuickInvoice_Click(object sender, EventArgs e)
+        {
+            EndEditToDatabinding();
+            _SalesOrder.QuickInvoice();
+        }
+
+        #endregion
+
+        #region Copy and versions
+
+        private void bttnCopy_ButtonClick(object sender, EventArgs e)
+        {
+            bttnCopy.ShowDropDown();
+        }
+
+        private void copyOrderToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!bttnCopy.Enabled)
+                return;
+            EndEditToDatabinding();
+            // NewRecord replaces _SalesOrder with a new order, which then copies the one shown.
+            var original = _SalesOrder;
+            if (original == null || ParentListing.NewRecord() != NavigationResult.OK)
+                return;
+            _SalesOrder.CloneFrom(original);
+            // The copy is a new order, not a version of the one copied.
+            _SalesOrder.MaxVersion = -1;
+            RebindSalesOrder(_SalesOrder);
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Sales, UsageTracker.Entity.Sales_SO, UsageTracker.Action.Duplicate);
+        }
+
+        private void createPOToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EndEditToDatabinding();
+            ShowPurchaseOrder(_SalesOrder.DuplicateToPO());
+        }
+
+        private void createDropshipPOToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EndEditToDatabinding();
+            ShowPurchaseOrder(_SalesOrder.DuplicateToDropshipPO());
+        }
+
+        /// <summary>
+        /// One purchase order for each vendor the missing products were last bought from.
+        /// </summary>
+        private void createBackOrderPOToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EndEditToDatabinding();
+            List<PurchaseOrder> orders = _SalesOrder.BackOrderToPO();
+            if (orders == null || orders.Count == 0)
+            {
+                DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Info, "There is enough stock for every product in this order.");
+                return;
+            }
+            foreach (PurchaseOrder order in orders)
+            {
+                ShowPurchaseOrder(order);
+            }
+        }
+
+        /// <summary>
+        /// Opens the new purchase order in a purchase order window of its own.
+        /// </summary>
+        private void ShowPurchaseOrder(PurchaseOrder order)
+        {
+            var ctrl = (CtrlPurchaseOrder)FmNewRootWindow.Instance.APIDoAction(FmNewRootWindow.SubmenuItem.P_NewPO);
+            if (ctrl == null)
+                return;
+            ctrl.SuspendLayout();
+            ctrl.Show(ShowPanel.PartialListingWithDetails);
+            ctrl.ShowRecord(order);
+            ctrl.ResumeLayout(false);
+        }
+
+        private void bttnVersions_Click(object sender, EventArgs e)
+        {
+            // A new order has no stored versions.
+            if (!bttnVersions.Enabled || _SalesOrder.IsNew)
+                return;
+            try
+            {
+                using (var form = new FmVersion(SalesOrderVersionList.GetFromStoredProcedure(_SalesOrder.SalesOrderId), ColorSchemeConstants.SalesModuleTheme))
+                {
+                    form.ShowDialog(ParentForm);
+                    if (form.SelectedVersion > 0 && AllowNavigateAway())
+                        ShowVersion(form.SelectedVersion, form.MaxVersion);
+                }
+            }
+            catch (Exception ex)
+            {
+                StandardExceptionHandler.PublicInstance.HandleException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The latest version is fetched as the order itself and stays editable; an older one is
+        /// shown read-only.
+        /// </summary>
+        private void ShowVersion(int version, int maxVersion)
+        {
+            ShowLoadVersionStart(LanguageHelper.GetMessage(MessageTemplate.StartLoading, "Sales Order"));
+            bool success = false;
+            try
+            {
+                _SalesOrder = version == maxVersion
+                    ? SalesOrder.GetSalesOrder(_SalesOrder.SalesOrderId)
+                    : SalesOrder.GetSalesOrder(_SalesOrder.SalesOrderId, version, maxVersion);
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Sales, UsageTracker.Entity.Sales_SO, UsageTracker.Action.Version);
+                success = true;
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex);
+                StandardExceptionHandler.PublicInstance.HandleException(ex);
+            }
+            RebindSalesOrder(_SalesOrder);
+            if (version != maxVersion)
+            {
+                bttnSave.Enabled = false;
+                bttnSticky.Enabled = false;
+                SetReadOnly();
+            }
+            ShowLoadVersionFinish(
+                LanguageHelper.GetMessage(MessageTemplate.FinishLoadingEntityWithName, new[] { "Sales Order", "Order #" }, new[] { _SalesOrder.OrderNumber }),
+                LanguageHelper.GetMessage(MessageTemplate.ErrorLoadingEntity, "Sales Order"), success);
+        }
+
+        #endregion
+
+        #region Printing
+
+        private void UpdatePrintOptions()
+        {
+            var docs = new List<CtrlToolbarPrintBttn.Doc>();
+            // A null stands for the spacer between the order's documents, its fulfilment papers,
+            // its invoicing and its returns.
+            foreach (EnumStandardDocumentType.Enums? type in new EnumStandardDocumentType.Enums?[] {
+                EnumStandardDocumentType.Enums.SO_Quote, EnumStandardDocumentType.Enums.SO_SalesOrder, null,
+                EnumStandardDocumentType.Enums.SO_PickList, EnumStandardDocumentType.Enums.SO_PackingSlip,
+                EnumStandardDocumentType.Enums.SO_BoxOuterLabel, EnumStandardDocumentType.Enums.SO_BoxPalletLabel, null,
+                EnumStandardDocumentType.Enums.SO_Invoice, EnumStandardDocumentType.Enums.SO_Receipt, null,
+                EnumStandardDocumentType.Enums.SO_CreditNote })
+            {
+                docs.Add(type == null ? CtrlToolbarPrintBttn.Doc.CreateSpacer() : CtrlToolbarPrintBttn.Doc.CreateStandardDoc(type.Value));
+            }
+            bttnPrint.SetDocsToPrint(docs,
+                Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.SO_OrderLines,
+                Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.SO_SingleDocument);
+        }
+
+        private void bttnPrint_ButtonClick(object sender, EventArgs e)
+        {
+            if (!bttnPrint.Enabled)
+                return;
+            bttnPrint.ShowDropDown();
+        }
+
+        private void bttnPrint_ItemClickedEvent(object sender, EventArgs e)
+        {
+            CtrlToolbarPrintBttn.ItemClickEventArgs ie = (CtrlToolbarPrintBttn.ItemClickEventArgs)e;
+            EnumPrintTask action = ie.action;
+            CtrlToolbarPrintBttn.Doc doc = ie.doc;
+            if (doc.IsStandardDocument)
+            {
+                // The grids have no tax code column; the printed one takes the discount column's width.
+                SmartDate today = new SmartDate(DateTime.Today);
+                switch (doc.Standard.Value)
+                {
+                    case EnumStandardDocumentType.Enums.SO_Quote:
+                        PrintDocument(action, "Sales Quote", p => p.GetGenericDocBOForQuote(GetPrintedColumns(orderNameColumn, orderDescriptionColumn, orderQuantityColumn, orderUnitPriceColumn, orderDiscountColumn, orderDiscountColumn, orderSubTotalColumn)));
+                        break;
+                    case EnumStandardDocumentType.Enums.SO_SalesOrder:
+                        PrintDocument(action, "Sales Order", p => p.GetGenericDocBOForSalesOrder(GetPrintedColumns(orderNameColumn, orderDescriptionColumn, orderQuantityColumn, orderUnitPriceColumn, orderDiscountColumn, orderDiscountColumn, orderSubTotalColumn)));
+                        break;
+                    case EnumStandardDocumentType.Enums.SO_Invoice:
+                        PrintDocument(action, "Invoice", p => p.GetGenericDocBOForInvoice(GetPrintedColumns(invoiceNameColumn, invoiceDescriptionColumn, invoiceQuantityColumn, invoiceUnitPriceColumn, invoiceDiscountColumn, invoiceDiscountColumn, invoiceSubTotalColumn)));
+                        break;
+                    case EnumStandardDocumentType.Enums.SO_Receipt:
+                        PrintDocument(action, "Sales Receipt", p => p.GetGenericDocBOForReceipt(GetPrintedColumns(invoiceNameColumn, invoiceDescriptionColumn, invoiceQuantityColumn, invoiceUnitPriceColumn, invoiceDiscountColumn, invoiceDiscountColumn, invoiceSubTotalColumn)));
+                        break;
+                    case EnumStandardDocumentType.Enums.SO_CreditNote:
+                        PrintDocument(action, "Credit Note", p => p.GetGenericDocBOForCreditNote(GetPrintedColumns(returnNameColumn, returnDescriptionColumn, returnQuantityColumn, returnUnitPriceColumn, returnDiscountColumn, returnDiscountColumn, returnSubTotalColumn), today));
+                        break;
+                    case EnumStandardDocumentType.Enums.SO_PickList:
+                        PrintDocument(action, "Pick List", p => p.GetGenericDocBOForPickList(GetPrintedColumns(pickNameColumn, pickDescriptionColumn, pickQuantityColumn, pickLocationColumn, pickSublocationColumn)));
+                        break;
+                    case EnumStandardDocumentType.Enums.SO_PackingSlip:
+                        PrintPackingSlips(action, today);
+                        break;
+                    case EnumStandardDocumentType.Enums.SO_BoxOuterLabel:
+                    case EnumStandardDocumentType.Enums.SO_BoxPalletLabel:
+                        PrintBoxLabels(action, doc.Standard.Value == EnumStandardDocumentType.Enums.SO_BoxPalletLabel, today);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// One slip for each shipment, listing the boxes it carries; an order not shipped yet gets
+        /// one slip of all it has packed.
+        /// </summary>
+        private void PrintPackingSlips(EnumPrintTask action, SmartDate today)
+        {
+            List<SalesOrderShipLine> shipments = _SalesOrder.SalesOrderShipLineList.ToList();
+            if (shipments.Count == 0)
+                shipments.Add(null);
+            foreach (SalesOrderShipLine shipment in shipments)
+            {
+                PrintDocument(action, "Packing Slip", p =>
+                {
+                    IEnumerable<PrintSalesOrderPackLine> lines = p.PrintSalesOrderPackLineList;
+                    if (shipment != null)
+                    {
+                        lines = lines.Where(x => shipment.SalesOrderShipContainerList.Any(c => c.ContainerNumber == x.ContainerNumber));
+                        p.StrShippedDateForPackingSlip = StringUtil.GetFormattedDate(shipment.ShippedDate);
+                        p.CarrierForPackingSlip = shipment.Carrier;
+                        p.TrackingNumberForPackingSlip = shipment.TrackingNumber;
+                    }
+                    return p.GetGenericDocBOForPackingSlip(GetPrintedColumns(packNameColumn, packDescriptionColumn, packContainerNumberColumn, packQuantityColumn), lines.ToList(), today);
+                });
+            }
+        }
+
+        /// <summary>
+        /// One label for each packed box: its outside label, or the list of what it holds.
+        /// </summary>
+        private void PrintBoxLabels(EnumPrintTask action, bool contentList, SmartDate today)
+        {
+            List<string> boxes = _SalesOrder.SalesOrderPackLineList.Select(x => x.ContainerNumber).Distinct().OrderBy(x => x).ToList();
+            foreach (string box in boxes)
+            {
+                PrintDocument(action, contentList ? "Box Content List" : "Box Label", p =>
+                {
+                    p.ContainerNumberForBoxPalletLabel = box;
+                    p.TotalContainerNumberForBoxPalletLabel = boxes.Count.ToString();
+                    return contentList
+                        ? p.GetGenericDocBOForBoxPalletLabel(GetPrintedColumns(packNameColumn, packDescriptionColumn, packQuantityColumn), p.PrintSalesOrderPackLineList.Where(x => x.ContainerNumber == box).ToList(), today)
+                        : p.GetGenericDocBOForBoxOuterLabel(today);
+                });
+            }
+        }
+
+        /// <summary>
+        /// The printed line columns in the order the document reads them, as wide as on screen.
+        /// </summary>
+        private static PrintedDocumentColumns GetPrintedColumns(params DataGridViewColumn[] columns)
+        {
+            return new PrintedDocumentColumns(columns.Select(x => new PrintedDocumentColumnInfo(x.Name, x.Width)).ToList(), "SalesOrder");
+        }
+
+        /// <summary>
+        /// Builds the document from a print copy of the order and opens it in the preview, or
+        /// prints or exports it from there.
+        /// </summary>
+        private void PrintDocument(EnumPrintTask action, string documentName, Func<PrintSalesOrder, PrtGenericDocBO> build)
+        {
+            EndEditToDatabinding();
+            if (!ConfigureGenericDoc())
+                return;
+            if (ParentForm != null)
+                ((IFormWithStatusBar)ParentForm).StartProgressBar(LanguageHelper.GetMessage(action == EnumPrintTask.Export ? MessageTemplate.StartExportingDocument : MessageTemplate.StartPrintingDocument, documentName, ""));
+
+            // Built before the preview opens: every document reads the company's header from the server.
+            PrtGenericDocBO document = build(new PrintSalesOrder(_SalesOrder));
+            FmBasePrintPreview preview = new FmBasePrintPreview();
+            if (action == EnumPrintTask.Preview)
+                preview.Show();
+            if (!PreparePrintedDocument(ParentForm, prtGenericDoc, document))
+            {
+                preview.Dispose();
+                return;
+            }
+            preview.LoadDocument(prtGenericDoc, documentName.Replace(" ", "") + "-" + _SalesOrder.OrderNumber);
+            if (action == EnumPrintTask.Export)
+                preview.SaveDoc();
+            else if (action == EnumPrintTask.Print)
+                preview.PrintDoc();
+
+            if (ParentForm != null)
+                ((IFormWithStatusBar)ParentForm).EndProgressBar(EnumStatusBarStatusType.StatusType.Success, LanguageHelper.GetMessage(action == EnumPrintTask.Export ? MessageTemplate.FinishExportingDocument : MessageTemplate.FinishPrintingDocument, documentName, ""));
+            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Sales, UsageTracker.Entity.Sales_SO, action == EnumPrintTask.Export ? UsageTracker.Action.Export : UsageTracker.Action.Print, documentName);
+        }
+
+        #endregion
+
         #region Security
 
         public void RefreshUIFromSecurityRights()
@@ -1099,6 +1504,7 @@ namespace Renrenex.Rapid.Module
 
             bttnNew.Enabled = canChangeOrder;
             bttnSave.Enabled = canChangeOrder;
+            bttnCopy.Enabled = canChangeOrder;
             bttnSticky.Enabled = canChangeOrder;
         }
 
