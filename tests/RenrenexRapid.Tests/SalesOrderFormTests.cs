@@ -1,0 +1,295 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+using Renrenex.Rapid.Base;
+using Renrenex.Rapid.Module;
+using Xunit;
+
+namespace RenrenexRapid.Tests
+{
+	/// <summary>
+	/// 004: the sales order form's own operations, header, ship tab and printed documents. There is
+	/// no database: an operation is done when it fails at the unreachable server.
+	/// </summary>
+	public class SalesOrderFormTests : IDisposable
+	{
+		private const string ServerError = "Cannot connect to SQL Server Browser";
+
+		public SalesOrderFormTests()
+		{
+			TestEnv.UseUnreachableServer();
+			LogInAdministrator();
+			// What the company's preferences hold once read from the database.
+			CompanyPreferences.Instance.LengthUomType = (int)EnumLengthType.Enums.Inches;
+			CompanyPreferences.Instance.WeightUomType = (int)EnumWeightType.Enums.Grams;
+		}
+
+		public void Dispose()
+		{
+			CurrentSession.Logout();
+		}
+
+		/// <summary>
+		/// What a successful login leaves behind, for a user with every right; the login itself
+		/// needs the database.
+		/// </summary>
+		private static void LogInAdministrator()
+		{
+			BindingFlags fields = BindingFlags.Instance | BindingFlags.NonPublic;
+			object identity = Activator.CreateInstance(typeof(AppIdentity), true);
+			typeof(AppIdentity).GetField("_isAuthenticated", fields).SetValue(identity, true);
+			typeof(AppIdentity).GetField("_isAdministrator", fields).SetValue(identity, true);
+			typeof(AppIdentity).GetField("_userId", fields).SetValue(identity, 1);
+			typeof(AppIdentity).GetField("_accessRights", fields).SetValue(identity, Enum.GetValues(typeof(Security.AccessRights)).Cast<Security.AccessRights>().ToList());
+			object principal = Activator.CreateInstance(typeof(AppPrincipal), fields, null, new[] { identity }, null);
+			typeof(CurrentSession).GetProperty("AppPrincipal").GetSetMethod(true).Invoke(null, new[] { principal });
+		}
+
+		/// <summary>
+		/// The main window's part in the tests: it keeps the status bar texts.
+		/// </summary>
+		private class StatusBarForm : Form, IFormWithStatusBar
+		{
+			public readonly List<string> Texts = new List<string>();
+			public void StartProgressBar(string statusText) { Texts.Add(statusText); }
+			public void EndProgressBar(EnumStatusBarStatusType.StatusType type, string statusText) { Texts.Add(statusText); }
+			public void ShowStatusbarText(string text) { Texts.Add(text); }
+			public void ShowStatusbarText(EnumStatusBarStatusType.StatusType type, string text) { Texts.Add(text); }
+		}
+
+		/// <summary>
+		/// A valid order of one line (2 at 10.00), as the header's scheme and terms leave it.
+		/// </summary>
+		private static SalesOrder NewOrder(bool fullWorkflow)
+		{
+			SalesOrder order = SalesOrder.NewSalesOrder(fullWorkflow, true);
+			order.PricingSchemeId = 1;
+			order.PaymentTermsId = 1;
+			SalesOrderLine line = order.SalesOrderLineList.AddNew();
+			line.Quantity = 2m;
+			line.UnitPrice = 10m;
+			return order;
+		}
+
+		/// <summary>
+		/// Marks the order as one read from the database.
+		/// </summary>
+		private static void MarkSaved(SalesOrder order)
+		{
+			typeof(Csla.Core.BusinessBase).GetMethod("MarkOld", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(order, null);
+		}
+
+		/// <summary>
+		/// Shows the order in the sales order screen, as the sales order window holds it, and runs
+		/// the test on it on the UI thread.
+		/// </summary>
+		private static void WithOrder(SalesOrder order, Action<CtrlSalesOrderForm, StatusBarForm> test)
+		{
+			TestEnv.Ui(() =>
+			{
+				using (StatusBarForm window = new StatusBarForm())
+				{
+					window.Size = new System.Drawing.Size(1100, 800);
+					CtrlSalesOrder listing = new CtrlSalesOrder();
+					listing.Dock = DockStyle.Fill;
+					window.Controls.Add(listing);
+					window.Show();
+					listing.Show(ShowPanel.PartialListingWithDetails);
+					listing.ShowRecord(order);
+					test(TestEnv.Find<CtrlSalesOrderForm>(window, "CtrlSalesOrderForm"), window);
+				}
+			});
+		}
+
+		/// <summary>
+		/// Runs the action, pressing the named button of each message box it shows; gives the
+		/// messages shown.
+		/// </summary>
+		private static List<string> Answering(string button, Action action)
+		{
+			List<string> shown = new List<string>();
+			using (Timer timer = new Timer())
+			{
+				timer.Interval = 50;
+				timer.Tick += delegate
+				{
+					DlgPopupDialog dialog = Application.OpenForms.OfType<DlgPopupDialog>().FirstOrDefault(x => x.Visible);
+					if (dialog != null)
+					{
+						shown.Add(TestEnv.Find<Label>(dialog, "lblDialogText").Text);
+						TestEnv.Find<Button>(dialog, button).PerformClick();
+					}
+				};
+				timer.Start();
+				try
+				{
+					action();
+				}
+				catch (Exception ex)
+				{
+					// What escapes a click goes to the program's handler of UI exceptions.
+					StandardExceptionHandler.PublicInstance.HandleException(ex);
+				}
+			}
+			return shown;
+		}
+
+		/// <summary>
+		/// Selects the tab that holds the control, as a user does before clicking it.
+		/// </summary>
+		private static void ShowPageOf(Control control)
+		{
+			TabPage page = control.Parent as TabPage;
+			if (page != null)
+				((TabControl)page.Parent).SelectedTab = page;
+		}
+
+		[Fact]
+		public void Quote_ConvertToOrder_IsOfferedOnceEdited_AndTakesTheNewOrderNumberFromTheServer()
+		{
+			SalesOrder quote = SalesOrder.NewSalesQuote(false, false);
+			quote.MarkAsClean();
+			WithOrder(quote, (form, window) =>
+			{
+				Button convert = TestEnv.Find<Button>(form, "ctrlConvertToOrder");
+				Assert.True(convert.Visible);
+				Assert.False(convert.Enabled);
+				Assert.False(TestEnv.Find<Button>(form, "ctrlCancelOrder").Visible);
+
+				quote.PONumber = "PO-7";
+				Assert.True(convert.Enabled);
+				List<string> shown = Answering("bttnProceed", convert.PerformClick);
+
+				Assert.Contains(shown, x => x.Contains(ServerError));
+				Assert.Contains("Failed to convert quote.  Changes are NOT saved.  Please try again.", window.Texts);
+				Assert.Equal("Quote", TestEnv.Find<TextBox>(form, "ctrlOrderStatus").Text);
+			});
+		}
+
+		/// <summary>
+		/// The order states in which each operation is offered: a simple order, a full one with an
+		/// invoice, one fully shipped with a return to refund and restock, one that ships nothing,
+		/// and one already saved.
+		/// </summary>
+		private static SalesOrder OrderFor(string state)
+		{
+			SalesOrder order = NewOrder(state != "simple");
+			switch (state)
+			{
+				case "invoiced":
+					order.AutoInvoice = false;
+					SalesOrderInvoiceLine invoiceLine = order.SalesOrderInvoiceLineList.AddNew();
+					invoiceLine.Quantity = 2m;
+					invoiceLine.UnitPrice = 10m;
+					break;
+				case "returned":
+					SalesOrderReturnLine returnLine = order.SalesOrderReturnLineList.AddNew();
+					returnLine.Quantity = 1m;
+					returnLine.UnitPrice = 10m;
+					order.SalesOrderRestockLineList.AddNew().Quantity = 1m;
+					order.OrderStatus = (int)EnumSalesOrderStatus.Enums.FullyShipped;
+					break;
+				case "not shipping":
+					order.ShowShipping = false;
+					break;
+				case "saved":
+					MarkSaved(order);
+					break;
+			}
+			return order;
+		}
+
+		[Theory]
+		[InlineData("ctrlSWComplete", "EnableSWComplete", "simple", "Failed to complete order.")]
+		[InlineData("ctrlSWPay", "EnableSWPaid", "simple", "Failed to pay order.")]
+		[InlineData("ctrlSWCompleteAndPay", "EnableCompleteOrderAndPay", "simple", "Failed to complete order.")]
+		[InlineData("ctrlQuickPick", "EnableEditPick", "invoiced", null)]
+		[InlineData("ctrlQuickPack", "EnableEditPack", "invoiced", null)]
+		[InlineData("ctrlQuickShip", "EnableEditShip", "invoiced", null)]
+		[InlineData("ctrlQuickInvoice", "EnableEditInvoice", "invoiced", null)]
+		[InlineData("ctrlPaid", "EnablePaid", "invoiced", "Failed to pay order.")]
+		[InlineData("ctrlRefund", "EnableRefund", "returned", "Failed to refund returns.")]
+		[InlineData("ctrlRestockAll", "EnableRestockAll", "returned", "Failed to restock.")]
+		[InlineData("ctrlNoShippingComplete", "EnableNoShippingComplete", "not shipping", "Failed to complete order.")]
+		[InlineData("ctrlCancelOrder", "EnableCancelOrder", "saved", "Failed to update order.")]
+		public void Operation_IsEnabledAsTheOrderSays_AndRunsThroughToTheServer(string buttonName, string enableProperty, string state, string failedText)
+		{
+			SalesOrder order = OrderFor(state);
+			WithOrder(order, (form, window) =>
+			{
+				Button button = TestEnv.Find<Button>(form, buttonName);
+				PropertyInfo enable = typeof(SalesOrder).GetProperty(enableProperty);
+				Assert.True((bool)enable.GetValue(order));
+				Assert.True(button.Enabled);
+
+				ShowPageOf(button);
+				List<string> shown = Answering("bttnProceed", button.PerformClick);
+				Assert.Contains(shown, x => x.Contains(ServerError));
+				if (failedText != null)
+					Assert.Contains(failedText + "  Changes are NOT saved.  Please try again.", window.Texts);
+
+				// A cancelled order is offered none of these but re-opening.
+				SalesOrder cancelled = OrderFor(state);
+				cancelled.OrderStatus = (int)EnumSalesOrderStatus.Enums.Cancelled;
+				form.ShowRecord(cancelled, true);
+				Assert.Equal((bool)enable.GetValue(cancelled), button.Enabled);
+			});
+		}
+		[Theory]
+		[InlineData("bttnProceed", EnumSalesOrderStatus.Enums.FullyShipped)]
+		[InlineData("bttnCancel", EnumSalesOrderStatus.Enums.Open)]
+		public void ShippingTheLastBox_AsksToCompleteTheOrder_AndYesCompletesIt(string answer, EnumSalesOrderStatus.Enums status)
+		{
+			// Shipping a box reads the cost of what it holds from the server, and completing reads
+			// the payment terms, so the one shipment here carries no box and the order has no terms.
+			SalesOrder order = NewOrder(true);
+			order.PaymentTermsId = null;
+			SalesOrderShipLine shipLine = order.SalesOrderShipLineList.AddNew();
+			WithOrder(order, (form, window) =>
+			{
+				// The ship button of the line runs this before the save.
+				object shipParameter = Activator.CreateInstance(typeof(CtrlSalesOrderForm).GetNestedType("PreSaveOperationShipParam", BindingFlags.NonPublic), shipLine.SalesOrderShipLineId);
+				bool shipped = false;
+				List<string> shown = Answering(answer, () => shipped = form.PreSaveOperationShip(shipParameter));
+
+				Assert.True(shipped);
+				Assert.True(shipLine.IsShipped);
+				Assert.Equal(new[] { "Mark order as Fully Shipped?" }, shown);
+				Assert.Equal((int)status, order.OrderStatus);
+			});
+		}
+		[Theory]
+		[InlineData("Sales Quote", "Sales Quote")]
+		[InlineData("Sales Order", "Sales Order")]
+		[InlineData("Pick List", "Pick List")]
+		[InlineData("Packing Slip", "Packing Slip")]
+		[InlineData("Box Label", "Box Label")]
+		[InlineData("Box Content List", "Box Content List")]
+		[InlineData("Invoice", "Invoice")]
+		[InlineData("Receipt", "Sales Receipt")]
+		[InlineData("Credit Note", "Credit Note")]
+		public void PrintMenu_BuildsEachDocumentOfTheOrder_ReadingTheCompanyHeaderFromTheServer(string document, string title)
+		{
+			SalesOrder order = NewOrder(true);
+			SalesOrderPackLine packLine = order.SalesOrderPackLineList.AddNew();
+			packLine.Quantity = 2m;
+			packLine.ContainerNumber = "1";
+			WithOrder(order, (form, window) =>
+			{
+				ToolStripSplitButton print = (ToolStripSplitButton)TestEnv.Find<ToolStrip>(form, "ctrlFormToolbar").Items["bttnPrint"];
+				ToolStripMenuItem documentItem = print.DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == document);
+				ToolStripItem preview = documentItem.DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == "Print Preview");
+				List<string> shown = Answering("bttnProceed", preview.PerformClick);
+
+				// Every document starts with the company's header, which is read from the server.
+				Assert.Contains("Printing " + title + " document ...", window.Texts);
+				Assert.Contains(shown, x => x.Contains(ServerError));
+				Assert.Empty(Application.OpenForms.OfType<FmBasePrintPreview>());
+			});
+		}
+	}
+}
