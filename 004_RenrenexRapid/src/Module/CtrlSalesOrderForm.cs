@@ -311,6 +311,14 @@ namespace Renrenex.Rapid.Module
             RefreshDGVFormatting();
             _SalesOrder.PropertyChanged += _SalesOrder_PropertyChanged;
 
+            // Mono's grid moves the binding to the row it had when its list is replaced, and fails
+            // on a shorter list unless it shows no row at all, so the new-line rows are taken away
+            // while the lists change.
+            Dictionary<RenrenexDataGridView, bool> addsRows = GetTables().ToDictionary(x => x, x => x.AllowUserToAddRows);
+            foreach (RenrenexDataGridView table in GetTables())
+            {
+                table.AllowUserToAddRows = false;
+            }
             salesOrderBindingSource.DataSource = _SalesOrder;
             salesOrderLineListBindingSource.DataSource = _SalesOrder.SalesOrderLineList;
             salesOrderPickLineListBindingSource.DataSource = _SalesOrder.SalesOrderPickLineList;
@@ -319,6 +327,10 @@ namespace Renrenex.Rapid.Module
             salesOrderInvoiceLineListBindingSource.DataSource = _SalesOrder.SalesOrderInvoiceLineList;
             salesOrderReturnLineListBindingSource.DataSource = _SalesOrder.SalesOrderReturnLineList;
             salesOrderRestockLineListBindingSource.DataSource = _SalesOrder.SalesOrderRestockLineList;
+            foreach (RenrenexDataGridView table in GetTables())
+            {
+                table.AllowUserToAddRows = addsRows[table];
+            }
 
             foreach (BindingSource bs in BindingSources)
             {
@@ -1212,15 +1224,13 @@ namespace Renrenex.Rapid.Module
             if (!bttnCopy.Enabled)
                 return;
             EndEditToDatabinding();
-            // NewRecord replaces _SalesOrder with a new order, which then copies the one shown.
-            var original = _SalesOrder;
-            if (original == null || ParentListing.NewRecord() != NavigationResult.OK)
-                return;
-            _SalesOrder.CloneFrom(original);
-            // The copy is a new order, not a version of the one copied.
-            _SalesOrder.MaxVersion = -1;
-            RebindSalesOrder(_SalesOrder);
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Sales, UsageTracker.Entity.Sales_SO, UsageTracker.Action.Duplicate);
+            // The copy is made off the screen, then shown as a new order, not a version of the one
+            // copied.
+            SalesOrder copy = SalesOrder.NewSalesOrder();
+            copy.CloneFrom(_SalesOrder);
+            copy.MaxVersion = -1;
+            if (ShowRecord(copy, false) == NavigationResult.OK)
+                UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Sales, UsageTracker.Entity.Sales_SO, UsageTracker.Action.Duplicate);
         }
 
         private void createPOToolStripMenuItem_Click(object sender, EventArgs e)
