@@ -232,11 +232,11 @@ namespace RenrenexRapid.Tests
 				if (failedText != null)
 					Assert.Contains(failedText + "  Changes are NOT saved.  Please try again.", window.Texts);
 
-				// A cancelled order is offered none of these but re-opening.
-				SalesOrder cancelled = OrderFor(state);
-				cancelled.OrderStatus = (int)EnumSalesOrderStatus.Enums.Cancelled;
-				form.ShowRecord(cancelled, true);
-				Assert.Equal((bool)enable.GetValue(cancelled), button.Enabled);
+				// An older version of the order may not be changed.
+				SalesOrder older = OrderFor(state);
+				older.MaxVersion = 1;
+				form.ShowRecord(older, true);
+				Assert.Equal((bool)enable.GetValue(older), button.Enabled);
 			});
 		}
 		[Theory]
@@ -289,6 +289,86 @@ namespace RenrenexRapid.Tests
 				Assert.Contains("Printing " + title + " document ...", window.Texts);
 				Assert.Contains(shown, x => x.Contains(ServerError));
 				Assert.Empty(Application.OpenForms.OfType<FmBasePrintPreview>());
+			});
+		}
+		[Fact]
+		public void CopySO_ShowsANewOpenOrderWithTheLinesAndDetailsOfTheOneShown()
+		{
+			SalesOrder order = NewOrder(true);
+			order.PONumber = "PO-9";
+			order.OrderNumber = "SO-1";
+			order.OrderStatus = (int)EnumSalesOrderStatus.Enums.InProgress;
+			order.MarkAsClean();
+			MarkSaved(order);
+			WithOrder(order, (form, window) =>
+			{
+				ToolStripItemCollection toolbar = TestEnv.Find<ToolStrip>(form, "ctrlFormToolbar").Items;
+				Assert.True(toolbar["bttnVersions"].Enabled);
+				((ToolStripSplitButton)toolbar["bttnCopy"]).DropDownItems["copyOrderToolStripMenuItem"].PerformClick();
+
+				Assert.Equal("PO-9", TestEnv.Find<TextBox>(form, "ctrlPONumber").Text);
+				Assert.Equal("", TestEnv.Find<TextBox>(form, "ctrlOrderNumber").Text);
+				Assert.Equal("Open", TestEnv.Find<TextBox>(form, "ctrlOrderStatus").Text);
+				SalesOrderLine copied = (SalesOrderLine)TestEnv.Find<DataGridView>(form, "ctrlOrderTable").Rows[0].DataBoundItem;
+				Assert.NotSame(order.SalesOrderLineList[0], copied);
+				Assert.Equal(20m, copied.SubTotal);
+				Assert.False(toolbar["bttnVersions"].Enabled);
+			});
+		}
+		[Fact]
+		public void ShipTab_ContainerColumn_OffersThePackedBoxesOfTheOrder()
+		{
+			SalesOrder order = NewOrder(true);
+			foreach (string box in new[] { "2", "1", "2" })
+			{
+				SalesOrderPackLine packLine = order.SalesOrderPackLineList.AddNew();
+				packLine.Quantity = 1m;
+				packLine.ContainerNumber = box;
+			}
+			order.SalesOrderShipLineList.AddNew();
+			WithOrder(order, (form, window) =>
+			{
+				DataGridView ship = TestEnv.Find<DataGridView>(form, "ctrlShipTable");
+				ShowPageOf(ship);
+				window.Activate();
+				ship.Focus();
+				ship.CurrentCell = ship[0, 0];
+				ship.BeginEdit(true);
+				CtrlContainerNumbers editor = (CtrlContainerNumbers)ship.EditingControl;
+				editor.Focus();
+				Application.DoEvents();
+				Assert.Same(order, editor.SO);
+				Assert.Equal(new[] { "1", "2" }, TestEnv.Find<CheckedListBox>(editor.Subform, "checkedListBox1").Items.Cast<string>());
+			});
+		}
+		[Fact]
+		public void Versions_OfASavedOrder_AreListedFromTheServer()
+		{
+			SalesOrder order = NewOrder(true);
+			order.MarkAsClean();
+			MarkSaved(order);
+			WithOrder(order, (form, window) =>
+			{
+				ToolStripItem versions = TestEnv.Find<ToolStrip>(form, "ctrlFormToolbar").Items["bttnVersions"];
+				List<string> shown = Answering("bttnProceed", versions.PerformClick);
+
+				Assert.Contains(shown, x => x.Contains(ServerError));
+			});
+		}
+
+		[Fact]
+		public void Header_ShowsTheOrdersTaxes_TheSecondOnlyWhenTheOrderHasOne()
+		{
+			SalesOrder order = NewOrder(false);
+			order.Tax1Name = "GST";
+			WithOrder(order, (form, window) =>
+			{
+				Assert.Equal("GST", TestEnv.Find<Label>(form, "lblSWTax1").Text);
+				Assert.False(TestEnv.Find<Control>(form, "ctrlSWTax2").Visible);
+
+				order.Tax2Name = "PST";
+				Assert.Equal("PST", TestEnv.Find<Label>(form, "lblSWTax2").Text);
+				Assert.True(TestEnv.Find<Control>(form, "ctrlSWTax2").Visible);
 			});
 		}
 	}
