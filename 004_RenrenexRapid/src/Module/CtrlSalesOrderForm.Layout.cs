@@ -931,10 +931,10 @@ namespace Renrenex.Rapid.Module
             this.orderDiscountColumn,
             this.orderSubTotalColumn});
             this.ctrlOrderTable.DataSource = this.salesOrderLineListBindingSource;
-            this.ctrlOrderTable.Location = new System.Drawing.Point(5, 5);
+            this.ctrlOrderTable.Location = new System.Drawing.Point(5, 31);
             this.ctrlOrderTable.Name = "ctrlOrderTable";
             this.ctrlOrderTable.RowHeadersWidth = 25;
-            this.ctrlOrderTable.Size = new System.Drawing.Size(765, 145);
+            this.ctrlOrderTable.Size = new System.Drawing.Size(765, 119);
             this.ctrlOrderTable.TabIndex = 0;
             this.ctrlOrderTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             this.ctrlOrderTable.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ctrlOrderTable_MouseUp);
@@ -1105,8 +1105,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlNoShippingComplete
             // 
-            this.ctrlNoShippingComplete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctrlNoShippingComplete.Location = new System.Drawing.Point(445, 207);
+            this.ctrlNoShippingComplete.Location = new System.Drawing.Point(5, 4);
             this.ctrlNoShippingComplete.Name = "ctrlNoShippingComplete";
             this.ctrlNoShippingComplete.Size = new System.Drawing.Size(90, 23);
             this.ctrlNoShippingComplete.TabIndex = 7;
@@ -1139,10 +1138,10 @@ namespace Renrenex.Rapid.Module
             this.pickLocationColumn,
             this.pickSublocationColumn});
             this.ctrlPickTable.DataSource = this.salesOrderPickLineListBindingSource;
-            this.ctrlPickTable.Location = new System.Drawing.Point(5, 5);
+            this.ctrlPickTable.Location = new System.Drawing.Point(5, 31);
             this.ctrlPickTable.Name = "ctrlPickTable";
             this.ctrlPickTable.RowHeadersWidth = 25;
-            this.ctrlPickTable.Size = new System.Drawing.Size(765, 195);
+            this.ctrlPickTable.Size = new System.Drawing.Size(765, 169);
             this.ctrlPickTable.TabIndex = 0;
             this.ctrlPickTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             // 
@@ -1203,8 +1202,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlQuickPick
             // 
-            this.ctrlQuickPick.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctrlQuickPick.Location = new System.Drawing.Point(445, 207);
+            this.ctrlQuickPick.Location = new System.Drawing.Point(5, 4);
             this.ctrlQuickPick.Name = "ctrlQuickPick";
             this.ctrlQuickPick.Size = new System.Drawing.Size(90, 23);
             this.ctrlQuickPick.TabIndex = 2;
@@ -1236,10 +1234,10 @@ namespace Renrenex.Rapid.Module
             this.packQuantityColumn,
             this.packContainerNumberColumn});
             this.ctrlPackTable.DataSource = this.salesOrderPackLineListBindingSource;
-            this.ctrlPackTable.Location = new System.Drawing.Point(5, 5);
+            this.ctrlPackTable.Location = new System.Drawing.Point(5, 31);
             this.ctrlPackTable.Name = "ctrlPackTable";
             this.ctrlPackTable.RowHeadersWidth = 25;
-            this.ctrlPackTable.Size = new System.Drawing.Size(765, 195);
+            this.ctrlPackTable.Size = new System.Drawing.Size(765, 169);
             this.ctrlPackTable.TabIndex = 0;
             this.ctrlPackTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             // 
@@ -1292,8 +1290,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlQuickPack
             // 
-            this.ctrlQuickPack.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctrlQuickPack.Location = new System.Drawing.Point(445, 207);
+            this.ctrlQuickPack.Location = new System.Drawing.Point(5, 4);
             this.ctrlQuickPack.Name = "ctrlQuickPack";
             this.ctrlQuickPack.Size = new System.Drawing.Size(90, 23);
             this.ctrlQuickPack.TabIndex = 2;
@@ -1326,10 +1323,10 @@ namespace Renrenex.Rapid.Module
             this.shipTrackingNumberColumn,
             this.shipIsShippedColumn});
             this.ctrlShipTable.DataSource = this.salesOrderShipLineListBindingSource;
-            this.ctrlShipTable.Location = new System.Drawing.Point(5, 5);
+            this.ctrlShipTable.Location = new System.Drawing.Point(5, 31);
             this.ctrlShipTable.Name = "ctrlShipTable";
             this.ctrlShipTable.RowHeadersWidth = 25;
-            this.ctrlShipTable.Size = new System.Drawing.Size(765, 195);
+            this.ctrlShipTable.Size = new System.Drawing.Size(765, 169);
             this.ctrlShipTable.TabIndex = 0;
             this.ctrlShipTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             // 
@@ -1389,8 +1386,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlQuickShip
             // 
-            this.ctrlQuickShip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctrlQuickShip.Location = new System.Drawing.Point(445, 207);
+            this.ctrlQuickShip.Location = new System.Drawing.Point(5, 4);
             this.ctrlQuickShip.Name = "ctrlQuickShip";
             this.ctrlQuickShip.Size = new System.Drawing.Size(90, 23);
             this.ctrlQuickShip.TabIndex = 2;
@@ -1431,10 +1427,10 @@ namespace Renrenex.Rapid.Module
             this.invoiceDiscountColumn,
             this.invoiceSubTotalColumn});
             this.ctrlInvoiceTable.DataSource = this.salesOrderInvoiceLineListBindingSource;
-            this.ctrlInvoiceTable.Location = new System.Drawing.Point(5, 5);
+            this.ctrlInvoiceTable.Location = new System.Drawing.Point(5, 31);
             this.ctrlInvoiceTable.Name = "ctrlInvoiceTable";
             this.ctrlInvoiceTable.RowHeadersWidth = 25;
-            this.ctrlInvoiceTable.Size = new System.Drawing.Size(765, 195);
+            this.ctrlInvoiceTable.Size = new System.Drawing.Size(765, 169);
             this.ctrlInvoiceTable.TabIndex = 0;
             this.ctrlInvoiceTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             // 
@@ -1561,8 +1557,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlQuickInvoice
             // 
-            this.ctrlQuickInvoice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctrlQuickInvoice.Location = new System.Drawing.Point(445, 207);
+            this.ctrlQuickInvoice.Location = new System.Drawing.Point(5, 4);
             this.ctrlQuickInvoice.Name = "ctrlQuickInvoice";
             this.ctrlQuickInvoice.Size = new System.Drawing.Size(90, 23);
             this.ctrlQuickInvoice.TabIndex = 5;
@@ -1572,8 +1567,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlPaid
             // 
-            this.ctrlPaid.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctrlPaid.Location = new System.Drawing.Point(445, 232);
+            this.ctrlPaid.Location = new System.Drawing.Point(100, 4);
             this.ctrlPaid.Name = "ctrlPaid";
             this.ctrlPaid.Size = new System.Drawing.Size(90, 23);
             this.ctrlPaid.TabIndex = 6;
@@ -1609,10 +1603,10 @@ namespace Renrenex.Rapid.Module
             this.returnDiscountColumn,
             this.returnSubTotalColumn});
             this.ctrlReturnTable.DataSource = this.salesOrderReturnLineListBindingSource;
-            this.ctrlReturnTable.Location = new System.Drawing.Point(5, 5);
+            this.ctrlReturnTable.Location = new System.Drawing.Point(5, 31);
             this.ctrlReturnTable.Name = "ctrlReturnTable";
             this.ctrlReturnTable.RowHeadersWidth = 25;
-            this.ctrlReturnTable.Size = new System.Drawing.Size(765, 195);
+            this.ctrlReturnTable.Size = new System.Drawing.Size(765, 169);
             this.ctrlReturnTable.TabIndex = 0;
             this.ctrlReturnTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             // 
@@ -1700,8 +1694,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlRefund
             // 
-            this.ctrlRefund.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctrlRefund.Location = new System.Drawing.Point(445, 207);
+            this.ctrlRefund.Location = new System.Drawing.Point(5, 4);
             this.ctrlRefund.Name = "ctrlRefund";
             this.ctrlRefund.Size = new System.Drawing.Size(90, 23);
             this.ctrlRefund.TabIndex = 3;
@@ -1735,10 +1728,10 @@ namespace Renrenex.Rapid.Module
             this.restockSublocationColumn,
             this.restockHasRestockedColumn});
             this.ctrlRestockTable.DataSource = this.salesOrderRestockLineListBindingSource;
-            this.ctrlRestockTable.Location = new System.Drawing.Point(5, 5);
+            this.ctrlRestockTable.Location = new System.Drawing.Point(5, 31);
             this.ctrlRestockTable.Name = "ctrlRestockTable";
             this.ctrlRestockTable.RowHeadersWidth = 25;
-            this.ctrlRestockTable.Size = new System.Drawing.Size(765, 195);
+            this.ctrlRestockTable.Size = new System.Drawing.Size(765, 169);
             this.ctrlRestockTable.TabIndex = 0;
             this.ctrlRestockTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             // 
@@ -1806,8 +1799,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlRestockAll
             // 
-            this.ctrlRestockAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctrlRestockAll.Location = new System.Drawing.Point(445, 207);
+            this.ctrlRestockAll.Location = new System.Drawing.Point(5, 4);
             this.ctrlRestockAll.Name = "ctrlRestockAll";
             this.ctrlRestockAll.Size = new System.Drawing.Size(90, 23);
             this.ctrlRestockAll.TabIndex = 2;
@@ -1851,10 +1843,10 @@ namespace Renrenex.Rapid.Module
             this.swOrderDiscountColumn,
             this.swOrderSubTotalColumn});
             this.ctrlSWOrderTable.DataSource = this.salesOrderLineListBindingSource;
-            this.ctrlSWOrderTable.Location = new System.Drawing.Point(5, 5);
+            this.ctrlSWOrderTable.Location = new System.Drawing.Point(5, 31);
             this.ctrlSWOrderTable.Name = "ctrlSWOrderTable";
             this.ctrlSWOrderTable.RowHeadersWidth = 25;
-            this.ctrlSWOrderTable.Size = new System.Drawing.Size(765, 145);
+            this.ctrlSWOrderTable.Size = new System.Drawing.Size(765, 119);
             this.ctrlSWOrderTable.TabIndex = 0;
             this.ctrlSWOrderTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             this.ctrlSWOrderTable.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ctrlOrderTable_MouseUp);
@@ -2003,8 +1995,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlSWComplete
             // 
-            this.ctrlSWComplete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctrlSWComplete.Location = new System.Drawing.Point(445, 207);
+            this.ctrlSWComplete.Location = new System.Drawing.Point(5, 4);
             this.ctrlSWComplete.Name = "ctrlSWComplete";
             this.ctrlSWComplete.Size = new System.Drawing.Size(90, 23);
             this.ctrlSWComplete.TabIndex = 6;
@@ -2014,8 +2005,7 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlSWPay
             // 
-            this.ctrlSWPay.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctrlSWPay.Location = new System.Drawing.Point(445, 232);
+            this.ctrlSWPay.Location = new System.Drawing.Point(100, 4);
             this.ctrlSWPay.Name = "ctrlSWPay";
             this.ctrlSWPay.Size = new System.Drawing.Size(90, 23);
             this.ctrlSWPay.TabIndex = 7;
@@ -2025,10 +2015,9 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlSWCompleteAndPay
             // 
-            this.ctrlSWCompleteAndPay.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctrlSWCompleteAndPay.Location = new System.Drawing.Point(445, 257);
+            this.ctrlSWCompleteAndPay.Location = new System.Drawing.Point(195, 4);
             this.ctrlSWCompleteAndPay.Name = "ctrlSWCompleteAndPay";
-            this.ctrlSWCompleteAndPay.Size = new System.Drawing.Size(90, 23);
+            this.ctrlSWCompleteAndPay.Size = new System.Drawing.Size(110, 23);
             this.ctrlSWCompleteAndPay.TabIndex = 8;
             this.ctrlSWCompleteAndPay.Text = "Complete and Pay";
             this.ctrlSWCompleteAndPay.UseVisualStyleBackColor = true;
