@@ -24,30 +24,12 @@ namespace RenrenexRapid.Tests
 		public InventoryDocumentTests()
 		{
 			TestEnv.UseUnreachableServer();
-			// As a successful login leaves the session; the login itself needs the database.
-			BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-			AppIdentity identity = (AppIdentity)Activator.CreateInstance(typeof(AppIdentity), true);
-			typeof(AppIdentity).GetField("_isAuthenticated", flags).SetValue(identity, true);
-			typeof(AppIdentity).GetField("_accessRights", flags).SetValue(identity, Enum.GetValues(typeof(Security.AccessRights)).Cast<Security.AccessRights>().ToList());
-			AppPrincipal principal = (AppPrincipal)Activator.CreateInstance(typeof(AppPrincipal), flags, null, new object[] { identity }, null);
-			typeof(CurrentSession).GetProperty("AppPrincipal").GetSetMethod(true).Invoke(null, new object[] { principal });
-			Csla.ApplicationContext.User = principal;
+			TestEnv.LogInAdministrator();
 		}
 
 		public void Dispose()
 		{
 			CurrentSession.Logout();
-		}
-
-		/// <summary>
-		/// A window with a status bar, as the main window is for the screens it holds.
-		/// </summary>
-		private class Host : Form, IFormWithStatusBar
-		{
-			public void StartProgressBar(string statusText) { }
-			public void EndProgressBar(EnumStatusBarStatusType.StatusType type, string statusText) { }
-			public void ShowStatusbarText(string text) { }
-			public void ShowStatusbarText(EnumStatusBarStatusType.StatusType type, string text) { }
 		}
 
 		/// <summary>
@@ -59,7 +41,7 @@ namespace RenrenexRapid.Tests
 			List<string> messages = new List<string>();
 			TestEnv.Ui(() =>
 			{
-				using (Host host = new Host())
+				using (TestEnv.StatusBarWindow host = new TestEnv.StatusBarWindow())
 				using (Timer timer = new Timer())
 				{
 					if (control != null)

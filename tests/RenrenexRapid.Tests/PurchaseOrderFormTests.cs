@@ -22,17 +22,6 @@ namespace RenrenexRapid.Tests
 			TestEnv.UseUnreachableServer();
 		}
 
-		/// <summary>
-		/// A window with a status bar, as the main window that hosts the screens is.
-		/// </summary>
-		private class StatusBarWindow : Form, IFormWithStatusBar
-		{
-			public void StartProgressBar(string statusText) { }
-			public void EndProgressBar(EnumStatusBarStatusType.StatusType type, string statusText) { }
-			public void ShowStatusbarText(string text) { }
-			public void ShowStatusbarText(EnumStatusBarStatusType.StatusType type, string text) { }
-		}
-
 		[Fact]
 		public void PurchaseOrderScreen_OpenedAsTheMenuDoes_LoadsBeforeAnOrderIsBound_ThenShowsANewOpenOrder()
 		{
@@ -44,7 +33,7 @@ namespace RenrenexRapid.Tests
 				Application.ThreadException += record;
 				try
 				{
-					using (StatusBarWindow window = new StatusBarWindow())
+					using (TestEnv.StatusBarWindow window = new TestEnv.StatusBarWindow())
 					{
 						// As the menu's tab change does: the screen joins the shown window, and its
 						// order form loads, before any order is bound.
@@ -82,7 +71,7 @@ namespace RenrenexRapid.Tests
 			{
 				TestEnv.Ui(() =>
 				{
-					using (StatusBarWindow window = new StatusBarWindow())
+					using (TestEnv.StatusBarWindow window = new TestEnv.StatusBarWindow())
 					{
 						CtrlPurchaseOrderForm detail = new CtrlPurchaseOrderForm();
 						detail.Dock = DockStyle.Fill;

@@ -21,7 +21,7 @@ namespace RenrenexRapid.Tests
 		public SalesOrderFormTests()
 		{
 			TestEnv.UseUnreachableServer();
-			LogInAdministrator();
+			TestEnv.LogInAdministrator();
 			// What the company's preferences hold once read from the database.
 			CompanyPreferences.Instance.LengthUomType = (int)EnumLengthType.Enums.Inches;
 			CompanyPreferences.Instance.WeightUomType = (int)EnumWeightType.Enums.Grams;
@@ -30,34 +30,6 @@ namespace RenrenexRapid.Tests
 		public void Dispose()
 		{
 			CurrentSession.Logout();
-		}
-
-		/// <summary>
-		/// What a successful login leaves behind, for a user with every right; the login itself
-		/// needs the database.
-		/// </summary>
-		private static void LogInAdministrator()
-		{
-			BindingFlags fields = BindingFlags.Instance | BindingFlags.NonPublic;
-			object identity = Activator.CreateInstance(typeof(AppIdentity), true);
-			typeof(AppIdentity).GetField("_isAuthenticated", fields).SetValue(identity, true);
-			typeof(AppIdentity).GetField("_isAdministrator", fields).SetValue(identity, true);
-			typeof(AppIdentity).GetField("_userId", fields).SetValue(identity, 1);
-			typeof(AppIdentity).GetField("_accessRights", fields).SetValue(identity, Enum.GetValues(typeof(Security.AccessRights)).Cast<Security.AccessRights>().ToList());
-			object principal = Activator.CreateInstance(typeof(AppPrincipal), fields, null, new[] { identity }, null);
-			typeof(CurrentSession).GetProperty("AppPrincipal").GetSetMethod(true).Invoke(null, new[] { principal });
-		}
-
-		/// <summary>
-		/// The main window's part in the tests: it keeps the status bar texts.
-		/// </summary>
-		private class StatusBarForm : Form, IFormWithStatusBar
-		{
-			public readonly List<string> Texts = new List<string>();
-			public void StartProgressBar(string statusText) { Texts.Add(statusText); }
-			public void EndProgressBar(EnumStatusBarStatusType.StatusType type, string statusText) { Texts.Add(statusText); }
-			public void ShowStatusbarText(string text) { Texts.Add(text); }
-			public void ShowStatusbarText(EnumStatusBarStatusType.StatusType type, string text) { Texts.Add(text); }
 		}
 
 		/// <summary>
@@ -86,11 +58,11 @@ namespace RenrenexRapid.Tests
 		/// Shows the order in the sales order screen, as the sales order window holds it, and runs
 		/// the test on it on the UI thread.
 		/// </summary>
-		private static void WithOrder(SalesOrder order, Action<CtrlSalesOrderForm, StatusBarForm> test)
+		private static void WithOrder(SalesOrder order, Action<CtrlSalesOrderForm, TestEnv.StatusBarWindow> test)
 		{
 			TestEnv.Ui(() =>
 			{
-				using (StatusBarForm window = new StatusBarForm())
+				using (TestEnv.StatusBarWindow window = new TestEnv.StatusBarWindow())
 				{
 					window.Size = new System.Drawing.Size(1100, 800);
 					CtrlSalesOrder listing = new CtrlSalesOrder();
@@ -116,7 +88,7 @@ namespace RenrenexRapid.Tests
 				timer.Interval = 50;
 				timer.Tick += delegate
 				{
-					DlgPopupDialog dialog = Application.OpenForms.OfType<DlgPopupDialog>().FirstOrDefault(x => x.Visible);
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && (x is DlgPopupDialog || x is DlgPopupDialogWithLink));
 					if (dialog != null)
 					{
 						shown.Add(TestEnv.Find<Label>(dialog, "lblDialogText").Text);
@@ -290,6 +262,23 @@ namespace RenrenexRapid.Tests
 				Assert.Empty(Application.OpenForms.OfType<FmBasePrintPreview>());
 			});
 		}
+		[Fact]
+		public void PrintMenu_CustomDocument_IsMerged_ButSalesOrdersHaveNoMergeFields()
+		{
+			CustomDocumentCacheObject custom = new CustomDocumentCacheObject();
+			custom.DocumentName = "Order letter";
+			custom.CustomDocumentType = (int)Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.SO_SingleDocument;
+			WithOrder(NewOrder(true), (form, window) =>
+			{
+				CtrlToolbarPrintBttn print = (CtrlToolbarPrintBttn)TestEnv.Find<ToolStrip>(form, "ctrlFormToolbar").Items["bttnPrint"];
+				// As a click on the custom document's Print Preview does.
+				EventHandler clicked = (EventHandler)typeof(CtrlToolbarPrintBttn).GetField("ItemClickedEvent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(print);
+				List<string> shown = Answering("bttnProceed", () => clicked(print, new CtrlToolbarPrintBttn.ItemClickEventArgs(EnumPrintTask.Preview, CtrlToolbarPrintBttn.Doc.CreateCustomDoc(custom))));
+
+				Assert.Single(shown, x => x.StartsWith("Error mail merging document."));
+			});
+		}
+
 		[Fact]
 		public void CopySO_ShowsANewOpenOrderWithTheLinesAndDetailsOfTheOneShown()
 		{

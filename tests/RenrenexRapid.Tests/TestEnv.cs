@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -83,6 +86,36 @@ namespace RenrenexRapid.Tests
 		public static T Find<T>(Control parent, string name) where T : Control
 		{
 			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		/// <summary>
+		/// What a successful login leaves behind, for an administrator with every right; the login
+		/// itself needs the database. Tests that call it log out (CurrentSession.Logout) when done.
+		/// </summary>
+		public static void LogInAdministrator()
+		{
+			BindingFlags fields = BindingFlags.Instance | BindingFlags.NonPublic;
+			object identity = Activator.CreateInstance(typeof(AppIdentity), true);
+			typeof(AppIdentity).GetField("_isAuthenticated", fields).SetValue(identity, true);
+			typeof(AppIdentity).GetField("_isAdministrator", fields).SetValue(identity, true);
+			typeof(AppIdentity).GetField("_userId", fields).SetValue(identity, 1);
+			typeof(AppIdentity).GetField("_accessRights", fields).SetValue(identity, Enum.GetValues(typeof(Security.AccessRights)).Cast<Security.AccessRights>().ToList());
+			AppPrincipal principal = (AppPrincipal)Activator.CreateInstance(typeof(AppPrincipal), fields, null, new[] { identity }, null);
+			typeof(CurrentSession).GetProperty("AppPrincipal").GetSetMethod(true).Invoke(null, new object[] { principal });
+			Csla.ApplicationContext.User = principal;
+		}
+
+		/// <summary>
+		/// A window with a status bar, as the main window that hosts the screens is; it keeps the
+		/// status texts.
+		/// </summary>
+		public class StatusBarWindow : Form, IFormWithStatusBar
+		{
+			public readonly List<string> Texts = new List<string>();
+			public void StartProgressBar(string statusText) { Texts.Add(statusText); }
+			public void EndProgressBar(EnumStatusBarStatusType.StatusType type, string statusText) { Texts.Add(statusText); }
+			public void ShowStatusbarText(string text) { Texts.Add(text); }
+			public void ShowStatusbarText(EnumStatusBarStatusType.StatusType type, string text) { Texts.Add(text); }
 		}
 	}
 }

@@ -1398,6 +1398,11 @@ namespace Renrenex.Rapid.Module
                         break;
                 }
             }
+            else
+            {
+                EndEditToDatabinding();
+                Renrenex.Rapid.Base.CustomDocument.MailMergeLibrary.PrintCustomDocument(action, doc, _SalesOrder);
+            }
         }
 
         /// <summary>
