@@ -156,6 +156,28 @@ namespace Renrenex.Rapid.Base
 			return true;
 			
 		}
+
+		/// <summary>
+		/// Opens the document in the print preview, or prints or exports it from a preview that is
+		/// not shown, then reports it done on the status bar and in the usage statistics.
+		/// </summary>
+		protected void OutputPrintedDocument(EnumPrintTask action, string documentName, string fileName, PrtGenericDocBO genericDoc, UsageTracker.Module module, UsageTracker.Entity entity)
+		{
+			if (!PreparePrintedDocument(this.ParentForm, prtGenericDoc, genericDoc))
+				return;
+			bool export = action == EnumPrintTask.Export;
+			FmBasePrintPreview preview = new FmBasePrintPreview();
+			if (action == EnumPrintTask.Preview)
+				preview.Show();
+			preview.LoadDocument(prtGenericDoc, fileName);
+			if (export)
+				preview.SaveDoc();
+			else if (action == EnumPrintTask.Print)
+				preview.PrintDoc();
+			if (this.ParentForm != null)
+				((IFormWithStatusBar)this.ParentForm).EndProgressBar(EnumStatusBarStatusType.StatusType.Confirmed, LanguageHelper.GetMessage(export ? MessageTemplate.FinishExportingDocument : MessageTemplate.FinishPrintingDocument, documentName, ""));
+			UsageTracker.Instance.QueueUpPerformedAction(module, entity, export ? UsageTracker.Action.Export : UsageTracker.Action.Print, documentName);
+		}
 		
 	}
 }

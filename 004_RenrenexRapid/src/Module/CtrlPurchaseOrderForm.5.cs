@@ -716,34 +716,13 @@ namespace Renrenex.Rapid.Module
         }
 
         /// <summary>
-        /// Shows the document in a preview, or prints or exports it from a hidden one, as the work
-        /// order's documents do.
+        /// Previews, prints or exports the document, as the work order's documents are.
         /// </summary>
         private void PrintDocument(EnumPrintTask action, string documentName, PrtGenericDocBO genericDoc)
         {
-            bool export = action == EnumPrintTask.Export;
             if (this.ParentForm != null)
-                ((IFormWithStatusBar)this.ParentForm).StartProgressBar(LanguageHelper.GetMessage(export ? MessageTemplate.StartExportingDocument : MessageTemplate.StartPrintingDocument, documentName, ""));
-            FmBasePrintPreview fm = new FmBasePrintPreview();
-            if (action == EnumPrintTask.Preview)
-                fm.Show();
-            else
-                fm.Hide();
-
-            if (!PreparePrintedDocument(this.ParentForm, this.prtGenericDoc, genericDoc))
-            {
-                fm.Dispose();
-                return;
-            }
-            fm.LoadDocument(this.prtGenericDoc, documentName.Replace(" ", "") + "-" + this._PurchaseOrder.OrderNumber);
-            if (export)
-                fm.SaveDoc();
-            else if (action == EnumPrintTask.Print)
-                fm.PrintDoc();
-
-            if (this.ParentForm != null)
-                ((IFormWithStatusBar)this.ParentForm).EndProgressBar(EnumStatusBarStatusType.StatusType.Confirmed, LanguageHelper.GetMessage(export ? MessageTemplate.FinishExportingDocument : MessageTemplate.FinishPrintingDocument, documentName, ""));
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Purchase, UsageTracker.Entity.Purchase_PO, export ? UsageTracker.Action.Export : UsageTracker.Action.Print, documentName);
+                ((IFormWithStatusBar)this.ParentForm).StartProgressBar(LanguageHelper.GetMessage(action == EnumPrintTask.Export ? MessageTemplate.StartExportingDocument : MessageTemplate.StartPrintingDocument, documentName, ""));
+            OutputPrintedDocument(action, documentName, documentName.Replace(" ", "") + "-" + this._PurchaseOrder.OrderNumber, genericDoc, UsageTracker.Module.Purchase, UsageTracker.Entity.Purchase_PO);
         }
 
         private void bttnPrint_ButtonClick(object sender, EventArgs e)

@@ -1459,8 +1459,7 @@ namespace Renrenex.Rapid.Module
         }
 
         /// <summary>
-        /// Builds the document from a print copy of the order and opens it in the preview, or
-        /// prints or exports it from there.
+        /// Builds the document from a print copy of the order, then previews, prints or exports it.
         /// </summary>
         private void PrintDocument(EnumPrintTask action, string documentName, Func<PrintSalesOrder, PrtGenericDocBO> build)
         {
@@ -1472,23 +1471,7 @@ namespace Renrenex.Rapid.Module
 
             // Built before the preview opens: every document reads the company's header from the server.
             PrtGenericDocBO document = build(new PrintSalesOrder(_SalesOrder));
-            FmBasePrintPreview preview = new FmBasePrintPreview();
-            if (action == EnumPrintTask.Preview)
-                preview.Show();
-            if (!PreparePrintedDocument(ParentForm, prtGenericDoc, document))
-            {
-                preview.Dispose();
-                return;
-            }
-            preview.LoadDocument(prtGenericDoc, documentName.Replace(" ", "") + "-" + _SalesOrder.OrderNumber);
-            if (action == EnumPrintTask.Export)
-                preview.SaveDoc();
-            else if (action == EnumPrintTask.Print)
-                preview.PrintDoc();
-
-            if (ParentForm != null)
-                ((IFormWithStatusBar)ParentForm).EndProgressBar(EnumStatusBarStatusType.StatusType.Success, LanguageHelper.GetMessage(action == EnumPrintTask.Export ? MessageTemplate.FinishExportingDocument : MessageTemplate.FinishPrintingDocument, documentName, ""));
-            UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Sales, UsageTracker.Entity.Sales_SO, action == EnumPrintTask.Export ? UsageTracker.Action.Export : UsageTracker.Action.Print, documentName);
+            OutputPrintedDocument(action, documentName, documentName.Replace(" ", "") + "-" + _SalesOrder.OrderNumber, document, UsageTracker.Module.Sales, UsageTracker.Entity.Sales_SO);
         }
 
         #endregion

@@ -402,26 +402,7 @@ namespace Renrenex.Rapid.Module
 				StandardExceptionHandler.PublicInstance.HandleException(ex, _CountSheet);
 				return;
 			}
-			if (!PreparePrintedDocument(ParentForm, prtGenericDoc, document))
-			{
-				return;
-			}
-			FmBasePrintPreview preview = new FmBasePrintPreview();
-			if (action == EnumPrintTask.Preview)
-			{
-				preview.Show();
-			}
-			preview.LoadDocument(prtGenericDoc, "CountSheet-" + _CountSheet.CountSheetNumber);
-			if (action == EnumPrintTask.Export)
-			{
-				preview.SaveDoc();
-			}
-			else if (action == EnumPrintTask.Print)
-			{
-				preview.PrintDoc();
-			}
-			((IFormWithStatusBar)ParentForm).EndProgressBar(EnumStatusBarStatusType.StatusType.Confirmed, LanguageHelper.GetMessage(action == EnumPrintTask.Export ? MessageTemplate.FinishExportingDocument : MessageTemplate.FinishPrintingDocument, "Count Sheet", ""));
-			UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_CountSheet, action == EnumPrintTask.Export ? UsageTracker.Action.Export : UsageTracker.Action.Print);
+			OutputPrintedDocument(action, "Count Sheet", "CountSheet-" + _CountSheet.CountSheetNumber, document, UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_CountSheet);
 		}
 
 		private CtrlStyledButton AddButton(CtrlStyledButton button, string name, string text, int left, int width, EventHandler click)
