@@ -150,6 +150,41 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void CountSheetForm_AddedLines_ShowTheirProductAndLocation_AndTakeATypedCount()
+		{
+			CtrlCountSheetForm form = new CtrlCountSheetForm();
+			CountSheetLine bolt = null;
+			Run(form, () =>
+			{
+				form.NewRecord(true);
+				CountSheet sheet = (CountSheet)typeof(CtrlCountSheetForm).GetField("_CountSheet", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+				// As Add Products does with the stock of Bolt M6 and Nut M6 in Main Warehouse and Back Shop.
+				Func<int> add = delegate
+				{
+					sheet.CountSheetLineList.RaiseListChangedEvents = false;
+					bolt = sheet.CountSheetLineList.AddNew();
+					bolt.ProdId = 5;
+					bolt.LocationId = 1;
+					CountSheetLine nut = sheet.CountSheetLineList.AddNew();
+					nut.ProdId = 6;
+					nut.LocationId = 2;
+					sheet.CountSheetLineList.RaiseListChangedEvents = true;
+					sheet.CountSheetLineList.ResetBindings();
+					return 2;
+				};
+				typeof(CtrlCountSheetForm).GetMethod("AddLines", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { add });
+				DataGridView grid = TestEnv.Find<DataGridView>(form, "ctrlLineList");
+				grid.CurrentCell = grid.Rows[0].Cells["CountedQtyColumn"];
+				grid.BeginEdit(true);
+				grid.EditingControl.Text = "7";
+				grid.EndEdit();
+				Assert.Equal(new object[] { 5, 1, 6, 2 }, new object[] { grid.Rows[0].Cells["ProdIdColumn"].Value, grid.Rows[0].Cells["LocationIdColumn"].Value, grid.Rows[1].Cells["ProdIdColumn"].Value, grid.Rows[1].Cells["LocationIdColumn"].Value });
+			});
+
+			Assert.Equal(7m, bolt.CountedQty);
+		}
+
+		[Fact]
 		public void StockTransfer_AddByLocations_AsksForLocationsAndReachesTheDatabase()
 		{
 			List<string> messages = Run(null, () =>

@@ -448,7 +448,7 @@ namespace Renrenex.Rapid.Module
 			SuspendLayout();
 
 			countSheetBindingSource.DataSource = typeof(CountSheet);
-			lineListBindingSource.DataSource = typeof(CountSheetLineList);
+			lineListBindingSource.DataSource = typeof(CountSheetLine);
 			errorProvider1.DataSource = countSheetBindingSource;
 
 			// 
