@@ -228,6 +228,39 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void WorkOrderForm_GridsKeepTheirNewRows_ThroughAnOrderWithLines_AndAfterIt()
+		{
+			WorkOrder order = WorkOrder.NewWorkOrder();
+			WorkOrderLine assembly = order.WorkOrderLineList.AddNew();
+			assembly.ProdId = 5;
+			assembly.WorkOrderLineList.AddNew().ProdId = 7;
+			assembly.WorkOrderLineList.AddNew().ProdId = 8;
+			order.WorkOrderLineList.AddNew().ProdId = 6;
+			CtrlWorkOrderForm form = new CtrlWorkOrderForm();
+			List<string> messages = Run(form, () =>
+			{
+				Assert.Equal(NavigationResult.OK, form.ShowRecord(order, true, false));
+				DataGridView lines = TestEnv.Find<DataGridView>(form, "ctrlWorkOrderLineTable");
+				Assert.Equal(3, lines.Rows.Count);
+				// The tree shows the components of the chosen line, then of one without any.
+				TreeView tree = TestEnv.Find<TreeView>(form, "ctrlTreeView");
+				tree.SelectedNode = tree.Nodes[0].Nodes[0];
+				lines.CurrentCell = lines.Rows[1].Cells[1];
+				tree.SelectedNode = tree.Nodes[0].Nodes[1];
+				Assert.Equal(1, lines.Rows.Count);
+				Assert.Equal(NavigationResult.OK, form.NewRecord(true));
+				foreach (string table in new[] { "ctrlWorkOrderLineTable", "ctrlPickTable", "ctrlPutTable" })
+				{
+					DataGridView grid = TestEnv.Find<DataGridView>(form, table);
+					Assert.True(grid.AllowUserToAddRows, table);
+					Assert.Equal(1, grid.Rows.Count);
+				}
+			});
+
+			Assert.Empty(messages);
+		}
+
+		[Fact]
 		public void WorkOrderAddItem_GivesTheNewLineItsQuantityInTheStandardUnit()
 		{
 			WorkOrderLine line = null;

@@ -241,21 +241,23 @@ namespace Renrenex.Rapid.Module
             if (_WorkOrder != null)
                 _WorkOrder.PropertyChanged += _WorkOrder_PropertyChanged;
 
-            workOrderBindingSource.DataSource = _WorkOrder;
-            // Setting the source to null first forces a full reset even when the same list
-            // instance is assigned again.
-            workOrderLineListBindingSource.DataSource = null; // this resets the binding source
-            workOrderLineListBindingSource.DataSource = _WorkOrder.WorkOrderLineList;
-            ctrlProduct.DataBindings.Clear();
-            ctrlQuantity.DataBindings.Clear();
-            workOrderLineBindingSource.DataSource = null;
+            ReplaceLists(delegate
+            {
+                workOrderBindingSource.DataSource = _WorkOrder;
+                // Setting the source to null first forces a full reset even when the same list
+                // instance is assigned again.
+                workOrderLineListBindingSource.DataSource = null; // this resets the binding source
+                workOrderLineListBindingSource.DataSource = _WorkOrder.WorkOrderLineList;
+                ctrlProduct.DataBindings.Clear();
+                ctrlQuantity.DataBindings.Clear();
+                workOrderLineBindingSource.DataSource = null;
 
-            workOrderPickLineListBindingSource.DataSource = null; // this resets the binding source
-            workOrderPickLineListBindingSource.DataSource = _WorkOrder.WorkOrderPickLineList;
+                workOrderPickLineListBindingSource.DataSource = null; // this resets the binding source
+                workOrderPickLineListBindingSource.DataSource = _WorkOrder.WorkOrderPickLineList;
 
-            workOrderPutLineListBindingSource.DataSource = null; // this resets the binding source
-            workOrderPutLineListBindingSource.DataSource = _WorkOrder.WorkOrderPutLineList;
-
+                workOrderPutLineListBindingSource.DataSource = null; // this resets the binding source
+                workOrderPutLineListBindingSource.DataSource = _WorkOrder.WorkOrderPutLineList;
+            });
 
             ChangeControlsStateBasedOnOrderStatus();
 
@@ -289,6 +291,22 @@ namespace Renrenex.Rapid.Module
             _CurrentShowingId = _WorkOrder.WorkOrderId;
 
             ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Mono's grid moves the binding to the row it had when its list is replaced, and fails
+        /// on a shorter list unless it shows no row at all, so the new-line rows are taken away
+        /// while replace changes the lists.
+        /// </summary>
+        private void ReplaceLists(MethodInvoker replace)
+        {
+            RenrenexDataGridView[] tables = new RenrenexDataGridView[] { ctrlWorkOrderLineTable, ctrlPickTable, ctrlPutTable };
+            bool[] addsRows = Array.ConvertAll(tables, x => x.AllowUserToAddRows);
+            foreach (RenrenexDataGridView table in tables)
+                table.AllowUserToAddRows = false;
+            replace();
+            for (int i = 0; i < tables.Length; i++)
+                tables[i].AllowUserToAddRows = addsRows[i];
         }
 
         private Nullable<CurrencyAndExchangeRate> GetCurrencyId()

@@ -971,7 +971,6 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlWorkOrderLineTable
             // 
-            this.ctrlWorkOrderLineTable.AllowUserToAddRows = false;
             this.ctrlWorkOrderLineTable.AllowUserToResizeRows = false;
             this.ctrlWorkOrderLineTable.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.ctrlWorkOrderLineTable.AutoGenerateColumns = false;
@@ -1054,7 +1053,6 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlPickTable
             // 
-            this.ctrlPickTable.AllowUserToAddRows = false;
             this.ctrlPickTable.AllowUserToResizeRows = false;
             this.ctrlPickTable.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.ctrlPickTable.AutoGenerateColumns = false;
@@ -1174,7 +1172,6 @@ namespace Renrenex.Rapid.Module
             // 
             // ctrlPutTable
             // 
-            this.ctrlPutTable.AllowUserToAddRows = false;
             this.ctrlPutTable.AllowUserToResizeRows = false;
             this.ctrlPutTable.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.ctrlPutTable.AutoGenerateColumns = false;
