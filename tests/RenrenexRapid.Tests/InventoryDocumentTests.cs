@@ -285,6 +285,25 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void ReorderStock_SuggestPressedByKeyboard_RunsWithThePointerRightOfTheButton()
+		{
+			List<string> messages = Run(null, () =>
+			{
+				using (FmReorderStock form = new FmReorderStock())
+				{
+					form.Show();
+					CtrlSplitButton suggest = TestEnv.Find<CtrlSplitButton>(form, "bttnSuggestReorder");
+					Cursor.Position = suggest.PointToScreen(new Point(suggest.Width + 100, suggest.Height / 2));
+					suggest.Focus();
+					// What Enter or Space does to the focused button.
+					suggest.PerformClick();
+				}
+			});
+
+			Assert.Equal(new[] { NoServer }, messages);
+		}
+
+		[Fact]
 		public void SalesTaxReport_SortsOnItsDefaultColumn_TheProtectedInvoicedDate()
 		{
 			ReportSalesTaxParam param = new ReportSalesTaxParam();

@@ -402,12 +402,13 @@ namespace Renrenex.Rapid.Base
         }
 
         /// <summary>
-        /// A click on the arrow part opened the menu, so it is not a click on the button.
+        /// A click on the arrow part opened the menu, so it is not a click on the button; a click
+        /// by keyboard with the pointer outside the arrow part is.
         /// </summary>
         protected override void OnClick(EventArgs e)
         {
             Point p = PointToClient(Control.MousePosition);
-            if (AlwaysDropDown || OnlyShowTriangle || p.X >= Width - ArrowWidth)
+            if (AlwaysDropDown || OnlyShowTriangle || new Rectangle(Width - ArrowWidth, 0, ArrowWidth, Height).Contains(p))
             {
                 return;
             }
