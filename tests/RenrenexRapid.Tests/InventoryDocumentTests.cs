@@ -150,6 +150,41 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void CountSheetForm_AddedLines_ShowTheirProductAndLocation_AndTakeATypedCount()
+		{
+			CtrlCountSheetForm form = new CtrlCountSheetForm();
+			CountSheetLine bolt = null;
+			Run(form, () =>
+			{
+				form.NewRecord(true);
+				CountSheet sheet = (CountSheet)typeof(CtrlCountSheetForm).GetField("_CountSheet", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+				// As Add Products does with the stock of Bolt M6 and Nut M6 in Main Warehouse and Back Shop.
+				Func<int> add = delegate
+				{
+					sheet.CountSheetLineList.RaiseListChangedEvents = false;
+					bolt = sheet.CountSheetLineList.AddNew();
+					bolt.ProdId = 5;
+					bolt.LocationId = 1;
+					CountSheetLine nut = sheet.CountSheetLineList.AddNew();
+					nut.ProdId = 6;
+					nut.LocationId = 2;
+					sheet.CountSheetLineList.RaiseListChangedEvents = true;
+					sheet.CountSheetLineList.ResetBindings();
+					return 2;
+				};
+				typeof(CtrlCountSheetForm).GetMethod("AddLines", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { add });
+				DataGridView grid = TestEnv.Find<DataGridView>(form, "ctrlLineList");
+				grid.CurrentCell = grid.Rows[0].Cells["CountedQtyColumn"];
+				grid.BeginEdit(true);
+				grid.EditingControl.Text = "7";
+				grid.EndEdit();
+				Assert.Equal(new object[] { 5, 1, 6, 2 }, new object[] { grid.Rows[0].Cells["ProdIdColumn"].Value, grid.Rows[0].Cells["LocationIdColumn"].Value, grid.Rows[1].Cells["ProdIdColumn"].Value, grid.Rows[1].Cells["LocationIdColumn"].Value });
+			});
+
+			Assert.Equal(7m, bolt.CountedQty);
+		}
+
+		[Fact]
 		public void StockTransfer_AddByLocations_AsksForLocationsAndReachesTheDatabase()
 		{
 			List<string> messages = Run(null, () =>
@@ -193,6 +228,39 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void WorkOrderForm_GridsKeepTheirNewRows_ThroughAnOrderWithLines_AndAfterIt()
+		{
+			WorkOrder order = WorkOrder.NewWorkOrder();
+			WorkOrderLine assembly = order.WorkOrderLineList.AddNew();
+			assembly.ProdId = 5;
+			assembly.WorkOrderLineList.AddNew().ProdId = 7;
+			assembly.WorkOrderLineList.AddNew().ProdId = 8;
+			order.WorkOrderLineList.AddNew().ProdId = 6;
+			CtrlWorkOrderForm form = new CtrlWorkOrderForm();
+			List<string> messages = Run(form, () =>
+			{
+				Assert.Equal(NavigationResult.OK, form.ShowRecord(order, true, false));
+				DataGridView lines = TestEnv.Find<DataGridView>(form, "ctrlWorkOrderLineTable");
+				Assert.Equal(3, lines.Rows.Count);
+				// The tree shows the components of the chosen line, then of one without any.
+				TreeView tree = TestEnv.Find<TreeView>(form, "ctrlTreeView");
+				tree.SelectedNode = tree.Nodes[0].Nodes[0];
+				lines.CurrentCell = lines.Rows[1].Cells[1];
+				tree.SelectedNode = tree.Nodes[0].Nodes[1];
+				Assert.Equal(1, lines.Rows.Count);
+				Assert.Equal(NavigationResult.OK, form.NewRecord(true));
+				foreach (string table in new[] { "ctrlWorkOrderLineTable", "ctrlPickTable", "ctrlPutTable" })
+				{
+					DataGridView grid = TestEnv.Find<DataGridView>(form, table);
+					Assert.True(grid.AllowUserToAddRows, table);
+					Assert.Equal(1, grid.Rows.Count);
+				}
+			});
+
+			Assert.Empty(messages);
+		}
+
+		[Fact]
 		public void WorkOrderAddItem_GivesTheNewLineItsQuantityInTheStandardUnit()
 		{
 			WorkOrderLine line = null;
@@ -214,6 +282,25 @@ namespace RenrenexRapid.Tests
 			Assert.Equal(5, line.ProdId);
 			Assert.Equal(3m, line.QuantityStruct.Quantity);
 			Assert.Equal(3m, line.QuantityStruct.QuantityDisplay);
+		}
+
+		[Fact]
+		public void ReorderStock_SuggestPressedByKeyboard_RunsWithThePointerRightOfTheButton()
+		{
+			List<string> messages = Run(null, () =>
+			{
+				using (FmReorderStock form = new FmReorderStock())
+				{
+					form.Show();
+					CtrlSplitButton suggest = TestEnv.Find<CtrlSplitButton>(form, "bttnSuggestReorder");
+					Cursor.Position = suggest.PointToScreen(new Point(suggest.Width + 100, suggest.Height / 2));
+					suggest.Focus();
+					// What Enter or Space does to the focused button.
+					suggest.PerformClick();
+				}
+			});
+
+			Assert.Equal(new[] { NoServer }, messages);
 		}
 
 		[Fact]
