@@ -72,6 +72,44 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void ImportWizard_CustomerColumnsChosenOnTheMappingPage_AllReachTheMapping()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "renrenex-import-customers.csv");
+			File.WriteAllText(file, "Customer,Tel,Mail\nAcme,555-0100,info@acme.example\n");
+			RegistryHelper.ImportLastType = (int)ImpExpEnumEntitiesType.Enums.Customer;
+			RegistryHelper.SaveImportLastFile(ImpExpEnumEntitiesType.Enums.Customer, file);
+			TestEnv.LogInAdministrator();
+			try
+			{
+				TestEnv.Ui(() =>
+				{
+					using (FmImportWizard import = new FmImportWizard())
+					{
+						import.Show();
+						import.bttnNext.PerformClick();
+						CtrlImportWizardMapCustomer page = TestEnv.Find<CtrlImportWizardMapCustomer>(import, "CtrlImportWizardMapBase");
+						// The user picks each list's column in turn; the blank entry comes first.
+						int column = 0;
+						foreach (string field in new[] { "Name", "Phone", "Email" })
+						{
+							ComboBox list = TestEnv.Find<ComboBox>(page, "cbo" + field + "HeaderIndex");
+							list.Focus();
+							list.SelectedIndex = ++column;
+						}
+						import.bttnNext.Focus();
+						ImpExpMappingCustomer mapping = (ImpExpMappingCustomer)page.GetMapping();
+						Assert.Equal(new int?[] { 1, 2, 3 }, new[] { mapping.NameHeaderIndex, mapping.PhoneHeaderIndex, mapping.EmailHeaderIndex });
+					}
+				});
+			}
+			finally
+			{
+				CurrentSession.Logout();
+				File.Delete(file);
+			}
+		}
+
+		[Fact]
 		public void StartupQuestionnaire_EachPageShowsWhatIsSetNow()
 		{
 			CompanyPreferences.Instance.ShowDescription = true;

@@ -73,8 +73,10 @@ namespace Renrenex.Rapid.Module
 				comboBox.Name = "cbo" + property.Name;
 				comboBox.Size = new Size(220, 22);
 				comboBox.TabIndex = pnlFields.Controls.Count;
-				comboBox.DataBindings.Add(new Binding("SelectedValue", mappingBindingSource, property.Name, true));
+				// Under Mono a list bound before it is parented has no BindingContext, and its
+				// binding never becomes active.
 				pnlFields.Controls.Add(comboBox);
+				comboBox.DataBindings.Add(new Binding("SelectedValue", mappingBindingSource, property.Name, true));
 				comboBox.RefreshDataSource();
 				top += 28;
 			}
