@@ -143,6 +143,30 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void StartupQuestionnaire_LocalTaxesPage_ShowsTheSuggestedSchemes_AndTheOnesAdded()
+		{
+			LocalizedTax suggested = new LocalizedTax { orderTaxCodes = new[] { new Renrenex.Rapid.LocalWebServices.OrderTaxCode { Name = "GST+PST", Tax1Name = "GST", Tax1Rate = 5 } } };
+			TestEnv.Ui(() =>
+			{
+				using (Form host = new Form())
+				using (CtrlStartupWizardLocalOrderTaxes page = new CtrlStartupWizardLocalOrderTaxes())
+				{
+					host.Controls.Add(page);
+					host.Show();
+					page.LocalizedTaxToBind = suggested;
+					page.OrderTaxCodeEditableListToBind = OrderTaxCodeEditableList.NewOrderTaxCodeEditableList();
+					DataGridView suggestedList = TestEnv.Find<DataGridView>(page, "ctrlWSList");
+					Assert.Equal("GST+PST", suggestedList.Rows[0].Cells["NameColumn"].FormattedValue);
+					suggestedList.Rows[0].Selected = true;
+					TestEnv.Find<Button>(page, "bttnAdd").PerformClick();
+					DataGridView localList = TestEnv.Find<DataGridView>(page, "ctrlLocalList");
+					Assert.Equal("GST+PST", localList.Rows[0].Cells["NameColumn"].FormattedValue);
+					Assert.Equal("GST", localList.Rows[0].Cells["Tax1NameColumn"].FormattedValue);
+				}
+			});
+		}
+
+		[Fact]
 		public void OverviewMessages_AReceivedMessageIsStoredThroughTheMessageObject()
 		{
 			OverviewMessage received = new OverviewMessage

@@ -148,6 +148,8 @@ namespace Renrenex.Rapid.Module
 			components = new Container();
 			orderTaxCodeBindingSource = new BindingSource(components);
 			orderTaxCodeEditableListBindingSource = new BindingSource(components);
+			orderTaxCodeBindingSource.DataSource = typeof(LocalWebServices.OrderTaxCode);
+			orderTaxCodeEditableListBindingSource.DataSource = typeof(OrderTaxCode);
 			ctrlStepPanel = SettingPageLayout.NewStepPanel();
 			ctrlWSList = NewList("ctrlWSList", orderTaxCodeBindingSource, new Point(15, 125), true);
 			ctrlLocalList = NewList("ctrlLocalList", orderTaxCodeEditableListBindingSource, new Point(15, 335), false);
