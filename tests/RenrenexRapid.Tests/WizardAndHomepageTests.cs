@@ -71,8 +71,11 @@ namespace RenrenexRapid.Tests
 			Assert.Equal(file, TestEnv.Find<TextBox>(wizard, "ctrlFileLocation").Text);
 		}
 
-		[Fact]
-		public void ImportWizard_CustomerColumnsChosenOnTheMappingPage_AllReachTheMapping()
+		/// <summary>
+		/// Opens the import wizard on a customers file with three columns and goes on to its
+		/// mapping page, as an administrator.
+		/// </summary>
+		private static void OnCustomerMappingPage(Action<FmImportWizard, CtrlImportWizardMapBase> test)
 		{
 			string file = Path.Combine(Path.GetTempPath(), "renrenex-import-customers.csv");
 			File.WriteAllText(file, "Customer,Tel,Mail\nAcme,555-0100,info@acme.example\n");
@@ -87,18 +90,7 @@ namespace RenrenexRapid.Tests
 					{
 						import.Show();
 						import.bttnNext.PerformClick();
-						CtrlImportWizardMapCustomer page = TestEnv.Find<CtrlImportWizardMapCustomer>(import, "CtrlImportWizardMapBase");
-						// The user picks each list's column in turn; the blank entry comes first.
-						int column = 0;
-						foreach (string field in new[] { "Name", "Phone", "Email" })
-						{
-							ComboBox list = TestEnv.Find<ComboBox>(page, "cbo" + field + "HeaderIndex");
-							list.Focus();
-							list.SelectedIndex = ++column;
-						}
-						import.bttnNext.Focus();
-						ImpExpMappingCustomer mapping = (ImpExpMappingCustomer)page.GetMapping();
-						Assert.Equal(new int?[] { 1, 2, 3 }, new[] { mapping.NameHeaderIndex, mapping.PhoneHeaderIndex, mapping.EmailHeaderIndex });
+						test(import, TestEnv.Find<CtrlImportWizardMapCustomer>(import, "CtrlImportWizardMapBase"));
 					}
 				});
 			}
@@ -107,6 +99,66 @@ namespace RenrenexRapid.Tests
 				CurrentSession.Logout();
 				File.Delete(file);
 			}
+		}
+
+		[Fact]
+		public void ImportWizard_CustomerColumnsChosenOnTheMappingPage_AllReachTheMapping()
+		{
+			OnCustomerMappingPage((import, page) =>
+			{
+				// The user picks each list's column in turn; the blank entry comes first.
+				int column = 0;
+				foreach (string field in new[] { "Name", "Phone", "Email" })
+				{
+					ComboBox list = TestEnv.Find<ComboBox>(page, "cbo" + field + "HeaderIndex");
+					list.Focus();
+					list.SelectedIndex = ++column;
+				}
+				import.bttnNext.Focus();
+				ImpExpMappingCustomer mapping = (ImpExpMappingCustomer)page.GetMapping();
+				Assert.Equal(new int?[] { 1, 2, 3 }, new[] { mapping.NameHeaderIndex, mapping.PhoneHeaderIndex, mapping.EmailHeaderIndex });
+			});
+		}
+
+		/// <summary>
+		/// A mapping whose records the server refuses, as it does once the Free edition's limit
+		/// is reached.
+		/// </summary>
+		private class MappingOverTheFreeLimit : IImpExpMapping
+		{
+			public IImpExpImportData[] GetDataUsingCSVMapping(ImpExpManager.ImportResultCSV import)
+			{
+				throw new ServerReturnedException(new ServerReturnedError(ServerReturnedError.ErrorNumber.FreeEditionLimitExceeded));
+			}
+
+			public void SaveCSVMappings(Inlite.ClearImpexFramework.CSVParseResult parseResult)
+			{
+			}
+		}
+
+		[Fact]
+		public void ImportWizard_AtTheFreeEditionsRecordLimit_UpgradeNowOpensTheUpgrade()
+		{
+			OnCustomerMappingPage((import, page) =>
+			{
+				typeof(CtrlImportWizardMapBase).GetField("mapping", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, new MappingOverTheFreeLimit());
+				using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+				{
+					timer.Tick += delegate
+					{
+						DlgPopupDialog prompt = Application.OpenForms.OfType<DlgPopupDialog>().FirstOrDefault(x => x.Visible);
+						if (prompt != null)
+						{
+							timer.Stop();
+							TestEnv.Find<Button>(prompt, "bttnProceed").PerformClick();
+						}
+					};
+					timer.Start();
+					import.bttnNext.PerformClick();
+				}
+				FmActivationWizard upgrade = Application.OpenForms.OfType<FmActivationWizard>().Single();
+				upgrade.Close();
+			});
 		}
 
 		[Fact]

@@ -197,9 +197,9 @@ namespace Renrenex.Rapid.Module
                             break;
                         case ImportResultCode.HitRecordLimit:
                             var MsgResult = DlgPopupDialog.ShowDialog(this.ParentForm, PopupDialogType.Question, "Upgrade Now", "Later", string.Format("The Free edition of inFlow Inventory is limited to a combined total of {0} customers and products.  To add more customers or products, please upgrade to the Standard Edition.", 100));
-                            // A result of 0 is the choice that runs the upgrade action. Either way
-                            // the wizard stays on the mapping step.
-                            if (MsgResult == 0)
+                            // "Upgrade Now" runs the upgrade action. Either way the wizard stays on
+                            // the mapping step.
+                            if (MsgResult == PopupDialogResult.Proceed)
                                 FmNewRootWindow.Instance.APIDoAction(FmNewRootWindow.SubmenuItem.ST_UpgradeEdition);
                             bttnPrev.Enabled = true;
                             bttnNext.Enabled = true;
