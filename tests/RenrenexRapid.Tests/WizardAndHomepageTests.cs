@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -72,15 +73,15 @@ namespace RenrenexRapid.Tests
 		}
 
 		/// <summary>
-		/// Opens the import wizard on a customers file with three columns and goes on to its
-		/// mapping page, as an administrator.
+		/// Opens the import wizard on a file of the kind with the text and goes on to its mapping
+		/// page, as an administrator.
 		/// </summary>
-		private static void OnCustomerMappingPage(Action<FmImportWizard, CtrlImportWizardMapBase> test)
+		private static void OnMappingPage(ImpExpEnumEntitiesType.Enums kind, string text, Action<FmImportWizard> test)
 		{
-			string file = Path.Combine(Path.GetTempPath(), "renrenex-import-customers.csv");
-			File.WriteAllText(file, "Customer,Tel,Mail\nAcme,555-0100,info@acme.example\n");
-			RegistryHelper.ImportLastType = (int)ImpExpEnumEntitiesType.Enums.Customer;
-			RegistryHelper.SaveImportLastFile(ImpExpEnumEntitiesType.Enums.Customer, file);
+			string file = Path.Combine(Path.GetTempPath(), "renrenex-import.csv");
+			File.WriteAllText(file, text);
+			RegistryHelper.ImportLastType = (int)kind;
+			RegistryHelper.SaveImportLastFile(kind, file);
 			TestEnv.LogInAdministrator();
 			try
 			{
@@ -90,7 +91,7 @@ namespace RenrenexRapid.Tests
 					{
 						import.Show();
 						import.bttnNext.PerformClick();
-						test(import, TestEnv.Find<CtrlImportWizardMapCustomer>(import, "CtrlImportWizardMapBase"));
+						test(import);
 					}
 				});
 			}
@@ -101,11 +102,37 @@ namespace RenrenexRapid.Tests
 			}
 		}
 
+		/// <summary>
+		/// Runs the action, answering each prompt it shows with answer; gives the prompts' texts.
+		/// </summary>
+		private static List<string> Answering(Action<DlgPopupDialog> answer, Action action)
+		{
+			List<string> shown = new List<string>();
+			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					DlgPopupDialog prompt = Application.OpenForms.OfType<DlgPopupDialog>().FirstOrDefault(x => x.Visible);
+					if (prompt != null)
+					{
+						shown.Add(TestEnv.Find<Label>(prompt, "lblDialogText").Text);
+						answer(prompt);
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return shown;
+		}
+
+		private const string Customers = "Customer,Tel,Mail\nAcme,555-0100,info@acme.example\n";
+
 		[Fact]
 		public void ImportWizard_CustomerColumnsChosenOnTheMappingPage_AllReachTheMapping()
 		{
-			OnCustomerMappingPage((import, page) =>
+			OnMappingPage(ImpExpEnumEntitiesType.Enums.Customer, Customers, import =>
 			{
+				CtrlImportWizardMapCustomer page = TestEnv.Find<CtrlImportWizardMapCustomer>(import, "CtrlImportWizardMapBase");
 				// The user picks each list's column in turn; the blank entry comes first.
 				int column = 0;
 				foreach (string field in new[] { "Name", "Phone", "Email" })
@@ -139,25 +166,27 @@ namespace RenrenexRapid.Tests
 		[Fact]
 		public void ImportWizard_AtTheFreeEditionsRecordLimit_UpgradeNowOpensTheUpgrade()
 		{
-			OnCustomerMappingPage((import, page) =>
+			OnMappingPage(ImpExpEnumEntitiesType.Enums.Customer, Customers, import =>
 			{
+				CtrlImportWizardMapCustomer page = TestEnv.Find<CtrlImportWizardMapCustomer>(import, "CtrlImportWizardMapBase");
 				typeof(CtrlImportWizardMapBase).GetField("mapping", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, new MappingOverTheFreeLimit());
-				using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
-				{
-					timer.Tick += delegate
-					{
-						DlgPopupDialog prompt = Application.OpenForms.OfType<DlgPopupDialog>().FirstOrDefault(x => x.Visible);
-						if (prompt != null)
-						{
-							timer.Stop();
-							TestEnv.Find<Button>(prompt, "bttnProceed").PerformClick();
-						}
-					};
-					timer.Start();
-					import.bttnNext.PerformClick();
-				}
+				Answering(prompt => TestEnv.Find<Button>(prompt, "bttnProceed").PerformClick(), import.bttnNext.PerformClick);
 				FmActivationWizard upgrade = Application.OpenForms.OfType<FmActivationWizard>().Single();
 				upgrade.Close();
+			});
+		}
+
+		[Fact]
+		public void ImportWizard_ProductsImportedRightAfterStart_ReachTheDatabase()
+		{
+			// Right after start no screen has built the category tree yet.
+			typeof(Category).GetField("_PartialCategoriesTree", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+			typeof(Category).GetField("_CachedDeepestCategory", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, -1);
+			OnMappingPage(ImpExpEnumEntitiesType.Enums.Product, "Name,Description\nWidget,\"Small, blue\"\nGadget,Large\n", import =>
+			{
+				// The rows are read and the import goes to the database, which answers first.
+				List<string> shown = Answering(prompt => prompt.Close(), import.bttnNext.PerformClick);
+				Assert.StartsWith("Cannot connect to SQL Server Browser", shown[0]);
 			});
 		}
 

@@ -201,8 +201,11 @@ namespace Renrenex.Rapid.Module
 
         public static int GetDeepestCategory()
         {
-            // Reads _PartialCategoriesTree directly, so the trees must already be built or this
-            // throws.
+            // if we haven't constructed the tree, do it now.
+            if (_PartialCategoriesTree == null)
+            {
+                InitCachedTree();
+            }
             if (_CachedDeepestCategory == -1)
             {
                 GetCurrentCachedTreeMaxLevel();
