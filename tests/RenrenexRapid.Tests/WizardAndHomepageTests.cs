@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -71,6 +72,124 @@ namespace RenrenexRapid.Tests
 			Assert.Equal(file, TestEnv.Find<TextBox>(wizard, "ctrlFileLocation").Text);
 		}
 
+		/// <summary>
+		/// Opens the import wizard on a file of the kind with the text and goes on to its mapping
+		/// page, as an administrator.
+		/// </summary>
+		private static void OnMappingPage(ImpExpEnumEntitiesType.Enums kind, string text, Action<FmImportWizard> test)
+		{
+			string file = Path.Combine(Path.GetTempPath(), "renrenex-import.csv");
+			File.WriteAllText(file, text);
+			RegistryHelper.ImportLastType = (int)kind;
+			RegistryHelper.SaveImportLastFile(kind, file);
+			TestEnv.LogInAdministrator();
+			try
+			{
+				TestEnv.Ui(() =>
+				{
+					using (FmImportWizard import = new FmImportWizard())
+					{
+						import.Show();
+						import.bttnNext.PerformClick();
+						test(import);
+					}
+				});
+			}
+			finally
+			{
+				CurrentSession.Logout();
+				File.Delete(file);
+			}
+		}
+
+		/// <summary>
+		/// Runs the action, answering each prompt it shows with answer; gives the prompts' texts.
+		/// </summary>
+		private static List<string> Answering(Action<DlgPopupDialog> answer, Action action)
+		{
+			List<string> shown = new List<string>();
+			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					DlgPopupDialog prompt = Application.OpenForms.OfType<DlgPopupDialog>().FirstOrDefault(x => x.Visible);
+					if (prompt != null)
+					{
+						shown.Add(TestEnv.Find<Label>(prompt, "lblDialogText").Text);
+						answer(prompt);
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return shown;
+		}
+
+		private const string Customers = "Customer,Tel,Mail\nAcme,555-0100,info@acme.example\n";
+
+		[Fact]
+		public void ImportWizard_CustomerColumnsChosenOnTheMappingPage_AllReachTheMapping()
+		{
+			OnMappingPage(ImpExpEnumEntitiesType.Enums.Customer, Customers, import =>
+			{
+				CtrlImportWizardMapCustomer page = TestEnv.Find<CtrlImportWizardMapCustomer>(import, "CtrlImportWizardMapBase");
+				// The user picks each list's column in turn; the blank entry comes first.
+				int column = 0;
+				foreach (string field in new[] { "Name", "Phone", "Email" })
+				{
+					ComboBox list = TestEnv.Find<ComboBox>(page, "cbo" + field + "HeaderIndex");
+					list.Focus();
+					list.SelectedIndex = ++column;
+				}
+				import.bttnNext.Focus();
+				ImpExpMappingCustomer mapping = (ImpExpMappingCustomer)page.GetMapping();
+				Assert.Equal(new int?[] { 1, 2, 3 }, new[] { mapping.NameHeaderIndex, mapping.PhoneHeaderIndex, mapping.EmailHeaderIndex });
+			});
+		}
+
+		/// <summary>
+		/// A mapping whose records the server refuses, as it does once the Free edition's limit
+		/// is reached.
+		/// </summary>
+		private class MappingOverTheFreeLimit : IImpExpMapping
+		{
+			public IImpExpImportData[] GetDataUsingCSVMapping(ImpExpManager.ImportResultCSV import)
+			{
+				throw new ServerReturnedException(new ServerReturnedError(ServerReturnedError.ErrorNumber.FreeEditionLimitExceeded));
+			}
+
+			public void SaveCSVMappings(Inlite.ClearImpexFramework.CSVParseResult parseResult)
+			{
+			}
+		}
+
+		[Fact]
+		public void ImportWizard_AtTheFreeEditionsRecordLimit_UpgradeNowOpensTheUpgrade()
+		{
+			OnMappingPage(ImpExpEnumEntitiesType.Enums.Customer, Customers, import =>
+			{
+				CtrlImportWizardMapCustomer page = TestEnv.Find<CtrlImportWizardMapCustomer>(import, "CtrlImportWizardMapBase");
+				typeof(CtrlImportWizardMapBase).GetField("mapping", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, new MappingOverTheFreeLimit());
+				Answering(prompt => TestEnv.Find<Button>(prompt, "bttnProceed").PerformClick(), import.bttnNext.PerformClick);
+				FmActivationWizard upgrade = Application.OpenForms.OfType<FmActivationWizard>().Single();
+				upgrade.Close();
+			});
+		}
+
+		[Fact]
+		public void ImportWizard_ProductsImportedRightAfterStart_ReachTheDatabase()
+		{
+			// Right after start no screen has built the category tree yet.
+			typeof(Category).GetField("_PartialCategoriesTree", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+			typeof(Category).GetField("_CachedDeepestCategory", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, -1);
+			OnMappingPage(ImpExpEnumEntitiesType.Enums.Product, "Name,Description\nWidget,\"Small, blue\"\nGadget,Large\n", import =>
+			{
+				// The rows are read and the import goes to the database, which answers first.
+				List<string> shown = Answering(prompt => prompt.Close(), import.bttnNext.PerformClick);
+				Assert.StartsWith("Cannot connect to SQL Server Browser", shown[0]);
+			});
+		}
+
 		[Fact]
 		public void StartupQuestionnaire_EachPageShowsWhatIsSetNow()
 		{
@@ -102,6 +221,30 @@ namespace RenrenexRapid.Tests
 				CompanyPreferences.Instance = null;
 				PersonalPreferences.Instance = null;
 			}
+		}
+
+		[Fact]
+		public void StartupQuestionnaire_LocalTaxesPage_ShowsTheSuggestedSchemes_AndTheOnesAdded()
+		{
+			LocalizedTax suggested = new LocalizedTax { orderTaxCodes = new[] { new Renrenex.Rapid.LocalWebServices.OrderTaxCode { Name = "GST+PST", Tax1Name = "GST", Tax1Rate = 5 } } };
+			TestEnv.Ui(() =>
+			{
+				using (Form host = new Form())
+				using (CtrlStartupWizardLocalOrderTaxes page = new CtrlStartupWizardLocalOrderTaxes())
+				{
+					host.Controls.Add(page);
+					host.Show();
+					page.LocalizedTaxToBind = suggested;
+					page.OrderTaxCodeEditableListToBind = OrderTaxCodeEditableList.NewOrderTaxCodeEditableList();
+					DataGridView suggestedList = TestEnv.Find<DataGridView>(page, "ctrlWSList");
+					Assert.Equal("GST+PST", suggestedList.Rows[0].Cells["NameColumn"].FormattedValue);
+					suggestedList.Rows[0].Selected = true;
+					TestEnv.Find<Button>(page, "bttnAdd").PerformClick();
+					DataGridView localList = TestEnv.Find<DataGridView>(page, "ctrlLocalList");
+					Assert.Equal("GST+PST", localList.Rows[0].Cells["NameColumn"].FormattedValue);
+					Assert.Equal("GST", localList.Rows[0].Cells["Tax1NameColumn"].FormattedValue);
+				}
+			});
 		}
 
 		[Fact]
