@@ -280,6 +280,19 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void CancellingASavedOrder_SendsTheCancelledStatusToTheServer()
+		{
+			SalesOrder order = OrderFor("saved");
+			WithOrder(order, (form, window) =>
+			{
+				List<string> shown = Answering("bttnProceed", TestEnv.Find<Button>(form, "ctrlCancelOrder").PerformClick);
+
+				Assert.Contains(shown, x => x.Contains(ServerError));
+				Assert.Equal((int)EnumSalesOrderStatus.Enums.Cancelled, order.OrderStatus);
+			});
+		}
+
+		[Fact]
 		public void CopySO_ShowsANewOpenOrderWithTheLinesAndDetailsOfTheOneShown()
 		{
 			SalesOrder order = NewOrder(true);

@@ -739,6 +739,7 @@ namespace Renrenex.Rapid.Module {
 
 		private void UpdateRegularOrderStatus() {
 			if (IsQuote()) { return; }
+			if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Cancelled) { return; }
 
 			// Relies on the status enum order: once Fully Shipped or later, the status moves only among
 			// Fully Shipped, Invoiced and Paid.
