@@ -30,6 +30,8 @@ namespace RenrenexRapid.Tests
 		public void Dispose()
 		{
 			CurrentSession.Logout();
+			ItemCacheListManager.Instance.Cache.CacheLookup.Remove(901);
+			ItemCacheListManager.Instance.Cache.CacheLookup.Remove(902);
 		}
 
 		/// <summary>
@@ -279,6 +281,44 @@ namespace RenrenexRapid.Tests
 			});
 		}
 
+		/// <summary>
+		/// An order of two lines, Blue widget 3 at 12.50 and Red gadget 2 at 40.00 less 10 %, both
+		/// picked; the products are in the item cache, as the database gives them.
+		/// </summary>
+		private static SalesOrder TwoLineOrder()
+		{
+			SalesOrder order = SalesOrder.NewSalesOrder(true, true);
+			int prodId = 901;
+			foreach (var item in new[] { Tuple.Create("BW-100", "Blue widget", 3m, 12.5m, 0m), Tuple.Create("RG-200", "Red gadget", 2m, 40m, 10m) })
+			{
+				ItemCacheObject product = new ItemCacheObject();
+				product.ProdId = prodId;
+				product.Name = item.Item1;
+				product.ItemType = (int)EnumItemType.Enums.StockedProduct;
+				ItemCacheListManager.Instance.Cache.CacheLookup[prodId] = product;
+				SalesOrderLine line = order.SalesOrderLineList.AddNew();
+				line.ProdId = prodId;
+				line.Description = item.Item2;
+				line.QuantityStruct = QuantityUomStruct.CreateSoUom(prodId, item.Item3);
+				line.UnitPrice = item.Item4;
+				line.DiscountStruct = new PercentOrFixedAmountStruct(item.Item5, true);
+				SalesOrderPickLine pickLine = order.SalesOrderPickLineList.AddNew();
+				pickLine.ProdId = prodId;
+				pickLine.QuantityStruct = QuantityUomStruct.CreateSoUom(prodId++, item.Item3);
+			}
+			return order;
+		}
+
+		[Fact]
+		public void OpenedOrder_ShowsItsLinesValues()
+		{
+			WithOrder(TwoLineOrder(), (form, window) =>
+			{
+				DataGridViewRow row = TestEnv.Find<DataGridView>(form, "ctrlOrderTable").Rows[0];
+				Assert.Equal(new[] { "BW-100", "Blue widget", "3", "¤12.50", "0%", "¤37.50" }, row.Cells.Cast<DataGridViewCell>().Select(x => Convert.ToString(x.FormattedValue)));
+			});
+		}
+
 		[Fact]
 		public void CancellingASavedOrder_SendsTheCancelledStatusToTheServer()
 		{
@@ -289,6 +329,50 @@ namespace RenrenexRapid.Tests
 
 				Assert.Contains(shown, x => x.Contains(ServerError));
 				Assert.Equal((int)EnumSalesOrderStatus.Enums.Cancelled, order.OrderStatus);
+			});
+		}
+
+		[Fact]
+		public void InvoiceTab_AutoInvoiceTurnedOff_AutoFillGivesThePickedLines()
+		{
+			SalesOrder order = TwoLineOrder();
+			WithOrder(order, (form, window) =>
+			{
+				CheckBox autoInvoice = TestEnv.Find<CheckBox>(form, "ctrlAutoInvoice");
+				Button autoFill = TestEnv.Find<Button>(form, "ctrlQuickInvoice");
+				ShowPageOf(autoFill);
+				Assert.True(autoInvoice.Checked);
+				Assert.False(autoFill.Enabled);
+
+				// As a click on the box does.
+				typeof(CheckBox).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(autoInvoice, new object[] { EventArgs.Empty });
+				Assert.False(order.AutoInvoice);
+				Assert.True(autoFill.Enabled);
+				autoFill.PerformClick();
+
+				DataGridView invoice = TestEnv.Find<DataGridView>(form, "ctrlInvoiceTable");
+				Assert.Equal(new[] { "Blue widget", "Red gadget" }, invoice.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => Convert.ToString(x.Cells[1].FormattedValue)));
+				Assert.Equal("¤109.50", TestEnv.Find<Control>(form, "ctrlInvoiceTotal").Text);
+			});
+		}
+
+		[Fact]
+		public void ReturnTab_ReturnFeeTypedIn_IsTakenOffTheRefund()
+		{
+			SalesOrder order = OrderFor("returned");
+			WithOrder(order, (form, window) =>
+			{
+				Control fee = TestEnv.Find<Control>(form, "ctrlReturnFee");
+				Button refund = TestEnv.Find<Button>(form, "ctrlRefund");
+				ShowPageOf(refund);
+				window.Activate();
+				fee.Focus();
+				fee.Text = "2.00";
+				refund.Focus();
+				List<string> shown = Answering("bttnProceed", refund.PerformClick);
+
+				Assert.Contains(shown, x => x.Contains(ServerError));
+				Assert.Equal(8m, order.ReturnRefunded);
 			});
 		}
 

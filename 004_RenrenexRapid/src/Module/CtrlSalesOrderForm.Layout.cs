@@ -155,7 +155,18 @@ namespace Renrenex.Rapid.Module
             this.ctrlAmountPaid = new Renrenex.Rapid.Base.CtrlCurrency2();
             this.lblInvoiceBalance = new System.Windows.Forms.Label();
             this.ctrlInvoiceBalance = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.lblPaymentMethod = new System.Windows.Forms.Label();
+            this.ctrlPaymentMethod = new Renrenex.Rapid.Base.CtrlReferenceTable();
+            this.lblInvoicedDate = new System.Windows.Forms.Label();
+            this.ctrlInvoicedDate = new Renrenex.Rapid.Base.CtrlDropdownHostDate();
+            this.lblDueDate = new System.Windows.Forms.Label();
+            this.ctrlDueDate = new Renrenex.Rapid.Base.CtrlDropdownHostDate();
+            this.lblDatePaid = new System.Windows.Forms.Label();
+            this.ctrlDatePaid = new Renrenex.Rapid.Base.CtrlDropdownHostDate();
+            this.lblInvoiceExtra = new System.Windows.Forms.Label();
+            this.ctrlInvoiceExtra = new Renrenex.Rapid.Base.CtrlCurrency2();
             this.ctrlQuickInvoice = new Renrenex.Rapid.Base.CtrlStyledButton();
+            this.ctrlAutoInvoice = new Renrenex.Rapid.Base.CtrlStyledCheckBox();
             this.ctrlPaid = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlReturnTable = new Renrenex.Rapid.Base.RenrenexDataGridView();
             this.returnNameColumn = new Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn();
@@ -168,6 +179,16 @@ namespace Renrenex.Rapid.Module
             this.ctrlReturnRemarks = new Renrenex.Rapid.Base.CtrlStyledTextBox();
             this.lblReturnTotal = new System.Windows.Forms.Label();
             this.ctrlReturnTotal = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.lblReturnDate = new System.Windows.Forms.Label();
+            this.ctrlReturnDate = new Renrenex.Rapid.Base.CtrlDropdownHostDate();
+            this.lblReturnExtra = new System.Windows.Forms.Label();
+            this.ctrlReturnExtra = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.lblReturnFee = new System.Windows.Forms.Label();
+            this.ctrlReturnFee = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.lblReturnRefunded = new System.Windows.Forms.Label();
+            this.ctrlReturnRefunded = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.lblReturnCredit = new System.Windows.Forms.Label();
+            this.ctrlReturnCredit = new Renrenex.Rapid.Base.CtrlCurrency2();
             this.ctrlRefund = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlRestockTable = new Renrenex.Rapid.Base.RenrenexDataGridView();
             this.restockNameColumn = new Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn();
@@ -196,6 +217,8 @@ namespace Renrenex.Rapid.Module
             this.ctrlSWTax1 = new Renrenex.Rapid.Base.CtrlCurrency2();
             this.lblSWTax2 = new System.Windows.Forms.Label();
             this.ctrlSWTax2 = new Renrenex.Rapid.Base.CtrlCurrency2();
+            this.lblSWBalance = new System.Windows.Forms.Label();
+            this.ctrlSWBalance = new Renrenex.Rapid.Base.CtrlCurrency2();
             this.ctrlSWComplete = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlSWPay = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlSWCompleteAndPay = new Renrenex.Rapid.Base.CtrlStyledButton();
@@ -238,31 +261,31 @@ namespace Renrenex.Rapid.Module
             // 
             // salesOrderLineListBindingSource
             // 
-            this.salesOrderLineListBindingSource.DataSource = typeof(SalesOrderLineList);
+            this.salesOrderLineListBindingSource.DataSource = typeof(SalesOrderLine);
             // 
             // salesOrderPickLineListBindingSource
             // 
-            this.salesOrderPickLineListBindingSource.DataSource = typeof(SalesOrderPickLineList);
+            this.salesOrderPickLineListBindingSource.DataSource = typeof(SalesOrderPickLine);
             // 
             // salesOrderPackLineListBindingSource
             // 
-            this.salesOrderPackLineListBindingSource.DataSource = typeof(SalesOrderPackLineList);
+            this.salesOrderPackLineListBindingSource.DataSource = typeof(SalesOrderPackLine);
             // 
             // salesOrderShipLineListBindingSource
             // 
-            this.salesOrderShipLineListBindingSource.DataSource = typeof(SalesOrderShipLineList);
+            this.salesOrderShipLineListBindingSource.DataSource = typeof(SalesOrderShipLine);
             // 
             // salesOrderInvoiceLineListBindingSource
             // 
-            this.salesOrderInvoiceLineListBindingSource.DataSource = typeof(SalesOrderInvoiceLineList);
+            this.salesOrderInvoiceLineListBindingSource.DataSource = typeof(SalesOrderInvoiceLine);
             // 
             // salesOrderReturnLineListBindingSource
             // 
-            this.salesOrderReturnLineListBindingSource.DataSource = typeof(SalesOrderReturnLineList);
+            this.salesOrderReturnLineListBindingSource.DataSource = typeof(SalesOrderReturnLine);
             // 
             // salesOrderRestockLineListBindingSource
             // 
-            this.salesOrderRestockLineListBindingSource.DataSource = typeof(SalesOrderRestockLineList);
+            this.salesOrderRestockLineListBindingSource.DataSource = typeof(SalesOrderRestockLine);
             // 
             // ctrlToptoolbarSplitPanel
             // 
@@ -1406,8 +1429,19 @@ namespace Renrenex.Rapid.Module
             this.tabPageInvoice.Controls.Add(this.ctrlAmountPaid);
             this.tabPageInvoice.Controls.Add(this.lblInvoiceBalance);
             this.tabPageInvoice.Controls.Add(this.ctrlInvoiceBalance);
+            this.tabPageInvoice.Controls.Add(this.lblPaymentMethod);
+            this.tabPageInvoice.Controls.Add(this.ctrlPaymentMethod);
+            this.tabPageInvoice.Controls.Add(this.lblInvoicedDate);
+            this.tabPageInvoice.Controls.Add(this.ctrlInvoicedDate);
+            this.tabPageInvoice.Controls.Add(this.lblDueDate);
+            this.tabPageInvoice.Controls.Add(this.ctrlDueDate);
+            this.tabPageInvoice.Controls.Add(this.lblDatePaid);
+            this.tabPageInvoice.Controls.Add(this.ctrlDatePaid);
+            this.tabPageInvoice.Controls.Add(this.lblInvoiceExtra);
+            this.tabPageInvoice.Controls.Add(this.ctrlInvoiceExtra);
             this.tabPageInvoice.Controls.Add(this.ctrlQuickInvoice);
             this.tabPageInvoice.Controls.Add(this.ctrlPaid);
+            this.tabPageInvoice.Controls.Add(this.ctrlAutoInvoice);
             this.tabPageInvoice.Location = new System.Drawing.Point(4, 22);
             this.tabPageInvoice.Name = "tabPageInvoice";
             this.tabPageInvoice.Size = new System.Drawing.Size(777, 289);
@@ -1430,7 +1464,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlInvoiceTable.Location = new System.Drawing.Point(5, 31);
             this.ctrlInvoiceTable.Name = "ctrlInvoiceTable";
             this.ctrlInvoiceTable.RowHeadersWidth = 25;
-            this.ctrlInvoiceTable.Size = new System.Drawing.Size(765, 169);
+            this.ctrlInvoiceTable.Size = new System.Drawing.Size(765, 119);
             this.ctrlInvoiceTable.TabIndex = 0;
             this.ctrlInvoiceTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             // 
@@ -1555,6 +1589,108 @@ namespace Renrenex.Rapid.Module
             this.ctrlInvoiceBalance.TabIndex = 4;
             this.ctrlInvoiceBalance.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
+            // lblPaymentMethod
+            // 
+            this.lblPaymentMethod.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblPaymentMethod.AutoSize = true;
+            this.lblPaymentMethod.Location = new System.Drawing.Point(5, 160);
+            this.lblPaymentMethod.Name = "lblPaymentMethod";
+            this.lblPaymentMethod.Text = "Payment Method";
+            // 
+            // ctrlPaymentMethod
+            // 
+            this.ctrlPaymentMethod.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.ctrlPaymentMethod.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "PaymentMethod", true));
+            this.ctrlPaymentMethod.Location = new System.Drawing.Point(110, 157);
+            this.ctrlPaymentMethod.Name = "ctrlPaymentMethod";
+            this.ctrlPaymentMethod.Size = new System.Drawing.Size(150, 21);
+            this.ctrlPaymentMethod.TabIndex = 7;
+            // 
+            // lblInvoicedDate
+            // 
+            this.lblInvoicedDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblInvoicedDate.AutoSize = true;
+            this.lblInvoicedDate.Location = new System.Drawing.Point(5, 185);
+            this.lblInvoicedDate.Name = "lblInvoicedDate";
+            this.lblInvoicedDate.Text = "Invoice Date";
+            // 
+            // ctrlInvoicedDate
+            // 
+            this.ctrlInvoicedDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.ctrlInvoicedDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "InvoicedDate", true));
+            this.ctrlInvoicedDate.DataBindings["Text"].DataSourceNullValue = null;
+            this.ctrlInvoicedDate.Location = new System.Drawing.Point(110, 182);
+            this.ctrlInvoicedDate.Name = "ctrlInvoicedDate";
+            this.ctrlInvoicedDate.Size = new System.Drawing.Size(150, 21);
+            this.ctrlInvoicedDate.TabIndex = 8;
+            // 
+            // lblDueDate
+            // 
+            this.lblDueDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblDueDate.AutoSize = true;
+            this.lblDueDate.Location = new System.Drawing.Point(280, 160);
+            this.lblDueDate.Name = "lblDueDate";
+            this.lblDueDate.Text = "Due Date";
+            // 
+            // ctrlDueDate
+            // 
+            this.ctrlDueDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.ctrlDueDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "DueDate", true));
+            this.ctrlDueDate.DataBindings["Text"].DataSourceNullValue = null;
+            this.ctrlDueDate.Location = new System.Drawing.Point(360, 157);
+            this.ctrlDueDate.Name = "ctrlDueDate";
+            this.ctrlDueDate.Size = new System.Drawing.Size(150, 21);
+            this.ctrlDueDate.TabIndex = 9;
+            // 
+            // lblDatePaid
+            // 
+            this.lblDatePaid.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblDatePaid.AutoSize = true;
+            this.lblDatePaid.Location = new System.Drawing.Point(280, 185);
+            this.lblDatePaid.Name = "lblDatePaid";
+            this.lblDatePaid.Text = "Date Paid";
+            // 
+            // ctrlDatePaid
+            // 
+            this.ctrlDatePaid.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.ctrlDatePaid.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "DatePaid", true));
+            this.ctrlDatePaid.DataBindings["Text"].DataSourceNullValue = null;
+            this.ctrlDatePaid.Location = new System.Drawing.Point(360, 182);
+            this.ctrlDatePaid.Name = "ctrlDatePaid";
+            this.ctrlDatePaid.Size = new System.Drawing.Size(150, 21);
+            this.ctrlDatePaid.TabIndex = 10;
+            // 
+            // lblInvoiceExtra
+            // 
+            this.lblInvoiceExtra.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblInvoiceExtra.AutoSize = true;
+            this.lblInvoiceExtra.Location = new System.Drawing.Point(540, 185);
+            this.lblInvoiceExtra.Name = "lblInvoiceExtra";
+            this.lblInvoiceExtra.Text = "Freight";
+            // 
+            // ctrlInvoiceExtra
+            // 
+            this.ctrlInvoiceExtra.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlInvoiceExtra.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ctrlInvoiceExtra.DataBindings.Add(new System.Windows.Forms.Binding("NullableValue", this.salesOrderBindingSource, "InvoiceExtra", true));
+            this.ctrlInvoiceExtra.DataBindings["NullableValue"].DataSourceNullValue = null;
+            this.ctrlInvoiceExtra.Location = new System.Drawing.Point(620, 182);
+            this.ctrlInvoiceExtra.Name = "ctrlInvoiceExtra";
+            this.ctrlInvoiceExtra.Nullable = true;
+            this.ctrlInvoiceExtra.Size = new System.Drawing.Size(150, 20);
+            this.ctrlInvoiceExtra.TabIndex = 11;
+            this.ctrlInvoiceExtra.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // ctrlAutoInvoice
+            // 
+            this.ctrlAutoInvoice.AutoSize = true;
+            this.ctrlAutoInvoice.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.salesOrderBindingSource, "AutoInvoice", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.ctrlAutoInvoice.Location = new System.Drawing.Point(200, 8);
+            this.ctrlAutoInvoice.Name = "ctrlAutoInvoice";
+            this.ctrlAutoInvoice.TabIndex = 12;
+            this.ctrlAutoInvoice.Text = "Auto Invoice";
+            this.ctrlAutoInvoice.UseVisualStyleBackColor = true;
+            // 
             // ctrlQuickInvoice
             // 
             this.ctrlQuickInvoice.Location = new System.Drawing.Point(5, 4);
@@ -1583,6 +1719,16 @@ namespace Renrenex.Rapid.Module
             this.tabPageReturn.Controls.Add(this.ctrlReturnRemarks);
             this.tabPageReturn.Controls.Add(this.lblReturnTotal);
             this.tabPageReturn.Controls.Add(this.ctrlReturnTotal);
+            this.tabPageReturn.Controls.Add(this.lblReturnDate);
+            this.tabPageReturn.Controls.Add(this.ctrlReturnDate);
+            this.tabPageReturn.Controls.Add(this.lblReturnExtra);
+            this.tabPageReturn.Controls.Add(this.ctrlReturnExtra);
+            this.tabPageReturn.Controls.Add(this.lblReturnFee);
+            this.tabPageReturn.Controls.Add(this.ctrlReturnFee);
+            this.tabPageReturn.Controls.Add(this.lblReturnRefunded);
+            this.tabPageReturn.Controls.Add(this.ctrlReturnRefunded);
+            this.tabPageReturn.Controls.Add(this.lblReturnCredit);
+            this.tabPageReturn.Controls.Add(this.ctrlReturnCredit);
             this.tabPageReturn.Controls.Add(this.ctrlRefund);
             this.tabPageReturn.Location = new System.Drawing.Point(4, 22);
             this.tabPageReturn.Name = "tabPageReturn";
@@ -1606,7 +1752,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlReturnTable.Location = new System.Drawing.Point(5, 31);
             this.ctrlReturnTable.Name = "ctrlReturnTable";
             this.ctrlReturnTable.RowHeadersWidth = 25;
-            this.ctrlReturnTable.Size = new System.Drawing.Size(765, 169);
+            this.ctrlReturnTable.Size = new System.Drawing.Size(765, 119);
             this.ctrlReturnTable.TabIndex = 0;
             this.ctrlReturnTable.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.ctrlTable_DataError);
             // 
@@ -1676,7 +1822,7 @@ namespace Renrenex.Rapid.Module
             // 
             this.lblReturnTotal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.lblReturnTotal.AutoSize = true;
-            this.lblReturnTotal.Location = new System.Drawing.Point(540, 210);
+            this.lblReturnTotal.Location = new System.Drawing.Point(540, 185);
             this.lblReturnTotal.Name = "lblReturnTotal";
             this.lblReturnTotal.Text = "Total";
             // 
@@ -1685,12 +1831,109 @@ namespace Renrenex.Rapid.Module
             this.ctrlReturnTotal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.ctrlReturnTotal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ctrlReturnTotal.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "ReturnTotal", true));
-            this.ctrlReturnTotal.Location = new System.Drawing.Point(620, 207);
+            this.ctrlReturnTotal.Location = new System.Drawing.Point(620, 182);
             this.ctrlReturnTotal.Name = "ctrlReturnTotal";
             this.ctrlReturnTotal.ReadOnly = true;
             this.ctrlReturnTotal.Size = new System.Drawing.Size(150, 20);
             this.ctrlReturnTotal.TabIndex = 2;
             this.ctrlReturnTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // lblReturnDate
+            // 
+            this.lblReturnDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblReturnDate.AutoSize = true;
+            this.lblReturnDate.Location = new System.Drawing.Point(5, 160);
+            this.lblReturnDate.Name = "lblReturnDate";
+            this.lblReturnDate.Text = "Return Date";
+            // 
+            // ctrlReturnDate
+            // 
+            this.ctrlReturnDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.ctrlReturnDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.salesOrderBindingSource, "ReturnDate", true));
+            this.ctrlReturnDate.DataBindings["Text"].DataSourceNullValue = null;
+            this.ctrlReturnDate.Location = new System.Drawing.Point(110, 157);
+            this.ctrlReturnDate.Name = "ctrlReturnDate";
+            this.ctrlReturnDate.Size = new System.Drawing.Size(150, 21);
+            this.ctrlReturnDate.TabIndex = 4;
+            // 
+            // lblReturnExtra
+            // 
+            this.lblReturnExtra.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblReturnExtra.AutoSize = true;
+            this.lblReturnExtra.Location = new System.Drawing.Point(540, 160);
+            this.lblReturnExtra.Name = "lblReturnExtra";
+            this.lblReturnExtra.Text = "Freight";
+            // 
+            // ctrlReturnExtra
+            // 
+            this.ctrlReturnExtra.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlReturnExtra.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ctrlReturnExtra.DataBindings.Add(new System.Windows.Forms.Binding("NullableValue", this.salesOrderBindingSource, "ReturnExtra", true));
+            this.ctrlReturnExtra.DataBindings["NullableValue"].DataSourceNullValue = null;
+            this.ctrlReturnExtra.Location = new System.Drawing.Point(620, 157);
+            this.ctrlReturnExtra.Name = "ctrlReturnExtra";
+            this.ctrlReturnExtra.Nullable = true;
+            this.ctrlReturnExtra.Size = new System.Drawing.Size(150, 20);
+            this.ctrlReturnExtra.TabIndex = 5;
+            this.ctrlReturnExtra.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // lblReturnFee
+            // 
+            this.lblReturnFee.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblReturnFee.AutoSize = true;
+            this.lblReturnFee.Location = new System.Drawing.Point(540, 210);
+            this.lblReturnFee.Name = "lblReturnFee";
+            this.lblReturnFee.Text = "Fee";
+            // 
+            // ctrlReturnFee
+            // 
+            this.ctrlReturnFee.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlReturnFee.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ctrlReturnFee.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "ReturnFee", true));
+            this.ctrlReturnFee.Location = new System.Drawing.Point(620, 207);
+            this.ctrlReturnFee.Name = "ctrlReturnFee";
+            this.ctrlReturnFee.Size = new System.Drawing.Size(150, 20);
+            this.ctrlReturnFee.TabIndex = 6;
+            this.ctrlReturnFee.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // lblReturnRefunded
+            // 
+            this.lblReturnRefunded.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblReturnRefunded.AutoSize = true;
+            this.lblReturnRefunded.Location = new System.Drawing.Point(540, 235);
+            this.lblReturnRefunded.Name = "lblReturnRefunded";
+            this.lblReturnRefunded.Text = "Refunded";
+            // 
+            // ctrlReturnRefunded
+            // 
+            this.ctrlReturnRefunded.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlReturnRefunded.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ctrlReturnRefunded.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "ReturnRefunded", true));
+            this.ctrlReturnRefunded.Location = new System.Drawing.Point(620, 232);
+            this.ctrlReturnRefunded.Name = "ctrlReturnRefunded";
+            this.ctrlReturnRefunded.Size = new System.Drawing.Size(150, 20);
+            this.ctrlReturnRefunded.TabIndex = 7;
+            this.ctrlReturnRefunded.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // lblReturnCredit
+            // 
+            this.lblReturnCredit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblReturnCredit.AutoSize = true;
+            this.lblReturnCredit.Location = new System.Drawing.Point(540, 260);
+            this.lblReturnCredit.Name = "lblReturnCredit";
+            this.lblReturnCredit.Text = "Credit";
+            // 
+            // ctrlReturnCredit
+            // 
+            this.ctrlReturnCredit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlReturnCredit.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ctrlReturnCredit.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "ReturnCredit", true));
+            this.ctrlReturnCredit.Location = new System.Drawing.Point(620, 257);
+            this.ctrlReturnCredit.Name = "ctrlReturnCredit";
+            this.ctrlReturnCredit.ReadOnly = true;
+            this.ctrlReturnCredit.Size = new System.Drawing.Size(150, 20);
+            this.ctrlReturnCredit.TabIndex = 8;
+            this.ctrlReturnCredit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // ctrlRefund
             // 
@@ -1821,6 +2064,8 @@ namespace Renrenex.Rapid.Module
             this.tabPageSWOrder.Controls.Add(this.ctrlSWTax1);
             this.tabPageSWOrder.Controls.Add(this.lblSWTax2);
             this.tabPageSWOrder.Controls.Add(this.ctrlSWTax2);
+            this.tabPageSWOrder.Controls.Add(this.lblSWBalance);
+            this.tabPageSWOrder.Controls.Add(this.ctrlSWBalance);
             this.tabPageSWOrder.Controls.Add(this.ctrlSWComplete);
             this.tabPageSWOrder.Controls.Add(this.ctrlSWPay);
             this.tabPageSWOrder.Controls.Add(this.ctrlSWCompleteAndPay);
@@ -1992,6 +2237,26 @@ namespace Renrenex.Rapid.Module
             this.ctrlSWTax2.Size = new System.Drawing.Size(150, 20);
             this.ctrlSWTax2.TabIndex = 5;
             this.ctrlSWTax2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // lblSWBalance
+            // 
+            this.lblSWBalance.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblSWBalance.AutoSize = true;
+            this.lblSWBalance.Location = new System.Drawing.Point(540, 260);
+            this.lblSWBalance.Name = "lblSWBalance";
+            this.lblSWBalance.Text = "Balance";
+            // 
+            // ctrlSWBalance
+            // 
+            this.ctrlSWBalance.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ctrlSWBalance.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ctrlSWBalance.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.salesOrderBindingSource, "SWBalance", true));
+            this.ctrlSWBalance.Location = new System.Drawing.Point(620, 257);
+            this.ctrlSWBalance.Name = "ctrlSWBalance";
+            this.ctrlSWBalance.ReadOnly = true;
+            this.ctrlSWBalance.Size = new System.Drawing.Size(150, 20);
+            this.ctrlSWBalance.TabIndex = 9;
+            this.ctrlSWBalance.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // ctrlSWComplete
             // 
@@ -2223,7 +2488,18 @@ namespace Renrenex.Rapid.Module
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlAmountPaid;
         private System.Windows.Forms.Label lblInvoiceBalance;
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlInvoiceBalance;
+        private System.Windows.Forms.Label lblPaymentMethod;
+        private Renrenex.Rapid.Base.CtrlReferenceTable ctrlPaymentMethod;
+        private System.Windows.Forms.Label lblInvoicedDate;
+        private Renrenex.Rapid.Base.CtrlDropdownHostDate ctrlInvoicedDate;
+        private System.Windows.Forms.Label lblDueDate;
+        private Renrenex.Rapid.Base.CtrlDropdownHostDate ctrlDueDate;
+        private System.Windows.Forms.Label lblDatePaid;
+        private Renrenex.Rapid.Base.CtrlDropdownHostDate ctrlDatePaid;
+        private System.Windows.Forms.Label lblInvoiceExtra;
+        private Renrenex.Rapid.Base.CtrlCurrency2 ctrlInvoiceExtra;
         private Renrenex.Rapid.Base.CtrlStyledButton ctrlQuickInvoice;
+        private Renrenex.Rapid.Base.CtrlStyledCheckBox ctrlAutoInvoice;
         private Renrenex.Rapid.Base.CtrlStyledButton ctrlPaid;
         private Renrenex.Rapid.Base.RenrenexDataGridView ctrlReturnTable;
         private Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn returnNameColumn;
@@ -2236,6 +2512,16 @@ namespace Renrenex.Rapid.Module
         private Renrenex.Rapid.Base.CtrlStyledTextBox ctrlReturnRemarks;
         private System.Windows.Forms.Label lblReturnTotal;
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlReturnTotal;
+        private System.Windows.Forms.Label lblReturnDate;
+        private Renrenex.Rapid.Base.CtrlDropdownHostDate ctrlReturnDate;
+        private System.Windows.Forms.Label lblReturnExtra;
+        private Renrenex.Rapid.Base.CtrlCurrency2 ctrlReturnExtra;
+        private System.Windows.Forms.Label lblReturnFee;
+        private Renrenex.Rapid.Base.CtrlCurrency2 ctrlReturnFee;
+        private System.Windows.Forms.Label lblReturnRefunded;
+        private Renrenex.Rapid.Base.CtrlCurrency2 ctrlReturnRefunded;
+        private System.Windows.Forms.Label lblReturnCredit;
+        private Renrenex.Rapid.Base.CtrlCurrency2 ctrlReturnCredit;
         private Renrenex.Rapid.Base.CtrlStyledButton ctrlRefund;
         private Renrenex.Rapid.Base.RenrenexDataGridView ctrlRestockTable;
         private Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn restockNameColumn;
@@ -2264,6 +2550,8 @@ namespace Renrenex.Rapid.Module
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlSWTax1;
         private System.Windows.Forms.Label lblSWTax2;
         private Renrenex.Rapid.Base.CtrlCurrency2 ctrlSWTax2;
+        private System.Windows.Forms.Label lblSWBalance;
+        private Renrenex.Rapid.Base.CtrlCurrency2 ctrlSWBalance;
         private Renrenex.Rapid.Base.CtrlStyledButton ctrlSWComplete;
         private Renrenex.Rapid.Base.CtrlStyledButton ctrlSWPay;
         private Renrenex.Rapid.Base.CtrlStyledButton ctrlSWCompleteAndPay;

@@ -167,6 +167,7 @@ namespace Renrenex.Rapid.Module
             ctrlQuickPack.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableEditPack", true);
             ctrlQuickShip.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableEditShip", true);
             ctrlQuickInvoice.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableEditInvoice", true);
+            ctrlInvoiceExtra.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableEditInvoiceFreight", true);
             ctrlPaid.DataBindings.Add("Enabled", salesOrderBindingSource, "EnablePaid", true);
             ctrlRefund.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableRefund", true);
             ctrlRestockAll.DataBindings.Add("Enabled", salesOrderBindingSource, "EnableRestockAll", true);
@@ -198,9 +199,9 @@ namespace Renrenex.Rapid.Module
                 returnUnitPriceColumn, returnDiscountColumn, returnSubTotalColumn,
                 swOrderUnitPriceColumn, swOrderDiscountColumn, swOrderSubTotalColumn,
                 ctrlOrderSubTotal, ctrlOrderTax1, ctrlOrderTax2, ctrlOrderExtra, ctrlOrderTotal,
-                ctrlInvoiceTotal, ctrlAmountPaid, ctrlInvoiceBalance,
-                ctrlReturnTotal,
-                ctrlSWTax1, ctrlSWTax2, ctrlSWTotal, ctrlSWPaid,
+                ctrlInvoiceExtra, ctrlInvoiceTotal, ctrlAmountPaid, ctrlInvoiceBalance,
+                ctrlReturnExtra, ctrlReturnTotal, ctrlReturnFee, ctrlReturnRefunded, ctrlReturnCredit,
+                ctrlSWTax1, ctrlSWTax2, ctrlSWTotal, ctrlSWPaid, ctrlSWBalance,
             };
         }
 
@@ -246,6 +247,14 @@ namespace Renrenex.Rapid.Module
             customerCriteria.Show = (int)EnumActive.Enums.Active;
             customerCriteria.EnableShow = false;
             ctrlCustomer.SearchCriteria = customerCriteria;
+
+            // The drop-down offers the payment methods used before, as on the purchase order.
+            ReferenceTableCoordinator paymentMethods = new ReferenceTableCoordinator();
+            paymentMethods.ReferenceTableSize = 1;
+            paymentMethods.Table = PaymentMethodReferenceTable.Instance;
+            paymentMethods.Controls.Add(ctrlPaymentMethod);
+            ctrlPaymentMethod.Coordinator = paymentMethods;
+            paymentMethods.Initialize();
 
             // The button columns save through this form.
             shipIsShippedColumn.SalesOrderForm = this;
@@ -293,6 +302,25 @@ namespace Renrenex.Rapid.Module
 
         #region Rebinding
 
+        /// <summary>
+        /// Mono's grid moves the binding to the row it had when its list is replaced, and fails on
+        /// a shorter list unless it shows no row at all, so the new-line rows are taken away while
+        /// the lists change. Every grid of the form has them; they are given back, not read back,
+        /// as Mono reports none while a grid's list takes no new lines.
+        /// </summary>
+        private static void WithoutNewRows(MethodInvoker change, params RenrenexDataGridView[] tables)
+        {
+            foreach (RenrenexDataGridView table in tables)
+            {
+                table.AllowUserToAddRows = false;
+            }
+            change();
+            foreach (RenrenexDataGridView table in tables)
+            {
+                table.AllowUserToAddRows = true;
+            }
+        }
+
         private void RebindSalesOrder(SalesOrder salesOrder)
         {
             SuspendLayout();
@@ -311,26 +339,17 @@ namespace Renrenex.Rapid.Module
             RefreshDGVFormatting();
             _SalesOrder.PropertyChanged += _SalesOrder_PropertyChanged;
 
-            // Mono's grid moves the binding to the row it had when its list is replaced, and fails
-            // on a shorter list unless it shows no row at all, so the new-line rows are taken away
-            // while the lists change.
-            Dictionary<RenrenexDataGridView, bool> addsRows = GetTables().ToDictionary(x => x, x => x.AllowUserToAddRows);
-            foreach (RenrenexDataGridView table in GetTables())
+            WithoutNewRows(delegate
             {
-                table.AllowUserToAddRows = false;
-            }
-            salesOrderBindingSource.DataSource = _SalesOrder;
-            salesOrderLineListBindingSource.DataSource = _SalesOrder.SalesOrderLineList;
-            salesOrderPickLineListBindingSource.DataSource = _SalesOrder.SalesOrderPickLineList;
-            salesOrderPackLineListBindingSource.DataSource = _SalesOrder.SalesOrderPackLineList;
-            salesOrderShipLineListBindingSource.DataSource = _SalesOrder.SalesOrderShipLineList;
-            salesOrderInvoiceLineListBindingSource.DataSource = _SalesOrder.SalesOrderInvoiceLineList;
-            salesOrderReturnLineListBindingSource.DataSource = _SalesOrder.SalesOrderReturnLineList;
-            salesOrderRestockLineListBindingSource.DataSource = _SalesOrder.SalesOrderRestockLineList;
-            foreach (RenrenexDataGridView table in GetTables())
-            {
-                table.AllowUserToAddRows = addsRows[table];
-            }
+                salesOrderBindingSource.DataSource = _SalesOrder;
+                salesOrderLineListBindingSource.DataSource = _SalesOrder.SalesOrderLineList;
+                salesOrderPickLineListBindingSource.DataSource = _SalesOrder.SalesOrderPickLineList;
+                salesOrderPackLineListBindingSource.DataSource = _SalesOrder.SalesOrderPackLineList;
+                salesOrderShipLineListBindingSource.DataSource = _SalesOrder.SalesOrderShipLineList;
+                salesOrderInvoiceLineListBindingSource.DataSource = _SalesOrder.SalesOrderInvoiceLineList;
+                salesOrderReturnLineListBindingSource.DataSource = _SalesOrder.SalesOrderReturnLineList;
+                salesOrderRestockLineListBindingSource.DataSource = _SalesOrder.SalesOrderRestockLineList;
+            }, GetTables());
 
             foreach (BindingSource bs in BindingSources)
             {
@@ -1186,28 +1205,33 @@ namespace Renrenex.Rapid.Module
                 "Updating Sales Order...", "Order is updated!", "Failed to update order.");
         }
 
-        private void ctrlQuickPick_Click(object sender, EventArgs e)
+        /// <summary>
+        /// An Auto Fill also fills the empty steps before its own (invoice, ship, pack, pick).
+        /// </summary>
+        private void AutoFill(MethodInvoker fill)
         {
             EndEditToDatabinding();
-            _SalesOrder.QuickPick();
+            WithoutNewRows(fill, ctrlPickTable, ctrlPackTable, ctrlShipTable, ctrlInvoiceTable);
+        }
+
+        private void ctrlQuickPick_Click(object sender, EventArgs e)
+        {
+            AutoFill(delegate { _SalesOrder.QuickPick(); });
         }
 
         private void ctrlQuickPack_Click(object sender, EventArgs e)
         {
-            EndEditToDatabinding();
-            _SalesOrder.QuickPack();
+            AutoFill(_SalesOrder.QuickPack);
         }
 
         private void ctrlQuickShip_Click(object sender, EventArgs e)
         {
-            EndEditToDatabinding();
-            _SalesOrder.QuickShip();
+            AutoFill(_SalesOrder.QuickShip);
         }
 
         private void ctrlQuickInvoice_Click(object sender, EventArgs e)
         {
-            EndEditToDatabinding();
-            _SalesOrder.QuickInvoice();
+            AutoFill(_SalesOrder.QuickInvoice);
         }
 
         #endregion
