@@ -274,8 +274,6 @@ namespace RenrenexRapid.Tests
 			rows = MailMergeLibrary.GetMergeData(EnumCustomDocumentType.Enums.PO_SingleDocument, order);
 			Assert.Equal(2, rows.Count);
 			Assert.DoesNotContain("ItemName", rows[0]);
-			// The program has merge fields for purchase orders only.
-			Assert.Throws<MailMergingException>(() => MailMergeLibrary.GetMergeData(EnumCustomDocumentType.Enums.SO_OrderLines, order));
 		}
 
 		[Fact]

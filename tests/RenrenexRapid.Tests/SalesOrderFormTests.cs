@@ -265,20 +265,27 @@ namespace RenrenexRapid.Tests
 			});
 		}
 		[Fact]
-		public void PrintMenu_CustomDocument_IsMerged_ButSalesOrdersHaveNoMergeFields()
+		public void PrintMenu_CustomDocument_IsMergedWithTheOrdersLines_AndGoesToWord_WhichIsNotInstalledHere()
 		{
 			CustomDocumentCacheObject custom = new CustomDocumentCacheObject();
 			custom.DocumentName = "Order letter";
-			custom.CustomDocumentType = (int)Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.SO_SingleDocument;
-			WithOrder(NewOrder(true), (form, window) =>
+			custom.CustomDocumentType = (int)Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.SO_OrderLines;
+			SalesOrder order = TwoLineOrder();
+			WithOrder(order, (form, window) =>
 			{
 				CtrlToolbarPrintBttn print = (CtrlToolbarPrintBttn)TestEnv.Find<ToolStrip>(form, "ctrlFormToolbar").Items["bttnPrint"];
 				// As a click on the custom document's Print Preview does.
 				EventHandler clicked = (EventHandler)typeof(CtrlToolbarPrintBttn).GetField("ItemClickedEvent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(print);
 				List<string> shown = Answering("bttnProceed", () => clicked(print, new CtrlToolbarPrintBttn.ItemClickEventArgs(EnumPrintTask.Preview, CtrlToolbarPrintBttn.Doc.CreateCustomDoc(custom))));
 
-				Assert.Single(shown, x => x.StartsWith("Error mail merging document."));
+				Assert.Equal(new[] { "In order to work with Custom Documents, you need to have Microsoft Word on this computer." }, shown);
 			});
+			// What the merge hands to Word: a row for each line of the order.
+			List<string> rows = Renrenex.Rapid.Base.CustomDocument.MailMergeLibrary.GetMergeData(Renrenex.Rapid.Base.CustomDocument.EnumCustomDocumentType.Enums.SO_OrderLines, order);
+			Assert.Equal(3, rows.Count);
+			Assert.Contains(",ItemDescription,", rows[0]);
+			Assert.Contains("\"Blue widget\"", rows[1]);
+			Assert.Contains("\"Red gadget\"", rows[2]);
 		}
 
 		/// <summary>

@@ -84,8 +84,14 @@ namespace Renrenex.Rapid.Base.CustomDocument
 				case EnumCustomDocumentType.Enums.PO_SingleDocument:
 					columns = PurchasingColumnLibrary.GetColumnsSingleDocument();
 					break;
+				case EnumCustomDocumentType.Enums.SO_OrderLines:
+					columns = SalesColumnLibrary.GetColumns(true);
+					rows = Math.Max(1, ((SalesOrder)order).SalesOrderLineList.Count);
+					break;
+				case EnumCustomDocumentType.Enums.SO_SingleDocument:
+					columns = SalesColumnLibrary.GetColumns(false);
+					break;
 				default:
-					// Only purchase orders have merge fields.
 					throw new MailMergingException("No merge fields for " + EnumCustomDocumentType.GetEntityType(type));
 			}
 			List<string> lines = new List<string>();

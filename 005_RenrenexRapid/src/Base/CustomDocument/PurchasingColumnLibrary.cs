@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using Csla;
@@ -7,9 +8,10 @@ using Renrenex.Rapid.Module;
 namespace Renrenex.Rapid.Base.CustomDocument
 {
 	/// <summary>
-	/// Builds the merge fields offered for purchase orders. Each field pairs the name used in the
-	/// document with a getter that reads a property by name through reflection, so property names
-	/// must match the target type exactly.
+	/// Builds the merge fields offered for purchase orders; SalesColumnLibrary builds those of sales
+	/// orders with the same helpers. Each field pairs the name used in the document with a getter
+	/// that reads a property by name through reflection, so property names must match the target
+	/// type exactly.
 	/// </summary>
 	public class PurchasingColumnLibrary
 	{
@@ -151,17 +153,25 @@ namespace Renrenex.Rapid.Base.CustomDocument
 
 		#region Column Value Helper Methods
 		/// <summary>
-		/// rowNumber is zero-based. Anything other than a PurchaseOrder, or a row outside 0 to
-		/// Count-1, gives null, which the getters turn into an empty field rather than an error.
+		/// rowNumber is zero-based. Anything other than a PurchaseOrder or SalesOrder, or a row
+		/// outside 0 to Count-1, gives null, which the getters turn into an empty field rather than
+		/// an error.
 		/// </summary>
 		private static object GetOrderLineObject(object bo, int rowNumber)
 		{
-			if (!(bo is PurchaseOrder))
+			IList l;
+			if (bo is PurchaseOrder)
+			{
+				l = ((PurchaseOrder)bo).PurchaseOrderLineList;
+			}
+			else if (bo is SalesOrder)
+			{
+				l = ((SalesOrder)bo).SalesOrderLineList;
+			}
+			else
 			{
 				return null;
 			}
-
-			PurchaseOrderLineList l = ((PurchaseOrder)bo).PurchaseOrderLineList;
 
 			if (rowNumber < 0 || rowNumber >= l.Count)
 			{
@@ -477,8 +487,9 @@ namespace Renrenex.Rapid.Base.CustomDocument
 			object value = prop.GetValue(bo,null);
 
 			// Values that are not decimal reach the formatter as null. The currency comes from the
-			// order passed in, not from the line object.
-			return StringUtil.GetCurrencyFigureShowForeign(((PurchaseOrder)po).CurrencyId, value as decimal?);
+			// order passed in, purchase or sales, not from the line object.
+			int? currencyId = po is SalesOrder ? ((SalesOrder)po).CurrencyId : ((PurchaseOrder)po).CurrencyId;
+			return StringUtil.GetCurrencyFigureShowForeign(currencyId, value as decimal?);
 		}
 	
 		
