@@ -339,9 +339,20 @@ namespace RenrenexRapid.Tests
 			});
 		}
 
-		[Fact]
-		public void InvoiceTab_AutoInvoiceTurnedOff_AutoFillGivesThePickedLines()
+		/// <summary>
+		/// The company's settings, kept where the database would keep them.
+		/// </summary>
+		private class UnsavedAttributeStore : CompanyAttributeStore
 		{
+			protected override void PersistAttribute(object attributeValue) { }
+		}
+
+		[Fact]
+		public void InvoiceTab_AutoInvoiceTurnedOff_AutoFillGivesThePickedLines_AndNewOrdersStartWithItOff()
+		{
+			FieldInfo store = typeof(CompanyAttributeStore).GetField("_Instance", BindingFlags.Static | BindingFlags.NonPublic);
+			object companyStore = store.GetValue(null);
+			store.SetValue(null, new UnsavedAttributeStore());
 			SalesOrder order = TwoLineOrder();
 			WithOrder(order, (form, window) =>
 			{
@@ -360,7 +371,9 @@ namespace RenrenexRapid.Tests
 				DataGridView invoice = TestEnv.Find<DataGridView>(form, "ctrlInvoiceTable");
 				Assert.Equal(new[] { "Blue widget", "Red gadget" }, invoice.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => Convert.ToString(x.Cells[1].FormattedValue)));
 				Assert.Equal("¤109.50", TestEnv.Find<Control>(form, "ctrlInvoiceTotal").Text);
+				Assert.False(SalesOrder.NewSalesOrder(true, true).AutoInvoice);
 			});
+			store.SetValue(null, companyStore);
 		}
 
 		[Fact]

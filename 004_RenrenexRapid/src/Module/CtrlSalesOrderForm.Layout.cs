@@ -1690,6 +1690,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlAutoInvoice.TabIndex = 12;
             this.ctrlAutoInvoice.Text = "Auto Invoice";
             this.ctrlAutoInvoice.UseVisualStyleBackColor = true;
+            this.ctrlAutoInvoice.Click += new System.EventHandler(this.ctrlAutoInvoice_Click);
             // 
             // ctrlQuickInvoice
             // 

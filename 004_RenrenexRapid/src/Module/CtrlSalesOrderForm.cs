@@ -1234,6 +1234,14 @@ namespace Renrenex.Rapid.Module
             AutoFill(_SalesOrder.QuickInvoice);
         }
 
+        /// <summary>
+        /// The choice is kept as the company's, which new orders start with.
+        /// </summary>
+        private void ctrlAutoInvoice_Click(object sender, EventArgs e)
+        {
+            SalesOrder.UpdateAutoInvoiceOption(ctrlAutoInvoice.Checked);
+        }
+
         #endregion
 
         #region Copy and versions
