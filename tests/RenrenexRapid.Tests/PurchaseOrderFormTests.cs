@@ -113,5 +113,79 @@ namespace RenrenexRapid.Tests
 				}
 			});
 		}
+
+		/// <summary>
+		/// A new order, from vendor 1 unless told otherwise, of two lines: 10 of product 101 at 4.25
+		/// and 3 of product 102 at 12.00.
+		/// </summary>
+		private static PurchaseOrder TwoLineOrder(bool fullWorkflow, bool fromVendor = true)
+		{
+			PurchaseOrder order = PurchaseOrder.NewPurchaseOrder(fullWorkflow, false);
+			if (fromVendor)
+				order.VendorId = 1;
+			// Terms whose due date is not worked out from what the server holds.
+			order.CalculatedDueDate = false;
+			order.PaymentTermsId = 1;
+			order.LocationId = 1;
+			foreach (decimal[] values in new[] { new[] { 101m, 10m, 4.25m }, new[] { 102m, 3m, 12m } })
+			{
+				PurchaseOrderLine line = order.PurchaseOrderLineList.AddNew();
+				line.ProdId = (int)values[0];
+				line.Quantity = values[1];
+				line.UnitPrice = values[2];
+			}
+			return order;
+		}
+
+		/// <summary>
+		/// Shows the order in the purchase order screen, as the purchase order window holds it, and
+		/// runs the test on it on the UI thread, for an administrator.
+		/// </summary>
+		private static void WithOrder(PurchaseOrder order, Action<CtrlPurchaseOrder, CtrlPurchaseOrderForm, TestEnv.StatusBarWindow> test)
+		{
+			TestEnv.LogInAdministrator();
+			try
+			{
+				TestEnv.Ui(() =>
+				{
+					using (TestEnv.StatusBarWindow window = new TestEnv.StatusBarWindow())
+					{
+						window.Size = new System.Drawing.Size(1100, 800);
+						CtrlPurchaseOrder screen = new CtrlPurchaseOrder();
+						screen.Dock = DockStyle.Fill;
+						window.Controls.Add(screen);
+						window.Show();
+						screen.Show(ShowPanel.PartialListingWithDetails);
+						screen.ShowRecord(order);
+						test(screen, screen.Form, window);
+					}
+				});
+			}
+			finally
+			{
+				CurrentSession.Logout();
+			}
+		}
+
+		[Fact]
+		public void LastTab_OfANewSimpleOrder_SwitchesToAdvancedWithItsSixTabs_AndBack()
+		{
+			PurchaseOrder order = PurchaseOrder.NewPurchaseOrder(false, false);
+			WithOrder(order, (screen, form, window) =>
+			{
+				TabControl tabs = TestEnv.Find<TabControl>(form, "tabControl1");
+				Func<string[]> shown = () => tabs.TabPages.Cast<TabPage>().Select(x => x.Text).ToArray();
+				Assert.Equal(new[] { "Order", " Advanced" }, shown());
+
+				tabs.SelectedIndex = 1;
+				Assert.True(order.IsFullWorkflow);
+				Assert.Equal(new[] { "Order", "Receive", "Invoice", "Return", "Unstock", " Simple" }, shown());
+				Assert.Equal("tabPageOrder", tabs.SelectedTab.Name);
+
+				tabs.SelectedIndex = 5;
+				Assert.False(order.IsFullWorkflow);
+				Assert.Equal(new[] { "Order", " Advanced" }, shown());
+			});
+		}
 	}
 }

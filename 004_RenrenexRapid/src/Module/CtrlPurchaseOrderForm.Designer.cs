@@ -1165,6 +1165,7 @@ namespace Renrenex.Rapid.Module
             this.tabControl1.Size = new System.Drawing.Size(880, 470);
             this.tabControl1.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
             this.tabControl1.TabIndex = 1;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPageSWOrder
             // 

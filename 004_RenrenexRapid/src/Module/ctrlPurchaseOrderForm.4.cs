@@ -563,6 +563,20 @@ namespace Renrenex.Rapid.Module
             }
         }
 
+        /// <summary>
+        /// Selecting the last tab switches the order to the other mode and shows that mode's tabs,
+        /// the first one selected.
+        /// </summary>
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabControl1.SelectedTab != tabPageLessMore || _PurchaseOrder == null)
+                return;
+            _PurchaseOrder.IsFullWorkflow = !_PurchaseOrder.IsFullWorkflow;
+            AddOrRemoveTabPages(_PurchaseOrder);
+            tabControl1.SelectedIndex = 0;
+            UpdatePrintOptions();
+        }
+
         private void SetEnableControls(bool enable)
         {
             var customEnableControls = new Control[]
