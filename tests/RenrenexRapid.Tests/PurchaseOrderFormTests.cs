@@ -187,5 +187,18 @@ namespace RenrenexRapid.Tests
 				Assert.Equal(new[] { "Order", " Advanced" }, shown());
 			});
 		}
+
+		[Fact]
+		public void ReceiveTab_OffersReceiveAll()
+		{
+			WithOrder(TwoLineOrder(true), (screen, form, window) =>
+			{
+				TabPage receive = TestEnv.Find<TabPage>(form, "tabPageReceive");
+				((TabControl)receive.Parent).SelectedTab = receive;
+				Button receiveAll = TestEnv.Find<Button>(receive, "ctrlReceiveAll");
+				Assert.True(receiveAll.Visible);
+				Assert.Equal("Receive All", receiveAll.Text);
+			});
+		}
 	}
 }

@@ -226,6 +226,7 @@ namespace Renrenex.Rapid.Module
             this.label7 = new System.Windows.Forms.Label();
             this.ctrlReceiveRemarks = new Renrenex.Rapid.Base.CtrlStyledTextBox();
             this.ctrlQuickReceive = new Renrenex.Rapid.Base.CtrlStyledButton();
+            this.ctrlReceiveAll = new Renrenex.Rapid.Base.CtrlStyledButton();
             this.ctrlPaymentTable = new Renrenex.Rapid.Base.RenrenexDataGridView();
             this.paymentNameColumn = new Renrenex.Rapid.Base.CtrlDGVDropdownProductColumn();
             this.paymentDescriptionColumn = new Renrenex.Rapid.Base.CtrlDGVDescription();
@@ -1200,6 +1201,7 @@ namespace Renrenex.Rapid.Module
             this.tabPageReceive.Controls.Add(this.label7);
             this.tabPageReceive.Controls.Add(this.ctrlReceiveRemarks);
             this.tabPageReceive.Controls.Add(this.ctrlQuickReceive);
+            this.tabPageReceive.Controls.Add(this.ctrlReceiveAll);
             this.tabPageReceive.ImageIndex = 0;
             this.tabPageReceive.Location = new System.Drawing.Point(4, 30);
             this.tabPageReceive.Name = "tabPageReceive";
@@ -2209,6 +2211,17 @@ namespace Renrenex.Rapid.Module
             this.ctrlQuickReceive.Text = "Auto Fill";
             this.ctrlQuickReceive.UseVisualStyleBackColor = true;
             this.ctrlQuickReceive.Click += new System.EventHandler(this.ctrlQuickReceive_Click);
+            // 
+            // ctrlReceiveAll
+            // 
+            this.ctrlReceiveAll.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.ctrlReceiveAll.Location = new System.Drawing.Point(735, 408);
+            this.ctrlReceiveAll.Name = "ctrlReceiveAll";
+            this.ctrlReceiveAll.Size = new System.Drawing.Size(130, 23);
+            this.ctrlReceiveAll.TabIndex = 3;
+            this.ctrlReceiveAll.Text = "Receive All";
+            this.ctrlReceiveAll.UseVisualStyleBackColor = true;
+            this.ctrlReceiveAll.Click += new System.EventHandler(this.ctrlReceiveAll_Click);
             // 
             // ctrlPaymentTable
             // 

@@ -158,6 +158,7 @@ namespace Renrenex.Rapid.Module
         private CtrlStyledTextBox ctrlReceiveRemarks;
         private Label label7;
         private CtrlStyledButton ctrlQuickReceive;
+        private CtrlStyledButton ctrlReceiveAll;
         private CtrlStyledTabPage tabPagePayment;
         private CtrlCustomPanel ctrlCustomPanel18;
         private Label label9;
