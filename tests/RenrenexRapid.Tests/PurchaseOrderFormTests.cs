@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -17,6 +18,8 @@ namespace RenrenexRapid.Tests
 	/// </summary>
 	public class PurchaseOrderFormTests
 	{
+		private const string ServerError = "Cannot connect to SQL Server Browser";
+
 		public PurchaseOrderFormTests()
 		{
 			TestEnv.UseUnreachableServer();
@@ -167,6 +170,19 @@ namespace RenrenexRapid.Tests
 			}
 		}
 
+		/// <summary>
+		/// Selects the tab of the named button, as a user does, and clicks the button.
+		/// </summary>
+		private static void ClickOnItsTab(Control form, string name)
+		{
+			Button button = TestEnv.Find<Button>(form, name);
+			Control page = button.Parent;
+			while (!(page is TabPage))
+				page = page.Parent;
+			((TabControl)page.Parent).SelectedTab = (TabPage)page;
+			button.PerformClick();
+		}
+
 		[Fact]
 		public void LastTab_OfANewSimpleOrder_SwitchesToAdvancedWithItsSixTabs_AndBack()
 		{
@@ -198,6 +214,86 @@ namespace RenrenexRapid.Tests
 				Button receiveAll = TestEnv.Find<Button>(receive, "ctrlReceiveAll");
 				Assert.True(receiveAll.Visible);
 				Assert.Equal("Receive All", receiveAll.Text);
+			});
+		}
+
+		/// <summary>
+		/// The order states in which each operation is offered: open, received, invoiced, and
+		/// received in full with a return to refund and a line of it to unstock.
+		/// </summary>
+		private static PurchaseOrder OrderFor(string state)
+		{
+			PurchaseOrder order = TwoLineOrder(state != "simple");
+			switch (state)
+			{
+				case "received":
+					order.QuickReceive();
+					break;
+				case "invoiced":
+					order.QuickInvoice();
+					break;
+				case "returned":
+					order.QuickReceive();
+					order.QuickReturn();
+					order.OrderStatus = (int)EnumPurchaseOrderStatus.Enums.ReceivedInFull;
+					PurchaseOrderUnstockLine unstock = order.PurchaseOrderUnstockLineList.AddNew();
+					unstock.ProdId = 101;
+					unstock.LocationId = 1;
+					unstock.Quantity = 1m;
+					break;
+			}
+			return order;
+		}
+
+		[Theory]
+		[InlineData("receiveInventoryMenuItem", "EnableSWComplete", "simple", "Failed to complete order.")]
+		[InlineData("payMenuItem", "EnableSWPaid", "simple", "Failed to pay order.")]
+		[InlineData("ctrlCompleteOrder", "EnableComplete", "open", "Failed to complete order.")]
+		[InlineData("ctrlReceiveAll", "EnableReceiveAll", "received", "Failed to receive products.")]
+		[InlineData("ctrlPaid", "EnablePaid", "invoiced", "Failed to pay order.")]
+		[InlineData("ctrlRefund", "EnableRefund", "returned", "Failed to refund returns.")]
+		[InlineData("ctrlUnstockAll", "EnableUnstockAll", "returned", "Failed to unstock.")]
+		public void Operation_IsEnabledAsTheOrderSays_AndRunsThroughToTheServer(string name, string enableProperty, string state, string failedText)
+		{
+			PurchaseOrder order = OrderFor(state);
+			PropertyInfo enable = typeof(PurchaseOrder).GetProperty(enableProperty);
+			WithOrder(order, (screen, form, window) =>
+			{
+				// The simple order's items are in the drop-down of its Receive and Pay button.
+				Control[] buttons = form.Controls.Find(name, true);
+				ToolStripItem item = buttons.Length == 0 ? TestEnv.Find<Control>(form, "ctrlReceiveAndPay").ContextMenuStrip.Items[name] : null;
+				Func<bool> enabled = () => item != null ? item.Enabled : buttons[0].Enabled;
+				Assert.True((bool)enable.GetValue(order));
+				Assert.True(enabled());
+
+				List<string> shown = new List<string>();
+				using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+				{
+					timer.Interval = 50;
+					timer.Tick += delegate
+					{
+						DlgPopupDialog dialog = Application.OpenForms.OfType<DlgPopupDialog>().FirstOrDefault(x => x.Visible);
+						if (dialog != null)
+						{
+							shown.Add(TestEnv.Find<Label>(dialog, "lblDialogText").Text);
+							dialog.Close();
+						}
+					};
+					timer.Start();
+					if (item != null)
+						item.PerformClick();
+					else
+						ClickOnItsTab(form, name);
+				}
+				Assert.Contains(shown, x => x.Contains(ServerError));
+				Assert.Contains(failedText + "  Changes are NOT saved.  Please try again.", window.Texts);
+
+				// An older version of the order may not be changed.
+				PurchaseOrder older = OrderFor(state);
+				older.MaxVersion = 1;
+				form.ShowRecord(older, true);
+				Assert.False((bool)enable.GetValue(older));
+				Assert.False(enabled());
 			});
 		}
 	}

@@ -134,6 +134,17 @@ namespace Renrenex.Rapid.Module
 
 			ctrlReceiveAndPay.DataBindings.Add("Enabled", purchaseOrderBindingSource, "EnableCompleteOrderAndPay", true, DataSourceUpdateMode.OnPropertyChanged);
 
+			// Each operation is offered exactly when the order says it may run. The drop-down of
+			// Receive and Pay stands apart from the form, so its items bind in the form's context.
+			contextMenuStrip1.BindingContext = BindingContext;
+			receiveInventoryMenuItem.DataBindings.Add("Enabled", purchaseOrderBindingSource, "EnableSWComplete", true);
+			payMenuItem.DataBindings.Add("Enabled", purchaseOrderBindingSource, "EnableSWPaid", true);
+			ctrlCompleteOrder.DataBindings.Add("Enabled", purchaseOrderBindingSource, "EnableComplete", true);
+			ctrlReceiveAll.DataBindings.Add("Enabled", purchaseOrderBindingSource, "EnableReceiveAll", true);
+			ctrlPaid.DataBindings.Add("Enabled", purchaseOrderBindingSource, "EnablePaid", true);
+			ctrlRefund.DataBindings.Add("Enabled", purchaseOrderBindingSource, "EnableRefund", true);
+			ctrlUnstockAll.DataBindings.Add("Enabled", purchaseOrderBindingSource, "EnableUnstockAll", true);
+
 			ctrlPaymentExtra.DataBindings.Add("Enabled", purchaseOrderBindingSource, "EnableEditPaymentFreight", true);
 
 			ctrlOrderTable.DataBindings.Add("CustomReadOnly", purchaseOrderBindingSource, "NotEnableEditOrder", true);

@@ -82,9 +82,9 @@ namespace Renrenex.Rapid.Module
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.addNewReceivingAddressToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.receiveInventoryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.receiveInventoryMenuItem = new Renrenex.Rapid.Base.BindableToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
-            this.payMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.payMenuItem = new Renrenex.Rapid.Base.BindableToolStripMenuItem();
             this.ctrlMainOrderPanel = new Renrenex.Rapid.Base.CtrlCustomPanel();
             this.ctrlCustomPanel1 = new Renrenex.Rapid.Base.CtrlCustomPanel();
             this.label68 = new System.Windows.Forms.Label();

@@ -312,8 +312,8 @@ namespace Renrenex.Rapid.Module
         private ToolStripMenuItem createSOToolStripMenuItem;
         private CtrlSplitButton ctrlReceiveAndPay;
         private ContextMenuStrip contextMenuStrip1;
-        private ToolStripMenuItem receiveInventoryMenuItem;
-        private ToolStripMenuItem payMenuItem;
+        private BindableToolStripMenuItem receiveInventoryMenuItem;
+        private BindableToolStripMenuItem payMenuItem;
         private ToolStripSeparator toolStripSeparator5;
         private ToolStripSeparator toolStripSeparator2;
         private CtrlSplitButton ctrlShipToAddresses;
