@@ -296,5 +296,57 @@ namespace RenrenexRapid.Tests
 				Assert.False(enabled());
 			});
 		}
+
+		[Fact]
+		public void QuickReceive_ThenQuickReturn_OfATwoLineOrder_KeepBothLines()
+		{
+			PurchaseOrder order = TwoLineOrder(true);
+			WithOrder(order, (screen, form, window) =>
+			{
+				ClickOnItsTab(form, "ctrlQuickReceive");
+				Assert.Equal(new[] { "101 x 10", "102 x 3" }, order.PurchaseOrderReceiveLineList.Select(x => x.ProdId + " x " + x.Quantity));
+
+				ClickOnItsTab(form, "ctrlQuickReturn");
+				Assert.Equal(new[] { "101 x 10", "102 x 3" }, order.PurchaseOrderReturnLineList.Select(x => x.ProdId + " x " + x.Quantity));
+				Assert.Equal(78.50m, order.ReturnCredit);
+			});
+		}
+
+		[Fact]
+		public void ShowingAShorterOrder_OrANewOne_FromTheSecondLine_BindsItsLines()
+		{
+			WithOrder(TwoLineOrder(true), (screen, form, window) =>
+			{
+				DataGridView lines = TestEnv.Find<DataGridView>(form, "ctrlOrderTable");
+				PurchaseOrder oneLine = TwoLineOrder(true);
+				oneLine.PurchaseOrderLineList.RemoveAt(1);
+				lines.CurrentCell = lines.Rows[1].Cells[0];
+				screen.ShowRecord(oneLine);
+				// The line and the row for a new line.
+				Assert.Equal(2, lines.Rows.Count);
+
+				screen.ShowRecord(TwoLineOrder(true));
+				lines.CurrentCell = lines.Rows[1].Cells[0];
+				screen.NewRecord(true, false);
+				Assert.Equal(1, lines.Rows.Count);
+				Assert.Same(form.BusinessObject.PurchaseOrderLineList, ((BindingSource)lines.DataSource).List);
+			});
+		}
+
+		[Fact]
+		public void DuplicatePO_OfATwoLineOrder_ShowsANewOrderWithBothLines()
+		{
+			// No vendor, whose details the copy would read from the server.
+			PurchaseOrder order = TwoLineOrder(true, false);
+			order.MarkAsClean();
+			WithOrder(order, (screen, form, window) =>
+			{
+				ToolStripSplitButton copy = (ToolStripSplitButton)TestEnv.Find<ToolStrip>(form, "ctrlFormToolbar").Items["bttnCopy"];
+				copy.DropDownItems["duplicatePOToolStripMenuItem1"].PerformClick();
+
+				Assert.NotSame(order, form.BusinessObject);
+				Assert.Equal(new[] { "101 x 10", "102 x 3" }, form.BusinessObject.PurchaseOrderLineList.Select(x => x.ProdId + " x " + x.Quantity));
+			});
+		}
 	}
 }

@@ -168,17 +168,25 @@ namespace Renrenex.Rapid.Module
 
             // The order is dereferenced right after the null check above, so a null order is not
             // supported here.
-            purchaseOrderBindingSource.DataSource = _PurchaseOrder;
-            purchaseOrderLineListBindingSource.DataSource = _PurchaseOrder.PurchaseOrderLineList;
-            purchaseOrderReceiveLineListBindingSource.DataSource = _PurchaseOrder.PurchaseOrderReceiveLineList;
-            purchaseOrderPaymentLineListBindingSource.DataSource = _PurchaseOrder.PurchaseOrderPaymentLineList;
-            purchaseOrderReturnLineListBindingSource.DataSource = _PurchaseOrder.PurchaseOrderReturnLineList;
-            purchaseOrderUnstockLineListBindingSource.DataSource = _PurchaseOrder.PurchaseOrderUnstockLineList;
-
-            foreach (BindingSource bind in BindingSources)
+            WithoutNewRows(delegate
             {
-                bind.ResetBindings(false);
-            }
+                // A shorter list has no row where a grid was, so each grid first goes to its first
+                // row, unless a save has already left it past the end of its list.
+                foreach (BindingSource bind in BindingSources)
+                    if (bind.Position < bind.Count)
+                        bind.Position = 0;
+                purchaseOrderBindingSource.DataSource = _PurchaseOrder;
+                purchaseOrderLineListBindingSource.DataSource = _PurchaseOrder.PurchaseOrderLineList;
+                purchaseOrderReceiveLineListBindingSource.DataSource = _PurchaseOrder.PurchaseOrderReceiveLineList;
+                purchaseOrderPaymentLineListBindingSource.DataSource = _PurchaseOrder.PurchaseOrderPaymentLineList;
+                purchaseOrderReturnLineListBindingSource.DataSource = _PurchaseOrder.PurchaseOrderReturnLineList;
+                purchaseOrderUnstockLineListBindingSource.DataSource = _PurchaseOrder.PurchaseOrderUnstockLineList;
+
+                foreach (BindingSource bind in BindingSources)
+                {
+                    bind.ResetBindings(false);
+                }
+            });
 
             ShowHideTaxFieldsFromPurchaseOrder();
             RefreshAddressesFromVendor();
@@ -206,6 +214,27 @@ namespace Renrenex.Rapid.Module
             AvoidUpdatingTabIcons = false;
             ChangeTabsIcon();
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Under Mono a grid's new-line row, while the form replaces or fills the list under it,
+        /// adds blank lines to the list or throws, so the six grids offer none meanwhile; they
+        /// offer one otherwise.
+        /// </summary>
+        private void WithoutNewRows(Action changeLists)
+        {
+            RenrenexDataGridView[] tables = { ctrlOrderTable, ctrlReceiveTable, ctrlPaymentTable, ctrlReturnTable, ctrlUnstockTable, ctrlSWOrderTable };
+            foreach (RenrenexDataGridView table in tables)
+                table.AllowUserToAddRows = false;
+            try
+            {
+                changeLists();
+            }
+            finally
+            {
+                foreach (RenrenexDataGridView table in tables)
+                    table.AllowUserToAddRows = true;
+            }
         }
 
         #endregion
@@ -686,12 +715,12 @@ namespace Renrenex.Rapid.Module
         #region Quick Buttons
         private void ctrlQuickOrder_Click(object sender, EventArgs e)
         {
-            _PurchaseOrder.QuickOrder();
+            WithoutNewRows(_PurchaseOrder.QuickOrder);
         }
 
         private void ctrlQuickReceive_Click(object sender, EventArgs e)
         {
-            _PurchaseOrder.QuickReceive();
+            WithoutNewRows(_PurchaseOrder.QuickReceive);
         }
 
         private void ctrlQuickPayment_Click(object sender, EventArgs e)
@@ -700,14 +729,15 @@ namespace Renrenex.Rapid.Module
 
         private void ctrlQuickReturn_Click(object sender, EventArgs e)
         {
-            _PurchaseOrder.QuickReturn();
+            WithoutNewRows(_PurchaseOrder.QuickReturn);
         }
 
         private void ctrlQuickUnstock_Click(object sender, EventArgs e)
         {
             try
             {
-                var isSuccess = _PurchaseOrder.QuickUnstock();
+                var isSuccess = true;
+                WithoutNewRows(delegate { isSuccess = _PurchaseOrder.QuickUnstock(); });
                 // A false result means there was not enough stock; the dialog follows the user's
                 // warning preference, while the status bar text is always shown.
                 if (!isSuccess)
