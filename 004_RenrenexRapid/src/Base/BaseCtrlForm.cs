@@ -178,6 +178,27 @@ namespace Renrenex.Rapid.Base
 				((IFormWithStatusBar)this.ParentForm).EndProgressBar(EnumStatusBarStatusType.StatusType.Confirmed, LanguageHelper.GetMessage(export ? MessageTemplate.FinishExportingDocument : MessageTemplate.FinishPrintingDocument, documentName, ""));
 			UsageTracker.Instance.QueueUpPerformedAction(module, entity, export ? UsageTracker.Action.Export : UsageTracker.Action.Print, documentName);
 		}
+
+		/// <summary>
+		/// Under Mono a grid's new-line row, while the form replaces or fills the list under it,
+		/// moves the binding to the row it had, adds blank lines or fails on a shorter list, so the
+		/// grids offer none meanwhile. They are given one back, not the value read before, as Mono
+		/// reports none while a grid's list takes no new lines.
+		/// </summary>
+		protected static void WithoutNewRows(MethodInvoker change, params RenrenexDataGridView[] tables)
+		{
+			foreach (RenrenexDataGridView table in tables)
+				table.AllowUserToAddRows = false;
+			try
+			{
+				change();
+			}
+			finally
+			{
+				foreach (RenrenexDataGridView table in tables)
+					table.AllowUserToAddRows = true;
+			}
+		}
 		
 	}
 }

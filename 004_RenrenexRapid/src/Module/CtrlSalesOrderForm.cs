@@ -302,25 +302,6 @@ namespace Renrenex.Rapid.Module
 
         #region Rebinding
 
-        /// <summary>
-        /// Mono's grid moves the binding to the row it had when its list is replaced, and fails on
-        /// a shorter list unless it shows no row at all, so the new-line rows are taken away while
-        /// the lists change. Every grid of the form has them; they are given back, not read back,
-        /// as Mono reports none while a grid's list takes no new lines.
-        /// </summary>
-        private static void WithoutNewRows(MethodInvoker change, params RenrenexDataGridView[] tables)
-        {
-            foreach (RenrenexDataGridView table in tables)
-            {
-                table.AllowUserToAddRows = false;
-            }
-            change();
-            foreach (RenrenexDataGridView table in tables)
-            {
-                table.AllowUserToAddRows = true;
-            }
-        }
-
         private void RebindSalesOrder(SalesOrder salesOrder)
         {
             SuspendLayout();

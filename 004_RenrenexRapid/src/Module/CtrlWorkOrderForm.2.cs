@@ -241,7 +241,7 @@ namespace Renrenex.Rapid.Module
             if (_WorkOrder != null)
                 _WorkOrder.PropertyChanged += _WorkOrder_PropertyChanged;
 
-            ReplaceLists(delegate
+            WithoutNewRows(delegate
             {
                 workOrderBindingSource.DataSource = _WorkOrder;
                 // Setting the source to null first forces a full reset even when the same list
@@ -257,7 +257,7 @@ namespace Renrenex.Rapid.Module
 
                 workOrderPutLineListBindingSource.DataSource = null; // this resets the binding source
                 workOrderPutLineListBindingSource.DataSource = _WorkOrder.WorkOrderPutLineList;
-            });
+            }, ctrlWorkOrderLineTable, ctrlPickTable, ctrlPutTable);
 
             ChangeControlsStateBasedOnOrderStatus();
 
@@ -291,22 +291,6 @@ namespace Renrenex.Rapid.Module
             _CurrentShowingId = _WorkOrder.WorkOrderId;
 
             ResumeLayout(false);
-        }
-
-        /// <summary>
-        /// Mono's grid moves the binding to the row it had when its list is replaced, and fails
-        /// on a shorter list unless it shows no row at all, so the new-line rows are taken away
-        /// while replace changes the lists.
-        /// </summary>
-        private void ReplaceLists(MethodInvoker replace)
-        {
-            RenrenexDataGridView[] tables = new RenrenexDataGridView[] { ctrlWorkOrderLineTable, ctrlPickTable, ctrlPutTable };
-            bool[] addsRows = Array.ConvertAll(tables, x => x.AllowUserToAddRows);
-            foreach (RenrenexDataGridView table in tables)
-                table.AllowUserToAddRows = false;
-            replace();
-            for (int i = 0; i < tables.Length; i++)
-                tables[i].AllowUserToAddRows = addsRows[i];
         }
 
         private Nullable<CurrencyAndExchangeRate> GetCurrencyId()

@@ -438,7 +438,7 @@ namespace Renrenex.Rapid.Module
             // With no line selected, the grid lists the finished products and the detail controls
             // are unbound and cleared.
             if (selectedLine == null) {
-                ReplaceLists(delegate { workOrderLineListBindingSource.DataSource = _WorkOrder.WorkOrderLineList; });
+                WithoutNewRows(delegate { workOrderLineListBindingSource.DataSource = _WorkOrder.WorkOrderLineList; }, ctrlWorkOrderLineTable);
 
                 ctrlQuantity.DataBindings.Clear();
                 ctrlProduct.DataBindings.Clear();
@@ -447,7 +447,7 @@ namespace Renrenex.Rapid.Module
                 label12.Text = LanguageHelper.GetResource("Finished Products");
             }
             else {
-                ReplaceLists(delegate { workOrderLineListBindingSource.DataSource = selectedLine.WorkOrderLineList; });
+                WithoutNewRows(delegate { workOrderLineListBindingSource.DataSource = selectedLine.WorkOrderLineList; }, ctrlWorkOrderLineTable);
                 workOrderLineBindingSource.DataSource = selectedLine;
 
                 // Old bindings are cleared before new ones are added, because WinForms throws when

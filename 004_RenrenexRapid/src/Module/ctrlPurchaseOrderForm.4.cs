@@ -186,7 +186,7 @@ namespace Renrenex.Rapid.Module
                 {
                     bind.ResetBindings(false);
                 }
-            });
+            }, GetTables());
 
             ShowHideTaxFieldsFromPurchaseOrder();
             RefreshAddressesFromVendor();
@@ -216,25 +216,9 @@ namespace Renrenex.Rapid.Module
             this.ResumeLayout(false);
         }
 
-        /// <summary>
-        /// Under Mono a grid's new-line row, while the form replaces or fills the list under it,
-        /// adds blank lines to the list or throws, so the six grids offer none meanwhile; they
-        /// offer one otherwise.
-        /// </summary>
-        private void WithoutNewRows(Action changeLists)
+        private RenrenexDataGridView[] GetTables()
         {
-            RenrenexDataGridView[] tables = { ctrlOrderTable, ctrlReceiveTable, ctrlPaymentTable, ctrlReturnTable, ctrlUnstockTable, ctrlSWOrderTable };
-            foreach (RenrenexDataGridView table in tables)
-                table.AllowUserToAddRows = false;
-            try
-            {
-                changeLists();
-            }
-            finally
-            {
-                foreach (RenrenexDataGridView table in tables)
-                    table.AllowUserToAddRows = true;
-            }
+            return new RenrenexDataGridView[] { ctrlOrderTable, ctrlReceiveTable, ctrlPaymentTable, ctrlReturnTable, ctrlUnstockTable, ctrlSWOrderTable };
         }
 
         #endregion
@@ -715,12 +699,12 @@ namespace Renrenex.Rapid.Module
         #region Quick Buttons
         private void ctrlQuickOrder_Click(object sender, EventArgs e)
         {
-            WithoutNewRows(_PurchaseOrder.QuickOrder);
+            WithoutNewRows(_PurchaseOrder.QuickOrder, GetTables());
         }
 
         private void ctrlQuickReceive_Click(object sender, EventArgs e)
         {
-            WithoutNewRows(_PurchaseOrder.QuickReceive);
+            WithoutNewRows(_PurchaseOrder.QuickReceive, GetTables());
         }
 
         private void ctrlQuickPayment_Click(object sender, EventArgs e)
@@ -729,7 +713,7 @@ namespace Renrenex.Rapid.Module
 
         private void ctrlQuickReturn_Click(object sender, EventArgs e)
         {
-            WithoutNewRows(_PurchaseOrder.QuickReturn);
+            WithoutNewRows(_PurchaseOrder.QuickReturn, GetTables());
         }
 
         private void ctrlQuickUnstock_Click(object sender, EventArgs e)
@@ -737,7 +721,7 @@ namespace Renrenex.Rapid.Module
             try
             {
                 var isSuccess = true;
-                WithoutNewRows(delegate { isSuccess = _PurchaseOrder.QuickUnstock(); });
+                WithoutNewRows(delegate { isSuccess = _PurchaseOrder.QuickUnstock(); }, GetTables());
                 // A false result means there was not enough stock; the dialog follows the user's
                 // warning preference, while the status bar text is always shown.
                 if (!isSuccess)
