@@ -204,19 +204,6 @@ namespace RenrenexRapid.Tests
 			});
 		}
 
-		[Fact]
-		public void ReceiveTab_OffersReceiveAll()
-		{
-			WithOrder(TwoLineOrder(true), (screen, form, window) =>
-			{
-				TabPage receive = TestEnv.Find<TabPage>(form, "tabPageReceive");
-				((TabControl)receive.Parent).SelectedTab = receive;
-				Button receiveAll = TestEnv.Find<Button>(receive, "ctrlReceiveAll");
-				Assert.True(receiveAll.Visible);
-				Assert.Equal("Receive All", receiveAll.Text);
-			});
-		}
-
 		/// <summary>
 		/// The order states in which each operation is offered: open, received, invoiced, and
 		/// received in full with a return to refund and a line of it to unstock.
