@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -154,7 +155,8 @@ namespace RenrenexRapid.Tests
 		{
 			CtrlCountSheetForm form = new CtrlCountSheetForm();
 			CountSheetLine bolt = null;
-			Run(form, () =>
+			List<object> shown = new List<object>();
+			WithNamesCached(() => Run(form, () =>
 			{
 				form.NewRecord(true);
 				CountSheet sheet = (CountSheet)typeof(CtrlCountSheetForm).GetField("_CountSheet", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -178,9 +180,10 @@ namespace RenrenexRapid.Tests
 				grid.BeginEdit(true);
 				grid.EditingControl.Text = "7";
 				grid.EndEdit();
-				Assert.Equal(new object[] { 5, 1, 6, 2 }, new object[] { grid.Rows[0].Cells["ProdIdColumn"].Value, grid.Rows[0].Cells["LocationIdColumn"].Value, grid.Rows[1].Cells["ProdIdColumn"].Value, grid.Rows[1].Cells["LocationIdColumn"].Value });
-			});
+				shown.AddRange(new[] { grid.Rows[0].Cells["ProdIdColumn"].FormattedValue, grid.Rows[0].Cells["LocationIdColumn"].FormattedValue, grid.Rows[1].Cells["ProdIdColumn"].FormattedValue, grid.Rows[1].Cells["LocationIdColumn"].FormattedValue });
+			}));
 
+			Assert.Equal(new object[] { "Bolt M6", "Main Warehouse", "Nut M6", "Back Shop" }, shown);
 			Assert.Equal(7m, bolt.CountedQty);
 		}
 
@@ -197,6 +200,63 @@ namespace RenrenexRapid.Tests
 			}, dialog => Click(dialog, "bttnAdd"));
 
 			Assert.Equal(new[] { NoServer }, messages);
+		}
+
+		/// <summary>
+		/// Runs the action with Bolt M6 (5) and Nut M6 (6) in the product cache and Main Warehouse (1)
+		/// and Back Shop (2) in the location cache, as the database gives them, and takes them out after.
+		/// </summary>
+		private static void WithNamesCached(Action action)
+		{
+			Action<IList, bool, object[]> change = (cache, add, items) =>
+			{
+				PropertyInfo readOnly = cache.GetType().GetProperty("IsReadOnly");
+				readOnly.SetValue(cache, false);
+				foreach (object item in items)
+				{
+					if (add) cache.Add(item); else cache.Remove(item);
+				}
+				readOnly.SetValue(cache, true);
+			};
+			object[] products = { new ItemCacheObject { ProdId = 5, Name = "Bolt M6" }, new ItemCacheObject { ProdId = 6, Name = "Nut M6" } };
+			object[] locations = { new LocationCacheObject { LocationId = 1, Name = "Main Warehouse" }, new LocationCacheObject { LocationId = 2, Name = "Back Shop" } };
+			change(ItemCacheListManager.Instance.Cache, true, products);
+			change(LocationCacheListManager.Instance.Cache, true, locations);
+			try
+			{
+				action();
+			}
+			finally
+			{
+				change(ItemCacheListManager.Instance.Cache, false, products);
+				change(LocationCacheListManager.Instance.Cache, false, locations);
+			}
+		}
+
+		[Fact]
+		public void StockTransferAndAdjustmentLines_ShowTheirProductAndLocationNames()
+		{
+			List<object> shown = new List<object>();
+			WithNamesCached(() => Run(null, () =>
+			{
+				// As the stocked product's Transfer and Adjust do with its stock; Nut M6 has none yet,
+				// as the database would say.
+				StockAdjustment adjustment = StockAdjustment.NewStockAdjustment();
+				adjustment.InventoryCache.items[6] = new ItemInventoryList();
+				using (FmStockTransfer transfer = new FmStockTransfer())
+				using (FmStockAdjustment adjust = new FmStockAdjustment(adjustment))
+				{
+					transfer.AddNewLine(5, (int)EnumItemType.Enums.StockedProduct, 1, "", 2, "", 3m);
+					adjust.AddNewLine(6, (int)EnumItemType.Enums.StockedProduct, 2, "", 1m);
+					foreach (Form form in new Form[] { transfer, adjust })
+					{
+						form.Show();
+						shown.AddRange(TestEnv.Find<DataGridView>(form, "ctrlLineList").Rows[0].Cells.OfType<DataGridViewComboBoxCell>().Select(c => c.FormattedValue));
+					}
+				}
+			}));
+
+			Assert.Equal(new object[] { "Bolt M6", "Main Warehouse", "Back Shop", "Nut M6", "Back Shop" }, shown);
 		}
 
 		[Fact]

@@ -1,3 +1,5 @@
+using System.Collections;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -45,6 +47,22 @@ namespace Renrenex.Rapid.Base
 			column.ValueMember = valueMember;
 			column.FlatStyle = FlatStyle.Flat;
 			Setup(grid, column, property, header, width, false);
+			// Mono's combo cell shows the value itself: the cell shows the display member of its item.
+			grid.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
+			{
+				if (e.ColumnIndex != column.Index || e.Value == null)
+					return;
+				PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(dataSource);
+				foreach (object item in (IEnumerable)dataSource)
+				{
+					if (e.Value.Equals(properties[valueMember].GetValue(item)))
+					{
+						e.Value = properties[displayMember].GetValue(item);
+						e.FormattingApplied = true;
+						return;
+					}
+				}
+			};
 			return column;
 		}
 
