@@ -260,6 +260,23 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void CountSheetForm_WhileCounting_HoldsProductLocationAndSublocation()
+		{
+			CtrlCountSheetForm form = new CtrlCountSheetForm();
+			List<string> readOnly = null;
+			Run(form, () =>
+			{
+				form.NewRecord(true);
+				CountSheet sheet = (CountSheet)typeof(CtrlCountSheetForm).GetField("_CountSheet", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+				// As the snapshot does, which the database takes; the counting starts.
+				sheet.Status = CountSheet.STATUS_SNAPSHOT;
+				readOnly = TestEnv.Find<DataGridView>(form, "ctrlLineList").Columns.Cast<DataGridViewColumn>().Where(c => c.ReadOnly).Select(c => c.HeaderText).ToList();
+			});
+
+			Assert.Equal(new[] { "Product", "Location", "Sublocation", "Quantity on Record" }, readOnly);
+		}
+
+		[Fact]
 		public void WorkOrderForm_ShowsAnOrderWithLines_PutsAway_AndSavesAndCompletesItThroughTheDatabase()
 		{
 			WorkOrder order = WorkOrder.NewWorkOrder();

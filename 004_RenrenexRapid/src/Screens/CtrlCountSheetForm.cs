@@ -255,6 +255,8 @@ namespace Renrenex.Rapid.Module
 			bttnAddByProducts.Enabled = _CountSheet.EnableAddRemoveLines;
 			bttnAddByLocations.Enabled = _CountSheet.EnableAddRemoveLines;
 			EnableTableCountedQtyColumn = _CountSheet.EnableTableCountedQtyColumn;
+			foreach (string column in new string[] { "ProdIdColumn", "LocationIdColumn", "SublocationColumn" })
+				ctrlLineList.Columns[column].ReadOnly = !_CountSheet.EnableTableColumns;
 		}
 
 		private void bttnNew_Click(object sender, EventArgs e)
