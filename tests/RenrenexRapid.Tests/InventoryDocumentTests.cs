@@ -285,7 +285,7 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
-		public void ReorderStock_SuggestPressedByKeyboard_RunsWithThePointerRightOfTheButton()
+		public void ReorderStock_SuggestPressedByKeyboard_RunsWithThePointerOnItsArrow()
 		{
 			List<string> messages = Run(null, () =>
 			{
@@ -293,7 +293,7 @@ namespace RenrenexRapid.Tests
 				{
 					form.Show();
 					CtrlSplitButton suggest = TestEnv.Find<CtrlSplitButton>(form, "bttnSuggestReorder");
-					Cursor.Position = suggest.PointToScreen(new Point(suggest.Width + 100, suggest.Height / 2));
+					Cursor.Position = suggest.PointToScreen(new Point(suggest.Width - 5, suggest.Height / 2));
 					suggest.Focus();
 					// What Enter or Space does to the focused button.
 					suggest.PerformClick();

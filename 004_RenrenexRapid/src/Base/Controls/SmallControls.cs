@@ -269,6 +269,7 @@ namespace Renrenex.Rapid.Base
 
         private bool _AlwaysDropDown = false;
         private bool _OnlyShowTriangle = false;
+        private bool _ArrowPressed = false;
         private string _NormalImage = "";
         private string _HoverImage = "";
         private string _ClickedImage = "";
@@ -389,7 +390,8 @@ namespace Renrenex.Rapid.Base
         {
             base.OnMouseDown(mevent);
             RefreshStateImage(true, true);
-            if (mevent.Button == MouseButtons.Left && (AlwaysDropDown || OnlyShowTriangle || mevent.X >= Width - ArrowWidth))
+            _ArrowPressed = mevent.Button == MouseButtons.Left && (AlwaysDropDown || OnlyShowTriangle || mevent.X >= Width - ArrowWidth);
+            if (_ArrowPressed)
             {
                 ShowDropdown(this, new Point(0, Height));
             }
@@ -402,14 +404,14 @@ namespace Renrenex.Rapid.Base
         }
 
         /// <summary>
-        /// A click on the arrow part opened the menu, so it is not a click on the button; a click
-        /// by keyboard with the pointer outside the arrow part is.
+        /// A press on the arrow part opened the menu, so its click is not a click on the button; a
+        /// click by keyboard is, wherever the pointer rests.
         /// </summary>
         protected override void OnClick(EventArgs e)
         {
-            Point p = PointToClient(Control.MousePosition);
-            if (AlwaysDropDown || OnlyShowTriangle || new Rectangle(Width - ArrowWidth, 0, ArrowWidth, Height).Contains(p))
+            if (AlwaysDropDown || OnlyShowTriangle || _ArrowPressed)
             {
+                _ArrowPressed = false;
                 return;
             }
             base.OnClick(e);
