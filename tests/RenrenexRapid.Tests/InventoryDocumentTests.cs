@@ -304,6 +304,35 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void ReorderStock_Suggest_ShowsTheSuggestedLinesOnly()
+		{
+			ReorderStock reorder = ReorderStock.NewReorderStock();
+			TestEnv.Ui(() =>
+			{
+				using (FmReorderStock form = new FmReorderStock(reorder))
+				using (Timer server = new Timer())
+				{
+					form.Show();
+					// With no server, two suggested lines come in while its message shows.
+					server.Interval = 50;
+					server.Tick += delegate
+					{
+						foreach (DlgPopupDialog message in Application.OpenForms.OfType<DlgPopupDialog>().Where(f => f.Visible).ToList())
+						{
+							reorder.ReorderStockLineList.AddNew();
+							reorder.ReorderStockLineList.AddNew();
+							message.Close();
+						}
+					};
+					server.Start();
+					Click(form, "bttnSuggestReorder");
+					Assert.Equal(2, reorder.ReorderStockLineList.Count);
+					Assert.Equal(3, TestEnv.Find<DataGridView>(form, "renrenexDataGridView1").Rows.Count);
+				}
+			});
+		}
+
+		[Fact]
 		public void SalesTaxReport_SortsOnItsDefaultColumn_TheProtectedInvoicedDate()
 		{
 			ReportSalesTaxParam param = new ReportSalesTaxParam();

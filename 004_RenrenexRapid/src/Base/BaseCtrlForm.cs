@@ -185,7 +185,7 @@ namespace Renrenex.Rapid.Base
 		/// grids offer none meanwhile. They are given one back, not the value read before, as Mono
 		/// reports none while a grid's list takes no new lines.
 		/// </summary>
-		protected static void WithoutNewRows(MethodInvoker change, params RenrenexDataGridView[] tables)
+		protected internal static void WithoutNewRows(MethodInvoker change, params RenrenexDataGridView[] tables)
 		{
 			foreach (RenrenexDataGridView table in tables)
 				table.AllowUserToAddRows = false;

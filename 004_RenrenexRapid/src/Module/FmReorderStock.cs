@@ -114,15 +114,18 @@ namespace Renrenex.Rapid.Module
         
         private void RefreshSuggestedList()
         {
-            // List events are off while clearing and refilling, so the grid doesn't redraw once
-            // per row.
-            this.reorderStockLineListBindingSource.RaiseListChangedEvents = false;
-            this.bo.ReorderStockLineList.Clear();
-            this.AddProductsToReorder();
-            this.reorderStockLineListBindingSource.RaiseListChangedEvents = true;
-            // A single reset refreshes the grid after the batch. False means the columns and
-            // schema are unchanged.
-            this.reorderStockLineListBindingSource.ResetBindings(false);
+            BaseCtrlForm.WithoutNewRows(delegate
+            {
+                // List events are off while clearing and refilling, so the grid doesn't redraw once
+                // per row.
+                this.reorderStockLineListBindingSource.RaiseListChangedEvents = false;
+                this.bo.ReorderStockLineList.Clear();
+                this.AddProductsToReorder();
+                this.reorderStockLineListBindingSource.RaiseListChangedEvents = true;
+                // A single reset refreshes the grid after the batch. False means the columns and
+                // schema are unchanged.
+                this.reorderStockLineListBindingSource.ResetBindings(false);
+            }, this.ctrlReorderTable);
         }
         
         private void UpdateChecked()
