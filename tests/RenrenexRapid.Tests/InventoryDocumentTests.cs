@@ -362,7 +362,7 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
-		public void ReorderStock_SuggestPressedByKeyboard_RunsWithThePointerRightOfTheButton()
+		public void ReorderStock_SuggestPressedByKeyboard_RunsWithThePointerOnItsArrow()
 		{
 			List<string> messages = Run(null, () =>
 			{
@@ -370,7 +370,7 @@ namespace RenrenexRapid.Tests
 				{
 					form.Show();
 					CtrlSplitButton suggest = TestEnv.Find<CtrlSplitButton>(form, "bttnSuggestReorder");
-					Cursor.Position = suggest.PointToScreen(new Point(suggest.Width + 100, suggest.Height / 2));
+					Cursor.Position = suggest.PointToScreen(new Point(suggest.Width - 5, suggest.Height / 2));
 					suggest.Focus();
 					// What Enter or Space does to the focused button.
 					suggest.PerformClick();
@@ -378,6 +378,35 @@ namespace RenrenexRapid.Tests
 			});
 
 			Assert.Equal(new[] { NoServer }, messages);
+		}
+
+		[Fact]
+		public void ReorderStock_Suggest_ShowsTheSuggestedLinesOnly()
+		{
+			ReorderStock reorder = ReorderStock.NewReorderStock();
+			TestEnv.Ui(() =>
+			{
+				using (FmReorderStock form = new FmReorderStock(reorder))
+				using (Timer server = new Timer())
+				{
+					form.Show();
+					// With no server, two suggested lines come in while its message shows.
+					server.Interval = 50;
+					server.Tick += delegate
+					{
+						foreach (DlgPopupDialog message in Application.OpenForms.OfType<DlgPopupDialog>().Where(f => f.Visible).ToList())
+						{
+							reorder.ReorderStockLineList.AddNew();
+							reorder.ReorderStockLineList.AddNew();
+							message.Close();
+						}
+					};
+					server.Start();
+					Click(form, "bttnSuggestReorder");
+					Assert.Equal(2, reorder.ReorderStockLineList.Count);
+					Assert.Equal(3, TestEnv.Find<DataGridView>(form, "renrenexDataGridView1").Rows.Count);
+				}
+			});
 		}
 
 		[Fact]
