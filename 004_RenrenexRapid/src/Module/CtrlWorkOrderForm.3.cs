@@ -387,13 +387,16 @@ namespace Renrenex.Rapid.Module
                     // finished product on the order. Otherwise it becomes a component of the
                     // selected line. If the selected node's Tag is neither, the line is added to
                     // no list, but the BOM fill and redisplay below still run.
-                    if (node == null || node == _RootNode) {
-                        _WorkOrder.WorkOrderLineList.Add(newLine);
-                    } else if (node.Tag is WorkOrderLine) {
-                        ((WorkOrderLine)node.Tag).WorkOrderLineList.Add(newLine);
-                    }
-                    // The BOM is filled only after the line has been attached to its parent list.
-                    newLine.FillFromBom();
+                    WithoutNewRows(delegate
+                    {
+                        if (node == null || node == _RootNode) {
+                            _WorkOrder.WorkOrderLineList.Add(newLine);
+                        } else if (node.Tag is WorkOrderLine) {
+                            ((WorkOrderLine)node.Tag).WorkOrderLineList.Add(newLine);
+                        }
+                        // The BOM is filled only after the line has been attached to its parent list.
+                        newLine.FillFromBom();
+                    }, ctrlWorkOrderLineTable);
 
                     this.DisplayTreeInterface(newLine);
                 }

@@ -237,7 +237,7 @@ namespace Renrenex.Rapid.Module
                 //set the new parent
                 oldGrandparent.Nodes.Remove(dragNode);
                 isDoingDragDrop = true;
-                oldWOL.MoveChildTo(wol, newWOL);
+                WithoutNewRows(delegate { oldWOL.MoveChildTo(wol, newWOL); }, ctrlWorkOrderLineTable);
                 isDoingDragDrop = false;
                 tgtNode.Nodes.Add(dragNode);
                 tgtNode.Expand();
@@ -377,7 +377,8 @@ namespace Renrenex.Rapid.Module
             {
                 // A false return means stock ran short. The status bar always shows the warning,
                 // and the dialog only appears when ShowWarningDialog is 1.
-                bool stockWasAvailable = _WorkOrder.QuickPick();
+                bool stockWasAvailable = true;
+                WithoutNewRows(delegate { stockWasAvailable = _WorkOrder.QuickPick(); }, ctrlPickTable);
                 if (!stockWasAvailable)
                 {
                     if (PersonalPreferences.Instance.ShowWarningDialog == 1)
@@ -395,7 +396,7 @@ namespace Renrenex.Rapid.Module
 
 		private void ctrlQuickPack_Click(object sender, EventArgs e)
 		{
-            _WorkOrder.QuickPut();
+            WithoutNewRows(_WorkOrder.QuickPut, ctrlPutTable);
 		}
 
 		private void ctrlCompleteOrder_Click(object sender, EventArgs e)
@@ -712,7 +713,7 @@ namespace Renrenex.Rapid.Module
         {
             // Suggested lines are added to the model, so the tree and table are rebuilt to show
             // them.
-            _WorkOrder.CreateLowStockFinishedProducts();
+            WithoutNewRows(_WorkOrder.CreateLowStockFinishedProducts, ctrlWorkOrderLineTable);
             DisplayTreeInterface(_WorkOrder);
             RefreshItemTable();
         }
