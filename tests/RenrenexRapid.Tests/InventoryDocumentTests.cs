@@ -285,6 +285,70 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void WorkOrderForm_AddOnANewOrder_ByClickAndByKeyboard_ShowsEachLine_AndFillsItsBillFromTheDatabase()
+		{
+			WorkOrder order = WorkOrder.NewWorkOrder();
+			CtrlWorkOrderForm form = new CtrlWorkOrderForm();
+			List<string> messages = Run(form, () =>
+			{
+				Assert.Equal(NavigationResult.OK, form.ShowRecord(order, true, false));
+				CtrlSplitButton add = TestEnv.Find<CtrlSplitButton>(form, "ctrlAdd");
+				// The bill of materials of each added line comes from the database.
+				Cursor.Position = add.PointToScreen(new Point(5, add.Height / 2));
+				Assert.Throws<Csla.DataPortalException>(() => add.PerformClick());
+				// What Enter or Space does to the focused button, the pointer elsewhere.
+				Cursor.Position = add.PointToScreen(new Point(add.Width + 100, add.Height / 2));
+				add.Focus();
+				Assert.Throws<Csla.DataPortalException>(() => add.PerformClick());
+				DataGridView lines = TestEnv.Find<DataGridView>(form, "ctrlWorkOrderLineTable");
+				Assert.Equal(3, lines.Rows.Count);
+				Assert.Same(order.WorkOrderLineList[1], lines.Rows[1].DataBoundItem);
+			}, dialog =>
+			{
+				ComboBox product = TestEnv.Find<ComboBox>(dialog, "cboProduct");
+				product.DataSource = new[] { new { ProdId = 5, Name = "Widget" } };
+				product.SelectedIndex = 0;
+				TestEnv.Find<TextBox>(dialog, "txtQuantity").Text = "3";
+				Click(dialog, "bttnOK");
+			});
+
+			Assert.Empty(messages);
+			Assert.Equal(new[] { "5 3", "5 3" }, order.WorkOrderLineList.Select(l => l.ProdId + " " + l.Quantity.ToString("0")));
+		}
+
+		[Fact]
+		public void WorkOrderForm_QuickPutAndQuickPick_KeepTheirLines()
+		{
+			WorkOrder order = WorkOrder.NewWorkOrder();
+			WorkOrderLine line = order.WorkOrderLineList.AddNew();
+			line.ProdId = 5;
+			line.QuantityStruct = QuantityUomStruct.CreateStandardUom(5, 2);
+			WorkOrderLine part = line.WorkOrderLineList.AddNew();
+			part.ProdId = 7;
+			part.QuantityStruct = QuantityUomStruct.CreateStandardUom(7, 1);
+			order.WorkOrderPickLineList.AddNew().ProdId = 7;
+			CtrlWorkOrderForm form = new CtrlWorkOrderForm();
+			List<string> messages = Run(form, () =>
+			{
+				Assert.Equal(NavigationResult.OK, form.ShowRecord(order, true, false));
+				TabControl tabs = TestEnv.Find<TabControl>(form, "tabControl1");
+				tabs.SelectedTab = (TabPage)TestEnv.Find<Control>(form, "tabPagePut");
+				Click(form, "ctrlQuickPack");
+				Assert.Equal(2, TestEnv.Find<DataGridView>(form, "ctrlPutTable").Rows.Count);
+				tabs.SelectedTab = (TabPage)TestEnv.Find<Control>(form, "tabPagePick");
+				// The stock to pick from comes from the database.
+				Click(form, "ctrlQuickPick");
+				Assert.Equal(2, TestEnv.Find<DataGridView>(form, "ctrlPickTable").Rows.Count);
+			});
+
+			Assert.Equal(new[] { NoServer }, messages);
+			WorkOrderPutLine put = order.WorkOrderPutLineList.Single();
+			Assert.Equal(5, put.ProdId);
+			Assert.Equal(2m, put.Quantity);
+			Assert.Equal(7, order.WorkOrderPickLineList.Single().ProdId);
+		}
+
+		[Fact]
 		public void ReorderStock_SuggestPressedByKeyboard_RunsWithThePointerRightOfTheButton()
 		{
 			List<string> messages = Run(null, () =>
