@@ -335,5 +335,32 @@ namespace RenrenexRapid.Tests
 				Assert.Equal(new[] { "101 x 10", "102 x 3" }, form.BusinessObject.PurchaseOrderLineList.Select(x => x.ProdId + " x " + x.Quantity));
 			});
 		}
+
+		[Fact]
+		public void InvoiceTab_AutoInvoiceUntickedAndTicked_InvoicesBothLinesInFull()
+		{
+			PurchaseOrder order = OrderFor("received");
+			WithOrder(order, (screen, form, window) =>
+			{
+				CheckBox autoInvoice = TestEnv.Find<CheckBox>(form, "ctrlAutoInvoice");
+				DataGridView invoice = TestEnv.Find<DataGridView>(form, "ctrlPaymentTable");
+				TabPage page = (TabPage)invoice.Parent;
+				((TabControl)page.Parent).SelectedTab = page;
+				window.Activate();
+
+				// As clicks on the box do, each followed by a click on the invoice's lines.
+				foreach (bool ticked in new[] { false, true })
+				{
+					autoInvoice.Focus();
+					typeof(CheckBox).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(autoInvoice, new object[] { EventArgs.Empty });
+					invoice.Focus();
+					Assert.Equal(ticked, order.AutoInvoice);
+				}
+				Assert.Equal(new[] { "101 x 10", "102 x 3" }, order.PurchaseOrderPaymentLineList.Select(x => x.ProdId + " x " + x.Quantity));
+				Assert.Equal(3, invoice.Rows.Count);
+				Assert.Equal("¤78.50", TestEnv.Find<Control>(form, "ctrlPaymentTotal").Text);
+				Assert.True(TestEnv.Find<Button>(form, "ctrlPaid").Enabled);
+			});
+		}
 	}
 }

@@ -1128,6 +1128,7 @@ namespace Renrenex.Rapid.Module
             this.ctrlAutoInvoice.Name = "ctrlAutoInvoice";
             this.ctrlAutoInvoice.Size = new System.Drawing.Size(15, 14);
             this.ctrlAutoInvoice.TabIndex = 16;
+            this.ctrlAutoInvoice.Click += new System.EventHandler(this.ctrlAutoInvoice_Click);
             // 
             // ctrlToggleShipping
             // 

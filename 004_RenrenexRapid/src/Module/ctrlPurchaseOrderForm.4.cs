@@ -716,6 +716,14 @@ namespace Renrenex.Rapid.Module
             WithoutNewRows(_PurchaseOrder.QuickReturn, GetTables());
         }
 
+        /// <summary>
+        /// The choice is written at once, as turning it on refills the invoice.
+        /// </summary>
+        private void ctrlAutoInvoice_Click(object sender, EventArgs e)
+        {
+            WithoutNewRows(delegate { _PurchaseOrder.AutoInvoice = ctrlAutoInvoice.Checked; }, GetTables());
+        }
+
         private void ctrlQuickUnstock_Click(object sender, EventArgs e)
         {
             try
