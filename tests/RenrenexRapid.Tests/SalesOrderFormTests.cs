@@ -499,20 +499,23 @@ namespace RenrenexRapid.Tests
 			{
 				Control box = TestEnv.Find<Control>(form, "ctrlReqShipDate");
 				System.Drawing.Point at = box.PointToScreen(new System.Drawing.Point(20, 8));
+				Control next = TestEnv.Find<Control>(form, "ctrlBillingAddress");
 				using (ApplicationContext loop = new ApplicationContext())
 				using (Timer timer = new Timer())
 				{
 					// The user clicks into the box and types at the keyboard, through the X server, while
-					// the program's message loop runs; a moment later the loop ends.
-					timer.Interval = 500;
+					// the program's message loop runs, until the focus has moved on (or five seconds pass).
+					timer.Interval = 100;
 					timer.Tick += delegate
 					{
 						if (timer.Tag != null)
 						{
-							loop.ExitThread();
+							timer.Tag = (int)timer.Tag + 1;
+							if (next.ContainsFocus || (int)timer.Tag > 50)
+								loop.ExitThread();
 							return;
 						}
-						timer.Tag = true;
+						timer.Tag = 0;
 						IntPtr display = XOpenDisplay(IntPtr.Zero);
 						XTestFakeMotionEvent(display, -1, at.X, at.Y, IntPtr.Zero);
 						XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
@@ -530,7 +533,7 @@ namespace RenrenexRapid.Tests
 				}
 
 				Assert.Equal(new DateTime(2027, 3, 15), order.RequestShipDate?.Date);
-				Assert.True(TestEnv.Find<Control>(form, "ctrlBillingAddress").ContainsFocus);
+				Assert.True(next.ContainsFocus);
 			});
 		}
 	}
