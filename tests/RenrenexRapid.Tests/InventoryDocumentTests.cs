@@ -276,13 +276,19 @@ namespace RenrenexRapid.Tests
 			Assert.Equal(new[] { "Product", "Location", "Sublocation", "Quantity on Record" }, readOnly);
 		}
 
+		private static WorkOrderLine AddLine(WorkOrderLineList list, int prodId, decimal quantity)
+		{
+			WorkOrderLine line = list.AddNew();
+			line.ProdId = prodId;
+			line.QuantityStruct = QuantityUomStruct.CreateStandardUom(prodId, quantity);
+			return line;
+		}
+
 		[Fact]
 		public void WorkOrderForm_ShowsAnOrderWithLines_PutsAway_AndSavesAndCompletesItThroughTheDatabase()
 		{
 			WorkOrder order = WorkOrder.NewWorkOrder();
-			WorkOrderLine line = order.WorkOrderLineList.AddNew();
-			line.ProdId = 5;
-			line.QuantityStruct = QuantityUomStruct.CreateStandardUom(5, 2);
+			WorkOrderLine line = AddLine(order.WorkOrderLineList, 5, 2);
 			CtrlWorkOrderForm form = new CtrlWorkOrderForm();
 			EnumEdition.Enums edition = CurrentSession.EditionCurrent;
 			CurrentSession.EditionCurrent = EnumEdition.Enums.Enterprise;
@@ -397,12 +403,8 @@ namespace RenrenexRapid.Tests
 		public void WorkOrderForm_QuickPutAndQuickPick_KeepTheirLines()
 		{
 			WorkOrder order = WorkOrder.NewWorkOrder();
-			WorkOrderLine line = order.WorkOrderLineList.AddNew();
-			line.ProdId = 5;
-			line.QuantityStruct = QuantityUomStruct.CreateStandardUom(5, 2);
-			WorkOrderLine part = line.WorkOrderLineList.AddNew();
-			part.ProdId = 7;
-			part.QuantityStruct = QuantityUomStruct.CreateStandardUom(7, 1);
+			WorkOrderLine line = AddLine(order.WorkOrderLineList, 5, 2);
+			AddLine(line.WorkOrderLineList, 7, 1);
 			order.WorkOrderPickLineList.AddNew().ProdId = 7;
 			CtrlWorkOrderForm form = new CtrlWorkOrderForm();
 			List<string> messages = Run(form, () =>
