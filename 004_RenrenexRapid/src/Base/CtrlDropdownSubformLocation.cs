@@ -77,11 +77,6 @@ namespace Renrenex.Rapid.Base
         /// The maximum amount of rows that can be shown in the DropdownOptions.
         /// </summary>
         private const int MaxShownRows = 8;
-
-        /// <summary>
-        /// The height of the DropdownOptions when 0 rows are displayed.
-        /// </summary>
-        private const int HeightWithoutRows = 70;
         #endregion Private Members
 
         #region Public Methods
@@ -429,9 +424,19 @@ namespace Renrenex.Rapid.Base
             {
                 rowsToShow = MaxShownRows;
             }
-            // The row count is clamped to 1..8. For example, 0 locations gives 70 + 1 * 22 = 92 px
-            // and 20 locations gives 70 + 8 * 22 = 246 px. Beyond 8 rows the grid scrolls.
-            this.Height = HeightWithoutRows + rowsToShow * RowHeight;
+            // The row count is clamped to 1..8; beyond 8 rows the grid scrolls. The grid is given
+            // its header and those rows whole, whatever the frame around it takes: a row shown
+            // only in part scrolls into view under a press on it, and the click then misses it.
+            this.Height += ListingTable.ColumnHeadersHeight + rowsToShow * RowHeight - ListingTable.Height;
+        }
+
+        /// <summary>
+        /// The frame around the grid takes its final size only once the dropdown is first shown,
+        /// so the height is set again then.
+        /// </summary>
+        protected override void DoAfterVisible()
+        {
+            ReAdjustHeight();
         }
 
         /// <summary>
