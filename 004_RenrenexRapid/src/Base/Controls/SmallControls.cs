@@ -401,6 +401,8 @@ namespace Renrenex.Rapid.Base
         {
             base.OnMouseUp(mevent);
             RefreshStateImage(ClientRectangle.Contains(mevent.Location), false);
+            // A press on the arrow released off the button raises no click to clear it.
+            _ArrowPressed = false;
         }
 
         /// <summary>
