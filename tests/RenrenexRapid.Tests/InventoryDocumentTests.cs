@@ -208,29 +208,9 @@ namespace RenrenexRapid.Tests
 		/// </summary>
 		private static void WithNamesCached(Action action)
 		{
-			Action<IList, bool, object[]> change = (cache, add, items) =>
-			{
-				PropertyInfo readOnly = cache.GetType().GetProperty("IsReadOnly");
-				readOnly.SetValue(cache, false);
-				foreach (object item in items)
-				{
-					if (add) cache.Add(item); else cache.Remove(item);
-				}
-				readOnly.SetValue(cache, true);
-			};
 			object[] products = { new ItemCacheObject { ProdId = 5, Name = "Bolt M6" }, new ItemCacheObject { ProdId = 6, Name = "Nut M6" } };
 			object[] locations = { new LocationCacheObject { LocationId = 1, Name = "Main Warehouse" }, new LocationCacheObject { LocationId = 2, Name = "Back Shop" } };
-			change(ItemCacheListManager.Instance.Cache, true, products);
-			change(LocationCacheListManager.Instance.Cache, true, locations);
-			try
-			{
-				action();
-			}
-			finally
-			{
-				change(ItemCacheListManager.Instance.Cache, false, products);
-				change(LocationCacheListManager.Instance.Cache, false, locations);
-			}
+			TestEnv.WithCached(ItemCacheListManager.Instance.Cache, products, () => TestEnv.WithCached(LocationCacheListManager.Instance.Cache, locations, action));
 		}
 
 		[Fact]

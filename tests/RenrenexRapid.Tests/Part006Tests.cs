@@ -4,12 +4,14 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using Renrenex.Rapid.Base;
+using Renrenex.Rapid.Module;
 using Xunit;
 
 namespace RenrenexRapid.Tests
 {
 	/// <summary>
-	/// 006: the calendar that drops down under a date box (CtrlDate).
+	/// 006: the calendar that drops down under a date box (CtrlDate), the other dropdown lists and
+	/// the split button.
 	/// </summary>
 	public class Part006Tests
 	{
@@ -56,6 +58,98 @@ namespace RenrenexRapid.Tests
 					Assert.Equal(new DateTime(2011, 7, 4).ToShortDateString(), box.Text);
 					Assert.True(box.Dismissed);
 					Assert.False(calendar.Visible);
+				}
+			});
+		}
+
+		[Fact]
+		public void LocationList_AClickOnShelfA_PicksIt()
+		{
+			object[] locations = { new LocationCacheObject { LocationId = 1, Name = "Main store", IsActive = true }, new LocationCacheObject { LocationId = 2, Name = "Back room", IsActive = true }, new LocationCacheObject { LocationId = 3, Name = "Shelf A", IsActive = true } };
+			TestEnv.WithCached(LocationCacheListManager.Instance.Cache, locations, () => TestEnv.Ui(() =>
+			{
+				using (Form form = new Form())
+				{
+					CtrlDropdownHostLocation box = new CtrlDropdownHostLocation();
+					box.Location = new Point(10, 10);
+					form.Controls.Add(new TextBox { Location = new Point(10, 60) });
+					form.Controls.Add(box);
+					form.Show();
+					box.Focus();
+					Application.DoEvents();
+					DataGridView list = TestEnv.Find<DataGridView>(box.Subform, "ctrlListingTable");
+					Assert.Equal("Shelf A", list.Rows[2].Cells[0].Value);
+
+					TestEnv.AsTheUser(display =>
+					{
+						Rectangle row = list.RectangleToScreen(list.GetRowDisplayRectangle(2, false));
+						TestEnv.XTestFakeMotionEvent(display, -1, row.X + 20, row.Y + row.Height / 2, IntPtr.Zero);
+						TestEnv.XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
+						TestEnv.XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
+					}, () => Equals(3, box.Value));
+
+					Assert.Equal(3, box.Value);
+					Assert.Equal("Shelf A", box.Text);
+				}
+			}));
+		}
+
+		[Fact]
+		public void CustomerList_Escape_ClosesIt_AndLeavesTheBoxAsItWas()
+		{
+			TestEnv.Ui(() =>
+			{
+				using (Form form = new Form())
+				{
+					CtrlDropdownHostCustomer box = new CtrlDropdownHostCustomer();
+					box.Location = new Point(10, 10);
+					form.Controls.Add(box);
+					form.Show();
+					Point at = box.PointToScreen(new Point(20, 8));
+
+					// The user clicks into the box, types, and presses Escape.
+					TestEnv.AsTheUser(display =>
+					{
+						TestEnv.XTestFakeMotionEvent(display, -1, at.X, at.Y, IntPtr.Zero);
+						TestEnv.XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
+						TestEnv.XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
+						TestEnv.Type(display, "bra\x1b");
+					}, () => box.Dismissed);
+
+					Assert.False(box.Subform.Visible);
+					Assert.Equal("bra", box.Text);
+					Assert.True(box.ContainsFocus);
+				}
+			});
+		}
+
+		[Fact]
+		public void SplitButton_AfterAnArrowPressReleasedOffIt_EnterRunsItsAction()
+		{
+			TestEnv.Ui(() =>
+			{
+				using (Form form = new Form())
+				{
+					CtrlSplitButton button = new CtrlSplitButton();
+					button.SetBounds(10, 10, 100, 25);
+					int clicks = 0;
+					button.Click += delegate { clicks++; };
+					form.Controls.Add(button);
+					form.Show();
+					Point arrow = button.PointToScreen(new Point(button.Width - 5, button.Height / 2));
+					Point off = button.PointToScreen(new Point(button.Width / 2, button.Height + 40));
+
+					// The user presses on the arrow, lets go off the button, then presses Enter.
+					TestEnv.AsTheUser(display =>
+					{
+						TestEnv.XTestFakeMotionEvent(display, -1, arrow.X, arrow.Y, IntPtr.Zero);
+						TestEnv.XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
+						TestEnv.XTestFakeMotionEvent(display, -1, off.X, off.Y, IntPtr.Zero);
+						TestEnv.XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
+						TestEnv.Type(display, "\r");
+					}, () => clicks > 0);
+
+					Assert.Equal(1, clicks);
 				}
 			});
 		}

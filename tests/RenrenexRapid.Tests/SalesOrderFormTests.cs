@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using Renrenex.Rapid.Base;
@@ -478,19 +477,6 @@ namespace RenrenexRapid.Tests
 			});
 		}
 
-		[DllImport("libX11.so.6")]
-		private static extern IntPtr XOpenDisplay(IntPtr name);
-		[DllImport("libX11.so.6")]
-		private static extern int XCloseDisplay(IntPtr display);
-		[DllImport("libX11.so.6")]
-		private static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
-		[DllImport("libXtst.so.6")]
-		private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, IntPtr delay);
-		[DllImport("libXtst.so.6")]
-		private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, IntPtr delay);
-		[DllImport("libXtst.so.6")]
-		private static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, IntPtr delay);
-
 		[Fact]
 		public void DateTypedIntoTheReqShipDateBox_IsTakenWhole_AndTabMovesOn()
 		{
@@ -500,37 +486,14 @@ namespace RenrenexRapid.Tests
 				Control box = TestEnv.Find<Control>(form, "ctrlReqShipDate");
 				System.Drawing.Point at = box.PointToScreen(new System.Drawing.Point(20, 8));
 				Control next = TestEnv.Find<Control>(form, "ctrlBillingAddress");
-				using (ApplicationContext loop = new ApplicationContext())
-				using (Timer timer = new Timer())
+				// The user clicks into the box and types at the keyboard, until the focus has moved on.
+				TestEnv.AsTheUser(display =>
 				{
-					// The user clicks into the box and types at the keyboard, through the X server, while
-					// the program's message loop runs, until the focus has moved on (or five seconds pass).
-					timer.Interval = 100;
-					timer.Tick += delegate
-					{
-						if (timer.Tag != null)
-						{
-							timer.Tag = (int)timer.Tag + 1;
-							if (next.ContainsFocus || (int)timer.Tag > 50)
-								loop.ExitThread();
-							return;
-						}
-						timer.Tag = 0;
-						IntPtr display = XOpenDisplay(IntPtr.Zero);
-						XTestFakeMotionEvent(display, -1, at.X, at.Y, IntPtr.Zero);
-						XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
-						XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
-						foreach (char key in "3/15/2027\t")
-						{
-							uint keycode = XKeysymToKeycode(display, (IntPtr)(key == '\t' ? 0xff09 : key));
-							XTestFakeKeyEvent(display, keycode, true, IntPtr.Zero);
-							XTestFakeKeyEvent(display, keycode, false, IntPtr.Zero);
-						}
-						XCloseDisplay(display);
-					};
-					timer.Start();
-					Application.Run(loop);
-				}
+					TestEnv.XTestFakeMotionEvent(display, -1, at.X, at.Y, IntPtr.Zero);
+					TestEnv.XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
+					TestEnv.XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
+					TestEnv.Type(display, "3/15/2027\t");
+				}, () => next.ContainsFocus);
 
 				Assert.Equal(new DateTime(2027, 3, 15), order.RequestShipDate?.Date);
 				Assert.True(next.ContainsFocus);

@@ -1,9 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -103,6 +105,86 @@ namespace RenrenexRapid.Tests
 			AppPrincipal principal = (AppPrincipal)Activator.CreateInstance(typeof(AppPrincipal), fields, null, new[] { identity }, null);
 			typeof(CurrentSession).GetProperty("AppPrincipal").GetSetMethod(true).Invoke(null, new object[] { principal });
 			Csla.ApplicationContext.User = principal;
+		}
+
+		/// <summary>
+		/// Runs the action with the items in the cache (one of the cache list managers' Cache), as
+		/// the database gives them, and takes them out after.
+		/// </summary>
+		public static void WithCached(IList cache, object[] items, Action action)
+		{
+			Action<bool> change = add =>
+			{
+				PropertyInfo readOnly = cache.GetType().GetProperty("IsReadOnly");
+				readOnly.SetValue(cache, false);
+				foreach (object item in items)
+				{
+					if (add) cache.Add(item); else cache.Remove(item);
+				}
+				readOnly.SetValue(cache, true);
+			};
+			change(true);
+			try
+			{
+				action();
+			}
+			finally
+			{
+				change(false);
+			}
+		}
+
+		[DllImport("libX11.so.6")]
+		private static extern IntPtr XOpenDisplay(IntPtr name);
+		[DllImport("libX11.so.6")]
+		private static extern int XCloseDisplay(IntPtr display);
+		[DllImport("libX11.so.6")]
+		private static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+		[DllImport("libXtst.so.6")]
+		public static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, IntPtr delay);
+		[DllImport("libXtst.so.6")]
+		public static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, IntPtr delay);
+		[DllImport("libXtst.so.6")]
+		private static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, IntPtr delay);
+
+		/// <summary>
+		/// The user at the mouse and keyboard, through the X server: input runs once the program's
+		/// message loop runs, and the loop goes on until done is true (or five seconds pass).
+		/// </summary>
+		public static void AsTheUser(Action<IntPtr> input, Func<bool> done)
+		{
+			using (ApplicationContext loop = new ApplicationContext())
+			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+			{
+				int ticks = -1;
+				timer.Interval = 100;
+				timer.Tick += delegate
+				{
+					if (++ticks == 0)
+					{
+						IntPtr display = XOpenDisplay(IntPtr.Zero);
+						input(display);
+						XCloseDisplay(display);
+					}
+					else if (done() || ticks > 50)
+						loop.ExitThread();
+				};
+				timer.Start();
+				Application.Run(loop);
+			}
+		}
+
+		/// <summary>
+		/// Presses and releases the keys: each character, or Tab, Enter and Escape for \t, \r and \x1b.
+		/// </summary>
+		public static void Type(IntPtr display, string keys)
+		{
+			foreach (char key in keys)
+			{
+				uint keycode = XKeysymToKeycode(display, (IntPtr)(key == '\t' ? 0xff09 : key == '\r' ? 0xff0d : key == '\x1b' ? 0xff1b : key));
+				XTestFakeKeyEvent(display, keycode, true, IntPtr.Zero);
+				XTestFakeKeyEvent(display, keycode, false, IntPtr.Zero);
+			}
 		}
 
 		/// <summary>
