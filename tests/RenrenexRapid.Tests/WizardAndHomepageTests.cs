@@ -308,5 +308,36 @@ namespace RenrenexRapid.Tests
 				Assert.True(shown);
 			});
 		}
+
+		[Fact]
+		public void Settings_SaveAndClose_SavesAndClosesTheWindow()
+		{
+			// The settings as read from the database at login, unchanged, for a user who sends no usage
+			// data: saving them writes nothing.
+			PersonalPreferences.Instance.AllowUsageTracking = false;
+			foreach (Csla.Core.BusinessBase read in new Csla.Core.BusinessBase[] { Company.Instance, CompanyPreferences.Instance, ReportCustomization.Instance, GlobalDefaults.Instance, CustomFields.Instance })
+				typeof(Csla.Core.BusinessBase).GetMethod("MarkOld", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(read, null);
+			TestEnv.LogInAdministrator();
+			try
+			{
+				TestEnv.Ui(() =>
+				{
+					FmSetting settings = FmSetting.Instance;
+					settings.Show();
+					Assert.Empty(Answering(prompt => prompt.Close(), TestEnv.Find<Button>(settings, "bttnSave").PerformClick));
+					Assert.True(settings.IsDisposed);
+				});
+			}
+			finally
+			{
+				CurrentSession.Logout();
+				Company.Instance = null;
+				CompanyPreferences.Instance = null;
+				ReportCustomization.Instance = null;
+				GlobalDefaults.Instance = null;
+				CustomFields.Instance = null;
+				PersonalPreferences.Instance = null;
+			}
+		}
 	}
 }

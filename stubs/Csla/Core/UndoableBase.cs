@@ -47,7 +47,7 @@ namespace Csla.Core
 
 		internal void UndoChanges(int toLevel)
 		{
-			if (EditLevel <= toLevel)
+			if (EditLevel <= toLevel || EditLevel == 0)
 				return;
 			while (EditLevel > toLevel)
 			{
@@ -70,7 +70,7 @@ namespace Csla.Core
 
 		internal void AcceptChanges(int toLevel)
 		{
-			if (EditLevel <= toLevel)
+			if (EditLevel <= toLevel || EditLevel == 0)
 				return;
 			while (EditLevel > toLevel)
 			{
