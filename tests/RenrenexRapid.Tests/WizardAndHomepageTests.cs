@@ -339,5 +339,60 @@ namespace RenrenexRapid.Tests
 				PersonalPreferences.Instance = null;
 			}
 		}
+
+		[Fact]
+		public void MainWindow_AfterALoginThroughTheLoginForm_TakesClicks()
+		{
+			// A company that requires a login, with one user; the language that the database gives
+			// at login.
+			CompanyPreferences.Instance.RequireLogin = true;
+			LanguageHelper.Instance.CurrentLanguage = LanguageHelper.Instance.DefaultLanguage = new LanguageCacheObject();
+			UserCacheList users = UserCacheListManager.Instance.Cache;
+			PropertyInfo readOnly = users.GetType().GetProperty("IsReadOnly");
+			UserCacheObject user = new UserCacheObject { UserId = 2, Name = "Dana", IsActive = true };
+			readOnly.SetValue(users, false);
+			users.Add(user);
+			// As in the program, its handler takes the errors that reach the message loop (under Mono
+			// the login form's loading stops at one: its binding cannot reset the sorted list of users).
+			ThreadExceptionEventHandler shown = (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
+				typeof(FmNewRootWindow).Assembly.GetType("Renrenex.Rapid.Base.Program").GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic));
+			Application.ThreadException += shown;
+			try
+			{
+				TestEnv.Ui(() =>
+				{
+					FmNewRootWindow window = FmNewRootWindow.Instance;
+					// Once the login form is up, the user logs in as a successful login does: the
+					// session raises LoggedInSuccesfully and the presenter disposes the login form.
+					using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+					{
+						timer.Tick += delegate
+						{
+							FmLogin login = Application.OpenForms.OfType<FmLogin>().FirstOrDefault(x => x.Visible);
+							if (login == null)
+								return;
+							timer.Stop();
+							TestEnv.LogInAdministrator();
+							typeof(CurrentSession).GetMethod("OnLoggedInSuccessfully", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+							login.Dispose();
+						};
+						timer.Start();
+						window.Show();
+					}
+					Assert.True(window.Visible);
+					Assert.True(window.Enabled);
+					window.Hide();
+				});
+			}
+			finally
+			{
+				Application.ThreadException -= shown;
+				CurrentSession.Logout();
+				users.Remove(user);
+				readOnly.SetValue(users, true);
+				CompanyPreferences.Instance = null;
+				LanguageHelper.Instance.CurrentLanguage = LanguageHelper.Instance.DefaultLanguage = null;
+			}
+		}
 	}
 }

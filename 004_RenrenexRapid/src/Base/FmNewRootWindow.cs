@@ -668,6 +668,9 @@ namespace Renrenex.Rapid.Base
             {
                 form.Show();
             }
+            // A login disposes the form inside its ShowDialog, and Mono gives this window back its
+            // Enabled only when a modal form is closed.
+            Enabled = true;
         }
 
         /// <summary>
