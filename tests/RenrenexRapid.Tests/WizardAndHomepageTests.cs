@@ -352,8 +352,7 @@ namespace RenrenexRapid.Tests
 			UserCacheObject user = new UserCacheObject { UserId = 2, Name = "Dana", IsActive = true };
 			readOnly.SetValue(users, false);
 			users.Add(user);
-			// As in the program, its handler takes the errors that reach the message loop (under Mono
-			// the login form's loading stops at one: its binding cannot reset the sorted list of users).
+			// As in the program, its handler takes the errors that reach the message loop.
 			ThreadExceptionEventHandler shown = (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
 				typeof(FmNewRootWindow).Assembly.GetType("Renrenex.Rapid.Base.Program").GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic));
 			Application.ThreadException += shown;
@@ -362,16 +361,23 @@ namespace RenrenexRapid.Tests
 				TestEnv.Ui(() =>
 				{
 					FmNewRootWindow window = FmNewRootWindow.Instance;
+					string shownUser = null;
 					// Once the login form is up, the user logs in as a successful login does: the
 					// session raises LoggedInSuccesfully and the presenter disposes the login form.
 					using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
 					{
 						timer.Tick += delegate
 						{
+							// The check for the user's password asks the database, which is not here: its
+							// error box is closed.
+							Form error = Application.OpenForms.OfType<FormWithFormClicked>().FirstOrDefault(x => x.Visible && !(x is FmLogin));
+							if (error != null)
+								error.Close();
 							FmLogin login = Application.OpenForms.OfType<FmLogin>().FirstOrDefault(x => x.Visible);
-							if (login == null)
+							if (error != null || login == null)
 								return;
 							timer.Stop();
+							shownUser = TestEnv.Find<ComboBox>(login, "txBxUserName").Text;
 							TestEnv.LogInAdministrator();
 							typeof(CurrentSession).GetMethod("OnLoggedInSuccessfully", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
 							login.Dispose();
@@ -379,8 +385,9 @@ namespace RenrenexRapid.Tests
 						timer.Start();
 						window.Show();
 					}
-					Assert.True(window.Visible);
-					Assert.True(window.Enabled);
+					Assert.Equal("Dana", shownUser);
+					Assert.True(window.Visible, "visible");
+					Assert.True(window.Enabled, "enabled");
 					window.Hide();
 				});
 			}

@@ -33,7 +33,7 @@ namespace Renrenex.Rapid.Module
         {
             IEnumerable<UserCacheObject> items =
                 UserCacheListManager.Instance.Cache.Where(
-                    x => x.UserId != Constants.BuiltInAdminUserId && x.IsActive).OrderBy(x => x.Name);
+                    x => x.UserId != Constants.BuiltInAdminUserId && x.IsActive).OrderBy(x => x.Name).ToList();
 
             _view.SetupDataSources(_viewModel, items);
 
