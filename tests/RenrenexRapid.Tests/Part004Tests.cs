@@ -208,5 +208,87 @@ namespace RenrenexRapid.Tests
 				}
 			});
 		}
+
+		[Fact]
+		public void EmptyChoiceInABoxOfAnOptionalId_IsWrittenAsNoValue_AndTheFocusCanLeaveIt()
+		{
+			TestEnv.Ui(() =>
+			{
+				// A fresh price adjustment opens in its empty "Set prices of" box, which
+				// SettingPageLayout makes as it makes the Company page's default boxes.
+				FmPriceAdjustment adjustment = new FmPriceAdjustment();
+				adjustment.Show();
+				ComboBox scheme = TestEnv.Find<ComboBox>(adjustment, "cboPricingSchemeId");
+				Assert.True(scheme.Focused);
+				TestEnv.Find<ComboBox>(adjustment, "cboBaseType").Focus();
+				Assert.False(scheme.Focused);
+				Assert.Null(((PriceAdjustment)scheme.DataBindings[0].BindingManagerBase.Current).PricingSchemeId);
+				TestEnv.Find<Button>(adjustment, "bttnCancel").PerformClick();
+				Assert.True(adjustment.IsDisposed);
+
+				// The personal preferences of a user whose language is not set.
+				DlgPersonalPreferences preferences = DlgPersonalPreferences.Instance;
+				bool left = false;
+				DialogResult result = DialogResult.None;
+				using (Timer timer = new Timer { Interval = 50 })
+				{
+					timer.Tick += delegate
+					{
+						if (!preferences.Visible)
+							return;
+						timer.Stop();
+						ComboBox language = TestEnv.Find<ComboBox>(preferences, "cboLanguage");
+						language.Focus();
+						TestEnv.Find<ComboBox>(preferences, "cboEmailProgram").Focus();
+						left = !language.Focused;
+						TestEnv.Find<Button>(preferences, "bttnCancel").PerformClick();
+						result = preferences.DialogResult;
+						if (result != DialogResult.Cancel)
+							preferences.Dispose();
+					};
+					timer.Start();
+					preferences.ShowPersonalPreferences(null);
+				}
+				Assert.True(left);
+				Assert.Equal(DialogResult.Cancel, result);
+			});
+		}
+
+		[Fact]
+		public void ReportItemBox_EnterWithNoProductPicked_RunsTheSearch()
+		{
+			TestEnv.LogInAdministrator();
+			try
+			{
+				TestEnv.Ui(() =>
+				{
+					foreach (Control screen in new Control[] { new CtrlCurrentStock(), new CtrlHistory() })
+					{
+						using (TestEnv.StatusBarWindow window = new TestEnv.StatusBarWindow())
+						{
+							screen.Dock = DockStyle.Fill;
+							window.Controls.Add(screen);
+							window.Show();
+							TextBox item = TestEnv.Find<TextBox>(TestEnv.Find<CtrlDropdownHostProduct>(screen, "CtrlDropdownHostDetailedEntityBase"), "textBox");
+							item.Focus();
+							item.Text = "Hinge";
+							// Enter, as the message loop hands it to the focused box.
+							Message enter = Message.Create(item.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+							item.PreProcessMessage(ref enter);
+							for (int i = 0; i < 200 && !window.Texts.Contains("Error loading listing"); i++)
+							{
+								Application.DoEvents();
+								System.Threading.Thread.Sleep(50);
+							}
+							Assert.Contains("Error loading listing", window.Texts);
+						}
+					}
+				});
+			}
+			finally
+			{
+				CurrentSession.Logout();
+			}
+		}
 	}
 }

@@ -575,7 +575,7 @@ namespace Renrenex.Rapid.Base
 				box.BorderColor = System.Drawing.Color.LightGray;
 				box.ChoosingForProduct = false;
 				box.ConvertEnterToTabForDialogs = false;
-				box.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, PropertyName, true));
+				box.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", bindingSource, PropertyName, true) { DataSourceNullValue = null });
 				box.DesignerGenerated = false;
 				box.DisplayAllForNull = false;
 				// Items are shown by NameWithDepth and stored by CategoryId, so the bound property

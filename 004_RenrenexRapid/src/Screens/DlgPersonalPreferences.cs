@@ -167,7 +167,7 @@ namespace Renrenex.Rapid.Base
 			// cboLanguage
 			// 
 			SetupComboBox(cboLanguage, "cboLanguage", new Point(175, 25), "Name", "LanguageId");
-			cboLanguage.DataBindings.Add(new Binding("SelectedValue", personalPreferencesBindingSource, "LanguageChoice", true));
+			cboLanguage.DataBindings.Add(new Binding("SelectedValue", personalPreferencesBindingSource, "LanguageChoice", true) { DataSourceNullValue = null });
 			cboLanguage.TabIndex = 0;
 			// 
 			// lblLanguageNote

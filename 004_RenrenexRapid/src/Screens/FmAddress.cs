@@ -181,7 +181,7 @@ namespace Renrenex.Rapid.Base
 			cboAddressType.Size = new Size(215, 21);
 			cboAddressType.TabIndex = 260;
 			cboAddressType.ValueMember = "Value";
-			cboAddressType.DataBindings.Add(new Binding("SelectedValue", addressBindingSource, "AddressType", true));
+			cboAddressType.DataBindings.Add(new Binding("SelectedValue", addressBindingSource, "AddressType", true) { DataSourceNullValue = null });
 			// 
 			// bttnOK
 			// 

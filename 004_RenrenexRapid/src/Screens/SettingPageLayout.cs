@@ -44,7 +44,7 @@ namespace Renrenex.Rapid.Module
 			ScreenStyle.ComboBox(comboBox, "cbo" + property, new Point(x + LabelWidth, y), width);
 			comboBox.DisplayMember = displayMember;
 			comboBox.ValueMember = valueMember;
-			comboBox.DataBindings.Add(new Binding("SelectedValue", source, property, true));
+			comboBox.DataBindings.Add(new Binding("SelectedValue", source, property, true) { DataSourceNullValue = null });
 			comboBox.TabIndex = parent.Controls.Count;
 			parent.Controls.Add(comboBox);
 			return comboBox;
