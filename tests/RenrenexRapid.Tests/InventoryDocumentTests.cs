@@ -206,7 +206,7 @@ namespace RenrenexRapid.Tests
 		/// Runs the action with Bolt M6 (5) and Nut M6 (6) in the product cache and Main Warehouse (1)
 		/// and Back Shop (2) in the location cache, as the database gives them, and takes them out after.
 		/// </summary>
-		private static void WithNamesCached(Action action)
+		internal static void WithNamesCached(Action action)
 		{
 			Action<IList, bool, object[]> change = (cache, add, items) =>
 			{

@@ -290,5 +290,37 @@ namespace RenrenexRapid.Tests
 				CurrentSession.Logout();
 			}
 		}
+
+		[Fact]
+		public void ReportProductChooser_AfterOneProductIsChosen_ReadsOneSelected()
+		{
+			InventoryDocumentTests.WithNamesCached(() => TestEnv.Ui(() =>
+			{
+				using (Form form = new Form())
+				using (Timer timer = new Timer { Interval = 50 })
+				{
+					CtrlReportSidebarPriceList sidebar = new CtrlReportSidebarPriceList();
+					form.Controls.Add(sidebar);
+					form.Show();
+					CtrlMultiItemChooser products = TestEnv.Find<CtrlMultiItemChooser>(sidebar, "ctrlProducts");
+					// In the list that "Choose..." opens the user ticks Nut M6 and presses OK.
+					timer.Tick += delegate
+					{
+						Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == "Choose Products");
+						if (dialog == null)
+							return;
+						timer.Stop();
+						dialog.Controls.OfType<CheckedListBox>().Single().SetItemChecked(1, true);
+						dialog.AcceptButton.PerformClick();
+					};
+					timer.Start();
+					products.SelectedIndex = products.Items.Count - 1;
+					typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+						.Invoke(products, new object[] { EventArgs.Empty });
+					Application.DoEvents();
+					Assert.Equal("1 Selected", products.Text);
+				}
+			}));
+		}
 	}
 }

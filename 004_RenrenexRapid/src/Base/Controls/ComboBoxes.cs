@@ -767,7 +767,7 @@ namespace Renrenex.Rapid.Base
             Items.Add(LanguageHelper.GetResource("All"));
             if (_SelectedProducts.Count > 0)
             {
-                Items.Add(LanguageHelper.GetMessage("{0} Selected", "", _SelectedProducts.Count.ToString()));
+                Items.Add(LanguageHelper.GetMessage("{0} Selected", null, _SelectedProducts.Count.ToString()));
             }
             Items.Add(LanguageHelper.GetResource("Choose..."));
             SelectedIndex = _SelectedProducts.Count > 0 ? 1 : 0;
