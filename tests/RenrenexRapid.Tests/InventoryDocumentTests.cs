@@ -206,7 +206,7 @@ namespace RenrenexRapid.Tests
 		/// Runs the action with Bolt M6 (5) and Nut M6 (6) in the product cache and Main Warehouse (1)
 		/// and Back Shop (2) in the location cache, as the database gives them, and takes them out after.
 		/// </summary>
-		private static void WithNamesCached(Action action)
+		internal static void WithNamesCached(Action action)
 		{
 			object[] products = { new ItemCacheObject { ProdId = 5, Name = "Bolt M6" }, new ItemCacheObject { ProdId = 6, Name = "Nut M6" } };
 			object[] locations = { new LocationCacheObject { LocationId = 1, Name = "Main Warehouse" }, new LocationCacheObject { LocationId = 2, Name = "Back Shop" } };
