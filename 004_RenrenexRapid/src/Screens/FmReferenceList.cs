@@ -48,6 +48,7 @@ namespace Renrenex.Rapid.Module
 				log.Error(ex);
 				listBindingSource.DataSource = NewList();
 			}
+			ctrlEditableListing.DataSource = listBindingSource;
 			listBindingSource.ResetBindings(false);
 			UILanguage.RegisterAndUpdateAll(this);
 		}
@@ -157,7 +158,6 @@ namespace Renrenex.Rapid.Module
 			// 
 			ctrlEditableListing.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			ctrlEditableListing.BorderStyle = BorderStyle.FixedSingle;
-			ctrlEditableListing.DataSource = listBindingSource;
 			ctrlEditableListing.TabIndex = 0;
 			ctrlEditableListing.DataError += ctrlEditableListing_DataError;
 			// 
