@@ -418,7 +418,7 @@ namespace Renrenex.Rapid.Module
             // 
             // currencyConversionEditableListBindingSource
             // 
-            this.currencyConversionEditableListBindingSource.DataSource = typeof(CurrencyConversionEditableList);
+            this.currencyConversionEditableListBindingSource.DataSource = typeof(CurrencyConversion);
             // 
             // pictureBox1
             // 

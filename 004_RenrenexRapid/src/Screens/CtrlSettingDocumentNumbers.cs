@@ -85,7 +85,7 @@ namespace Renrenex.Rapid.Module
 			ctrlPagePanel.SuspendLayout();
 			SuspendLayout();
 
-			docNoListBindingSource.DataSource = typeof(DocNoFormatEditableList);
+			docNoListBindingSource.DataSource = typeof(DocNoFormat);
 
 			SettingPageLayout.AddHeading(ctrlPagePanel, "lblDocNoHeading", "Document Numbers", 15, 15, 500);
 			// 

@@ -178,7 +178,7 @@ namespace Renrenex.Rapid.Module
 			ctrlPagePanel.SuspendLayout();
 			SuspendLayout();
 
-			resourcesBindingSource.DataSource = typeof(LanguageResourceEditableList);
+			resourcesBindingSource.DataSource = typeof(LanguageResource);
 
 			SettingPageLayout.AddHeading(ctrlPagePanel, "lblLanguageHeading", "Language", 15, 15, 300);
 			SettingPageLayout.AddLabel(ctrlPagePanel, "Language", "Language", 15, 45);
