@@ -142,19 +142,24 @@ namespace RenrenexRapid.Tests
 				using (Form form = new Form())
 				{
 					CtrlSettingDocumentNumbers page = new CtrlSettingDocumentNumbers();
-					page.DocNoList = list;
 					form.Controls.Add(page);
-					form.Show();
-					DataGridViewRow row = TestEnv.Find<DataGridView>(page, "ctrlDocNoList").Rows[0];
+					// Its load finds no server and says so; the list comes once the page is shown.
+					WhenShown(x => x is DlgPopupDialog, x => { }, form.Show);
+					page.DocNoList = list;
+					DataGridView grid = TestEnv.Find<DataGridView>(page, "ctrlDocNoList");
+					DataGridViewRow row = grid.Rows[0];
 					Assert.Equal("Sales Order", row.Cells["DocNoFormatIdColumn"].FormattedValue);
 					Assert.Equal("SO-42", row.Cells["PreviewColumn"].FormattedValue);
 
 					row.Cells["CombinedNextNumberColumn"].Value = "0007";
 					Assert.Equal("SO-0007", row.Cells["PreviewColumn"].FormattedValue);
+					TypeInto(grid, 0, "PrefixColumn", "ORD-");
+					Assert.Equal("ORD-0007", row.Cells["PreviewColumn"].FormattedValue);
 				}
 			});
 			Assert.Equal(7, format.NextNumber);
 			Assert.Equal(4, format.MinDigits);
+			Assert.Equal("ORD-", format.Prefix);
 			Assert.Same(format, list.GetSODocNoFormat());
 		}
 
@@ -281,6 +286,109 @@ namespace RenrenexRapid.Tests
 			ConnectionSettings saved = ConnectionSettings.LoadFromXML(path);
 			Assert.Equal(TestEnv.UnreachableServer, saved.ServerName);
 			Assert.Equal("pw", saved.ServerPassword);
+		}
+
+		/// <summary>
+		/// Types text into the cell of grid at row and column and leaves it, as at the keyboard.
+		/// </summary>
+		private static void TypeInto(DataGridView grid, int row, string column, string text)
+		{
+			grid.CurrentCell = grid.Rows[row].Cells[column];
+			grid.BeginEdit(true);
+			grid.EditingControl.Text = text;
+			grid.EndEdit();
+		}
+
+		/// <summary>
+		/// The locations as the database hands them over to the form's load.
+		/// </summary>
+		private class FetchedLocations : FmLocation
+		{
+			public readonly LocationEditableList List = LocationEditableList.NewLocationEditableList();
+
+			public FetchedLocations(params string[] names)
+			{
+				foreach (string name in names)
+					List.AddNew().Name = name;
+			}
+
+			protected override object LoadList()
+			{
+				return List;
+			}
+		}
+
+		[Fact]
+		public void ReferenceLists_ShowTheirLoadedRows_AndTakeATypedName()
+		{
+			TestEnv.Ui(() =>
+			{
+				using (FetchedLocations form = new FetchedLocations("Main store", "Back room"))
+				{
+					form.Show();
+					DataGridView grid = TestEnv.Find<DataGridView>(form, "ctrlEditableListing");
+					Assert.Equal(new object[] { "Main store", "Back room" }, new[] { grid.Rows[0].Cells["NameColumn"].FormattedValue, grid.Rows[1].Cells["NameColumn"].FormattedValue });
+					TypeInto(grid, 1, "NameColumn", "Shelf A");
+					Assert.Equal("Shelf A", form.List[1].Name);
+				}
+				// The frame binds the grid of each list so, once its list is there.
+				foreach (FmReferenceList form in new FmReferenceList[] { new FmLocation(), new FmPaymentTerms(), new FmProductTaxCode(), new FmOrderTaxCode(), new FmPricingScheme(), new FmLanguage() })
+				{
+					using (form)
+					{
+						form.Show();
+						Assert.True(TestEnv.Find<DataGridView>(form, "ctrlEditableListing").Columns["NameColumn"].IsDataBound, form.Text);
+					}
+				}
+			});
+		}
+
+		[Fact]
+		public void Language_ShowsTheLoadedTexts_AndTakesTheUsersWording()
+		{
+			LanguageResourceEditableList texts = LanguageResourceEditableList.NewLanguageResourceEditableList();
+			texts.AddNew().DefaultValue = "Customer";
+			LanguageResource vendor = texts.AddNew();
+			vendor.DefaultValue = "Vendor";
+			TestEnv.Ui(() =>
+			{
+				using (Form form = new Form())
+				{
+					CtrlSettingLanguage page = new CtrlSettingLanguage();
+					form.Controls.Add(page);
+					form.Show();
+					// As the page's load hands the chosen language's texts to the grid.
+					BindingSource source = (BindingSource)typeof(CtrlSettingLanguage).GetField("resourcesBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+					source.DataSource = texts;
+					source.ResetBindings(false);
+					DataGridView grid = TestEnv.Find<DataGridView>(page, "ctrlResourceList");
+					Assert.Equal(new object[] { "Customer", "Vendor" }, new[] { grid.Rows[0].Cells["DefaultValueColumn"].FormattedValue, grid.Rows[1].Cells["DefaultValueColumn"].FormattedValue });
+					TypeInto(grid, 1, "CustomValueColumn", "Supplier");
+				}
+			});
+			Assert.Equal("Supplier", vendor.CustomValue);
+		}
+
+		[Fact]
+		public void CurrencyConversion_ShowsTheLoadedRates()
+		{
+			CurrencyConversionEditableList rates = CurrencyConversionEditableList.NewCurrencyConversionEditableList();
+			CurrencyConversion euro = rates.AddNew();
+			euro.CurrencyId = 2;
+			euro.ExchangeRate = 0.9m;
+			TestEnv.Ui(() =>
+			{
+				using (FmCurrencyConversion form = new FmCurrencyConversion())
+				{
+					// Its load finds no server and says so.
+					WhenShown(x => x is DlgPopupDialog, x => { }, form.Show);
+					// As the load hands the fetched rates to the grid.
+					typeof(FmCurrencyConversion).GetField("itemList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, rates);
+					typeof(FmCurrencyConversion).GetMethod("BindUI", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+					DataGridView grid = TestEnv.Find<DataGridView>(form, "ctrlEditableListing");
+					Assert.Equal(new object[] { 2, new CurrencyValue(2, 0.9m) }, new[] { grid.Rows[0].Cells["currencyIdDataGridViewTextBoxColumn"].Value, grid.Rows[0].Cells["exchangeRateDataGridViewTextBoxColumn"].Value });
+				}
+			});
 		}
 	}
 }
