@@ -2089,7 +2089,7 @@ namespace Renrenex.Rapid.Module
             // 
             // customerSalesOrderListBindingSource
             // 
-            this.customerSalesOrderListBindingSource.DataSource = typeof(CustomerSalesOrderList);
+            this.customerSalesOrderListBindingSource.DataSource = typeof(CustomerSalesOrder);
             // 
             // customerAddressBindingSource
             // 

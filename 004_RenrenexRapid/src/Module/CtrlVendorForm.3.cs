@@ -1668,7 +1668,7 @@ namespace Renrenex.Rapid.Module {
 			//
 			// vendorItemListBindingSource
 			//
-			this.vendorItemListBindingSource.DataSource = typeof(Renrenex.Rapid.Module.VendorItemList);
+			this.vendorItemListBindingSource.DataSource = typeof(Renrenex.Rapid.Module.VendorItem);
 			//
 			// tabPage2
 			//
@@ -1808,7 +1808,7 @@ namespace Renrenex.Rapid.Module {
 			//
 			// vendorPurchaseOrderListBindingSource
 			//
-			this.vendorPurchaseOrderListBindingSource.DataSource = typeof(Renrenex.Rapid.Module.VendorPurchaseOrderList);
+			this.vendorPurchaseOrderListBindingSource.DataSource = typeof(Renrenex.Rapid.Module.VendorPurchaseOrder);
 			//
 			// ctrlTableContextMenuStrip
 			//
