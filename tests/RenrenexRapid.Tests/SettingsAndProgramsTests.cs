@@ -390,5 +390,52 @@ namespace RenrenexRapid.Tests
 				}
 			});
 		}
+
+		/// <summary>
+		/// Shows a new page with the tab of its grid open, hands the grid's binding source list as the
+		/// page does on changing records (clearing it first), and returns the first row's text in
+		/// column.
+		/// </summary>
+		private static object ShownAfterHanding(Func<Control> newPage, string source, object list, string grid, string column)
+		{
+			object shown = null;
+			TestEnv.Ui(() =>
+			{
+				using (Form form = new Form())
+				{
+					Control page = newPage();
+					form.Controls.Add(page);
+					form.Show();
+					DataGridView table = TestEnv.Find<DataGridView>(page, grid);
+					for (Control c = table; c != null; c = c.Parent)
+					{
+						TabPage tab = c as TabPage;
+						if (tab != null)
+							((TabControl)tab.Parent).SelectedTab = tab;
+					}
+					BindingSource binding = (BindingSource)page.GetType().GetField(source, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+					binding.DataSource = null;
+					binding.DataSource = list;
+					shown = table.Rows[0].Cells[column].FormattedValue;
+				}
+			});
+			return shown;
+		}
+
+		[Fact]
+		public void CustomerAndVendorForms_ShowTheOrderHistoryAndProductsOfARecordOpenedOnceShown()
+		{
+			CustomerSalesOrder sale = (CustomerSalesOrder)typeof(CustomerSalesOrder).GetMethod("NewCustomerSalesOrder", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+			sale.OrderNumber = "SO-000042";
+			VendorPurchaseOrder purchase = (VendorPurchaseOrder)typeof(VendorPurchaseOrder).GetMethod("NewVendorPurchaseOrder", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+			purchase.OrderNumber = "PO-000042";
+			Vendor vendor = Vendor.NewVendor();
+			vendor.VendorItemList.AddNewVendorItem();
+			vendor.VendorItemList[0].VendorItemCode = "V-40";
+
+			Assert.Equal("SO-000042", ShownAfterHanding(() => new CtrlCustomerForm(), "customerSalesOrderListBindingSource", FilterSortBindingList<CustomerSalesOrder>.New(new[] { sale }), "dataGridView2", "orderNumberDataGridViewTextBoxColumn"));
+			Assert.Equal("PO-000042", ShownAfterHanding(() => new CtrlVendorForm(), "vendorPurchaseOrderListBindingSource", FilterSortBindingList<VendorPurchaseOrder>.New(new[] { purchase }), "ctrlOrderHistoryTable", "orderNumberDataGridViewTextBoxColumn"));
+			Assert.Equal("V-40", ShownAfterHanding(() => new CtrlVendorForm(), "vendorItemListBindingSource", vendor.VendorItemList, "ctrlVendorProductsTable", "vendorProductsVendorProductCodeColumn"));
+		}
 	}
 }
