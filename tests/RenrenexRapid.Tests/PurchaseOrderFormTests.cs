@@ -362,5 +362,40 @@ namespace RenrenexRapid.Tests
 				Assert.True(TestEnv.Find<Button>(form, "ctrlPaid").Enabled);
 			});
 		}
+
+		[Fact]
+		public void FirstVendorOpened_WithTwoVendorItems_ShowsThemWithNoError()
+		{
+			Vendor vendor = Vendor.NewVendor();
+			foreach (int prodId in new[] { 101, 102 })
+				vendor.VendorItemList.AddNew().ProdId = prodId;
+			// The balance the database would give.
+			typeof(Vendor).GetField("_Balance", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(vendor, new CurrencyValue(CompanyPreferences.Instance.CurrencyId, 0));
+			TestEnv.LogInAdministrator();
+			try
+			{
+				TestEnv.Ui(() =>
+				{
+					using (TestEnv.StatusBarWindow window = new TestEnv.StatusBarWindow())
+					{
+						// As the vendor window holds the vendor screen.
+						CtrlVendor screen = new CtrlVendor();
+						screen.Dock = DockStyle.Fill;
+						window.Controls.Add(screen);
+						window.Show();
+						screen.Show(ShowPanel.PartialListingWithDetails);
+						CtrlVendorForm form = screen.GetDetailsPanel();
+						Assert.Equal(NavigationResult.OK, form.ShowRecord(vendor, false));
+						DataGridView products = TestEnv.Find<DataGridView>(form, "ctrlVendorProductsTable");
+						Assert.Equal(new object[] { 101, 102 }, products.Rows.Cast<DataGridViewRow>().Take(2).Select(r => ((VendorItem)r.DataBoundItem).ProdId).Cast<object>());
+						Assert.Equal(3, products.Rows.Count);
+					}
+				});
+			}
+			finally
+			{
+				CurrentSession.Logout();
+			}
+		}
 	}
 }

@@ -224,8 +224,11 @@ namespace Renrenex.Rapid.Module
 
 			// Setting null first forces the grid to rebind even when VendorItemList is the same
 			// instance as before.
-			vendorItemListBindingSource.DataSource = null;
-			vendorItemListBindingSource.DataSource = _Vendor.VendorItemList;
+			WithoutNewRows(delegate
+			{
+				vendorItemListBindingSource.DataSource = null;
+				vendorItemListBindingSource.DataSource = _Vendor.VendorItemList;
+			}, ctrlVendorProductsTable);
 
 			ActivateRecord(_Vendor.IsActive);
 			UpdateVersionEnabled();
