@@ -1,5 +1,3 @@
-using System.Collections;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -42,27 +40,13 @@ namespace Renrenex.Rapid.Base
 		public static DataGridViewComboBoxColumn AddCombo(DataGridView grid, string property, string header, int width, object dataSource, string displayMember, string valueMember)
 		{
 			DataGridViewComboBoxColumn column = new DataGridViewComboBoxColumn();
+			// Mono keeps the list and its members on the template, so it is set first.
+			column.CellTemplate = new CtrlDGVComboBoxCell();
 			column.DataSource = dataSource;
 			column.DisplayMember = displayMember;
 			column.ValueMember = valueMember;
 			column.FlatStyle = FlatStyle.Flat;
 			Setup(grid, column, property, header, width, false);
-			// Mono's combo cell shows the value itself: the cell shows the display member of its item.
-			grid.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
-			{
-				if (e.ColumnIndex != column.Index || e.Value == null)
-					return;
-				PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(dataSource);
-				foreach (object item in (IEnumerable)dataSource)
-				{
-					if (e.Value.Equals(properties[valueMember].GetValue(item)))
-					{
-						e.Value = properties[displayMember].GetValue(item);
-						e.FormattingApplied = true;
-						return;
-					}
-				}
-			};
 			return column;
 		}
 

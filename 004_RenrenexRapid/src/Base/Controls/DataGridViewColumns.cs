@@ -94,13 +94,15 @@ namespace Renrenex.Rapid.Base
 
     /// <summary>
     /// Combo box cell of the program's combo box columns. A value is shown as the display text of
-    /// its entry in the column's list (some runtimes show the raw value otherwise).
+    /// its entry in the column's list, and that text is parsed back to the entry's value (some
+    /// runtimes show and parse the raw value otherwise).
     /// </summary>
     public class CtrlDGVComboBoxCell : DataGridViewComboBoxCell
     {
         /// <summary>
         /// The editing combo box gets its window before it is filled, as the entity editors fill
         /// their lists only once they have one (some runtimes prepare the editor while hidden).
+        /// It opens on the cell's own item, where some runtimes open it on the first.
         /// </summary>
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
@@ -114,6 +116,20 @@ namespace Renrenex.Rapid.Base
                 }
             }
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (Value != null)
+            {
+                ((ComboBox)DataGridView.EditingControl).SelectedValue = Value;
+            }
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            object value;
+            if (formattedValue != null && TryGetDisplay(formattedValue, out value, true))
+            {
+                return value;
+            }
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
 
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
@@ -127,10 +143,11 @@ namespace Renrenex.Rapid.Base
         }
 
         /// <summary>
-        /// The display text of the list entry whose ValueMember equals the value. The column's list
-        /// is used when the column has one, since it may have been replaced after the cell was made.
+        /// The display text of the list entry whose ValueMember equals the value, or with parse, the
+        /// value of the entry whose display text equals the text. The column's list is used when
+        /// the column has one, since it may have been replaced after the cell was made.
         /// </summary>
-        private bool TryGetDisplay(object value, out object display)
+        private bool TryGetDisplay(object value, out object display, bool parse = false)
         {
             display = null;
             DataGridViewComboBoxColumn column = OwningColumn as DataGridViewComboBoxColumn;
@@ -168,10 +185,11 @@ namespace Renrenex.Rapid.Base
                     valueProperty = properties.Find(valueMember, true);
                     displayProperty = String.IsNullOrEmpty(displayMember) ? null : properties.Find(displayMember, true);
                 }
-                if (valueProperty != null && Object.Equals(valueProperty.GetValue(item), value))
+                object text = displayProperty == null ? item : displayProperty.GetValue(item);
+                text = text == null ? "" : text.ToString();
+                if (valueProperty != null && Object.Equals(parse ? text : valueProperty.GetValue(item), value))
                 {
-                    object text = displayProperty == null ? item : displayProperty.GetValue(item);
-                    display = text == null ? "" : text.ToString();
+                    display = parse ? valueProperty.GetValue(item) : text;
                     return true;
                 }
             }
