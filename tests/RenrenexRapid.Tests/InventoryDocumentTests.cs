@@ -151,10 +151,10 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
-		public void CountSheetForm_AddedLines_ShowTheirProductAndLocation_AndTakeATypedCount()
+		public void CountSheetForm_AddedLines_ShowTheirProductAndLocation_AndTakeATypedCountAndAPickedLocation()
 		{
 			CtrlCountSheetForm form = new CtrlCountSheetForm();
-			CountSheetLine bolt = null;
+			CountSheetLine bolt = null, nut = null;
 			List<object> shown = new List<object>();
 			WithNamesCached(() => Run(form, () =>
 			{
@@ -167,7 +167,7 @@ namespace RenrenexRapid.Tests
 					bolt = sheet.CountSheetLineList.AddNew();
 					bolt.ProdId = 5;
 					bolt.LocationId = 1;
-					CountSheetLine nut = sheet.CountSheetLineList.AddNew();
+					nut = sheet.CountSheetLineList.AddNew();
 					nut.ProdId = 6;
 					nut.LocationId = 2;
 					sheet.CountSheetLineList.RaiseListChangedEvents = true;
@@ -181,10 +181,13 @@ namespace RenrenexRapid.Tests
 				grid.EditingControl.Text = "7";
 				grid.EndEdit();
 				shown.AddRange(new[] { grid.Rows[0].Cells["ProdIdColumn"].FormattedValue, grid.Rows[0].Cells["LocationIdColumn"].FormattedValue, grid.Rows[1].Cells["ProdIdColumn"].FormattedValue, grid.Rows[1].Cells["LocationIdColumn"].FormattedValue });
+				// Main Warehouse picked for Nut M6 by keyboard.
+				Play(At(grid, "LocationIdColumn", 1), F2, Up, Tab);
 			}));
 
 			Assert.Equal(new object[] { "Bolt M6", "Main Warehouse", "Nut M6", "Back Shop" }, shown);
 			Assert.Equal(7m, bolt.CountedQty);
+			Assert.Equal(1, nut.LocationId);
 		}
 
 		[Fact]
@@ -234,14 +237,16 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
-		public void StockTransferAndAdjustmentLines_ShowTheirProductAndLocationNames()
+		public void StockTransferAndAdjustmentLines_ShowTheirProductAndLocationNames_AndAnAdjustmentLineTakesAPickedProduct()
 		{
 			List<object> shown = new List<object>();
+			StockAdjustmentLine line = null;
 			WithNamesCached(() => Run(null, () =>
 			{
 				// As the stocked product's Transfer and Adjust do with its stock; Nut M6 has none yet,
 				// as the database would say.
 				StockAdjustment adjustment = StockAdjustment.NewStockAdjustment();
+				adjustment.InventoryCache.items[5] = new ItemInventoryList();
 				adjustment.InventoryCache.items[6] = new ItemInventoryList();
 				using (FmStockTransfer transfer = new FmStockTransfer())
 				using (FmStockAdjustment adjust = new FmStockAdjustment(adjustment))
@@ -253,10 +258,15 @@ namespace RenrenexRapid.Tests
 						form.Show();
 						shown.AddRange(TestEnv.Find<DataGridView>(form, "ctrlLineList").Rows[0].Cells.OfType<DataGridViewComboBoxCell>().Select(c => c.FormattedValue));
 					}
+					// Bolt M6 picked for the adjustment's line by keyboard.
+					DataGridView grid = TestEnv.Find<DataGridView>(adjust, "ctrlLineList");
+					line = (StockAdjustmentLine)grid.Rows[0].DataBoundItem;
+					Play(At(grid, "ProdIdColumn", 0), F2, Up, Tab);
 				}
 			}));
 
 			Assert.Equal(new object[] { "Bolt M6", "Main Warehouse", "Back Shop", "Nut M6", "Back Shop" }, shown);
+			Assert.Equal(5, line.ProdId);
 		}
 
 		[Fact]
@@ -274,6 +284,84 @@ namespace RenrenexRapid.Tests
 			});
 
 			Assert.Equal(new[] { "Product", "Location", "Sublocation", "Quantity on Record" }, readOnly);
+		}
+
+		/// <summary>
+		/// The screen point of a cell of the grid, x pixels into it (from its right edge if negative).
+		/// </summary>
+		private static Point At(DataGridView grid, string column, int row, int x = 10)
+		{
+			Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+			return grid.PointToScreen(new Point(x < 0 ? cell.Right + x : cell.X + x, cell.Y + cell.Height / 2));
+		}
+
+		/// <summary>
+		/// The user's input through the X server, while the program's message loop runs: a click at
+		/// each Point and a press of each key (an X keysym: F2, Up, Down, Tab), one every 300 ms.
+		/// </summary>
+		private static void Play(params object[] input)
+		{
+			using (ApplicationContext loop = new ApplicationContext())
+			using (Timer timer = new Timer())
+			{
+				int next = 0;
+				timer.Interval = 300;
+				timer.Tick += delegate
+				{
+					if (next == input.Length)
+					{
+						loop.ExitThread();
+						return;
+					}
+					IntPtr display = SalesOrderFormTests.XOpenDisplay(IntPtr.Zero);
+					object step = input[next++];
+					if (step is Point)
+					{
+						SalesOrderFormTests.XTestFakeMotionEvent(display, -1, ((Point)step).X, ((Point)step).Y, IntPtr.Zero);
+						SalesOrderFormTests.XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
+						SalesOrderFormTests.XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
+					}
+					else
+					{
+						uint keycode = SalesOrderFormTests.XKeysymToKeycode(display, (IntPtr)(int)step);
+						SalesOrderFormTests.XTestFakeKeyEvent(display, keycode, true, IntPtr.Zero);
+						SalesOrderFormTests.XTestFakeKeyEvent(display, keycode, false, IntPtr.Zero);
+					}
+					SalesOrderFormTests.XCloseDisplay(display);
+				};
+				timer.Start();
+				Application.Run(loop);
+			}
+		}
+
+		private const int F2 = 0xffbf, Up = 0xff52, Down = 0xff54, Tab = 0xff09;
+
+		[Fact]
+		public void StockTransferLines_TakeTheLocationPickedByKeyboardOrMouse_KeepOneLeftUnpicked_AndTransferStockSendsThem()
+		{
+			StockTransferLine bolt = null, nut = null;
+			List<string> messages = null;
+			WithNamesCached(() => messages = Run(null, () =>
+			{
+				using (FmStockTransfer transfer = new FmStockTransfer())
+				{
+					transfer.AddNewLine(5, (int)EnumItemType.Enums.StockedProduct, 2, "", 1, "", 3m);
+					transfer.AddNewLine(6, (int)EnumItemType.Enums.StockedProduct, 1, "", 1, "", 3m);
+					transfer.Show();
+					DataGridView grid = TestEnv.Find<DataGridView>(transfer, "ctrlLineList");
+					bolt = (StockTransferLine)grid.Rows[0].DataBoundItem;
+					nut = (StockTransferLine)grid.Rows[1].DataBoundItem;
+					// Bolt M6's From Location entered and left; Back Shop picked as its To Location by
+					// keyboard, and as Nut M6's from the list its button opens, the line then left.
+					Play(At(grid, "FromLocationIdColumn", 0), F2, Tab, At(grid, "ToLocationIdColumn", 0), F2, Down, Tab, At(grid, "ToLocationIdColumn", 1, -6), At(grid, "ToLocationIdColumn", 1, -6));
+					ComboBox list = (ComboBox)grid.EditingControl;
+					Play(list.PointToScreen(new Point(10, list.Height + list.ItemHeight * 3 / 2)), At(grid, "ProdIdColumn", 0));
+					Click(transfer, "bttnTransfer");
+				}
+			}));
+
+			Assert.Equal(new[] { NoServer }, messages);
+			Assert.Equal(new[] { 2, 2, 1, 2 }, new[] { bolt.FromLocationId, bolt.ToLocationId, nut.FromLocationId, nut.ToLocationId });
 		}
 
 		private static WorkOrderLine AddLine(WorkOrderLineList list, int prodId, decimal quantity)

@@ -479,17 +479,17 @@ namespace RenrenexRapid.Tests
 		}
 
 		[DllImport("libX11.so.6")]
-		private static extern IntPtr XOpenDisplay(IntPtr name);
+		internal static extern IntPtr XOpenDisplay(IntPtr name);
 		[DllImport("libX11.so.6")]
-		private static extern int XCloseDisplay(IntPtr display);
+		internal static extern int XCloseDisplay(IntPtr display);
 		[DllImport("libX11.so.6")]
-		private static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+		internal static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
 		[DllImport("libXtst.so.6")]
-		private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, IntPtr delay);
+		internal static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, IntPtr delay);
 		[DllImport("libXtst.so.6")]
-		private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, IntPtr delay);
+		internal static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, IntPtr delay);
 		[DllImport("libXtst.so.6")]
-		private static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, IntPtr delay);
+		internal static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, IntPtr delay);
 
 		[Fact]
 		public void DateTypedIntoTheReqShipDateBox_IsTakenWhole_AndTabMovesOn()
