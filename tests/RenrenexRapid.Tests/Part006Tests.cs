@@ -83,10 +83,8 @@ namespace RenrenexRapid.Tests
 					TestEnv.AsTheUser(display =>
 					{
 						Rectangle row = list.RectangleToScreen(list.GetRowDisplayRectangle(2, false));
-						TestEnv.XTestFakeMotionEvent(display, -1, row.X + 20, row.Y + row.Height / 2, IntPtr.Zero);
-						TestEnv.XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
-						TestEnv.XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
-					}, () => Equals(3, box.Value));
+						TestEnv.Click(display, new Point(row.X + 20, row.Y + row.Height / 2));
+					}, () => box.Text == "Shelf A");
 
 					Assert.Equal(3, box.Value);
 					Assert.Equal("Shelf A", box.Text);
@@ -110,9 +108,7 @@ namespace RenrenexRapid.Tests
 					// The user clicks into the box, types, and presses Escape.
 					TestEnv.AsTheUser(display =>
 					{
-						TestEnv.XTestFakeMotionEvent(display, -1, at.X, at.Y, IntPtr.Zero);
-						TestEnv.XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
-						TestEnv.XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
+						TestEnv.Click(display, at);
 						TestEnv.Type(display, "bra\x1b");
 					}, () => box.Dismissed);
 

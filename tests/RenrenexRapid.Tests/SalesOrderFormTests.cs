@@ -489,9 +489,7 @@ namespace RenrenexRapid.Tests
 				// The user clicks into the box and types at the keyboard, until the focus has moved on.
 				TestEnv.AsTheUser(display =>
 				{
-					TestEnv.XTestFakeMotionEvent(display, -1, at.X, at.Y, IntPtr.Zero);
-					TestEnv.XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
-					TestEnv.XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
+					TestEnv.Click(display, at);
 					TestEnv.Type(display, "3/15/2027\t");
 				}, () => next.ContainsFocus);
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -135,9 +136,9 @@ namespace RenrenexRapid.Tests
 		}
 
 		[DllImport("libX11.so.6")]
-		private static extern IntPtr XOpenDisplay(IntPtr name);
+		internal static extern IntPtr XOpenDisplay(IntPtr name);
 		[DllImport("libX11.so.6")]
-		private static extern int XCloseDisplay(IntPtr display);
+		internal static extern int XCloseDisplay(IntPtr display);
 		[DllImport("libX11.so.6")]
 		private static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
 		[DllImport("libXtst.so.6")]
@@ -180,11 +181,27 @@ namespace RenrenexRapid.Tests
 		public static void Type(IntPtr display, string keys)
 		{
 			foreach (char key in keys)
-			{
-				uint keycode = XKeysymToKeycode(display, (IntPtr)(key == '\t' ? 0xff09 : key == '\r' ? 0xff0d : key == '\x1b' ? 0xff1b : key));
-				XTestFakeKeyEvent(display, keycode, true, IntPtr.Zero);
-				XTestFakeKeyEvent(display, keycode, false, IntPtr.Zero);
-			}
+				Press(display, key == '\t' ? 0xff09 : key == '\r' ? 0xff0d : key == '\x1b' ? 0xff1b : key);
+		}
+
+		/// <summary>
+		/// Presses and releases the key of an X keysym.
+		/// </summary>
+		public static void Press(IntPtr display, int keysym)
+		{
+			uint keycode = XKeysymToKeycode(display, (IntPtr)keysym);
+			XTestFakeKeyEvent(display, keycode, true, IntPtr.Zero);
+			XTestFakeKeyEvent(display, keycode, false, IntPtr.Zero);
+		}
+
+		/// <summary>
+		/// A click of the left mouse button at the screen point.
+		/// </summary>
+		public static void Click(IntPtr display, Point at)
+		{
+			XTestFakeMotionEvent(display, -1, at.X, at.Y, IntPtr.Zero);
+			XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
+			XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
 		}
 
 		/// <summary>
