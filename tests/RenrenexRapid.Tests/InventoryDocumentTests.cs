@@ -428,6 +428,41 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void WorkOrderForm_RefreshBom_OnTheShownLine_ReachesTheDatabase_WithNoBlankLines()
+		{
+			WorkOrder order = WorkOrder.NewWorkOrder();
+			WorkOrderLine line = AddLine(order.WorkOrderLineList, 5, 2);
+			AddLine(line.WorkOrderLineList, 7, 1);
+			CtrlWorkOrderForm form = new CtrlWorkOrderForm();
+			List<string> messages = Run(form, () =>
+			{
+				Assert.Equal(NavigationResult.OK, form.ShowRecord(order, true, false));
+				TreeView tree = TestEnv.Find<TreeView>(form, "ctrlTreeView");
+				tree.SelectedNode = tree.Nodes[0].Nodes[0];
+				// The bill comes from the database, which is not reached here; a component reaches the
+				// shown list while the refill runs, as the emptied list takes it (the refill's clearing
+				// then takes it out again).
+				bool added = false;
+				line.WorkOrderLineList.ListChanged += (sender, e) =>
+				{
+					if (!added && line.WorkOrderLineList.Count == 0)
+					{
+						added = true;
+						AddLine(line.WorkOrderLineList, 7, 8);
+					}
+				};
+				LinkLabel refresh = TestEnv.Find<LinkLabel>(form, "lnkRefreshBom");
+				MethodInfo click = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic);
+				Assert.IsType<Csla.DataPortalException>(Assert.Throws<TargetInvocationException>(() => click.Invoke(refresh, new object[] { new LinkLabelLinkClickedEventArgs(refresh.Links[0]) })).InnerException);
+				Assert.Equal(1, TestEnv.Find<DataGridView>(form, "ctrlWorkOrderLineTable").Rows.Count);
+			});
+
+			Assert.Empty(messages);
+			Assert.Empty(line.WorkOrderLineList);
+			Assert.True(order.IsValid);
+		}
+
+		[Fact]
 		public void ReorderStock_SuggestPressedByKeyboard_RunsWithThePointerOnItsArrow()
 		{
 			List<string> messages = Run(null, () =>

@@ -666,7 +666,7 @@ namespace Renrenex.Rapid.Module
             if (line == null || node == null)
                 return;
 
-            line.FillFromBom();
+            WithoutNewRows(line.FillFromBom, ctrlWorkOrderLineTable);
             UpdateNodeFromLine(node, line);
             // The old child nodes are dropped and rebuilt from the refreshed line list, so the
             // tree matches it.
