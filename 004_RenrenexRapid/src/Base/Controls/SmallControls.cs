@@ -829,7 +829,7 @@ namespace Renrenex.Rapid.Base
 
         public static bool ImageList_BeginDrag(IntPtr himlTrack, int iTrack, int dxHotspot, int dyHotspot)
         {
-            return Call(delegate { return NativeBeginDrag(himlTrack, iTrack, dxHotspot, dyHotspot); });
+            return Call(delegate { return NativeBeginDrag(himlTrack, iTrack, dxHotspot, dyHotspot); }) || !available;
         }
 
         public static void ImageList_EndDrag()
