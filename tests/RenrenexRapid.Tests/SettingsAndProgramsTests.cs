@@ -370,7 +370,7 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
-		public void CurrencyConversion_ShowsTheLoadedRates()
+		public void CurrencyConversion_ShowsTheLoadedRates_AndTakesATypedRate()
 		{
 			CurrencyConversionEditableList rates = CurrencyConversionEditableList.NewCurrencyConversionEditableList();
 			CurrencyConversion euro = rates.AddNew();
@@ -387,8 +387,10 @@ namespace RenrenexRapid.Tests
 					typeof(FmCurrencyConversion).GetMethod("BindUI", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
 					DataGridView grid = TestEnv.Find<DataGridView>(form, "ctrlEditableListing");
 					Assert.Equal(new object[] { 2, new CurrencyValue(2, 0.9m) }, new[] { grid.Rows[0].Cells["currencyIdDataGridViewTextBoxColumn"].Value, grid.Rows[0].Cells["exchangeRateDataGridViewTextBoxColumn"].Value });
+					TypeInto(grid, 0, "exchangeRateDataGridViewTextBoxColumn", "0.85");
 				}
 			});
+			Assert.Equal(0.85m, euro.ExchangeRate);
 		}
 
 		/// <summary>

@@ -437,7 +437,7 @@ namespace Renrenex.Rapid.Base
 
     /// <summary>
     /// Money cell: the value shows as money in the column's or the row's currency, and typed
-    /// money is read back to a decimal.
+    /// money is read back to a decimal, or to a CurrencyValue in the currency it had.
     /// </summary>
     public class CtrlDGVCurrencyCell : DataGridViewTextBoxCell
     {
@@ -467,6 +467,12 @@ namespace Renrenex.Rapid.Base
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
             decimal? amount = CtrlDecimalTextBox.ParseDecimal(formattedValue as string);
+            // Money held with its own currency (a CurrencyValue) keeps that currency.
+            CurrencyValue money = Value as CurrencyValue;
+            if (money != null)
+            {
+                return new CurrencyValue(money.CurrencyId, amount ?? 0m);
+            }
             if (amount == null)
             {
                 CtrlDGVSameCurrencyColumn same = OwningColumn as CtrlDGVSameCurrencyColumn;
