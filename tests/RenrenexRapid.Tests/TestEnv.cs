@@ -123,6 +123,9 @@ namespace RenrenexRapid.Tests
 					if (add) cache.Add(item); else cache.Remove(item);
 				}
 				readOnly.SetValue(cache, true);
+				// Its lookups by id are built once, from the items it held then.
+				foreach (FieldInfo lookup in cache.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.Name.EndsWith("Lookup", StringComparison.OrdinalIgnoreCase)))
+					lookup.SetValue(cache, null);
 			};
 			change(true);
 			try
