@@ -120,6 +120,32 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void ProductBox_TypedInto_OpensItsListOnTheMatchingProduct()
+		{
+			InventoryDocumentTests.WithNamesCached(() => TestEnv.Ui(() =>
+			{
+				using (Form form = new Form())
+				{
+					CtrlDropdownHostProduct box = new CtrlDropdownHostProduct();
+					box.Location = new Point(10, 10);
+					form.Controls.Add(box);
+					form.Show();
+					Point at = box.PointToScreen(new Point(20, 8));
+
+					TestEnv.AsTheUser(display =>
+					{
+						TestEnv.Click(display, at);
+						TestEnv.Type(display, "nu");
+					}, () => box.Text == "nu");
+
+					DataGridView list = (DataGridView)box.Subform.Controls[0].Controls[0];
+					Assert.True(box.Subform.Visible);
+					Assert.Equal("Nut M6", list.SelectedRows[0].Cells[0].FormattedValue);
+				}
+			}));
+		}
+
+		[Fact]
 		public void SplitButton_AfterAnArrowPressReleasedOffIt_EnterRunsItsAction()
 		{
 			TestEnv.Ui(() =>
