@@ -17,6 +17,16 @@ using Xunit;
 // The program is one process with one UI thread and shared singletons; so are the tests.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+namespace System.Runtime.CompilerServices
+{
+	/// <summary>
+	/// Marks a method the runtime calls when the assembly is loaded (C# 9; net48 does not hold it).
+	/// </summary>
+	internal sealed class ModuleInitializerAttribute : Attribute
+	{
+	}
+}
+
 namespace RenrenexRapid.Tests
 {
 	/// <summary>
@@ -35,6 +45,11 @@ namespace RenrenexRapid.Tests
 
 		private static readonly BlockingCollection<Action> uiQueue = new BlockingCollection<Action>();
 
+		/// <summary>
+		/// True once a test has not given the UI thread back: the later tests then fail at once.
+		/// </summary>
+		private static bool held;
+
 		static TestEnv()
 		{
 			// The web service must be this machine's closed port, as in the program's App.config. It
@@ -48,10 +63,28 @@ namespace RenrenexRapid.Tests
 				throw new InvalidOperationException("Run the tests with test.runsettings, which gives them HOME=" + TestHome + ".");
 			Registry.CurrentUser.DeleteSubKeyTree(BasicRegistryHelper.RegistryFolder, false);
 			BaseUserControl.SetDesignMode(false);
-			Thread ui = new Thread(() => { foreach (Action action in uiQueue.GetConsumingEnumerable()) action(); });
+			ManualResetEventSlim started = new ManualResetEventSlim();
+			Thread ui = new Thread(() =>
+			{
+				// Mono's Windows Forms posts the end of a message loop to the thread that used it
+				// first: it must be this one, or Play's and AsTheUser's loops never end.
+				Application.DoEvents();
+				started.Set();
+				foreach (Action action in uiQueue.GetConsumingEnumerable()) action();
+			});
 			ui.IsBackground = true;
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.Start();
+			started.Wait();
+		}
+
+		/// <summary>
+		/// Runs when the tests are loaded, before any test makes a control: it sets the tests' UI
+		/// thread up (the static constructor does).
+		/// </summary>
+		[System.Runtime.CompilerServices.ModuleInitializer]
+		internal static void SetUp()
+		{
 		}
 
 		/// <summary>
@@ -67,6 +100,8 @@ namespace RenrenexRapid.Tests
 		/// </summary>
 		public static void Ui(Action action)
 		{
+			if (held)
+				throw new TimeoutException("An earlier test still holds the UI thread.");
 			ExceptionDispatchInfo error = null;
 			using (ManualResetEventSlim done = new ManualResetEventSlim())
 			{
@@ -77,7 +112,10 @@ namespace RenrenexRapid.Tests
 					finally { done.Set(); }
 				});
 				if (!done.Wait(TimeSpan.FromSeconds(60)))
+				{
+					held = true;
 					throw new TimeoutException("The UI thread did not finish within a minute.");
+				}
 			}
 			if (error != null)
 				error.Throw();
