@@ -277,7 +277,8 @@ namespace RenrenexRapid.Tests
 
 		/// <summary>
 		/// The user's input through the X server, while the program's message loop runs: a click at
-		/// each Point and a press of each key (an X keysym: F2, Up, Down, Tab), one every 300 ms.
+		/// each Point, a press of each key (an X keysym: F2, Up, Down, Tab) and each other step on the
+		/// display, one every 300 ms.
 		/// </summary>
 		private static void Play(params object[] input)
 		{
@@ -297,6 +298,8 @@ namespace RenrenexRapid.Tests
 					object step = input[next++];
 					if (step is Point)
 						TestEnv.Click(display, (Point)step);
+					else if (step is Action<IntPtr>)
+						((Action<IntPtr>)step)(display);
 					else
 						TestEnv.Press(display, (int)step);
 					TestEnv.XCloseDisplay(display);
@@ -520,6 +523,84 @@ namespace RenrenexRapid.Tests
 			Assert.Empty(messages);
 			Assert.Empty(line.WorkOrderLineList);
 			Assert.True(order.IsValid);
+		}
+
+		/// <summary>
+		/// The steps of a mouse drag of the node onto the target node: pressed on it, moved off it a
+		/// little, then onto the target, held there and released.
+		/// </summary>
+		private static object[] Drag(TreeNode node, TreeNode target)
+		{
+			Point from = node.TreeView.PointToScreen(new Point(node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2));
+			Point to = target.TreeView.PointToScreen(new Point(target.Bounds.X + 5, target.Bounds.Y + target.Bounds.Height / 2));
+			Func<Point, Action<IntPtr>> move = at => display => TestEnv.XTestFakeMotionEvent(display, -1, at.X, at.Y, IntPtr.Zero);
+			Action<IntPtr> idle = display => { };
+			return new object[]
+			{
+				(Action<IntPtr>)(display => { move(from)(display); TestEnv.XTestFakeButtonEvent(display, 1, true, IntPtr.Zero); }),
+				move(new Point(from.X, from.Y + 6)), move(new Point(to.X, (from.Y + to.Y) / 2)), move(new Point(to.X, to.Y - 1)), move(to), idle, idle,
+				(Action<IntPtr>)(display => TestEnv.XTestFakeButtonEvent(display, 1, false, IntPtr.Zero)),
+			};
+		}
+
+		[Fact]
+		public void WorkOrderTree_ALineDraggedOntoAnother_MovesThere()
+		{
+			WorkOrder order = WorkOrder.NewWorkOrder();
+			WorkOrderLine hinge = AddLine(order.WorkOrderLineList, 5, 2);
+			WorkOrderLine screw = AddLine(hinge.WorkOrderLineList, 7, 8);
+			WorkOrderLine bracket = AddLine(order.WorkOrderLineList, 6, 1);
+			CtrlWorkOrderForm form = new CtrlWorkOrderForm();
+			List<string> messages = Run(form, () =>
+			{
+				form.FindForm().Size = new Size(1000, 800);
+				Assert.Equal(NavigationResult.OK, form.ShowRecord(order, true, false));
+				TreeView tree = TestEnv.Find<TreeView>(form, "ctrlTreeView");
+				Play(Drag(tree.Nodes[0].Nodes[0].Nodes[0], tree.Nodes[0].Nodes[1]));
+			});
+
+			Assert.Empty(messages);
+			Assert.Empty(hinge.WorkOrderLineList);
+			Assert.Same(screw, bracket.WorkOrderLineList.Single());
+		}
+
+		[Fact]
+		public void CategoryTree_ACategoryDraggedOntoAnother_MovesThere_AndIsSavedThroughTheDatabase()
+		{
+			object[] categories =
+			{
+				new CategoryCacheObject { CategoryId = 1, Name = "Hardware", IsActive = true },
+				new CategoryCacheObject { CategoryId = 2, Name = "Fasteners", IsActive = true },
+				new CategoryCacheObject { CategoryId = 3, Name = "Hinges", ParentCategoryId = 1, IsActive = true },
+			};
+			List<string> moved = null;
+			List<string> messages = null;
+			// The failed save is only logged.
+			log4net.Appender.MemoryAppender log = new log4net.Appender.MemoryAppender();
+			log4net.Config.BasicConfigurator.Configure(log);
+			try
+			{
+				TestEnv.WithCached(CategoryCacheListManager.Instance.Cache, categories, () =>
+				{
+					CtrlProductCategory page = new CtrlProductCategory();
+					messages = Run(page, () =>
+					{
+						page.FindForm().Size = new Size(1000, 800);
+						TreeNode root = TestEnv.Find<TreeView>(page, "ctrlTreeView").Nodes[0];
+						Func<string, TreeNode> node = name => root.Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith(name));
+						Play(Drag(node("Hardware").Nodes[0], node("Fasteners")));
+						moved = node("Fasteners").Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+					});
+				});
+			}
+			finally
+			{
+				((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root.RemoveAppender(log);
+			}
+
+			Assert.Empty(messages);
+			Assert.Equal(new[] { "Hinges" }, moved);
+			Assert.Contains(log.GetEvents(), e => e.ExceptionObject is Csla.DataPortalException && e.ExceptionObject.Message.StartsWith("DataPortal.Update failed (" + NoServer));
 		}
 
 		[Fact]

@@ -362,6 +362,7 @@ namespace RenrenexRapid.Tests
 				{
 					FmNewRootWindow window = FmNewRootWindow.Instance;
 					string shownUser = null;
+					bool errorClosed = false;
 					// Once the login form is up, the user logs in as a successful login does: the
 					// session raises LoggedInSuccesfully and the presenter disposes the login form.
 					using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -369,12 +370,15 @@ namespace RenrenexRapid.Tests
 						timer.Tick += delegate
 						{
 							// The check for the user's password asks the database, which is not here: its
-							// error box is closed.
+							// error box is closed; the login form has loaded once it has been.
 							Form error = Application.OpenForms.OfType<FormWithFormClicked>().FirstOrDefault(x => x.Visible && !(x is FmLogin));
 							if (error != null)
+							{
 								error.Close();
+								errorClosed = true;
+							}
 							FmLogin login = Application.OpenForms.OfType<FmLogin>().FirstOrDefault(x => x.Visible);
-							if (error != null || login == null)
+							if (error != null || !errorClosed || login == null)
 								return;
 							timer.Stop();
 							shownUser = TestEnv.Find<ComboBox>(login, "txBxUserName").Text;
