@@ -297,7 +297,6 @@ namespace RenrenexRapid.Tests
 						ConnectionSettingsForm settings = Application.OpenForms.OfType<ConnectionSettingsForm>().FirstOrDefault(x => x.Visible);
 						if (settings != null)
 						{
-							timer.Stop();
 							shown = true;
 							settings.Close();
 						}
@@ -378,9 +377,10 @@ namespace RenrenexRapid.Tests
 								errorClosed = true;
 							}
 							FmLogin login = Application.OpenForms.OfType<FmLogin>().FirstOrDefault(x => x.Visible);
-							if (error != null || !errorClosed || login == null)
+							// The timer goes on ticking: a modal loop sees that its form has closed only
+							// at its next message.
+							if (error != null || !errorClosed || login == null || shownUser != null)
 								return;
-							timer.Stop();
 							shownUser = TestEnv.Find<ComboBox>(login, "txBxUserName").Text;
 							TestEnv.LogInAdministrator();
 							typeof(CurrentSession).GetMethod("OnLoggedInSuccessfully", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
