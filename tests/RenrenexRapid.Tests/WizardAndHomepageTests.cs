@@ -378,10 +378,8 @@ namespace RenrenexRapid.Tests
 							}
 							FmLogin login = Application.OpenForms.OfType<FmLogin>().FirstOrDefault(x => x.Visible);
 							// The timer goes on ticking: a modal loop sees that its form has closed only
-							// at its next message. The login waits until the error box's loop has ended
-							// (this tick is not inside it): the login form owns the box, and a box disposed
-							// with it keeps its loop going.
-							if (error != null || !errorClosed || login == null || shownUser != null || new System.Diagnostics.StackTrace().GetFrames().Any(f => f.GetMethod().DeclaringType == typeof(DlgPopupDialog)))
+							// at its next message.
+							if (error != null || !errorClosed || login == null || shownUser != null)
 								return;
 							shownUser = TestEnv.Find<ComboBox>(login, "txBxUserName").Text;
 							TestEnv.LogInAdministrator();
