@@ -94,9 +94,7 @@ namespace RenrenexRapid.Tests
 		}
 
 		/// <summary>
-		/// Shows the dialog and, once it is up, presses the button that choose picks. The timers of
-		/// these tests go on ticking: a modal loop sees that its form has closed only at its next
-		/// message.
+		/// Shows the dialog and, once it is up, presses the button that choose picks.
 		/// </summary>
 		private static PopupDialogResult Answer(Func<PopupDialogResult> show, Func<DlgPopupDialog, IButtonControl> choose, out bool shown)
 		{
@@ -110,8 +108,9 @@ namespace RenrenexRapid.Tests
 					timer.Tick += delegate
 					{
 						DlgPopupDialog dialog = Application.OpenForms.OfType<DlgPopupDialog>().FirstOrDefault(x => x.Visible);
-						if (dialog != null && !wasShown)
+						if (dialog != null)
 						{
+							timer.Stop();
 							wasShown = true;
 							choose(dialog).PerformClick();
 						}
@@ -237,6 +236,7 @@ namespace RenrenexRapid.Tests
 					{
 						if (!preferences.Visible)
 							return;
+						timer.Stop();
 						ComboBox language = TestEnv.Find<ComboBox>(preferences, "cboLanguage");
 						language.Focus();
 						TestEnv.Find<ComboBox>(preferences, "cboEmailProgram").Focus();
@@ -309,6 +309,7 @@ namespace RenrenexRapid.Tests
 						Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == "Choose Products");
 						if (dialog == null)
 							return;
+						timer.Stop();
 						dialog.Controls.OfType<CheckedListBox>().Single().SetItemChecked(1, true);
 						dialog.AcceptButton.PerformClick();
 					};

@@ -297,6 +297,7 @@ namespace RenrenexRapid.Tests
 						ConnectionSettingsForm settings = Application.OpenForms.OfType<ConnectionSettingsForm>().FirstOrDefault(x => x.Visible);
 						if (settings != null)
 						{
+							timer.Stop();
 							shown = true;
 							settings.Close();
 						}
