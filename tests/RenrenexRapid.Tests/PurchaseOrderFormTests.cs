@@ -28,36 +28,25 @@ namespace RenrenexRapid.Tests
 		[Fact]
 		public void PurchaseOrderScreen_OpenedAsTheMenuDoes_LoadsBeforeAnOrderIsBound_ThenShowsANewOpenOrder()
 		{
-			// A window's events report their errors to the application, not to the caller.
-			Exception error = null;
-			ThreadExceptionEventHandler record = (sender, e) => error = error ?? e.Exception;
+			// A window's events report their errors to the message loop, which TestEnv.Ui checks.
 			TestEnv.Ui(() =>
 			{
-				Application.ThreadException += record;
-				try
+				using (TestEnv.StatusBarWindow window = new TestEnv.StatusBarWindow())
 				{
-					using (TestEnv.StatusBarWindow window = new TestEnv.StatusBarWindow())
-					{
-						// As the menu's tab change does: the screen joins the shown window, and its
-						// order form loads, before any order is bound.
-						window.Show();
-						CtrlPurchaseOrder screen = new CtrlPurchaseOrder();
-						screen.Dock = DockStyle.Fill;
-						window.Controls.Add(screen);
+					// As the menu's tab change does: the screen joins the shown window, and its
+					// order form loads, before any order is bound.
+					window.Show();
+					CtrlPurchaseOrder screen = new CtrlPurchaseOrder();
+					screen.Dock = DockStyle.Fill;
+					window.Controls.Add(screen);
 
-						screen.UpdateSearchStatus(new List<int> { 2, 3 }, false);
-						screen.NewRecord();
-						screen.Show(ShowPanel.PartialListingWithDetails);
+					screen.UpdateSearchStatus(new List<int> { 2, 3 }, false);
+					screen.NewRecord();
+					screen.Show(ShowPanel.PartialListingWithDetails);
 
-						Assert.Equal("Open", TestEnv.Find<ComboBox>(screen, "ctrlOrderStatus").Text);
-					}
-				}
-				finally
-				{
-					Application.ThreadException -= record;
+					Assert.Equal("Open", TestEnv.Find<ComboBox>(screen, "ctrlOrderStatus").Text);
 				}
 			});
-			Assert.Null(error);
 		}
 
 		[Theory]

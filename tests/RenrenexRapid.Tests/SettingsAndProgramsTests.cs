@@ -191,7 +191,8 @@ namespace RenrenexRapid.Tests
 				}
 				finally
 				{
-					personal.Close();
+					// Disposed, not closed: Mono's Close leaves it shown when an earlier test showed it modally.
+					personal.Dispose();
 				}
 			});
 		}

@@ -13,9 +13,13 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Renrenex.Rapid.Base;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
 
 // The program is one process with one UI thread and shared singletons; so are the tests.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("RenrenexRapid.Tests.ByName", "RenrenexRapid.Tests")]
+[assembly: TestCaseOrderer("RenrenexRapid.Tests.ByName", "RenrenexRapid.Tests")]
 
 namespace System.Runtime.CompilerServices
 {
@@ -29,6 +33,23 @@ namespace System.Runtime.CompilerServices
 
 namespace RenrenexRapid.Tests
 {
+	/// <summary>
+	/// Runs the test classes, and the tests in each, in the order of their names, wherever the
+	/// tests are cloned: xUnit's own order follows a hash that takes in the assembly's path.
+	/// </summary>
+	public class ByName : ITestCollectionOrderer, ITestCaseOrderer
+	{
+		public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+		{
+			return testCollections.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+		}
+
+		public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+		{
+			return testCases.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+		}
+	}
+
 	/// <summary>
 	/// What the program's start sets up, for the tests: controls out of design mode, and a saved
 	/// server whose name does not resolve, so that each data call fails at once as when the
@@ -50,6 +71,11 @@ namespace RenrenexRapid.Tests
 		/// </summary>
 		private static bool held;
 
+		/// <summary>
+		/// The first error that reached the UI thread's message loop during the running test.
+		/// </summary>
+		private static Exception loopError;
+
 		static TestEnv()
 		{
 			// The web service must be this machine's closed port, as in the program's App.config. It
@@ -69,6 +95,8 @@ namespace RenrenexRapid.Tests
 				// Mono's Windows Forms posts the end of a message loop to the thread that used it
 				// first: it must be this one, or Play's and AsTheUser's loops never end.
 				Application.DoEvents();
+				// An error that reaches the loop fails the test, instead of waiting in Mono's error window.
+				Application.ThreadException += RecordLoopError;
 				started.Set();
 				foreach (Action action in uiQueue.GetConsumingEnumerable()) action();
 			});
@@ -76,6 +104,14 @@ namespace RenrenexRapid.Tests
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.Start();
 			started.Wait();
+		}
+
+		/// <summary>
+		/// Keeps the first error that reached the message loop; Ui throws it once the test's action is done.
+		/// </summary>
+		internal static void RecordLoopError(object sender, ThreadExceptionEventArgs e)
+		{
+			loopError = loopError ?? e.Exception;
 		}
 
 		/// <summary>
@@ -107,7 +143,13 @@ namespace RenrenexRapid.Tests
 			{
 				uiQueue.Add(() =>
 				{
-					try { action(); }
+					loopError = null;
+					try
+					{
+						action();
+						if (loopError != null)
+							throw new InvalidOperationException("An error reached the message loop.", loopError);
+					}
 					catch (Exception ex) { error = ExceptionDispatchInfo.Capture(ex); }
 					finally { done.Set(); }
 				});

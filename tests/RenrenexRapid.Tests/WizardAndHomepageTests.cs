@@ -352,10 +352,11 @@ namespace RenrenexRapid.Tests
 			UserCacheObject user = new UserCacheObject { UserId = 2, Name = "Dana", IsActive = true };
 			readOnly.SetValue(users, false);
 			users.Add(user);
-			// As in the program, its handler takes the errors that reach the message loop.
+			// As in the program, its handler, not the tests' one, takes the errors that reach the message loop.
 			ThreadExceptionEventHandler shown = (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
 				typeof(FmNewRootWindow).Assembly.GetType("Renrenex.Rapid.Base.Program").GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic));
 			Application.ThreadException += shown;
+			Application.ThreadException -= TestEnv.RecordLoopError;
 			try
 			{
 				TestEnv.Ui(() =>
@@ -371,7 +372,7 @@ namespace RenrenexRapid.Tests
 						{
 							// The check for the user's password asks the database, which is not here: its
 							// error box is closed; the login form has loaded once it has been.
-							Form error = Application.OpenForms.OfType<FormWithFormClicked>().FirstOrDefault(x => x.Visible && !(x is FmLogin));
+							Form error = Application.OpenForms.OfType<DlgPopupDialog>().LastOrDefault(x => x.Visible);
 							if (error != null)
 							{
 								error.Close();
@@ -399,6 +400,7 @@ namespace RenrenexRapid.Tests
 			finally
 			{
 				Application.ThreadException -= shown;
+				Application.ThreadException += TestEnv.RecordLoopError;
 				CurrentSession.Logout();
 				users.Remove(user);
 				readOnly.SetValue(users, true);
