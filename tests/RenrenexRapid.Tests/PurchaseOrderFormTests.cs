@@ -248,7 +248,7 @@ namespace RenrenexRapid.Tests
 					timer.Interval = 50;
 					timer.Tick += delegate
 					{
-						DlgPopupDialog dialog = Application.OpenForms.OfType<DlgPopupDialog>().FirstOrDefault(x => x.Visible);
+						DlgPopupDialog dialog = Application.OpenForms.OfType<DlgPopupDialog>().LastOrDefault(x => x.Visible);
 						if (dialog != null)
 						{
 							shown.Add(TestEnv.Find<Label>(dialog, "lblDialogText").Text);

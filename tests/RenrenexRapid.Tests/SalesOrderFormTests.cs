@@ -90,7 +90,7 @@ namespace RenrenexRapid.Tests
 				timer.Interval = 50;
 				timer.Tick += delegate
 				{
-					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && (x is DlgPopupDialog || x is DlgPopupDialogWithLink));
+					Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && (x is DlgPopupDialog || x is DlgPopupDialogWithLink));
 					if (dialog != null)
 					{
 						shown.Add(TestEnv.Find<Label>(dialog, "lblDialogText").Text);

@@ -37,7 +37,7 @@ namespace RenrenexRapid.Tests
 			{
 				timer.Tick += delegate
 				{
-					Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && which(x));
+					Form form = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && which(x));
 					if (done || form == null)
 						return;
 					done = true;

@@ -112,7 +112,7 @@ namespace RenrenexRapid.Tests
 			{
 				timer.Tick += delegate
 				{
-					DlgPopupDialog prompt = Application.OpenForms.OfType<DlgPopupDialog>().FirstOrDefault(x => x.Visible);
+					DlgPopupDialog prompt = Application.OpenForms.OfType<DlgPopupDialog>().LastOrDefault(x => x.Visible);
 					if (prompt != null)
 					{
 						shown.Add(TestEnv.Find<Label>(prompt, "lblDialogText").Text);
