@@ -226,9 +226,10 @@ namespace RenrenexRapid.Tests
 				TestEnv.Find<Button>(adjustment, "bttnCancel").PerformClick();
 				Assert.True(adjustment.IsDisposed);
 
-				// The personal preferences of a user whose language is not set.
+				// The personal preferences of a user whose language and e-mail program are not set.
 				DlgPersonalPreferences preferences = DlgPersonalPreferences.Instance;
 				bool left = false;
+				int picked = 0;
 				DialogResult result = DialogResult.None;
 				using (Timer timer = new Timer { Interval = 50 })
 				{
@@ -238,9 +239,16 @@ namespace RenrenexRapid.Tests
 							return;
 						timer.Stop();
 						ComboBox language = TestEnv.Find<ComboBox>(preferences, "cboLanguage");
+						ComboBox program = TestEnv.Find<ComboBox>(preferences, "cboEmailProgram");
+						TextBox from = TestEnv.Find<TextBox>(preferences, "txtEmailFromAddress");
 						language.Focus();
-						TestEnv.Find<ComboBox>(preferences, "cboEmailProgram").Focus();
-						left = !language.Focused;
+						program.Focus();
+						from.Focus();
+						left = !language.Focused && from.Focused;
+						program.Focus();
+						program.SelectedIndex = 0;
+						from.Focus();
+						picked = ((PersonalPreferences)program.DataBindings[0].BindingManagerBase.Current).EmailProgram;
 						TestEnv.Find<Button>(preferences, "bttnCancel").PerformClick();
 						result = preferences.DialogResult;
 						if (result != DialogResult.Cancel)
@@ -250,6 +258,7 @@ namespace RenrenexRapid.Tests
 					preferences.ShowPersonalPreferences(null);
 				}
 				Assert.True(left);
+				Assert.Equal(1, picked);
 				Assert.Equal(DialogResult.Cancel, result);
 			});
 		}
@@ -289,6 +298,48 @@ namespace RenrenexRapid.Tests
 			{
 				CurrentSession.Logout();
 			}
+		}
+
+		[Fact]
+		public void ReportCategoryBox_ListsTheCategories_AndTheChosenOneReachesTheFetch()
+		{
+			object[] categories =
+			{
+				new CategoryCacheObject { CategoryId = 1, Name = "Hardware", IsActive = true },
+				new CategoryCacheObject { CategoryId = 2, Name = "Hinges", ParentCategoryId = 1, IsActive = true },
+				new CategoryCacheObject { CategoryId = 3, Name = "Fasteners", IsActive = true },
+			};
+			TestEnv.WithCached(CategoryCacheListManager.Instance.Cache, categories, () => TestEnv.Ui(() =>
+			{
+				Category.RebuildTreeWithProducts();
+				using (TestEnv.StatusBarWindow window = new TestEnv.StatusBarWindow { Size = new Size(1000, 700) })
+				using (Timer timer = new Timer { Interval = 50 })
+				{
+					CtrlReportBase reports = new CtrlReportBase { Dock = DockStyle.Fill };
+					window.Controls.Add(reports);
+					window.Show();
+					CtrlReportSidebarBase sidebar = reports.ViewReport(EnumReports.Enum.InventorySummary, null);
+					CtrlCategory box = TestEnv.Find<Control>(sidebar, "ctrlCustomPanel2").Controls.OfType<CtrlCategory>().Single();
+					CtrlStyledButton generate = TestEnv.Find<CtrlStyledButton>(sidebar, "bttnGenerateReport");
+					box.Focus();
+					box.SelectedIndex = box.FindStringExact("Fasteners");
+					List<string> shown = new List<string>();
+					timer.Tick += delegate
+					{
+						Form popup = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+						if (popup is DlgPopupDialog)
+							shown.Add(TestEnv.Find<Label>(popup, "lblDialogText").Text);
+						if (popup != null)
+							popup.Close();
+					};
+					timer.Start();
+					TestEnv.AsTheUser(display => TestEnv.Click(display, generate.PointToScreen(new Point(10, 8))), () => shown.Count > 0);
+
+					Assert.StartsWith("Cannot connect to SQL Server Browser", shown.Single());
+					object param = typeof(CtrlGenericReportSidebar).GetField("param", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(sidebar);
+					Assert.Equal(3, ((ReportInventorySummaryParam)param).FilterByCategoryId);
+				}
+			}));
 		}
 
 		[Fact]

@@ -463,6 +463,9 @@ namespace Renrenex.Rapid.Base
             ListenForEnterPressed(c);
             parentPanel.Controls.Add(ss);
             parentPanel.Controls.Add(c);
+            // Under Mono a list box placed before its screen is shown lists nothing until it is
+            // given its BindingContext.
+            c.BindingContext = parentPanel.BindingContext;
             ss.Top = NextTop;
             ss.Left = SelectorLeft;
             c.Top = NextTop;
@@ -628,6 +631,7 @@ namespace Renrenex.Rapid.Base
             ci.ValueControl = criteria.Create(SearchCriteriaBindingSource);
             ListenForEnterPressed(ci.ValueControl);
             parentPanel.Controls.Add(ci.ValueControl);
+            ci.ValueControl.BindingContext = parentPanel.BindingContext;
             ci.ValueControl.Top = top;
 
             // Definition is changed before the reset check below, so this row no longer counts as

@@ -182,7 +182,14 @@ namespace Renrenex.Rapid.Base
 			// cboEmailProgram
 			// 
 			SetupComboBox(cboEmailProgram, "cboEmailProgram", new Point(175, 90), "DisplayText", "Value");
-			cboEmailProgram.DataBindings.Add(new Binding("SelectedValue", personalPreferencesBindingSource, "EmailProgram", true));
+			Binding emailProgram = new Binding("SelectedValue", personalPreferencesBindingSource, "EmailProgram", true);
+			// A program that matches no entry leaves the box empty; it writes back what the property held.
+			emailProgram.Parse += delegate(object sender, ConvertEventArgs e)
+			{
+				if (e.Value == null || e.Value == DBNull.Value)
+					e.Value = _PersonalPreferences.EmailProgram;
+			};
+			cboEmailProgram.DataBindings.Add(emailProgram);
 			cboEmailProgram.TabIndex = 1;
 			// 
 			// lblEmailFromAddress
