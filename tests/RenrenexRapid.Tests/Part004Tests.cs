@@ -301,6 +301,51 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void ReportItemBox_EnterOnAPickedProduct_SearchesForTheProductShown()
+		{
+			TestEnv.LogInAdministrator();
+			try
+			{
+				InventoryDocumentTests.WithNamesCached(() => TestEnv.Ui(() =>
+				{
+					foreach (Control screen in new Control[] { new CtrlCurrentStock(), new CtrlHistory() })
+					{
+						using (TestEnv.StatusBarWindow window = new TestEnv.StatusBarWindow())
+						{
+							screen.Dock = DockStyle.Fill;
+							window.Controls.Add(screen);
+							window.Show();
+							CtrlDropdownHostProduct box = TestEnv.Find<CtrlDropdownHostProduct>(screen, "CtrlDropdownHostDetailedEntityBase");
+							// What the search, started by Enter, finds in its criteria.
+							List<object> searched = new List<object>();
+							EventHandler<EventArgs> search = delegate
+							{
+								object criteria = box.DataBindings[0].BindingManagerBase.Current;
+								searched.Add(criteria.GetType().GetProperty("ProdId").GetValue(criteria));
+							};
+							((IEnterPressed)box).EnterPressed.AddHandler(search);
+							foreach (string name in new[] { "bolt", "nut", "bolt" })
+							{
+								box.Text = "";
+								Point at = box.PointToScreen(new Point(20, 8));
+								int before = searched.Count;
+								TestEnv.AsTheUser(display => TestEnv.Click(display, at), () => box.ContainsFocus);
+								TestEnv.AsTheUser(display => TestEnv.Type(display, name + "\r"), () => searched.Count > before);
+							}
+							TestEnv.AsTheUser(display => TestEnv.Type(display, "\x1b"), () => !box.Subform.Visible);
+							Assert.Equal(new object[] { 5, 6, 5 }, searched);
+							GC.KeepAlive(search);
+						}
+					}
+				}));
+			}
+			finally
+			{
+				CurrentSession.Logout();
+			}
+		}
+
+		[Fact]
 		public void ReportCategoryBox_ListsTheCategories_AndTheChosenOneReachesTheFetch()
 		{
 			object[] categories =

@@ -122,6 +122,33 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void CustomerBox_DownThroughTheListAndOn_KeepsTheLastCustomer_AndListsNoBlankRow()
+		{
+			object[] customers = { new CustomerListCacheObject { CustomerId = 1, Name = "Acme Ltd" }, new CustomerListCacheObject { CustomerId = 2, Name = "Bravo Foods" }, new CustomerListCacheObject { CustomerId = 3, Name = "Bolt & Co" } };
+			// The cache's update gives the lists a new display source.
+			FieldInfo source = typeof(CustomerListCacheDisplayDataSourceManager).GetField("displayDataSource", BindingFlags.Instance | BindingFlags.NonPublic);
+			source.SetValue(CustomerListCacheDisplayDataSourceManager.Instance, null);
+			SalesOrder order = NewOrder(false);
+			TestEnv.WithCached(CustomerListCacheListManager.Instance.Cache, customers, () => WithOrder(order, (form, window) =>
+			{
+				CtrlDropdownHostCustomer box = TestEnv.Find<CtrlDropdownHostCustomer>(form, "ctrlCustomer");
+				System.Drawing.Point at = box.PointToScreen(new System.Drawing.Point(20, 8));
+				TestEnv.AsTheUser(display =>
+				{
+					TestEnv.Click(display, at);
+					for (int i = 0; i < 5; i++)
+						TestEnv.Press(display, 0xff54);
+					TestEnv.Type(display, "\x1b");
+				}, () => box.Dismissed);
+
+				Assert.Equal(3, ((DataGridView)box.Subform.Controls[0].Controls[0]).Rows.Count);
+				Assert.Equal(3, order.CustomerId);
+				Assert.Equal("Bolt & Co", box.Text);
+			}));
+			source.SetValue(CustomerListCacheDisplayDataSourceManager.Instance, null);
+		}
+
+		[Fact]
 		public void Quote_ConvertToOrder_IsOfferedOnceEdited_AndTakesTheNewOrderNumberFromTheServer()
 		{
 			SalesOrder quote = SalesOrder.NewSalesQuote(false, false);
