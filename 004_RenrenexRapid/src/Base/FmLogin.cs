@@ -140,6 +140,9 @@ namespace Renrenex.Rapid.Base {
 
 		void ILoginForm.SetupDataSources(LoginFormViewModel viewModel, IEnumerable<UserCacheObject> activeUsers) {
 			loginFormViewModelBindingSource.DataSource = viewModel;
+			// Mono's bindings do not follow PropertyChanged, so they are all read again at each change.
+			// The Enabled ones never write back: Mono disables the form under a modal box, which would lock it.
+			viewModel.PropertyChanged += delegate { loginFormViewModelBindingSource.ResetBindings(false); };
 			userCacheListBindingSource.DataSource = activeUsers;
 		}
 
@@ -296,7 +299,7 @@ namespace Renrenex.Rapid.Base {
 			txBxUserName.BorderColor = Color.LightGray;
 			txBxUserName.ConvertEnterToTabForDialogs = false;
 			txBxUserName.DataBindings.Add(new Binding("SelectedValue", loginFormViewModelBindingSource, "UserName", true, DataSourceUpdateMode.OnPropertyChanged));
-			txBxUserName.DataBindings.Add(new Binding("Enabled", loginFormViewModelBindingSource, "EnableInteraction", true, DataSourceUpdateMode.OnPropertyChanged));
+			txBxUserName.DataBindings.Add(new Binding("Enabled", loginFormViewModelBindingSource, "EnableInteraction", true, DataSourceUpdateMode.Never));
 			txBxUserName.DataSource = userCacheListBindingSource;
 			txBxUserName.DisplayMember = "Name";
 			txBxUserName.DrawMode = DrawMode.OwnerDrawVariable;
@@ -333,7 +336,7 @@ namespace Renrenex.Rapid.Base {
 			skinButton2.BackColor2 = Color.FromArgb(225, 225, 225);
 			skinButton2.BackFillMode = LinearGradientMode.ForwardDiagonal;
 			skinButton2.BorderColor = Color.FromArgb(200, 200, 200);
-			skinButton2.DataBindings.Add(new Binding("Enabled", loginFormViewModelBindingSource, "EnableInteraction", true, DataSourceUpdateMode.OnPropertyChanged));
+			skinButton2.DataBindings.Add(new Binding("Enabled", loginFormViewModelBindingSource, "EnableInteraction", true, DataSourceUpdateMode.Never));
 			skinButton2.DialogResult = DialogResult.Cancel;
 			skinButton2.FlatStyle = FlatStyle.Flat;
 			skinButton2.Font = new Font("Arial", 9f);
@@ -354,7 +357,7 @@ namespace Renrenex.Rapid.Base {
 			skinButton1.BackColor2 = Color.FromArgb(225, 225, 225);
 			skinButton1.BackFillMode = LinearGradientMode.ForwardDiagonal;
 			skinButton1.BorderColor = Color.FromArgb(200, 200, 200);
-			skinButton1.DataBindings.Add(new Binding("Enabled", loginFormViewModelBindingSource, "EnableInteraction", true, DataSourceUpdateMode.OnPropertyChanged));
+			skinButton1.DataBindings.Add(new Binding("Enabled", loginFormViewModelBindingSource, "EnableInteraction", true, DataSourceUpdateMode.Never));
 			skinButton1.FlatStyle = FlatStyle.Flat;
 			skinButton1.Font = new Font("Arial", 9f);
 			skinButton1.ForeColor = Color.FromArgb(90, 90, 90);
@@ -406,7 +409,7 @@ namespace Renrenex.Rapid.Base {
 			txBxPassword.ConvertEnterToTab = true;
 			txBxPassword.ConvertEnterToTabForDialogs = false;
 			txBxPassword.DataBindings.Add(new Binding("Text", loginFormViewModelBindingSource, "Password", true, DataSourceUpdateMode.OnPropertyChanged));
-			txBxPassword.DataBindings.Add(new Binding("Enabled", loginFormViewModelBindingSource, "EnableInteraction", true, DataSourceUpdateMode.OnPropertyChanged));
+			txBxPassword.DataBindings.Add(new Binding("Enabled", loginFormViewModelBindingSource, "EnableInteraction", true, DataSourceUpdateMode.Never));
 			txBxPassword.Location = new Point(160, 178);
 			txBxPassword.Name = "txBxPassword";
 			txBxPassword.Size = new Size(154, 20);
