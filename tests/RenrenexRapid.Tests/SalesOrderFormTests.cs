@@ -121,8 +121,11 @@ namespace RenrenexRapid.Tests
 				((TabControl)page.Parent).SelectedTab = page;
 		}
 
-		[Fact]
-		public void CustomerBox_DownThroughTheListAndOn_KeepsTheLastCustomer_AndListsNoBlankRow()
+		/// <summary>
+		/// Shows a new order, with three customers cached, and runs the test on the order, its
+		/// customer box and the point in the box that the user clicks.
+		/// </summary>
+		private static void WithCustomerBox(Action<SalesOrder, CtrlDropdownHostCustomer, System.Drawing.Point> test)
 		{
 			object[] customers = { new CustomerListCacheObject { CustomerId = 1, Name = "Acme Ltd" }, new CustomerListCacheObject { CustomerId = 2, Name = "Bravo Foods" }, new CustomerListCacheObject { CustomerId = 3, Name = "Bolt & Co" } };
 			// The cache's update gives the lists a new display source.
@@ -132,7 +135,16 @@ namespace RenrenexRapid.Tests
 			TestEnv.WithCached(CustomerListCacheListManager.Instance.Cache, customers, () => WithOrder(order, (form, window) =>
 			{
 				CtrlDropdownHostCustomer box = TestEnv.Find<CtrlDropdownHostCustomer>(form, "ctrlCustomer");
-				System.Drawing.Point at = box.PointToScreen(new System.Drawing.Point(20, 8));
+				test(order, box, box.PointToScreen(new System.Drawing.Point(20, 8)));
+			}));
+			source.SetValue(CustomerListCacheDisplayDataSourceManager.Instance, null);
+		}
+
+		[Fact]
+		public void CustomerBox_DownThroughTheListAndOn_KeepsTheLastCustomer_AndListsNoBlankRow()
+		{
+			WithCustomerBox((order, box, at) =>
+			{
 				TestEnv.AsTheUser(display =>
 				{
 					TestEnv.Click(display, at);
@@ -144,8 +156,39 @@ namespace RenrenexRapid.Tests
 				Assert.Equal(3, ((DataGridView)box.Subform.Controls[0].Controls[0]).Rows.Count);
 				Assert.Equal(3, order.CustomerId);
 				Assert.Equal("Bolt & Co", box.Text);
-			}));
-			source.SetValue(CustomerListCacheDisplayDataSourceManager.Instance, null);
+			});
+		}
+
+		[Fact]
+		public void CustomerBox_ClearedAndEnter_ShowsTheCustomerTheOrderKeeps()
+		{
+			WithCustomerBox((order, box, at) =>
+			{
+				bool entered = false;
+				EventHandler<EventArgs> enter = delegate { entered = true; };
+				((IEnterPressed)box).EnterPressed.AddHandler(enter);
+				// Acme Ltd picked by Down and Enter, then its text cleared and Enter pressed.
+				TestEnv.AsTheUser(display =>
+				{
+					TestEnv.Click(display, at);
+					TestEnv.Press(display, 0xff54);
+					TestEnv.Type(display, "\r");
+				}, () => entered);
+				Assert.Equal(1, order.CustomerId);
+				entered = false;
+				TestEnv.AsTheUser(display =>
+				{
+					TestEnv.Press(display, 0xff57);
+					for (int i = 0; i < 8; i++)
+						TestEnv.Press(display, 0xff08);
+					TestEnv.Type(display, "\r");
+				}, () => entered);
+
+				Assert.True(entered);
+				Assert.Equal(1, order.CustomerId);
+				Assert.Equal("Acme Ltd", box.Text);
+				GC.KeepAlive(enter);
+			});
 		}
 
 		[Fact]
