@@ -346,6 +346,46 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void ReportLocationBox_EnterOnATypedLocation_SearchesForTheLocationShown()
+		{
+			TestEnv.LogInAdministrator();
+			try
+			{
+				object[] locations = { new LocationCacheObject { LocationId = 1, Name = "Main Warehouse", IsActive = true }, new LocationCacheObject { LocationId = 2, Name = "Shelf A", IsActive = true } };
+				TestEnv.WithCached(LocationCacheListManager.Instance.Cache, locations, () => TestEnv.Ui(() =>
+				{
+					using (TestEnv.StatusBarWindow window = new TestEnv.StatusBarWindow())
+					{
+						CtrlCurrentStock screen = new CtrlCurrentStock();
+						screen.Dock = DockStyle.Fill;
+						window.Controls.Add(screen);
+						window.Show();
+						Func<Control, IEnumerable<Control>> all = null;
+						all = parent => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
+						CtrlDropdownHostLocation box = all(screen).OfType<CtrlDropdownHostLocation>().First();
+						object searched = null;
+						EventHandler<EventArgs> search = delegate
+						{
+							object criteria = box.DataBindings[0].BindingManagerBase.Current;
+							searched = criteria.GetType().GetProperty("LocationId").GetValue(criteria);
+						};
+						((IEnterPressed)box).EnterPressed.AddHandler(search);
+						Point at = box.PointToScreen(new Point(20, 8));
+						TestEnv.AsTheUser(display => TestEnv.Click(display, at), () => box.ContainsFocus);
+						TestEnv.AsTheUser(display => TestEnv.Type(display, "Ma\r"), () => searched != null);
+						Assert.Equal("Main Warehouse", box.Text);
+						Assert.Equal(1, searched);
+						GC.KeepAlive(search);
+					}
+				}));
+			}
+			finally
+			{
+				CurrentSession.Logout();
+			}
+		}
+
+		[Fact]
 		public void ReportCategoryBox_ListsTheCategories_AndTheChosenOneReachesTheFetch()
 		{
 			object[] categories =
@@ -388,7 +428,7 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
-		public void ReportProductChooser_AfterOneProductIsChosen_ReadsOneSelected()
+		public void ReportProductChooser_ListsOnlyProducts_AndAfterOneIsChosenReadsOneSelected()
 		{
 			InventoryDocumentTests.WithNamesCached(() => TestEnv.Ui(() =>
 			{
@@ -400,13 +440,16 @@ namespace RenrenexRapid.Tests
 					form.Show();
 					CtrlMultiItemChooser products = TestEnv.Find<CtrlMultiItemChooser>(sidebar, "ctrlProducts");
 					// In the list that "Choose..." opens the user ticks Nut M6 and presses OK.
+					List<string> listed = new List<string>();
 					timer.Tick += delegate
 					{
 						Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == "Choose Products");
 						if (dialog == null)
 							return;
 						timer.Stop();
-						dialog.Controls.OfType<CheckedListBox>().Single().SetItemChecked(1, true);
+						CheckedListBox list = dialog.Controls.OfType<CheckedListBox>().Single();
+						listed.AddRange(list.Items.Cast<IDisplayObject>().Select(x => x.Name));
+						list.SetItemChecked(listed.IndexOf("Nut M6"), true);
 						dialog.AcceptButton.PerformClick();
 					};
 					timer.Start();
@@ -414,7 +457,9 @@ namespace RenrenexRapid.Tests
 					typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
 						.Invoke(products, new object[] { EventArgs.Empty });
 					Application.DoEvents();
+					Assert.Equal(new[] { "Bolt M6", "Nut M6" }, listed.OrderBy(x => x));
 					Assert.Equal("1 Selected", products.Text);
+					Assert.Equal(new[] { 6 }, products.SelectedProducts);
 				}
 			}));
 		}

@@ -390,8 +390,9 @@ namespace Renrenex.Rapid.Base
             }
             else if (keyData.Equals(Keys.Return))
             {
-                // Return commits the same way as Tab. SendKeys queues a Tab that is processed
-                // after this method returns, and returning true stops Return from going further.
+                // Return commits the same way as Tab and writes the value at once, before the
+                // search it starts reads it. SendKeys queues a Tab that is processed after this
+                // method returns, and returning true stops Return from going further.
                 if (textBox.Text == "")
                 {
                     ((CtrlDropdownSubformLocation)this.Subform).HandlerSelectNull();
@@ -401,7 +402,7 @@ namespace Renrenex.Rapid.Base
                     ((CtrlDropdownSubformLocation)this.Subform).HandlerSelectCurrent();
                 }
                 SendKeys.Send("\t");
-                OnEnterPressed();
+                OnEnterPressedForceDatabinding();
                 return true;
             }
             else if (keyData.Equals(Keys.PageUp))

@@ -292,8 +292,9 @@ namespace Renrenex.Rapid.Base
             }
             else if (keyData.Equals(Keys.Return))
             {
-                // Return commits like Tab. The queued Tab moves focus after this method returns,
-                // and returning true stops Return from going further.
+                // Return commits like Tab and writes the value at once, before the search it
+                // starts reads it. The queued Tab moves focus after this method returns, and
+                // returning true stops Return from going further.
                 if (textBox.Text == "")
                 {
                     ((CtrlDropdownSubformSublocation)this.Subform).HandlerSelectNull();
@@ -303,7 +304,7 @@ namespace Renrenex.Rapid.Base
                     ((CtrlDropdownSubformSublocation)this.Subform).HandlerSelectCurrent();
                 }
                 SendKeys.Send("\t");
-                OnEnterPressed();
+                OnEnterPressedForceDatabinding();
                 return true;
             }
             else if (keyData.Equals(Keys.PageUp))

@@ -803,7 +803,8 @@ namespace Renrenex.Rapid.Base
                 IDisplayDataSourceManager manager = EntityTypeInfo.GetDataSourceManager(EnumEntities.Enum.Product);
                 foreach (IDisplayObject item in manager.DataSource)
                 {
-                    if (item != null)
+                    // Id 0 is the blank "unknown" entry the display sources add for combo boxes.
+                    if (item != null && item.IdObject != 0)
                     {
                         list.Items.Add(item, _SelectedProducts.Contains(item.IdObject));
                     }
