@@ -159,35 +159,78 @@ namespace RenrenexRapid.Tests
 			});
 		}
 
+		/// <summary>
+		/// Presses the keys as the user, until Enter has been pressed in the box; false when it never was.
+		/// </summary>
+		private static bool UntilEnterIn(CtrlDropdownHostCustomer box, Action<IntPtr> keys)
+		{
+			bool entered = false;
+			EventHandler<EventArgs> enter = delegate { entered = true; };
+			((IEnterPressed)box).EnterPressed.AddHandler(enter);
+			TestEnv.AsTheUser(keys, () => entered);
+			((IEnterPressed)box).EnterPressed.RemoveHandler(enter);
+			return entered;
+		}
+
+		/// <summary>
+		/// Picks the first customer, Acme Ltd, with a click in the box, Down and Enter.
+		/// </summary>
+		private static void PickAcme(SalesOrder order, CtrlDropdownHostCustomer box, System.Drawing.Point at)
+		{
+			UntilEnterIn(box, display =>
+			{
+				TestEnv.Click(display, at);
+				TestEnv.Press(display, 0xff54);
+				TestEnv.Type(display, "\r");
+			});
+			Assert.Equal(1, order.CustomerId);
+		}
+
 		[Fact]
 		public void CustomerBox_ClearedAndEnter_ShowsTheCustomerTheOrderKeeps()
 		{
 			WithCustomerBox((order, box, at) =>
 			{
-				bool entered = false;
-				EventHandler<EventArgs> enter = delegate { entered = true; };
-				((IEnterPressed)box).EnterPressed.AddHandler(enter);
-				// Acme Ltd picked by Down and Enter, then its text cleared and Enter pressed.
-				TestEnv.AsTheUser(display =>
-				{
-					TestEnv.Click(display, at);
-					TestEnv.Press(display, 0xff54);
-					TestEnv.Type(display, "\r");
-				}, () => entered);
-				Assert.Equal(1, order.CustomerId);
-				entered = false;
-				TestEnv.AsTheUser(display =>
+				PickAcme(order, box, at);
+				// Its text cleared and Enter pressed.
+				Assert.True(UntilEnterIn(box, display =>
 				{
 					TestEnv.Press(display, 0xff57);
 					for (int i = 0; i < 8; i++)
 						TestEnv.Press(display, 0xff08);
 					TestEnv.Type(display, "\r");
-				}, () => entered);
+				}));
 
-				Assert.True(entered);
 				Assert.Equal(1, order.CustomerId);
 				Assert.Equal("Acme Ltd", box.Text);
-				GC.KeepAlive(enter);
+			});
+		}
+
+		[Fact]
+		public void CustomerBox_OnASavedOrder_AnsweredCancelKeepsShowingTheOrdersCustomer_AndOverwriteThePickedOne()
+		{
+			WithCustomerBox((order, box, at) =>
+			{
+				PickAcme(order, box, at);
+				MarkSaved(order);
+				// A click in the box, "Bra" + Enter, the customer-change question answered with the button:
+				// bttn3 is "Cancel", bttnProceed "Overwrite".
+				Func<string, List<string>> changeToBravo = button => Answering(button, () => UntilEnterIn(box, display =>
+				{
+					TestEnv.Click(display, at);
+					TestEnv.Press(display, 0xff57);
+					for (int i = 0; i < 11; i++)
+						TestEnv.Press(display, 0xff08);
+					TestEnv.Type(display, "Bra\r");
+				}));
+
+				Assert.Single(changeToBravo("bttn3"));
+				Assert.Equal(1, order.CustomerId);
+				Assert.Equal("Acme Ltd", box.Text);
+
+				Assert.Single(changeToBravo("bttnProceed"));
+				Assert.Equal(2, order.CustomerId);
+				Assert.Equal("Bravo Foods", box.Text);
 			});
 		}
 
