@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -223,6 +224,8 @@ namespace RenrenexRapid.Tests
 		[DllImport("libX11.so.6")]
 		internal static extern int XCloseDisplay(IntPtr display);
 		[DllImport("libX11.so.6")]
+		private static extern int XSync(IntPtr display, bool discard);
+		[DllImport("libX11.so.6")]
 		private static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
 		[DllImport("libXtst.so.6")]
 		public static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, IntPtr delay);
@@ -278,13 +281,27 @@ namespace RenrenexRapid.Tests
 		}
 
 		/// <summary>
-		/// A click of the left mouse button at the screen point.
+		/// The time since the X server took the tests' last click.
+		/// </summary>
+		private static readonly Stopwatch sinceLastClick = new Stopwatch();
+
+		/// <summary>
+		/// A click of the left mouse button at the screen point. Mono takes a click for the second
+		/// of a double click when it comes within the double-click time of the last one at the same
+		/// point of its control, in whichever window; and a double click does not move the focus.
+		/// So the click waits until that time has passed since the last one; XSync has the server
+		/// take it before its time starts here.
 		/// </summary>
 		public static void Click(IntPtr display, Point at)
 		{
+			int wait = SystemInformation.DoubleClickTime + 1 - (int)sinceLastClick.ElapsedMilliseconds;
+			if (sinceLastClick.IsRunning && wait > 0)
+				Thread.Sleep(wait);
 			XTestFakeMotionEvent(display, -1, at.X, at.Y, IntPtr.Zero);
 			XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
 			XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
+			XSync(display, false);
+			sinceLastClick.Restart();
 		}
 
 		/// <summary>
