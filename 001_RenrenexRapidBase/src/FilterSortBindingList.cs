@@ -87,9 +87,9 @@ namespace Renrenex.Rapid.Base
     public void ApplyFilterSortWithOldSortOrDefault(ICollection<SimpleFilter> filters,
       FilterSortBindingList<T> old, string defaultSortPropertyName, ListSortDirection defaultSortDirection)
     {
-      // When an old list is given, its sort property and direction are used as they stand. The
-      // defaults apply only when old is null.
-      if (old != null)
+      // When an old list with a sort property is given, its sort property and direction are used
+      // as they stand. The defaults apply when old is null or has no sort property.
+      if (old != null && old.SortProperty != null)
       {
         this.ApplyFilterSort(filters, old.SortProperty, old.SortDirection);
       }
