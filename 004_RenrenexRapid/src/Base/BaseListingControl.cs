@@ -171,8 +171,8 @@ namespace Renrenex.Rapid.Base
 						bttnLeftRight.Image = Resources.NewIcon_Listing_Table_Expand;
 					break;
 			}
-			// Needs RegisterLeftRightBttn to have been called before any panel switch.
-			this.bttnLeftRight.SizeMode = PictureBoxSizeMode.CenterImage;
+			// Only applies when RegisterLeftRightBttn has been called.
+			if (this.bttnLeftRight != null) this.bttnLeftRight.SizeMode = PictureBoxSizeMode.CenterImage;
 			NowShowing = show;
 
             
