@@ -58,8 +58,9 @@ namespace Renrenex.Rapid.Base
             {
                 try
                 {
-                    // Claiming the control here is what makes an older run stop at its next check.
-                    host.ActiveListingThread = this;
+                    // The control is claimed before this run starts, which makes an older run stop at its next check.
+                    if (host.ActiveListingThread != this)
+                        return;
 
                     // Load listing
                     TList manager1 = (TList)typeof(TList).GetProperty("Factory").GetValue(null, BindingFlags.Static, null, null, null);
@@ -323,8 +324,8 @@ namespace Renrenex.Rapid.Base
                     this,
                     userTriggered);
             // A new thread is started per refresh, and the previous one is not stopped here. It
-            // keeps running until this thread claims ActiveListingThread at the start of
-            // StartListingThread.
+            // keeps running until it sees that this thread has claimed ActiveListingThread below.
+            ActiveListingThread = thread;
             Thread thr = new Thread(new ThreadStart(thread.StartListingThread));
             thr.Start();
         }
