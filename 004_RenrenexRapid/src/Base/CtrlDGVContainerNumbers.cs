@@ -67,7 +67,7 @@ namespace Renrenex.Rapid.Base
             ctl.HorizontalOffset = -2;
             ctl.VerticalOffset = 1;
             ctl.ShowDropdownOnEntry = true;
-            ctl.Text = Value.ToString();
+            ctl.Text = Convert.ToString(Value);
             ctl.SO = ((CtrlDGVContainerNumbers)this.DataGridView.Columns[this.ColumnIndex]).SO;
             // The current row must be bound to a SalesOrderShipLine, or this cast throws.
             ctl.ShipLine = (Renrenex.Rapid.Module.SalesOrderShipLine)DataGridView.CurrentRow.DataBoundItem;
