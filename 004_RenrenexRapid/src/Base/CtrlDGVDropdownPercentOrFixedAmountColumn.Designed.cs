@@ -104,7 +104,7 @@ namespace Renrenex.Rapid.Base
         {
             get
             {
-                return typeof(PercentOrFixedAmountStruct);
+                return typeof(string);
             }
         }
 
