@@ -144,7 +144,7 @@ namespace Renrenex.Rapid.Base
         {
             get
             {
-                return typeof(QuantityUomStruct);
+                return typeof(string);
             }
         }
 
