@@ -400,6 +400,13 @@ namespace Renrenex.Rapid.Base
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            // A key press that changed nothing leaves no commit behind, so the flag ends with it.
+            processingUpAndDownKey = false;
+            base.OnKeyUp(e);
+        }
+
         private bool processingUpAndDownKey = false;
         /// <summary>
         /// Overrides the default behavior by not letting users type in aritrary
