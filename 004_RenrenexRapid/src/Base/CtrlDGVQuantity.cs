@@ -111,9 +111,8 @@ namespace Renrenex.Rapid.Base
                     }
                     string uom = string.Empty;
 
-                    // The row's bound item must implement IObjectWithItem, since the cast throws
-                    // otherwise.
-                    IObjectWithItem curObject = (IObjectWithItem)this.DataGridView.Rows[e.RowIndex].DataBoundItem;
+                    // A row whose bound item does not implement IObjectWithItem gets no unit.
+                    IObjectWithItem curObject = this.DataGridView.Rows[e.RowIndex].DataBoundItem as IObjectWithItem;
 
                     if (curObject != null && curObject.ProdId > 0)
                     {
