@@ -142,7 +142,7 @@ namespace Renrenex.Rapid.Base
 				//    we don't inform DataGridView because no changes have really taken place
 				//
 				// 4. In all other cases a change has taken place and we inform DataGridView that the current cell is dirty
-				if (base.Value != value)
+				if (!object.Equals(base.Value, value))
 				{
 					// A change between two null representations updates the stored value but does
 					// not mark the cell dirty, so the grid sees no edit.
@@ -207,7 +207,7 @@ namespace Renrenex.Rapid.Base
 				return defaultValue;
 			}
 
-			return value.ToString ();
+			return Convert.ToString (value);
 		}
 		
 		/// <summary>
