@@ -54,6 +54,7 @@ namespace Renrenex.Rapid.Base
 			}
 			set {
 				_ProductCost = value;
+				if (productCostBindingSource != null) productCostBindingSource.ResetBindings(false);
 			}
 		}
 
@@ -175,6 +176,7 @@ namespace Renrenex.Rapid.Base
 
 		protected override void OnLoad(EventArgs e)
 		{
+			base.OnLoad(e);
 			if (!DesignMode) {
 				PricingSchemeCacheListManager.Instance.WeakSubscribe(new EventHandler(Instance_CacheUpdatedEvent));
 				OptionControlsManager.Instance.RegisterOptionControls(this);
@@ -292,7 +294,7 @@ namespace Renrenex.Rapid.Base
 
 			// Disposes every child, including the link panel, because InitUI recreates all of
 			// them.
-			foreach (Control ctrl in this.Controls) {
+			foreach (Control ctrl in new ArrayList(this.Controls)) {
 				ctrl.Dispose();
 			}
 			this.Controls.Clear();
