@@ -87,6 +87,10 @@ namespace Renrenex.Rapid.Base
                     ctrlMainSplitPanel.Panel1Collapsed = false;
                     ctrlMainSplitPanel.Panel2Collapsed = true;
                     break;
+                case ShowPanel.DetailsOnly:
+                    ctrlMainSplitPanel.Panel1Collapsed = true;
+                    ctrlMainSplitPanel.Panel2Collapsed = false;
+                    break;
                 case ShowPanel.ListingAndDetails:
                     ctrlMainSplitPanel.Panel1Collapsed = false;
                     ctrlMainSplitPanel.Panel2Collapsed = false;
@@ -102,13 +106,13 @@ namespace Renrenex.Rapid.Base
             {
                 Show(ShowPanel.ListingAndDetails);
             }
-            else if (nowShowing == ShowPanel.ListingAndDetails)
+            else if (nowShowing == ShowPanel.DetailsOnly)
             {
                 ApplicationFlowException.ThrowNewApplicationFlowException("Shouldn't be in this showing state.");
             }
             else if (nowShowing == ShowPanel.ListingAndDetails)
             {
-                Show(ShowPanel.ListingAndDetails);
+                Show(ShowPanel.DetailsOnly);
             }
         }
 
@@ -118,7 +122,7 @@ namespace Renrenex.Rapid.Base
             {
                 ApplicationFlowException.ThrowNewApplicationFlowException("Shouldn't be in this showing state.");
             }
-            else if (nowShowing == ShowPanel.ListingAndDetails)
+            else if (nowShowing == ShowPanel.DetailsOnly)
             {
                 Show(ShowPanel.ListingAndDetails);
             }
