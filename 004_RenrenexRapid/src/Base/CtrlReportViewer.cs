@@ -103,6 +103,7 @@ namespace Renrenex.Rapid.Base
                     // zoom.
                     this.EnableToolbarButtons(false);
                     this.ctrlViewer.Visible = false;
+                    this.ctrlViewer.ReportSource = null;
                 }
                 else
                 {
@@ -360,6 +361,10 @@ namespace Renrenex.Rapid.Base
                 catch (ArgumentException)
                 {
                     this.ctrlPageNum.Text = this.ctrlViewer.GetCurrentPageNumber().ToString();
+                }
+                catch (OverflowException)
+                {
+                    // A number too large for an int is outside 1..TotalPages, so it is ignored.
                 }
             }
         }
