@@ -101,9 +101,11 @@ namespace Renrenex.Rapid.Base
 
         public void ShowSample()
         {
-            // Unlike UpdateFromListingObject, there is no null check here. ReportType must resolve
-            // to a known report, and ParentList and its ParentCtrlReport must be set.
-            int reportType = EnumReports.GetEnumDisplayFromName(ListingObject.ReportType).Value;
+            // An unknown report type shows no sample. ParentList and its ParentCtrlReport must
+            // be set.
+            EnumDisplay ed = EnumReports.GetEnumDisplayFromName(ListingObject.ReportType);
+            if (ed == null) return;
+            int reportType = ed.Value;
             string desc = ListingObject.Description;
             // An empty or null saved description falls back to the report type's long description.
             if (string.IsNullOrEmpty(desc))
