@@ -56,7 +56,8 @@ namespace Renrenex.Rapid.Base
         private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
-        /// Stays at its default of 0 unless a button handler runs before the form closes.
+        /// Stays None, or Cancel for a warning, unless a button handler runs before the form
+        /// closes.
         /// </summary>
         private PopupDialogResult result;
 
@@ -77,7 +78,7 @@ namespace Renrenex.Rapid.Base
             else if (icon == MessageBoxIcon.Exclamation || icon == MessageBoxIcon.Error || icon == MessageBoxIcon.Warning || icon == MessageBoxIcon.Hand) // Warning, Error or Stop
             {
                 log.Info(msg);
-                return ShowDialog(parentForm, PopupDialogType.Error, msg);
+                return ShowDialog(parentForm, bttn == MessageBoxButtons.OK ? PopupDialogType.Error : PopupDialogType.Warning, msg);
             }
             else // Information or Asterisk
             {
@@ -166,6 +167,9 @@ namespace Renrenex.Rapid.Base
                         break;
 
                     case PopupDialogType.Warning:
+                        // Closing a warning without a choice answers Cancel, since its callers
+                        // go on with the action for any other answer.
+                        dlgPopupDialog.result = PopupDialogResult.Cancel;
                         dlgPopupDialog.bttnProceed.Text = yesBttnText;
                         dlgPopupDialog.bttnCancel.Text = noBttnText;
                         dlgPopupDialog.bttnCancel.Visible = true;
