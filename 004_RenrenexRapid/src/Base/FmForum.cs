@@ -200,16 +200,18 @@ namespace Renrenex.Rapid.Base
 						ctrlForumListingDefault.InitForum(1);
 						break;
 				}
-
-				// If any step above throws, the catch skips this part, so ResumeLayout, the cursor
-				// reset and the Back/Forward button refresh do not run for that view.
-				RefreshBackForwardButtons();
-				ResumeLayout();
-				Cursor.Current = Cursors.Default;
 			}
 			catch (Exception ex)
 			{
 				StandardExceptionHandler.PublicInstance.HandleException(ex);
+			}
+			finally
+			{
+				// This part runs even if a step above throws, so ResumeLayout, the cursor
+				// reset and the Back/Forward button refresh always run for that view.
+				RefreshBackForwardButtons();
+				ResumeLayout();
+				Cursor.Current = Cursors.Default;
 			}
 		}
 
