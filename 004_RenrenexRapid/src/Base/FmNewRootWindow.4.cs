@@ -233,6 +233,11 @@ namespace Renrenex.Rapid.Base
 
         public void OpenHistoryItem(int batchType, int? recordId)
         {
+            // Every batch type that opens something needs a record id; without one nothing opens.
+            if (!recordId.HasValue)
+            {
+                return;
+            }
             switch (batchType)
             {
                 case 1: // CountSheet
