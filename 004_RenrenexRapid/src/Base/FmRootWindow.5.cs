@@ -505,10 +505,8 @@ namespace Renrenex.Rapid.Base
             if (pageModuleMapping[this.currentPage] != Modules.Inventory)
                 this.ActionInventoryHomepage();
 
-            using (FmStockAdjustment frm = new FmStockAdjustment())
-            {
-                frm.Show();
-            }
+            FmStockAdjustment frm = new FmStockAdjustment();
+            frm.Show();
 
             UsageTracker.Instance.QueueUpPerformedAction(
                 UsageTracker.Module.Inventory,
