@@ -298,6 +298,8 @@ namespace Renrenex.Rapid.Base
                 app.HasAccess(AccessRights.admin_settings_viewall)
                 || app.IsAdministrator()
                 || app.HasAccess(AccessRights.admin_forum_viewall);
+            ctrlIconViewSettings.Visible = editCompanyInfoToolStripMenuItem.Available;
+            ctrlLnkViewSettings.Visible = editCompanyInfoToolStripMenuItem.Available;
 
             // Help Center moves up one row only when all three conditions above are false, which
             // is exactly when editCompanyInfoToolStripMenuItem is unavailable.
