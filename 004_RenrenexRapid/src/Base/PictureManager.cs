@@ -174,7 +174,15 @@ namespace Renrenex.Rapid.Base
             FileAttachment f = null;
             if (fid.HasValue)
             {
-                f = FileAttachment.GetFileAttachment(fid.Value);
+                try
+                {
+                    f = FileAttachment.GetFileAttachment(fid.Value);
+                }
+                catch (Exception ex)
+                {
+                    log.Error(ex);
+                    return;
+                }
             }
             UpdateUIPictureFinished(f, args.LoadFor);
         }
