@@ -106,6 +106,8 @@ namespace Renrenex.Rapid.Base
 		/// </summary>
 		public int? SearchForIndexFrom(int targetId, int startIndex)
 		{
+			if (FilteredSortList == null)
+				return null;
 			for (int i = startIndex; i < FilteredSortList.Count; i++)
 			{
 				T foundItem = FilteredSortList[i];
