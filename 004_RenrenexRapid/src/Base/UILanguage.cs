@@ -288,9 +288,9 @@ namespace Renrenex.Rapid.Base
                 label.ContextMenuStrip = ctxLabelMenuStrip;
             }
             // Items are matched by Name, which always holds the untranslated key, so later calls
-            // only retranslate the text. Every existing item in the label's menu is cast to
-            // ToolStripMenuItem.
-            foreach (ToolStripMenuItem m in label.ContextMenuStrip.Items)
+            // only retranslate the text. Every existing item in the label's menu is checked,
+            // whatever its item type.
+            foreach (ToolStripItem m in label.ContextMenuStrip.Items)
             {
                 if (m.Name == itemSName)
                 {
