@@ -164,9 +164,9 @@ namespace
       RefreshPictureBox(byte[] pictureData)
     {
       using (MemoryStream img = new MemoryStream(pictureData))
+      using (Image image = Image.FromStream(img))
       {
-        Image image = Image.FromStream(img);
-        ctrlStyledPictureBox3.Image = image;
+        ctrlStyledPictureBox3.Image = new Bitmap(image);
       }
     }
 
