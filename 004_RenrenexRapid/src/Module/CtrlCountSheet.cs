@@ -361,9 +361,9 @@ namespace Renrenex.Rapid.Module
 
         void searchCriteriaManager_SearchTriggered(SearchCriteriaManager sender)
         {
-            // Boxes true as the work item state; ApplySimpleSearchFilterCallback casts it straight
-            // back to bool, so any other state type throws there.
-            ThreadPool.QueueUserWorkItem(new WaitCallback(this.ApplySimpleSearchFilterCallback), true);
+            // Boxes true as the queued call's argument; ApplySimpleSearchFilterCallback casts it straight
+            // back to bool, so any other argument type throws there.
+            this.BeginInvoke(new WaitCallback(this.ApplySimpleSearchFilterCallback), new object[] { true });
         }
 
         void searchCriteriaManager_UpdateSearchCriteriaSpace(object sender, SearchCriteriaManager.UpdateSearchCriteriaSpaceEventArgs args)
