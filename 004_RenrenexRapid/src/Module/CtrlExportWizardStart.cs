@@ -32,7 +32,13 @@ namespace Renrenex.Rapid.Module
 			string filename = RegistryHelper.GetExportLastFile(SelectedEntity);
 			if (!string.IsNullOrEmpty(filename))
 			{
-				SetFileName(filename);
+				try
+				{
+					SetFileName(filename);
+				}
+				catch (Exception)
+				{
+				}
 			}
 		}
 
