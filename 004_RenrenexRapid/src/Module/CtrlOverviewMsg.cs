@@ -162,9 +162,9 @@ namespace Renrenex.Rapid.Module
       Label l = GetNewLabel(text);
       if (info.isLink)
       {
-        // A link replaces the plain label and shows info.DisplayText rather than text. Tag carries
+        // A link replaces the plain label and shows the same text. Tag carries
         // the TextInfo read back on click.
-        l = GetNewLinkLabel(info.DisplayText);
+        l = GetNewLinkLabel(text);
         l.Tag = info;
         l.Click += new EventHandler(LinkLabel_Click);
       }
@@ -308,7 +308,7 @@ namespace Renrenex.Rapid.Module
         }
 
         //-- Linebreak tag --//
-        if (txt.Substring(0, 4) == "<br>" || txt.Substring(0, 4) == "<BR>")
+        if (txt.StartsWith("<br>", StringComparison.Ordinal) || txt.StartsWith("<BR>", StringComparison.Ordinal))
         {
           // Only all-lower or all-upper break tags match. Consecutive breaks collapse into one new
           // line because isNewLine is a flag, not a count.
@@ -317,7 +317,7 @@ namespace Renrenex.Rapid.Module
           continue;
         }
 
-        if (txt.Substring(0, 5) == "<br/>" || txt.Substring(0, 5) == "<BR/>")
+        if (txt.StartsWith("<br/>", StringComparison.Ordinal) || txt.StartsWith("<BR/>", StringComparison.Ordinal))
         {
           txt = txt.Substring(5, txt.Length - 5);
           isNewLine = true;
@@ -352,12 +352,12 @@ namespace Renrenex.Rapid.Module
 
          sub = sub.Substring(sub.IndexOf(">") + 1);
         // Example: with txt "<b>x</b> rest", sub is " rest", so index2 is 8, taggedStr is
-        // "<b>x</b>" and txt continues at "rest". The character right after the closing tag, here
-        // the space, is consumed. When nothing follows, the final '>' is dropped instead, which
-        // ParseTaggedString tolerates.
+        // "<b>x</b>" and txt continues at "rest". A space right after the closing tag is consumed,
+        // as a plain run loses its space before a link; any other character is kept. When nothing
+        // follows, the final '>' is dropped instead, which ParseTaggedString tolerates.
         int index2 = sub=="" ? txt.Length-1 : txt.IndexOf(sub);
         string taggedStr = txt.Substring(0, index2);
-        txt = txt.Substring(index2 + 1, txt.Length - index2 - 1);
+        txt = sub == "" ? "" : txt.Substring(sub[0] == ' ' ? index2 + 1 : index2);
         TextInfo ti = ParseTaggedString(taggedStr);
         ti.isNewLine = isNewLine;
         isNewLine = false;
