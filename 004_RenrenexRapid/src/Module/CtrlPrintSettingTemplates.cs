@@ -162,6 +162,8 @@ namespace Renrenex.Rapid.Module
 			switch (enums)
 			{
 				
+				// Unknown template ids fall back to the Modern options.
+				default:
 				case EnumPrintTemplate.Enums.Modern:
 					currentOption = CtrlTemplateOptionModern.Instance;
 					ctrlMozPanel.SelectItem(0);
