@@ -1444,7 +1444,7 @@ namespace Renrenex.Rapid.Module
 
 		private void ctrlTreeView_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
 		{
-			if (e.Node == null)
+			if (e.Node == null || e.Label == null)
 				return;
 
 
@@ -1457,6 +1457,7 @@ namespace Renrenex.Rapid.Module
 					string sibName = node.Text.Substring(0, node.Text.LastIndexOf(" (") >= 0 ? node.Text.LastIndexOf(" (") : node.Text.Length);
 					if (node != e.Node && (node.Text == e.Label || sibName == e.Label))
 					{
+						e.CancelEdit = true;
 						PopupSiblingWithSameName();
 						return;
 					}
@@ -1541,6 +1542,7 @@ namespace Renrenex.Rapid.Module
 		public void RefreshUIFromSecurityRights()
 		{
 			bttnAdd.Enabled = Category.SecurityInstance.CanEditObject();
+			addToolStripMenuItem.Enabled = Category.SecurityInstance.CanEditObject();
 			bttnRemove.Enabled = Category.SecurityInstance.CanEditObject();
 			renameToolStripMenuItem.Enabled = Category.SecurityInstance.CanEditObject();
 			deleteCategoryToolStripMenuItem.Enabled = Category.SecurityInstance.CanEditObject();
