@@ -1731,7 +1731,8 @@ namespace Renrenex.Rapid.Module
 			fmForum.Show();
 			fmForum.Focus();
 			// Relies on the Tag set by InitHelpLatestPosts holding a boxed int message id.
-			fmForum.ViewThread((int)ctrlLinkPost1.Tag);
+			if (ctrlLinkPost1.Tag is int)
+				fmForum.ViewThread((int)ctrlLinkPost1.Tag);
 		}
 
 		private void ctrlLinkPost2_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -1739,7 +1740,8 @@ namespace Renrenex.Rapid.Module
 			FmForum fmForum = FmRootWindow.Instance.Forum;
 			fmForum.Show();
 			fmForum.Focus();
-			fmForum.ViewThread((int)ctrlLinkPost2.Tag);
+			if (ctrlLinkPost2.Tag is int)
+				fmForum.ViewThread((int)ctrlLinkPost2.Tag);
 		}
 
 		private void ctrlLinkPost3_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -1747,7 +1749,8 @@ namespace Renrenex.Rapid.Module
 			FmForum fmForum = FmRootWindow.Instance.Forum;
 			fmForum.Show();
 			fmForum.Focus();
-			fmForum.ViewThread((int)ctrlLinkPost3.Tag);
+			if (ctrlLinkPost3.Tag is int)
+				fmForum.ViewThread((int)ctrlLinkPost3.Tag);
 		}
 
 		private void ctrlLinkPost4_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -1755,7 +1758,8 @@ namespace Renrenex.Rapid.Module
 			FmForum fmForum = FmRootWindow.Instance.Forum;
 			fmForum.Show();
 			fmForum.Focus();
-			fmForum.ViewThread((int)ctrlLinkPost4.Tag);
+			if (ctrlLinkPost4.Tag is int)
+				fmForum.ViewThread((int)ctrlLinkPost4.Tag);
 		}
 
 		private void ctrlLinkPost5_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -1763,7 +1767,8 @@ namespace Renrenex.Rapid.Module
 			FmForum fmForum = FmRootWindow.Instance.Forum;
 			fmForum.Show();
 			fmForum.Focus();
-			fmForum.ViewThread((int)ctrlLinkPost5.Tag);
+			if (ctrlLinkPost5.Tag is int)
+				fmForum.ViewThread((int)ctrlLinkPost5.Tag);
 		}
 
 		private void ctrlLinkGoToHelpCenter_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
