@@ -646,8 +646,8 @@ namespace Renrenex.Rapid.Module
         } 
         void searchCriteriaManager_SearchTriggered(Renrenex.Rapid.Base.SearchCriteriaManager sender) 
         { 
-            // Runs the search on a pool thread and always counts it as user-triggered.
-            System.Threading.ThreadPool.QueueUserWorkItem(ApplySimpleSearchFilterCallback, true); 
+            // Runs the search on the UI thread and always counts it as user-triggered.
+            ApplySimpleSearchFilter(true); 
         } 
         void searchCriteriaManager_UpdateSearchCriteriaSpace(object sender, Renrenex.Rapid.Base.SearchCriteriaManager.UpdateSearchCriteriaSpaceEventArgs args) 
         { 
