@@ -43,6 +43,7 @@ namespace Renrenex.Rapid.Module
             InitializeComponent();
             if (!DesignMode)
             {
+                CreateHandle();
                 PopulateBackupList();
             }
 		}
@@ -126,6 +127,8 @@ namespace Renrenex.Rapid.Module
 
         private void PopulateBackupListPostProcess(List<CmdGetAutoBackupList.AutoBackupInfo> backups)
         {
+            ctrlCustomPanel3.Controls.Clear();
+            ctrlCustomPanel3.Controls.Add(lblLoadingNoBackup);
             // Build the label out of it
             for (int i = 0; i < backups.Count; i++)
             {
@@ -167,8 +170,8 @@ namespace Renrenex.Rapid.Module
                 linkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(lnkBackup_LinkClicked);
                 ctrlCustomPanel3.Controls.Add(linkLabel);
             }
-            // The loading label is still in the panel from the start of the refresh, so an empty
-            // list just changes its text.
+            // The loading label was put back in the panel above, so an empty list just changes
+            // its text.
             if (backups.Count <= 0)
             {
                 lblLoadingNoBackup.Text = LanguageHelper.GetResource("No backups.");
@@ -232,6 +235,7 @@ namespace Renrenex.Rapid.Module
             }
             else
             {
+                ParentForm.Show();
                 DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Error, "Failed to restore data.  Check that the file selected is accessible.");
                 FmNewRootWindow.Instance.EndProgressBar(EnumStatusBarStatusType.StatusType.Error, "Failed to restore data.  Check that the file selected is accessible.");
             }
