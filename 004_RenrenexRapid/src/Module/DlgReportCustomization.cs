@@ -35,6 +35,7 @@ namespace Renrenex.Rapid.Module
             // Bound at load time so each showing edits the current shared settings.
             _ReportCustomization = ReportCustomization.Instance;
             reportCustomizationBindingSource.DataSource = _ReportCustomization;
+            base.OnLoad(e);
         }
         private void bttnCancel_Click(object sender, EventArgs e)
         {
@@ -43,7 +44,8 @@ namespace Renrenex.Rapid.Module
         }
         private void bttnOk_Click(object sender, EventArgs e)
         {
-            SaveReportCustomization();
+            if (SaveReportCustomization() != BaseUserControl.SaveStatus.Successful)
+                return;
 
             //USAGE TRACKER
             UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Reports, UsageTracker.Entity.Reports_Customize, UsageTracker.Action.Save);
