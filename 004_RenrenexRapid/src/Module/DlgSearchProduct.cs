@@ -201,6 +201,10 @@ namespace Renrenex.Rapid.Module
 
 		private void bttnReset_Click(object sender, EventArgs e)
 		{
+			if (this._SearchCriteria == null)
+			{
+				return;
+			}
 			// Reset changes the criteria object in place, so the bindings are not told about it.
 			// ResetBindings(false) makes every bound control re-read its values. False means the
 			// property list itself has not changed.
