@@ -36,8 +36,9 @@ namespace Renrenex.Rapid.Module {
 				_SearchCriteria = value;
                 if (_SearchCriteria != null)
 				{
-					// Only the status control is pushed here; the binding source keeps whatever
-					// object it was given before.
+					// The binding source is pointed at the new object; the status control is not
+					// bound, so it is pushed by hand.
+					this.dlgSearchSalesOrderSearchCriteriaBindingSource.DataSource = _SearchCriteria;
 					this.ctrlOrderStatus.SelectedValues = _SearchCriteria.OrderStatus;
 				}
 			}
@@ -125,10 +126,13 @@ namespace Renrenex.Rapid.Module {
 
 		private void bttnReset_Click(object sender, EventArgs e)
 		{
-			this._SearchCriteria.ResetSearchCriteria();
-			// false refreshes the bound values only, not the property list, so the controls show
-			// the reset criteria.
-			this.dlgSearchSalesOrderSearchCriteriaBindingSource.ResetBindings(false);
+			if (this._SearchCriteria != null)
+			{
+				this._SearchCriteria.ResetSearchCriteria();
+				// false refreshes the bound values only, not the property list, so the controls show
+				// the reset criteria.
+				this.dlgSearchSalesOrderSearchCriteriaBindingSource.ResetBindings(false);
+			}
 			// The status control is not bound, so it is cleared here with an empty list.
 			this.ctrlOrderStatus.SelectedValues = new List<Int32>();
 		}
