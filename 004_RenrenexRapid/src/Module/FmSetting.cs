@@ -96,6 +96,7 @@ namespace Renrenex.Rapid.Module
 
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
 
             SuspendLayout();
 
