@@ -124,6 +124,8 @@ namespace Renrenex.Rapid.Module
                 }
                 catch (Exception exception)
                 {
+                    _viewModel.ShowStatusMessage = false;
+                    _viewModel.EnableInteraction = true;
                     StandardExceptionHandler.PublicInstance.HandleException(exception);
                 }
             }
