@@ -774,10 +774,9 @@ namespace Renrenex.Rapid.Module
         
         private void searchCriteriaManager_SearchTriggered(Renrenex.Rapid.Base.SearchCriteriaManager sender)
         {
-            // The search runs on a thread-pool thread rather than inside the SearchTriggered call,
-            // and the boxed true reaches ApplySimpleSearchFilterCallback as its state, so the
-            // search counts as user triggered.
-            ThreadPool.QueueUserWorkItem(new WaitCallback(ApplySimpleSearchFilterCallback), true);
+            // The search runs inside the SearchTriggered call on the UI thread, and the search
+            // counts as user triggered.
+            ApplySimpleSearchFilter(true);
         }
 
         private void searchCriteriaManager_UpdateSearchCriteriaSpace(object sender, Renrenex.Rapid.Base.SearchCriteriaManager.UpdateSearchCriteriaSpaceEventArgs args)
