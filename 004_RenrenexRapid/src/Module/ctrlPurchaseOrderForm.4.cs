@@ -782,13 +782,13 @@ namespace Renrenex.Rapid.Module
                 case (int)EnumPurchaseOrderStatus.Enums.Cancelled:
                     ReopenCancelledOrder();
                     break;
-                // Any other status asks first and then cancels the order, which the warning
+                // Any other status asks first and then reopens the order, which the warning
                 // describes as reversing inventory movements and payment records.
                 default:
                     PopupDialogResult result1 = DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Warning, "Reopening the completed order will reverse all inventory movements and payment records.  Continue?");
                     if (result1 == PopupDialogResult.Cancel)
                         break;
-                    CancelOrder();
+                    ReopenOrder();
                     break;
             }
         }
