@@ -76,11 +76,13 @@ namespace Renrenex.Rapid.Base
         /// </summary>
         public ScreenColumnInfo[] GetColumnWidths(string tableName)
         {
-            // Reads are done without the lock while writes are done under it, so a read can run
-            // during a write from another thread.
-            if (entries.ContainsKey(tableName))
+            // Reads and writes are both done under the lock.
+            lock (this)
             {
-                return entries[tableName];
+                if (entries.ContainsKey(tableName))
+                {
+                    return entries[tableName];
+                }
             }
             // On a cache miss the layout is loaded from the database and stored, even when it is
             // empty, so later calls for that table skip the query.
