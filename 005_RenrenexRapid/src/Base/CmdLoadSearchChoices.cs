@@ -6,6 +6,7 @@ using Csla;
 
 namespace Renrenex.Rapid.Base
 {
+	[Serializable]
 	public class CmdLoadSearchChoices : RenrenexCommandBase
 	{
 		private string _ListingName;
