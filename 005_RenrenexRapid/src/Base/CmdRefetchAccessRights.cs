@@ -45,7 +45,8 @@ namespace Renrenex.Rapid.Base
 
         public void Execute()
         {
-            DataPortal.Execute(this);
+            CmdRefetchAccessRights result = DataPortal.Execute(this);
+            _accessRights = result._accessRights;
         }
 
         protected override void DataPortal_ExecuteBody()
