@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 
@@ -5,6 +6,7 @@ using Csla;
 
 namespace Renrenex.Rapid.Base
 {
+	[Serializable]
 	public class CmdSaveSearchChoices : RenrenexCommandBase
 	{
 		private string _ListingName;
