@@ -104,6 +104,7 @@ namespace Renrenex.Rapid.Base
         /// that load.
         /// </summary>
         protected Dictionary<string, string> _Attributes;
+        private readonly object _AttributesLock = new object();
 
         protected CompanyAttributeStore()
         {
@@ -130,7 +131,11 @@ namespace Renrenex.Rapid.Base
         {
             var cmd = new CmdCompanyAttributeUpdate(_Timestamp);
             cmd = DataPortal.Execute(cmd);
-            bool changes = MergeAttributes(_Attributes, cmd.Attributes);
+            bool changes;
+            lock (_AttributesLock)
+            {
+                changes = MergeAttributes(_Attributes, cmd.Attributes);
+            }
             // The timestamp advances only after the merge. If the command throws, the old
             // timestamp is kept and the next update asks again from the same point.
             _Timestamp = cmd.NewCacheTime;
@@ -183,12 +188,15 @@ namespace Renrenex.Rapid.Base
                 // We would not want to do this when there was no error.
                 ForceInitializeAttributes();
             }
-            if (!_Attributes.ContainsKey(attribute))
+            lock (_AttributesLock)
             {
-                // No 'null's in the dictionary (only 'empty')
-                return null;
+                if (!_Attributes.ContainsKey(attribute))
+                {
+                    // No 'null's in the dictionary (only 'empty')
+                    return null;
+                }
+                return _Attributes[attribute];
             }
-            return _Attributes[attribute];
         }
 
         /// <summary>
@@ -200,7 +208,10 @@ namespace Renrenex.Rapid.Base
         {
             if (Get(attribute) != value)
             {
-                _Attributes[attribute] = value;
+                lock (_AttributesLock)
+                {
+                    _Attributes[attribute] = value;
+                }
                 ThreadPool.QueueUserWorkItem(PersistAttribute, new AttributeValue(attribute, value));
             }
         }
@@ -219,8 +230,15 @@ namespace Renrenex.Rapid.Base
             {
                 return;
             }
-            var cmd = new CmdCompanyAttributeSet(av);
-            DataPortal.Execute(cmd);
+            try
+            {
+                var cmd = new CmdCompanyAttributeSet(av);
+                DataPortal.Execute(cmd);
+            }
+            catch (Exception e)
+            {
+                log.Error(e);
+            }
         }
 
         // NOTE: There are two layers in use here
