@@ -324,7 +324,7 @@ namespace Renrenex.Rapid.Base.CustomDocument
 			l.Add(TopLevelField("ContactName"));
 
 			l.Add(TopLevelField("Currency", "StrCurrencyCode"));
-			l.Add(TopLevelCurrency("ExchangeRate"));
+			l.Add(TopLevelField("ExchangeRate"));
 
 			l.Add(TopLevelField("TotalOrderWeight"));
 
