@@ -35,7 +35,7 @@ namespace Renrenex.Rapid.Base
                 fs.Read(imageData, 0, arrayLength);
                 fs.Close();
 
-                using (MemoryStream memStream = new MemoryStream(imageData, 0, imageData.Length))
+                MemoryStream memStream = new MemoryStream(imageData, 0, imageData.Length);
                 {
                     // validateImageData makes a damaged file throw here instead of at first use.
                     Image image = Image.FromStream(memStream, useEmbeddedColorManagement: true, validateImageData: true);
@@ -67,7 +67,7 @@ namespace Renrenex.Rapid.Base
                 {
                     // This image is decoded from the resized bytes, so it matches outByteArray
                     // rather than the original file.
-                    outImage = Image.FromStream(ms, useEmbeddedColorManagement: true, validateImageData: true);
+                    outImage = Image.FromStream(new MemoryStream(ms.ToArray()), useEmbeddedColorManagement: true, validateImageData: true);
                     outByteArray = ms.ToArray();
                 }
             }
