@@ -305,7 +305,7 @@ namespace Renrenex.Rapid.Base
                         // The summary value and label are right-aligned against the right margin.
                         rptObj.Left = rpt.PrintOptions.PageContentWidth - FAKE_PAGE_MARGIN - rptObj.Width;
                     }
-                    PrintManipulatorPrimitives.MoveBoxHorizontally(bbBoxObj, rpt.PrintOptions.PageContentWidth - (bbBoxObj.Right - bbBoxObj.Left) + FAKE_PAGE_MARGIN);
+                    PrintManipulatorPrimitives.MoveBoxHorizontally(bbBoxObj, rpt.PrintOptions.PageContentWidth - (bbBoxObj.Right - bbBoxObj.Left) - FAKE_PAGE_MARGIN);
                     PrintManipulatorPrimitives.MoveBoxHorizontally(bbBoxObjHider, rpt.PrintOptions.PageContentWidth - FAKE_PAGE_MARGIN);
 
                     bbBoxObj.Right = rpt.PrintOptions.PageContentWidth;
