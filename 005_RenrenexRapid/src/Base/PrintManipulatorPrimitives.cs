@@ -33,6 +33,22 @@ namespace Renrenex.Rapid.Base
                 case ReportObjectKind.BoxObject:
                     // Boxes are moved through Top and Bottom together so their height is kept.
                     MoveBoxVertically(ro as BoxObject, ro.Top + yDiff); break;
+                case ReportObjectKind.LineObject:
+                    // Lines are moved through Top and Bottom together so their length is kept.
+                    LineObject line = ro as LineObject;
+                    if (line.Top == line.Bottom)
+                        MoveHorizontalLine(line, line.Top + yDiff);
+                    else if (yDiff > 0)
+                    {
+                        line.Bottom = line.Bottom + yDiff;
+                        line.Top = line.Top + yDiff;
+                    }
+                    else
+                    {
+                        line.Top = line.Top + yDiff;
+                        line.Bottom = line.Bottom + yDiff;
+                    }
+                    break;
                 default:
                     ro.Top = ro.Top + yDiff; break;
             }
@@ -222,7 +238,7 @@ namespace Renrenex.Rapid.Base
                     StretchAcrossPageHorizontal(rpt, ro as BoxObject, xMargin); break;
                 default:
                     ro.Left = System.Math.Max(xMargin, 0);
-                    ro.Width = rpt.PrintOptions.PageContentWidth - xMargin; break;
+                    ro.Width = rpt.PrintOptions.PageContentWidth - xMargin - ro.Left; break;
             }
         }
 
