@@ -389,6 +389,7 @@ namespace Renrenex.Rapid.Base
 		/// <summary>
 		/// Defaults are relative width 100, left aligned and shown.
 		/// </summary>
+		[Serializable()]
 		public class ColumnDisplaySettings
 		{
 			public int RelativeWidth = 100;
