@@ -66,7 +66,7 @@ namespace Renrenex.Rapid.Base
             RegistryCurrentUserFolderWriteable.SetValue(REG_KEY_LASTLOGIN_ID, userName);
             if (password == null)
             {
-                RegistryCurrentUserFolderWriteable.DeleteValue(REG_KEY_LASTLOGIN_PWD);
+                RegistryCurrentUserFolderWriteable.DeleteValue(REG_KEY_LASTLOGIN_PWD, false);
                 return;
             }
             var autoLoginhash = PasswordHasher.Encrypt(password, ENCRYPT_TEXT);
