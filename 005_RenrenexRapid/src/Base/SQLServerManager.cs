@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.ServiceProcess;
 using Microsoft.Win32;
 using System.Threading;
+using System.Text;
 
 using Renrenex.Rapid;
 using log4net;
@@ -244,21 +245,33 @@ namespace Renrenex.Rapid.Base
             using (Process process = Process.Start(processStartInfo)) {
 
                 process.EnableRaisingEvents = false;
+                StringBuilder outputText = new StringBuilder();
+                StringBuilder errorText = new StringBuilder();
+                process.OutputDataReceived += delegate(object sender, DataReceivedEventArgs e) {
+                    if (e.Data != null) { lock (outputText) { outputText.AppendLine(e.Data); } }
+                };
+                process.ErrorDataReceived += delegate(object sender, DataReceivedEventArgs e) {
+                    if (e.Data != null) { lock (errorText) { errorText.AppendLine(e.Data); } }
+                };
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
                 // Waits at most WAITTIME_FOR_COMMAND_PROCESS (600000 ms, ten minutes). A process
                 // still running after that is killed and its exit code is still returned.
                 process.WaitForExit(WAITTIME_FOR_COMMAND_PROCESS);
                 if (!process.HasExited) {
                     process.Kill();
                     PrintLog(String.Format("Command process timed out after {0} ms.", WAITTIME_FOR_COMMAND_PROCESS));
+                } else {
+                    process.WaitForExit();
                 }
     			exitCode = process.ExitCode;
-                // Output and error are read only after the process has ended. All of it goes into
+                // Output and error are collected while the process runs. All of it goes into
                 // DetailedLogInfo and the log.
-                using (StreamReader streamOut = process.StandardOutput) {
-                    PrintLog(streamOut.ReadToEnd());
+                lock (outputText) {
+                    PrintLog(outputText.ToString());
                 }
-                using (StreamReader streamErr = process.StandardError) {
-                    PrintLog(streamErr.ReadToEnd());
+                lock (errorText) {
+                    PrintLog(errorText.ToString());
                 }
 			    PrintLog(String.Format("Command process return value:  {0}", exitCode));
             }
