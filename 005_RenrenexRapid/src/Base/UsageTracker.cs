@@ -290,6 +290,9 @@ namespace Renrenex.Rapid.Base
 		{
 			try
 			{
+				// The send failed or was cancelled, so the stored totals are kept for the next send.
+				if (e.Error != null || e.Cancelled)
+					return;
 				using (TimedLock tl = TimedLock.Lock(this))
 				{
 					// The usage is reloaded from the database rather than reusing the object that
