@@ -173,8 +173,15 @@ namespace Renrenex.Rapid.Base
             {
                 return; // quit
             }
-            CmdUserAttributeSet cmd = new CmdUserAttributeSet(UserId, atval);
-            DataPortal.Execute<CmdUserAttributeSet>(cmd);
+            try
+            {
+                CmdUserAttributeSet cmd = new CmdUserAttributeSet(UserId, atval);
+                DataPortal.Execute<CmdUserAttributeSet>(cmd);
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex);
+            }
         }
 
         /// <summary>
