@@ -74,7 +74,7 @@ namespace Renrenex.Rapid.Base
                 {
                     entries.Add(menuItems, dateTime);
                     // nema, ukladaj
-                    ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(this.SaveUserMenuItemsThread), entries);
+                    ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(this.SaveUserMenuItemsThread), new Dictionary<int, DateTime>(entries));
                 }
                 else
                 {
@@ -87,7 +87,7 @@ namespace Renrenex.Rapid.Base
                         //Vieme pripocitat hodinu, to je v poho, ieme dalej
                         entries[menuItems] = dateTime;
                         // a bud ukldame
-                        ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(this.SaveUserMenuItemsThread), entries);
+                        ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(this.SaveUserMenuItemsThread), new Dictionary<int, DateTime>(entries));
                     }
                 }
             }
