@@ -275,8 +275,8 @@ namespace Renrenex.Rapid.Module
             {
                 Dictionary<int, CategoryInfo> retDict;
 
-                // Only the fetch of the reference is locked. The caller then uses the dictionary
-                // unlocked while a rebuild may clear and refill it.
+                // A snapshot is taken under the lock, so the caller can use it while a rebuild
+                // clears and refills the shared dictionary.
                 using (TimedLock.Lock(categoryById))
                 {
                     // No categories? Build.
@@ -285,7 +285,7 @@ namespace Renrenex.Rapid.Module
                         InitCachedTree();
                     }
 
-                    retDict = categoryById;
+                    retDict = new Dictionary<int, CategoryInfo>(categoryById);
                 }
 
                 return retDict;
@@ -301,8 +301,8 @@ namespace Renrenex.Rapid.Module
         {            
             using (TimedLock lockObj = TimedLock.Lock(categoryById))
             {
-                // The dictionary is cleared and refilled in place rather than replaced, so
-                // references handed out earlier see the change.
+                // The dictionary is cleared and refilled in place rather than replaced.
+                // CategoryIdMap hands out copies taken under this lock.
                 categoryById.Clear();
 
                 List<CategoryInfo> list = null;
