@@ -71,7 +71,8 @@ namespace Renrenex.Rapid.Module
 
         private void Execute()
         {
-            DataPortal.Execute(this);
+            CmdRestoreDatabaseFromBackup result = (CmdRestoreDatabaseFromBackup)DataPortal.Execute(this);
+            _RestoreSuccessful = result._RestoreSuccessful;
         }
 
         /// <summary>
