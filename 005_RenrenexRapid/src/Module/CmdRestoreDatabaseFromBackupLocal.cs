@@ -235,6 +235,8 @@ namespace Renrenex.Rapid.Module
                             //owner of a session, all databases of all sessions, including the current, will be invalid. 
                             //We need to "report" to all clients that from this point, we are connected to the inFlowSampleData database
                             //so that the clients can change their sessions to "inFlowSampleData" instead of "SomethingElse".
+                            try
+                            {
                             using (SqlCommand command8 = connection.CreateCommand())
                             {
                                 command8.CommandType = System.Data.CommandType.Text;
@@ -245,6 +247,11 @@ namespace Renrenex.Rapid.Module
                                         "                                        and OBJECTPROPERTY(id, N'IsProcedure') = 1)\r\n" +
                                         "                                        EXEC _BASE_ChangeDatabaseSession";
                                 command8.ExecuteNonQuery();
+                            }
+                            }
+                            catch (Exception ex)
+                            {
+                                log.Error(ex);
                             }
                             #endregion
 
