@@ -59,7 +59,7 @@ namespace Renrenex.Rapid.Module
 
         private void Execute()
         {
-            DataPortal.Execute(this);
+            _RestoreSuccessful = DataPortal.Execute<CmdRestoreToAutoBackup>(this)._RestoreSuccessful;
         }
 
         /// <summary>
@@ -179,7 +179,11 @@ namespace Renrenex.Rapid.Module
                     }
                     finally
                     {
+                        try
+                        {
                         #region Allow database to be connected to again
+                        try
+                        {
                         using (SqlCommand command6 = connection.CreateCommand())
                         {
                             command6.CommandType = System.Data.CommandType.Text;
@@ -188,6 +192,13 @@ namespace Renrenex.Rapid.Module
                             // database a new Service Broker identifier.
                             command6.CommandText += "ALTER DATABASE " + QuoteName(currentDatabase) + " SET NEW_BROKER";
                             command6.ExecuteNonQuery();
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            log.Error(ex);
+                            if (_RestoreSuccessful)
+                                throw;
                         }
                         #endregion
 
@@ -245,6 +256,9 @@ namespace Renrenex.Rapid.Module
                             #endregion
                         }
 
+                        }
+                        finally
+                        {
                         #region Allow database to be connected to again
                         using (SqlCommand command10 = connection.CreateCommand())
                         {
@@ -256,6 +270,7 @@ namespace Renrenex.Rapid.Module
                             command10.ExecuteNonQuery();
                         }
                         #endregion
+                        }
                     }
                 }
             }
