@@ -259,6 +259,8 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         private void UpdatePictureBeforeSave(SqlConnection cn)
         {
+            if (CompanyLogo == null)
+                return;
             this.CompanyLogo = CompanyLogo.Save();
             PictureFileAttachmentId = CompanyLogo.FileAttachmentId;
         }
