@@ -18,8 +18,8 @@ namespace Renrenex.Rapid.Module
 	public class CountryStateCityItem : RenrenexBusinessBase<CountryStateCityItem>
 	{
         /// <summary>
-        /// The _Original fields hold the values as last fetched, so an edit can find the stored row
-        /// even after all three parts have changed.
+        /// The _Original fields hold the values as last fetched or saved, so an edit can find the
+        /// stored row even after all three parts have changed.
         /// </summary>
         protected string _Country = string.Empty;
         protected string _Country_Original = string.Empty;
@@ -250,6 +250,9 @@ namespace Renrenex.Rapid.Module
                 cm.Parameters.AddWithValue("@City", _City);
                 cm.ExecuteNonQuery();
             }
+            _Country_Original = _Country;
+            _State_Original = _State;
+            _City_Original = _City;
             // After the insert it counts as an existing row, so the next list save sends an update
             // rather than another insert.
             MarkOld();
@@ -283,8 +286,11 @@ namespace Renrenex.Rapid.Module
                 cm.Parameters.AddWithValue("@City_Original", _City_Original);
                 cm.ExecuteNonQuery();
             }
-            // The _Original fields are not refreshed here, so a second edit in the same list is
-            // still matched against the values from the first fetch.
+            // The _Original fields are refreshed here, so a second edit in the same list is
+            // matched against the values just stored.
+            _Country_Original = _Country;
+            _State_Original = _State;
+            _City_Original = _City;
             MarkOld();
         }
 
@@ -304,7 +310,7 @@ namespace Renrenex.Rapid.Module
             {
                 cm.CommandType = CommandType.StoredProcedure;
                 cm.CommandText = sqlstr;
-                // Deletes by the fetched values, so any edits made before removal do not stop the
+                // Deletes by the stored values, so any edits made before removal do not stop the
                 // stored row from being found.
                 cm.Parameters.AddWithValue("@Country", _Country_Original);
                 cm.Parameters.AddWithValue("@State", _State_Original);
