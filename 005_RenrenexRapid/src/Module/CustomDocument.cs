@@ -614,7 +614,7 @@ namespace Renrenex.Rapid.Module
             UsageTracker.Instance.QueueUpField("BASE_CustomDocument_Create", "@CreatedUserId", CreatedUserId);
             cm.Parameters.AddWithValue("@FileAttachmentId", _FileAttachmentId);
             UsageTracker.Instance.QueueUpField("BASE_CustomDocument_Create", "@FileAttachmentId", FileAttachmentId);
-            cm.Parameters.AddWithValue("@PictureFileAttachmentId", _PictureFileAttachmentId);
+            cm.Parameters.AddWithValue("@PictureFileAttachmentId", (object)_PictureFileAttachmentId ?? DBNull.Value);
             UsageTracker.Instance.QueueUpField("BASE_CustomDocument_Create", "@PictureFileAttachmentId", PictureFileAttachmentId);
             cm.Parameters.AddWithValue("@DocumentName", _DocumentName);
             UsageTracker.Instance.QueueUpField("BASE_CustomDocument_Create", "@DocumentName", DocumentName);
@@ -700,7 +700,7 @@ namespace Renrenex.Rapid.Module
                 UsageTracker.Instance.QueueUpField("BASE_CustomDocument_Update", "@LastModUserId", LastModUserId);
                 cm.Parameters.AddWithValue("@FileAttachmentId", _FileAttachmentId);
                 UsageTracker.Instance.QueueUpField("BASE_CustomDocument_Update", "@FileAttachmentId", FileAttachmentId);
-                cm.Parameters.AddWithValue("@PictureFileAttachmentId", _PictureFileAttachmentId);
+                cm.Parameters.AddWithValue("@PictureFileAttachmentId", (object)_PictureFileAttachmentId ?? DBNull.Value);
                 UsageTracker.Instance.QueueUpField("BASE_CustomDocument_Update", "@PictureFileAttachmentId", PictureFileAttachmentId);
                 cm.Parameters.AddWithValue("@DocumentName", _DocumentName);
                 UsageTracker.Instance.QueueUpField("BASE_CustomDocument_Update", "@DocumentName", DocumentName);
