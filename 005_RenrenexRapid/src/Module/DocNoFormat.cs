@@ -117,13 +117,16 @@ namespace Renrenex.Rapid.Module {
 
 		private string _CombinedNextNumber;
 
+		[NonSerialized]
+		private bool _settingCombinedNextNumber;
+
 		/// <summary>
 		/// Returns the next number, with its zero padding
 		/// </summary>
 		public string CombinedNextNumber {
 			get {
 				if (_CombinedNextNumber == null) {
-					// Built once from NextNumber and MinDigits and cached; NextNumber 42 with
+					// Built from NextNumber and MinDigits and cached until either changes; NextNumber 42 with
 					// MinDigits 5 gives "00042".
 					_CombinedNextNumber = StringUtil.GetZeroPaddedNumber(NextNumber, MinDigits);
 				}
@@ -134,13 +137,18 @@ namespace Renrenex.Rapid.Module {
 					// The raw text is kept even when it does not parse, so the validation rule can
 					// see and reject it.
 					_CombinedNextNumber = value;
-					bool parseSucceeded = TryParseCombinedNextNumber(value);
-					// All four names are raised so the rules and any bound controls refresh the
-					// split values, the text and the preview together.
-					PropertyHasChanged("NextNumber");
-					PropertyHasChanged("MinDigits");
-					PropertyHasChanged("CombinedNextNumber");
-					PropertyHasChanged("Preview");
+					_settingCombinedNextNumber = true;
+					try {
+						bool parseSucceeded = TryParseCombinedNextNumber(value);
+						// All four names are raised so the rules and any bound controls refresh the
+						// split values, the text and the preview together.
+						PropertyHasChanged("NextNumber");
+						PropertyHasChanged("MinDigits");
+						PropertyHasChanged("CombinedNextNumber");
+						PropertyHasChanged("Preview");
+					} finally {
+						_settingCombinedNextNumber = false;
+					}
 				}
 			}
 		}
@@ -165,6 +173,9 @@ namespace Renrenex.Rapid.Module {
 				// A change to the split values raises CombinedNextNumber and Preview so bound
 				// views show the new text.
 				if (e.PropertyName == "NextNumber" || e.PropertyName == "MinDigits") {
+					if (!_settingCombinedNextNumber) {
+						_CombinedNextNumber = null;
+					}
 					PropertyHasChanged("CombinedNextNumber");
 					PropertyHasChanged("Preview");
 				} else if (e.PropertyName == "Prefix" || e.PropertyName == "Suffix") {
