@@ -262,7 +262,7 @@ namespace Renrenex.Rapid.Module
                     {
                         cm1.CommandType = CommandType.StoredProcedure;
                         cm1.CommandText = "GLOBAL_DocTemplateOptions_CacheUpdate";
-                        cm1.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+                        cm1.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
                         SqlParameter param = new SqlParameter("@NewCacheTime", SqlDbType.Timestamp);
                         param.Direction = ParameterDirection.Output;
                         cm1.Parameters.Add(param);
