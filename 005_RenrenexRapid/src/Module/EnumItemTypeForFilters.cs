@@ -33,8 +33,8 @@ namespace Renrenex.Rapid.Module
 
     private static void init()
     {
-      // Fills both the display list and the toItemType map, so the map only exists once List has
-      // been read.
+      // Fills both the display list and the toItemType map, so the map only exists once List or
+      // GetItemTypes has been used.
       list = new EnumItemTypeForFilters[4];
       list[0] = new EnumItemTypeForFilters("Stockable", (int)Enums.StockedProduct);
       list[1] = new EnumItemTypeForFilters("Non-Stocked", (int)Enums.UnstockedProduct);
@@ -93,6 +93,8 @@ namespace Renrenex.Rapid.Module
     public static int[] GetItemTypes(int? value)
     {
       // A null or unmapped filter value yields an empty array, not null.
+      if (list == null)
+        init();
       if ((value == null) || !toItemType.ContainsKey(value.Value)) {
         return new int[] { };
       } else {
