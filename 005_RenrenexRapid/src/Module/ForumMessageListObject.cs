@@ -452,9 +452,9 @@ namespace Renrenex.Rapid.Module
 					command.CommandText = "UI_ForumMessage_Create";
 					command.Parameters.AddWithValue("@LastModUserId", CurrentSession.LoggedInUserId);
 					command.Parameters.AddWithValue("@ForumId", _ForumId);
-					// A null ParentMessageId is handed to AddWithValue as is; a top level message
+					// A null ParentMessageId is sent as DBNull.Value; a top level message
 					// has no parent.
-					command.Parameters.AddWithValue("@ParentMessageId", _ParentMessageId);
+					command.Parameters.AddWithValue("@ParentMessageId", (object)_ParentMessageId ?? DBNull.Value);
 					command.Parameters.AddWithValue("@Type", _Type);
 					command.Parameters.AddWithValue("@Subject", _Subject);
 					command.Parameters.AddWithValue("@Message", _Message);
@@ -510,9 +510,9 @@ namespace Renrenex.Rapid.Module
 						// @newTimestamp replaces it below, so saving twice in a row sends the
 						// current one each time.
 						command.Parameters.AddWithValue("@Timestamp", _Timestamp);
-						command.Parameters.AddWithValue("@LastModUserId", _LastModUserId);
+						command.Parameters.AddWithValue("@LastModUserId", CurrentSession.LoggedInUserId);
 						command.Parameters.AddWithValue("@ForumId", _ForumId);
-						command.Parameters.AddWithValue("@ParentMessageId", _ParentMessageId);
+						command.Parameters.AddWithValue("@ParentMessageId", (object)_ParentMessageId ?? DBNull.Value);
 						command.Parameters.AddWithValue("@Type", _Type);
 						command.Parameters.AddWithValue("@Subject", _Subject);
 						command.Parameters.AddWithValue("@Message", _Message);
@@ -521,6 +521,7 @@ namespace Renrenex.Rapid.Module
 						command.ExecuteNonQuery();
 						_Timestamp = (byte[])command.Parameters["@newTimestamp"].Value;
 						_LastModDttm = new SmartDate((DateTime)command.Parameters["@newLastModDttm"].Value);
+						_LastModUserId = CurrentSession.LoggedInUserId;
 					}
 				}
 			}
