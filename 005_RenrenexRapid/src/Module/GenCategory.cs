@@ -625,7 +625,7 @@ namespace Renrenex.Rapid.Module
 			{
 				cm.CommandType = CommandType.StoredProcedure;
 				cm.CommandText = "BASE_Category_Create";
-				cm.Parameters.AddWithValue("@ParentCategoryId", _ParentCategoryId);
+				cm.Parameters.AddWithValue("@ParentCategoryId", (object)_ParentCategoryId ?? DBNull.Value);
 				// Each parameter value is also queued for usage tracking under the procedure and
 				// parameter name.
 				UsageTracker.Instance.QueueUpField("BASE_Category_Create", "@ParentCategoryId", ParentCategoryId);
@@ -701,7 +701,7 @@ namespace Renrenex.Rapid.Module
 					// detect a row changed by someone else since then.
 					cm.Parameters.AddWithValue("@Timestamp", _Timestamp);
 					UsageTracker.Instance.QueueUpField("BASE_Category_Update", "@Timestamp", Timestamp);
-					cm.Parameters.AddWithValue("@ParentCategoryId", _ParentCategoryId);
+					cm.Parameters.AddWithValue("@ParentCategoryId", (object)_ParentCategoryId ?? DBNull.Value);
 					UsageTracker.Instance.QueueUpField("BASE_Category_Update", "@ParentCategoryId", ParentCategoryId);
 					cm.Parameters.AddWithValue("@Name", _Name);
 					UsageTracker.Instance.QueueUpField("BASE_Category_Update", "@Name", Name);
