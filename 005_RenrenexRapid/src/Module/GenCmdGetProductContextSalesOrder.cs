@@ -30,7 +30,7 @@ namespace Renrenex.Rapid.Module
 
 		#region Constructors
 		/// <summary>
-		/// Inputs may be null; they are passed to the procedure as given.
+		/// Inputs may be null; a null input is passed to the procedure as a database null.
 		/// </summary>
 		public GenCmdGetProductContextSalesOrder(int? ProdId, int? PricingSchemeId, int? LocationId, int? CustomerId)
 		{
@@ -118,12 +118,12 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		protected virtual void AddParameters(SqlCommand cm)
 		{
-			// AddWithValue with a null int? sends no usable value, so callers should supply every
-			// key; the parameter names must match the procedure's exactly.
-			cm.Parameters.AddWithValue("@ProdId", ProdId);
-			cm.Parameters.AddWithValue("@PricingSchemeId", PricingSchemeId);
-			cm.Parameters.AddWithValue("@LocationId", LocationId);
-			cm.Parameters.AddWithValue("@CustomerId", CustomerId);
+			// AddWithValue with a null int? sends no usable value, so a null key is sent as
+			// DBNull; the parameter names must match the procedure's exactly.
+			cm.Parameters.AddWithValue("@ProdId", (object)ProdId ?? DBNull.Value);
+			cm.Parameters.AddWithValue("@PricingSchemeId", (object)PricingSchemeId ?? DBNull.Value);
+			cm.Parameters.AddWithValue("@LocationId", (object)LocationId ?? DBNull.Value);
+			cm.Parameters.AddWithValue("@CustomerId", (object)CustomerId ?? DBNull.Value);
 			// Output decimals need explicit precision and scale or the returned value can be
 			// truncated; Price keeps 5 decimal places, the quantities 4, all within 18 digits.
 			SqlParameter p2 = new SqlParameter("@Price", SqlDbType.Decimal);
