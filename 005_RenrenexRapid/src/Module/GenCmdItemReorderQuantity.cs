@@ -72,8 +72,8 @@ namespace Renrenex.Rapid.Module
         #region Factory Methods
 
         /// <summary>
-        /// ProdId may be null; it is passed to the procedure as given, and every result property
-        /// stays null until the command has run.
+        /// ProdId may be null, which is passed to the procedure as a database null; every result
+        /// property stays null until the command has run.
         /// </summary>
         public GenCmdItemReorderQuantity(Nullable<int> ProdId)
         {
@@ -121,7 +121,7 @@ namespace Renrenex.Rapid.Module
         /// <param name="cm">The CMD.</param>
         protected virtual void AddParameters(SqlCommand cm)
         {
-            cm.Parameters.AddWithValue("@ProdId", ProdId);
+            cm.Parameters.AddWithValue("@ProdId", (object)ProdId ?? DBNull.Value);
 
             // Precision and scale should match the procedure's declaration of this output.
             // Decimal(18,4) holds up to 14 digits before the point and 4 after, for example
