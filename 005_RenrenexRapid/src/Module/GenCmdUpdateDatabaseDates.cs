@@ -81,11 +81,11 @@ namespace Renrenex.Rapid.Module {
     /// </summary>
     /// <param name="cm"></param>
     protected virtual void  AddParameters(SqlCommand cm) {
-      // A null date is passed as a null reference and SmartDate.DBValue supplies the database form
+      // A null date is passed as DBNull and SmartDate.DBValue supplies the database form
       // otherwise, so an empty SmartDate may reach the procedure as DBNull.
       cm.Parameters.AddWithValue("@DayToMoveToToday",
          (DayToMoveToToday == null ? 
-          (object) DayToMoveToToday : DayToMoveToToday.Value.DBValue)
+          (object) DBNull.Value : DayToMoveToToday.Value.DBValue)
       );
     }
     /// <summary>
