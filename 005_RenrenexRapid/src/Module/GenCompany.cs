@@ -331,9 +331,8 @@ namespace Renrenex.Rapid.Module
 		}
 		public bool NoNeedForSaving()
 		{
-		    // True for a new object whether or not it has changes, and for an existing object that
-		    // has none.
-		    return IsNew || !IsDirty;
+		    // True for an object, new or existing, that has no changes.
+		    return !IsDirty;
 		}
 
 		#endregion
