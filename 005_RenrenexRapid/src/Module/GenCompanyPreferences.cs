@@ -643,7 +643,7 @@ namespace Renrenex.Rapid.Module
         /// <returns>true if no need to save</returns>
         public bool NoNeedForSaving()
         {
-            return ((this.IsNew) || (base.IsDirty == false));
+            return (base.IsDirty == false);
         }
 
 
