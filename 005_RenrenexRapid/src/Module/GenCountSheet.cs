@@ -396,9 +396,9 @@ namespace Renrenex.Rapid.Module
 
       // Each incoming FileAttachment is saved first, so new ones already have their
       // FileAttachmentId when they are matched against the sheet's attachment links below.
-      foreach (var fa in _UpdateAttachments)
+      for (int i = 0; i < _UpdateAttachments.Count; i++)
       {
-        fa.Save();
+        _UpdateAttachments[i] = _UpdateAttachments[i].Save();
       }
 
       serverToDeleteAttachmentIds = new List<int>();
