@@ -203,8 +203,8 @@ namespace Renrenex.Rapid.Module
       protected virtual void AddParameters(System.Data.SqlClient.SqlCommand cm)
       {
 
-        // A null CountSheetId is passed as a null object here, not converted to DBNull.
-        cm.Parameters.AddWithValue("@CountSheetId", (object)CountSheetId);
+        // A null CountSheetId is converted to DBNull here.
+        cm.Parameters.AddWithValue("@CountSheetId", (object)CountSheetId ?? DBNull.Value);
       }
 
       /// <summary>
