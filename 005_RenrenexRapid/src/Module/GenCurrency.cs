@@ -535,6 +535,7 @@ namespace Renrenex.Rapid.Module
 		
 		protected virtual void InsertBody(SqlConnection cn)
 		{
+			DoBeforeSaveServer(cn);
 			using (SqlCommand cm = cn.CreateCommand())
 			{
 				cm.CommandType = CommandType.StoredProcedure;
@@ -575,6 +576,7 @@ namespace Renrenex.Rapid.Module
 				_Timestamp = (byte[])cm.Parameters["@newTimestamp"].Value;
 			}
 			MarkOld();
+			DoAfterSaveServer(cn);
 		}
 		
 		internal virtual void Update(SqlConnection cn)
