@@ -179,9 +179,17 @@ namespace Renrenex.Rapid.Module
         public bool UpdateCache()
         {
             bool cacheUpdated = false;
-            rwLock.AcquireReaderLock(0);
-            bool result = !rwLock.IsReaderLockHeld;
-            rwLock.ReleaseReaderLock();
+            bool result;
+            try
+            {
+                rwLock.AcquireReaderLock(0);
+                result = !rwLock.IsReaderLockHeld;
+                rwLock.ReleaseReaderLock();
+            }
+            catch (ApplicationException)
+            {
+                result = true;
+            }
             if (result)
             {
                 // Failed to acquire read lock within shortest time possible, assuming that it is being updated in another thread and will be covered anyway by executor of the thread
