@@ -155,18 +155,17 @@ namespace Renrenex.Rapid.Module
 		}
 
 		/// <summary>
-		/// Returns the shared counter rather than a value stored per object, so every instance
-		/// reports the same id, which changes each time another object is created.
+		/// Returns the id stored for this object when it was built.
 		/// </summary>
 		protected override object GetIdValue()
 		{
-			return _lastId;
+			return _idValue;
 		}
 
 		/// <summary>
-		/// Static, so it holds only the most recently issued id and is shared by all instances.
+		/// Holds the id issued to this instance.
 		/// </summary>
-		protected static int _idValue;
+		protected int _idValue;
 
 		protected void SetNewId()
 		{
