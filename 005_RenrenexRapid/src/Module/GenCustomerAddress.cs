@@ -292,7 +292,7 @@ namespace Renrenex.Rapid.Module
                 }
                 set
                 {
-					// Null is kept as null here and sent to the procedures as it is; there is no
+					// Null is kept as null here and sent to the procedures as DBNull; there is no
 					// normalisation like the string setters have.
 					if (_AddressType != value) 
 						{
@@ -732,7 +732,7 @@ namespace Renrenex.Rapid.Module
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_CustomerAddress_Create", "@PostalCode", PostalCode);
                 cm.Parameters.AddWithValue("@AddressRemarks", _AddressRemarks);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_CustomerAddress_Create", "@AddressRemarks", AddressRemarks);
-                cm.Parameters.AddWithValue("@AddressType", _AddressType);
+                cm.Parameters.AddWithValue("@AddressType", (object)_AddressType ?? DBNull.Value);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_CustomerAddress_Create", "@AddressType", AddressType);
                 SqlParameter param;
                 param = new SqlParameter("@newId", SqlDbType.Int);
@@ -792,7 +792,7 @@ namespace Renrenex.Rapid.Module
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_CustomerAddress_Update", "@PostalCode", PostalCode);
                 cm.Parameters.AddWithValue("@AddressRemarks", _AddressRemarks);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_CustomerAddress_Update", "@AddressRemarks", AddressRemarks);
-                cm.Parameters.AddWithValue("@AddressType", _AddressType);
+                cm.Parameters.AddWithValue("@AddressType", (object)_AddressType ?? DBNull.Value);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_CustomerAddress_Update", "@AddressType", AddressType);
                 SqlParameter param;
                 param = new SqlParameter("@newTimestamp", SqlDbType.Timestamp);
