@@ -179,9 +179,15 @@ namespace Renrenex.Rapid.Module {
         /// <returns>Returns true if an update was actually performed.</returns>
         public bool UpdateCache() {
             bool updated = false;
-            rwLock.AcquireReaderLock(0);
-            bool locked = !rwLock.IsReaderLockHeld;
-            rwLock.ReleaseReaderLock();
+            bool locked;
+            try {
+                rwLock.AcquireReaderLock(0);
+                locked = !rwLock.IsReaderLockHeld;
+                rwLock.ReleaseReaderLock();
+            }
+            catch(ApplicationException) {
+                locked = true;
+            }
             if(locked) {
                 rwLock.AcquireReaderLock(Timeout.Infinite);
                 rwLock.ReleaseReaderLock();
