@@ -183,8 +183,8 @@ namespace Renrenex.Rapid.Module
 
             protected virtual void AddParameters(SqlCommand cm)
             {
-                // CustomerId is nullable, and the value is passed as it stands.
-                cm.Parameters.AddWithValue("@CustomerId", this.CustomerId);
+                // CustomerId is nullable, and a null value is passed as a database null.
+                cm.Parameters.AddWithValue("@CustomerId", (object)this.CustomerId ?? DBNull.Value);
             }
 
             /// <summary>
