@@ -168,7 +168,7 @@ namespace Renrenex.Rapid.Module
 			#region Parameter properties
 
 			/// <summary>
-			/// A null date is sent to the procedure as is, and not as a SmartDate empty value.
+			/// A null date is sent to the procedure as a database null, and not as a SmartDate empty value.
 			/// </summary>
 			internal System.Nullable<Csla.SmartDate> FromDate = null;
 			internal System.Nullable<Csla.SmartDate> ToDate = null;
@@ -220,11 +220,11 @@ namespace Renrenex.Rapid.Module
 
 			protected virtual void AddParameters(System.Data.SqlClient.SqlCommand cm)
 			{
-				// DBValue is used only when a date is present, and a null date is passed through
-				// unchanged.
-				cm.Parameters.AddWithValue("@FromDate",  FromDate.HasValue ? FromDate.Value.DBValue : (object)FromDate);
-				cm.Parameters.AddWithValue("@ToDate",  ToDate.HasValue ? ToDate.Value.DBValue : (object)ToDate);
-				cm.Parameters.AddWithValue("@GroupBy", (object)GroupBy);
+				// DBValue is used only when a date is present, and a null date is sent as a database
+				// null.
+				cm.Parameters.AddWithValue("@FromDate",  FromDate.HasValue ? FromDate.Value.DBValue : DBNull.Value);
+				cm.Parameters.AddWithValue("@ToDate",  ToDate.HasValue ? ToDate.Value.DBValue : DBNull.Value);
+				cm.Parameters.AddWithValue("@GroupBy", GroupBy.HasValue ? (object)GroupBy.Value : DBNull.Value);
 			}
 
 			/// <summary>
