@@ -150,11 +150,10 @@ namespace Renrenex.Rapid.Module
 
 			protected virtual void AddParameters(SqlCommand cm)
 			{
-				// A null date is passed as a null value, and AddWithValue then sends no value for
-				// it.
-				cm.Parameters.AddWithValue("@FromDate", FromDate.HasValue ? FromDate.Value.DBValue : null);
-				cm.Parameters.AddWithValue("@ToDate", ToDate.HasValue ? ToDate.Value.DBValue : null);
-				cm.Parameters.AddWithValue("@GroupBy", GroupBy);
+				// A null date is passed as DBNull.Value, so the parameter is sent as SQL NULL.
+				cm.Parameters.AddWithValue("@FromDate", FromDate.HasValue ? FromDate.Value.DBValue : DBNull.Value);
+				cm.Parameters.AddWithValue("@ToDate", ToDate.HasValue ? ToDate.Value.DBValue : DBNull.Value);
+				cm.Parameters.AddWithValue("@GroupBy", GroupBy.HasValue ? (object)GroupBy.Value : DBNull.Value);
 				cm.Parameters.AddWithValue("@SoStatus", SoStatus);
 			}
 
