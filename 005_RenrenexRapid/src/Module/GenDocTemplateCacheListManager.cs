@@ -231,9 +231,17 @@ namespace Renrenex.Rapid.Module
             bool updated = false;
             // A zero-timeout probe checks whether a writer is active. If one is, this call only
             // waits for it and returns false rather than refreshing a second time.
-            rwLock.AcquireReaderLock(0);
-            bool timedOut = !rwLock.IsReaderLockHeld;
-            rwLock.ReleaseReaderLock();
+            bool timedOut;
+            try
+            {
+                rwLock.AcquireReaderLock(0);
+                timedOut = !rwLock.IsReaderLockHeld;
+                rwLock.ReleaseReaderLock();
+            }
+            catch (ApplicationException)
+            {
+                timedOut = true;
+            }
             if (timedOut)
             {
                 //wait till the writer lock finishes.
