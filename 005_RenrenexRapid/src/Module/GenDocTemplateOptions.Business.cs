@@ -414,8 +414,8 @@ namespace Renrenex.Rapid.Module
 
         public bool NoNeedForSaving()
         {
-            // Returns true when the object is new or has no unsaved changes.
-            return IsNew || !IsDirty;
+            // Returns true when the object, new or not, has no unsaved changes.
+            return !IsDirty;
         }
 
         protected override void AddAuthorizationRules()
