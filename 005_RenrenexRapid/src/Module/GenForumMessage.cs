@@ -766,7 +766,7 @@ namespace Renrenex.Rapid.Module
                     cm.CommandText = "UI_ForumMessage_Create";
 				cm.Parameters.AddWithValue("@LastModUserId", _LastModUserId); 
 				cm.Parameters.AddWithValue("@ForumId", _ForumId); 
-				cm.Parameters.AddWithValue("@ParentMessageId", _ParentMessageId); 
+				cm.Parameters.AddWithValue("@ParentMessageId", (object)_ParentMessageId ?? DBNull.Value); 
 				cm.Parameters.AddWithValue("@Type", _Type); 
 				cm.Parameters.AddWithValue("@Subject", _Subject); 
 				cm.Parameters.AddWithValue("@Message", _Message); 
@@ -860,7 +860,7 @@ namespace Renrenex.Rapid.Module
 				cm.Parameters.AddWithValue("@Timestamp", _Timestamp); 
 				cm.Parameters.AddWithValue("@LastModUserId", _LastModUserId); 
 				cm.Parameters.AddWithValue("@ForumId", _ForumId); 
-				cm.Parameters.AddWithValue("@ParentMessageId", _ParentMessageId); 
+				cm.Parameters.AddWithValue("@ParentMessageId", (object)_ParentMessageId ?? DBNull.Value); 
 				cm.Parameters.AddWithValue("@Type", _Type); 
 				cm.Parameters.AddWithValue("@Subject", _Subject); 
 				cm.Parameters.AddWithValue("@Message", _Message); 
