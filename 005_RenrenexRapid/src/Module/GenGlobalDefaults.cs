@@ -278,7 +278,7 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public bool NoNeedForSaving()
         {
-            return (IsNew || !IsDirty);
+            return !IsDirty;
         }
 
         #endregion
