@@ -193,15 +193,15 @@ namespace Renrenex.Rapid.Module
         #region "Id Handling"
       
         /// <summary>
-        /// These fields are static and shared by every instance; the lock makes each
+        /// The counter and lock fields are static and shared by every instance; the lock makes each
         /// read-and-decrement of the counter a single step.
         /// </summary>
-        protected static int _idValue;
+        protected int _idValue;
         protected static int _lastId = -1;
         protected static object _lastLockObject = new object();
         protected override object GetIdValue()
         {
-          return _lastId;
+          return _idValue;
         }
 
         protected void SetNewId()
