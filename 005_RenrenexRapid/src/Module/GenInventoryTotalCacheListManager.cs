@@ -179,9 +179,17 @@ namespace Renrenex.Rapid.Module
             
 			// In order to improve reliability, we will first check to see if a writer is waiting for the lock. If so, we pass
 			// on updating this time so a NOLOCK error isn't raised
-			rwLock.AcquireReaderLock(0);
-			bool writerWaiting = !rwLock.IsReaderLockHeld;
-			rwLock.ReleaseReaderLock();
+			bool writerWaiting;
+			try
+			{
+				rwLock.AcquireReaderLock(0);
+				writerWaiting = !rwLock.IsReaderLockHeld;
+				rwLock.ReleaseReaderLock();
+			}
+			catch(ApplicationException)
+			{
+				writerWaiting = true;
+			}
 			if(writerWaiting)
 			{
 				// We'll quickly acquire and release the lock to let the writer work and leave, so we don't keep trying to
