@@ -84,6 +84,7 @@ namespace Renrenex.Rapid.Module {
 				this.Add(cloneItem);
 			}
 			RaiseListChangedEvents = true;
+			ResetBindings();
 		}
 		
 		
@@ -158,8 +159,8 @@ namespace Renrenex.Rapid.Module {
             #region Command Method
             
             protected virtual void AddParameters(SqlCommand cm) {
-                // ProdId is passed as given; a null value goes in with no explicit type.
-                cm.Parameters.AddWithValue("@ProdId", ProdId);
+                // ProdId is passed as given; a null value goes in as a database null.
+                cm.Parameters.AddWithValue("@ProdId", ProdId.HasValue ? (object)ProdId.Value : DBNull.Value);
                 // Int parameter sent as input/output with no input value; the procedure returns
                 // the product's default location in it.
                 SqlParameter param = new SqlParameter("@DefaultLocationId", SqlDbType.Int);
