@@ -542,6 +542,8 @@ namespace Renrenex.Rapid.Module
 
         protected virtual void InsertBody(SqlConnection cn)
         {
+            DoBeforeSaveServer(cn);
+
             using (var cm = cn.CreateCommand())
             {
                 cm.CommandType = CommandType.StoredProcedure;
@@ -583,6 +585,7 @@ namespace Renrenex.Rapid.Module
                 _LastModDttm = new Csla.SmartDate((DateTime)cm.Parameters["@newLastModDttm"].Value);
             }
             MarkOld();
+            DoAfterSaveServer(cn);
         }
 
         internal virtual void Update(SqlConnection cn)
