@@ -640,6 +640,8 @@ namespace Renrenex.Rapid.Module
 		/// <param name="cn">An open Connection that can be used to update or insert the object</param>
 		protected virtual void InsertBody(SqlConnection cn)
 		{
+			DoBeforeSaveServer(cn);
+
 			using (SqlCommand cm = cn.CreateCommand())
 			{
 				cm.CommandType = CommandType.StoredProcedure;
@@ -667,6 +669,8 @@ namespace Renrenex.Rapid.Module
 				_LastModDttm =  new SmartDate((DateTime) cm.Parameters["@newLastModDttm"].Value);
 			}
 			MarkOld();
+
+			DoAfterSaveServer(cn);
 		}
 
 		/// <summary>
