@@ -331,12 +331,12 @@ namespace Renrenex.Rapid.Module
 
 		internal virtual void Insert()
 		{
-			base.DataPortal_Insert();
+			DataPortal_Insert();
 		}
 
 		internal virtual void Update()
 		{
-			base.DataPortal_Update();
+			DataPortal_Update();
 		}
 
 		#endregion
