@@ -470,6 +470,7 @@ namespace Renrenex.Rapid.Module
 
         protected virtual void InsertBody(SqlConnection cn)
         {
+            DoBeforeSaveServer(cn);
             using (SqlCommand cm = cn.CreateCommand())
             {
                 cm.CommandType = CommandType.StoredProcedure;
@@ -501,6 +502,7 @@ namespace Renrenex.Rapid.Module
             }
             // From here on IsNew is false, so the next save of this object runs Update.
             this.MarkOld();
+            DoAfterSaveServer(cn);
         }
 
 
