@@ -166,9 +166,17 @@ namespace Renrenex.Rapid.Module
         {
             bool retVal = false;
 
-            rwLock.AcquireReaderLock(0);
-            bool readerLockHeld = rwLock.IsReaderLockHeld;
-            rwLock.ReleaseReaderLock();
+            bool readerLockHeld = false;
+            try
+            {
+                rwLock.AcquireReaderLock(0);
+                readerLockHeld = rwLock.IsReaderLockHeld;
+                rwLock.ReleaseReaderLock();
+            }
+            catch (ApplicationException)
+            {
+                readerLockHeld = false;
+            }
 
             if (!readerLockHeld)
             {
