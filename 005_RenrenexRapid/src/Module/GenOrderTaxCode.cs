@@ -541,6 +541,7 @@ namespace Renrenex.Rapid.Module
 
 	  protected virtual void InsertBody(SqlConnection cn)
 	  {
+		 DoBeforeSaveServer(cn);
 		 using (SqlCommand cm = cn.CreateCommand())
 		 {
 			cm.CommandType = CommandType.StoredProcedure;
@@ -585,6 +586,7 @@ namespace Renrenex.Rapid.Module
 			_LastModDttm = new SmartDate((DateTime)cm.Parameters["@newLastModDttm"].Value);
 		 }
 		 MarkOld();
+		 DoAfterSaveServer(cn);
 	  }
 	  #endregion // Insert
 
