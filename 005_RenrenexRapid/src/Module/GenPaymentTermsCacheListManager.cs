@@ -243,9 +243,17 @@ namespace Renrenex.Rapid.Module
             //This is just to see if there is already a write lock on this.
             //That would mean that somebody is updating it.
             //If so, we just want to wait until they are done and then return false (so no events are raised).
-            rwLock.AcquireReaderLock(0);
-            bool reentranceFailed = !rwLock.IsReaderLockHeld;
-            rwLock.ReleaseReaderLock();
+            bool reentranceFailed;
+            try
+            {
+                rwLock.AcquireReaderLock(0);
+                reentranceFailed = !rwLock.IsReaderLockHeld;
+                rwLock.ReleaseReaderLock();
+            }
+            catch (ApplicationException)
+            {
+                reentranceFailed = true;
+            }
 
             if (reentranceFailed)
             {
