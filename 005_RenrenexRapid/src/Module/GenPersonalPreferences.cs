@@ -640,9 +640,8 @@ namespace Renrenex.Rapid.Module
                 cm.Parameters.AddWithValue("@UseOnlineHelp", _UseOnlineHelp);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_PersonalPreferences_Create", "@UseOnlineHelp", this.UseOnlineHelp);
                 
-                // When LanguageChoice is null, AddWithValue receives a null value rather than
-                // DBNull.Value.
-                cm.Parameters.AddWithValue("@LanguageChoice", _LanguageChoice);
+                // When LanguageChoice is null, DBNull.Value is passed in its place.
+                cm.Parameters.AddWithValue("@LanguageChoice", (object)_LanguageChoice ?? DBNull.Value);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_PersonalPreferences_Create", "@LanguageChoice", this.LanguageChoice);
 
 
@@ -747,7 +746,7 @@ namespace Renrenex.Rapid.Module
                     cm.Parameters.AddWithValue("@UseOnlineHelp", _UseOnlineHelp);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_PersonalPreferences_Update", "@UseOnlineHelp", this.UseOnlineHelp);
                     
-                    cm.Parameters.AddWithValue("@LanguageChoice", _LanguageChoice);
+                    cm.Parameters.AddWithValue("@LanguageChoice", (object)_LanguageChoice ?? DBNull.Value);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_PersonalPreferences_Update", "@LanguageChoice", this.LanguageChoice);
 
 
