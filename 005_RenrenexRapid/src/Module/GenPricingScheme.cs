@@ -591,6 +591,8 @@ ValidationRules.AddRule(CommonRules.StringRequired, "Name");
 
 		protected virtual void InsertBody(SqlConnection cn)
 		{
+			DoBeforeSaveServer(cn);
+			
 			using (SqlCommand cm = cn.CreateCommand())
 			{
 				cm.CommandType = CommandType.StoredProcedure;
@@ -621,6 +623,8 @@ UsageTracker.Instance.QueueUpField("BASE_PricingScheme_Create", "@CurrencyId", C
 			// After insert the object is old, so a later save goes to Update with the id and
 			// timestamp from the database.
 			MarkOld();
+			
+			DoAfterSaveServer(cn);
 		}
 		#endregion
 		
