@@ -1217,9 +1217,9 @@ namespace Renrenex.Rapid.Module
 		protected virtual void UpdateAttachmentsBeforeSave(SqlConnection cn)
 		{
 			if (_UpdateAttachments == null) return;
-			foreach (FileAttachment attach in _UpdateAttachments)
+			for (int i = 0; i < _UpdateAttachments.Count; ++i)
 			{
-				attach.Save();
+				_UpdateAttachments[i] = _UpdateAttachments[i].Save();
 			}
 
 			serverToDeleteAttachmentIds = new List<int>();
@@ -1416,9 +1416,8 @@ namespace Renrenex.Rapid.Module
 		}
 
 		/// <summary>
-		/// The rights are checked in this order: delete, then add, then edit. A deleted object is
-		/// judged only by CanDeleteObject, and a new one only by CanAddObject. Everything else must
-		/// pass CanEditObject.
+		/// The rights are checked in this order: delete, then add, then edit. Every object, new and
+		/// deleted ones too, must also pass CanEditObject, so adding a product needs the edit right.
 		/// </summary>
 		public override Product Save()
 		{
