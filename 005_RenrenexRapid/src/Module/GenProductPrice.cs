@@ -526,7 +526,7 @@ namespace Renrenex.Rapid.Module
         cm.Parameters.AddWithValue("@ProdId", parent.ProdId);
         cm.Parameters.AddWithValue("@PricingSchemeId", _PricingSchemeId);
         UsageTracker.Instance.QueueUpField("BASE_ProductPrice_Create", "@PricingSchemeId", PricingSchemeId);
-        cm.Parameters.AddWithValue("@UnitPrice", _UnitPrice);
+        cm.Parameters.AddWithValue("@UnitPrice", (object)_UnitPrice ?? DBNull.Value);
         UsageTracker.Instance.QueueUpField("BASE_ProductPrice_Create", "@UnitPrice", UnitPrice);
 
         SqlParameter newIdParam =
@@ -580,7 +580,7 @@ namespace Renrenex.Rapid.Module
     cm.Parameters.AddWithValue("@ProdId", parent.ProdId);
     cm.Parameters.AddWithValue("@PricingSchemeId", _PricingSchemeId);
     UsageTracker.Instance.QueueUpField("BASE_ProductPrice_Update", "@PricingSchemeId", PricingSchemeId);
-    cm.Parameters.AddWithValue("@UnitPrice", _UnitPrice);
+    cm.Parameters.AddWithValue("@UnitPrice", (object)_UnitPrice ?? DBNull.Value);
     UsageTracker.Instance.QueueUpField("BASE_ProductPrice_Update", "@UnitPrice", UnitPrice);
 
         SqlParameter newTimestampParam =
