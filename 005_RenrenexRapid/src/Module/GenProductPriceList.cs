@@ -132,6 +132,7 @@ namespace Renrenex.Rapid.Module
       RaiseListChangedEvents = false;
       // Reset all collection properties that would lead to loading marked for delete items.
       this.Clear();
+      DeletedList.Clear();
 
         while (dr.Read())
         {
