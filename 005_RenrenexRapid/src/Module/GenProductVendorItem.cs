@@ -472,7 +472,7 @@ namespace Renrenex.Rapid.Module
                 UsageTracker.Instance.QueueUpField("BASE_ProductVendorItem_Create", "@VendorId", VendorId);
                 cm.Parameters.AddWithValue("@VendorItemCode", _VendorItemCode);
                 UsageTracker.Instance.QueueUpField("BASE_ProductVendorItem_Create", "@VendorItemCode", VendorItemCode);
-                cm.Parameters.AddWithValue("@Cost", _Cost);
+                cm.Parameters.AddWithValue("@Cost", (object)_Cost ?? DBNull.Value);
                 UsageTracker.Instance.QueueUpField("BASE_ProductVendorItem_Create", "@Cost", Cost);
 
                 var pk = new SqlParameter("@newId", SqlDbType.Int);
@@ -518,7 +518,7 @@ namespace Renrenex.Rapid.Module
                 UsageTracker.Instance.QueueUpField("BASE_ProductVendorItem_Update", "@VendorId", VendorId);
                 cm.Parameters.AddWithValue("@VendorItemCode", _VendorItemCode);
                 UsageTracker.Instance.QueueUpField("BASE_ProductVendorItem_Update", "@VendorItemCode", VendorItemCode);
-                cm.Parameters.AddWithValue("@Cost", _Cost);
+                cm.Parameters.AddWithValue("@Cost", (object)_Cost ?? DBNull.Value);
                 UsageTracker.Instance.QueueUpField("BASE_ProductVendorItem_Update", "@Cost", Cost);
 
                 var pkTimestamp = new SqlParameter("@newTimestamp", SqlDbType.Timestamp);
