@@ -1690,10 +1690,10 @@ namespace Renrenex.Rapid.Module
 		
 		public bool NoNeedForSaving()
 		{
-			// Saving is skipped for a new object, for an object with no changes, or when a loaded
+			// Saving is skipped for an object with no changes, or when a loaded
 			// version that is not the latest is being viewed. For example, with MaxVersion 5 and
 			// Version 3 this returns true.
-			return this.IsNew || !this.IsDirty || (MaxVersion > 0 && this.Version != MaxVersion);
+			return !this.IsDirty || (MaxVersion > 0 && this.Version != MaxVersion);
 		}
 		
 		
