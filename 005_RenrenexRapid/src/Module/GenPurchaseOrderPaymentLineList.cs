@@ -120,6 +120,7 @@ namespace   Renrenex.Rapid.Module {
             RaiseListChangedEvents = false;
             // Clears existing lines first so a refetch does not duplicate rows.
             Clear();
+            DeletedList.Clear();
             while( dr.Read() )
                 Add( PurchaseOrderPaymentLine.GetPurchaseOrderPaymentLine( dr ) );
             RaiseListChangedEvents = true;
