@@ -696,7 +696,7 @@ namespace Renrenex.Rapid.Module
 				cm.Parameters.AddWithValue("@AddressRemarks", _AddressRemarks);
                 UsageTracker.Instance.QueueUpField("BASE_ReceivingAddress_Create", "@AddressRemarks", AddressRemarks);
 				
-				cm.Parameters.AddWithValue("@AddressType", _AddressType);
+				cm.Parameters.AddWithValue("@AddressType", (object)_AddressType ?? DBNull.Value);
                 UsageTracker.Instance.QueueUpField("BASE_ReceivingAddress_Create", "@AddressType", AddressType);
 				
 
@@ -799,7 +799,7 @@ namespace Renrenex.Rapid.Module
 					cm.Parameters.AddWithValue("@AddressRemarks", _AddressRemarks);
                     UsageTracker.Instance.QueueUpField("BASE_ReceivingAddress_Update", "@AddressRemarks", AddressRemarks);
                     
-					cm.Parameters.AddWithValue("@AddressType", _AddressType);
+					cm.Parameters.AddWithValue("@AddressType", (object)_AddressType ?? DBNull.Value);
                     UsageTracker.Instance.QueueUpField("BASE_ReceivingAddress_Update", "@AddressType", AddressType);
                     
 
