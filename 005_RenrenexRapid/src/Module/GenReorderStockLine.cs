@@ -614,7 +614,7 @@ namespace Renrenex.Rapid.Module
                 UsageTracker.Instance.QueueUpField("", "@Description", Description);
                 cm.Parameters.AddWithValue("@QuantityOnHand", _QuantityOnHand);
                 UsageTracker.Instance.QueueUpField("", "@QuantityOnHand", QuantityOnHand);
-                cm.Parameters.AddWithValue("@ReorderPoint", _ReorderPoint);
+                cm.Parameters.AddWithValue("@ReorderPoint", (object)_ReorderPoint ?? DBNull.Value);
                 UsageTracker.Instance.QueueUpField("", "@ReorderPoint", ReorderPoint);
                 cm.Parameters.AddWithValue("@ReorderQuantity", _ReorderQuantity);
                 UsageTracker.Instance.QueueUpField("", "@ReorderQuantity", ReorderQuantity);
@@ -663,7 +663,7 @@ namespace Renrenex.Rapid.Module
                 UsageTracker.Instance.QueueUpField("", "@Description", Description);
                 cm.Parameters.AddWithValue("@QuantityOnHand", _QuantityOnHand);
                 UsageTracker.Instance.QueueUpField("", "@QuantityOnHand", QuantityOnHand);
-                cm.Parameters.AddWithValue("@ReorderPoint", _ReorderPoint);
+                cm.Parameters.AddWithValue("@ReorderPoint", (object)_ReorderPoint ?? DBNull.Value);
                 UsageTracker.Instance.QueueUpField("", "@ReorderPoint", ReorderPoint);
                 cm.Parameters.AddWithValue("@ReorderQuantity", _ReorderQuantity);
                 UsageTracker.Instance.QueueUpField("", "@ReorderQuantity", ReorderQuantity);
