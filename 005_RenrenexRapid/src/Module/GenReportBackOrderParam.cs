@@ -3251,7 +3251,7 @@ namespace Renrenex.Rapid.Module {
             // The insert creates a new settings record from this object's current state. Copying
             // its metadata back afterwards gives this object the id the store assigned.
             SavedReportSettings r = GetReportSettings();
-            r.Save();
+            r = r.Save();
             UpdateMetadataFromSavedReportSettings(r);
         }
 
