@@ -1572,7 +1572,7 @@ public virtual void UpdateDataAfterLoading()
     protected virtual void DataPortal_InsertBody()
     {
       SavedReportSettings savedsetting = GetReportSettings();
-      savedsetting.Save();
+      savedsetting = savedsetting.Save();
       UpdateMetadataFromSavedReportSettings(savedsetting);
 
     }
