@@ -178,6 +178,7 @@ namespace Renrenex.Rapid.Module
         public virtual void ShowHideGroupSections(ReportInventoryByLocationParam pm, CrystalDecisions.CrystalReports.Engine.ReportDocument report)
         {
             string[] groups = GetGroupByColumns(pm.GroupBy);
+            if (groups == null) groups = new string[0];
 
             bool showGroup1 = groups.Length >= 1;
             bool showGroup2 = groups.Length >= 2;
