@@ -1590,7 +1590,7 @@ namespace Renrenex.Rapid.Module
       // The new row is built from the current values and saved. Its id, timestamp and modifier
       // data are then copied back, so that later updates and deletes target this row.
       Renrenex.Rapid.Module.SavedReportSettings newRecord = GetReportSettings();
-      newRecord.Save();
+      newRecord = newRecord.Save();
       UpdateMetadataFromSavedReportSettings(newRecord);
     }
 
