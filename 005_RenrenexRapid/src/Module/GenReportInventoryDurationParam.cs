@@ -2416,7 +2416,7 @@ namespace Renrenex.Rapid.Module
 			// and the metadata refresh below copies it back.
 			SavedReportSettings s = GetReportSettings();
 			
-			s.Save();
+			s = s.Save();
 			
 			// Refreshes the id and modification fields from the stored settings, so a later update
 			// or delete targets the right row.
