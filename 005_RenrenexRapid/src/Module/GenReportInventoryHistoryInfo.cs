@@ -136,6 +136,8 @@ namespace Renrenex.Rapid.Module {
 
     public virtual void ShowHideGroupSections(ReportInventoryHistoryParam pm, CrystalDecisions.CrystalReports.Engine.ReportDocument report) {
       string[] groupByColumns = GetGroupByColumns(pm.GroupBy);
+      if (groupByColumns == null)
+        groupByColumns = new string[0];
       // No group columns suppress both group levels. One column (Item or Transaction Type) shows
       // level 1 and suppresses level 2. The GroupBy options here never produce two, so level 2
       // stays suppressed.
