@@ -891,7 +891,7 @@ namespace Renrenex.Rapid.Module
         {
             // An insert always builds a fresh settings record from the current values.
             SavedReportSettings s = GetReportSettings();
-            s.Save();
+            s = s.Save();
             // Copies the stored record's metadata back onto this object after the save.
             UpdateMetadataFromSavedReportSettings(s);
         }
