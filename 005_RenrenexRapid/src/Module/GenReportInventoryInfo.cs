@@ -204,7 +204,7 @@ namespace Renrenex.Rapid.Module
         {
             // GroupBy None yields an empty array, which suppresses both group levels. Location
             // grouping shows both levels, and Category grouping shows only the first.
-            string[] groupByColumns = GetGroupByColumns(pm.GroupBy);
+            string[] groupByColumns = GetGroupByColumns(pm.GroupBy) ?? new string[0];
             bool groupByAtLeast1 = (groupByColumns.Length >= 1);
             bool groupByAtLeast2 = (groupByColumns.Length >= 2);
 
