@@ -243,24 +243,24 @@ namespace Renrenex.Rapid.Module
             {
                 // Parameter names must match those declared by the stored procedure; each filter
                 // is passed even when it has no value.
-                cm.Parameters.AddWithValue("@CategoryId", (object)CategoryId); 
-                cm.Parameters.AddWithValue("@ProdId", (object)ProdId); 
-                cm.Parameters.AddWithValue("@ProductCustom1", (object)ProductCustom1); 
-                cm.Parameters.AddWithValue("@ProductCustom2", (object)ProductCustom2); 
-                cm.Parameters.AddWithValue("@ProductCustom3", (object)ProductCustom3); 
-                cm.Parameters.AddWithValue("@ProductCustom4", (object)ProductCustom4); 
-                cm.Parameters.AddWithValue("@ProductCustom5", (object)ProductCustom5); 
-                cm.Parameters.AddWithValue("@ProductCustom6", (object)ProductCustom6); 
-                cm.Parameters.AddWithValue("@ProductCustom7", (object)ProductCustom7); 
-                cm.Parameters.AddWithValue("@ProductCustom8", (object)ProductCustom8); 
-                cm.Parameters.AddWithValue("@ProductCustom9", (object)ProductCustom9); 
-                cm.Parameters.AddWithValue("@ProductCustom10", (object)ProductCustom10); 
-                cm.Parameters.AddWithValue("@LocationId", (object)LocationId); 
-                cm.Parameters.AddWithValue("@Sublocation", (object)Sublocation); 
-                // With a value, the SmartDate's database value is sent; without one, the empty
-                // nullable is passed as is.
-                cm.Parameters.AddWithValue("@InventoryMovementDateFrom", !InventoryMovementDateFrom.HasValue ? (object)InventoryMovementDateFrom : InventoryMovementDateFrom.Value.DBValue); 
-                cm.Parameters.AddWithValue("@InventoryMovementDateTo", !InventoryMovementDateTo.HasValue ? (object)InventoryMovementDateTo : InventoryMovementDateTo.Value.DBValue); 
+                cm.Parameters.AddWithValue("@CategoryId", (object)CategoryId ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@ProdId", (object)ProdId ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@ProductCustom1", (object)ProductCustom1 ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@ProductCustom2", (object)ProductCustom2 ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@ProductCustom3", (object)ProductCustom3 ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@ProductCustom4", (object)ProductCustom4 ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@ProductCustom5", (object)ProductCustom5 ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@ProductCustom6", (object)ProductCustom6 ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@ProductCustom7", (object)ProductCustom7 ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@ProductCustom8", (object)ProductCustom8 ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@ProductCustom9", (object)ProductCustom9 ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@ProductCustom10", (object)ProductCustom10 ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@LocationId", (object)LocationId ?? DBNull.Value); 
+                cm.Parameters.AddWithValue("@Sublocation", (object)Sublocation ?? DBNull.Value); 
+                // With a value, the SmartDate's database value is sent; without one, a database
+                // null is passed.
+                cm.Parameters.AddWithValue("@InventoryMovementDateFrom", !InventoryMovementDateFrom.HasValue ? DBNull.Value : InventoryMovementDateFrom.Value.DBValue); 
+                cm.Parameters.AddWithValue("@InventoryMovementDateTo", !InventoryMovementDateTo.HasValue ? DBNull.Value : InventoryMovementDateTo.Value.DBValue); 
             }
 
             // Exract output paramter values.
