@@ -1506,7 +1506,7 @@ namespace Renrenex.Rapid.Module {
 
 		protected virtual void DataPortal_InsertBody() {
             var savedReportSettings = GetReportSettings();
-            savedReportSettings.Save();
+            savedReportSettings = savedReportSettings.Save();
 		    // After insert the new record's id is copied back here, so a later DeleteSelf or
 		    // update finds the stored row; without this _SavedReportSettingsId would stay zero.
 		    UpdateMetadataFromSavedReportSettings(savedReportSettings);
