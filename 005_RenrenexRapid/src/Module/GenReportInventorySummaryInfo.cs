@@ -225,8 +225,8 @@ namespace Renrenex.Rapid.Module
         public virtual void ShowHideGroupSections(ReportInventorySummaryParam pm, ReportDocument report)
         {
             string[] groupByColumns = GetGroupByColumns(pm.GroupBy);
-            bool isGroup1Set = groupByColumns.Length >= 1;
-            bool isGroup2Set = groupByColumns.Length >= 2;
+            bool isGroup1Set = groupByColumns != null && groupByColumns.Length >= 1;
+            bool isGroup2Set = groupByColumns != null && groupByColumns.Length >= 2;
 
             // First Grouping
             report.ReportDefinition.Sections["GroupHeaderSection1"].SectionFormat.EnableSuppress = !isGroup1Set;
