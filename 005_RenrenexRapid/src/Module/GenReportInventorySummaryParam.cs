@@ -1878,7 +1878,7 @@ namespace Renrenex.Rapid.Module
 			// The new record is built from the current options. Its saved key and audit fields are
 			// then copied back, so later updates find it.
 			SavedReportSettings s = GetReportSettings();
-			s.Save();
+			s = s.Save();
 			UpdateMetadataFromSavedReportSettings(s);
 		}
 
