@@ -545,8 +545,8 @@ namespace Renrenex.Rapid.Module
 		public virtual void ShowHideGroupSections(ReportPOStatusParam pm, ReportDocument report)
 		{
 			string[] groupByCols = GetGroupByColumns(pm.GroupBy);
-			bool hasGroup1 = groupByCols.Length >= 1;
-			bool hasGroup2 = groupByCols.Length >= 2;
+			bool hasGroup1 = groupByCols != null && groupByCols.Length >= 1;
+			bool hasGroup2 = groupByCols != null && groupByCols.Length >= 2;
 			
 			report.ReportDefinition.Sections["GroupHeaderSection1"].SectionFormat.EnableSuppress = !hasGroup1;
 			report.ReportDefinition.Sections["GroupFooterSection1"].SectionFormat.EnableSuppress = !hasGroup1;
@@ -1405,7 +1405,7 @@ namespace Renrenex.Rapid.Module
 		}
 		/// <summary>
 		/// GroupBy.None returns an empty array, and any value outside the enum returns null.
-		/// Callers treat these two cases differently.
+		/// Callers treat null like GroupBy.None.
 		/// </summary>
 		public virtual string[] GetGroupByColumns(int groupBy)
 		{
