@@ -120,6 +120,7 @@ namespace Renrenex.Rapid.Module
                 Add(newItem);
             }
             RaiseListChangedEvents = true;
+            ResetBindings();
         }
 
         /// <summary>
