@@ -241,6 +241,9 @@ namespace Renrenex.Rapid.Module
         {
             string[] groupColumns = GetGroupByColumns(pm.GroupBy);
 
+            if (groupColumns == null)
+                groupColumns = new string[] { };
+
             bool groupOneExists = (groupColumns.Length >= 1);
             bool groupTwoExists = (groupColumns.Length >= 2);
 
