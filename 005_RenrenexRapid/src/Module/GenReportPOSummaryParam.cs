@@ -2099,7 +2099,7 @@ namespace Renrenex.Rapid.Module
         protected virtual void DataPortal_InsertBody()
         {
             SavedReportSettings s = GetReportSettings();
-            s.Save();
+            s = s.Save();
             this.UpdateMetadataFromSavedReportSettings(s);
         }
 
