@@ -189,6 +189,10 @@ namespace Renrenex.Rapid.Module
       public virtual void ShowHideGroupSections(ReportPriceListParam pm, ReportDocument report)
       {
          String[] groupColumns = GetGroupByColumns(pm.GroupBy);
+         if (groupColumns == null)
+         {
+            groupColumns = new String[0];
+         }
 
          bool isGroup1Shown = groupColumns.Length >= 1;
          bool isGroup2Shown = groupColumns.Length >= 2;
