@@ -228,8 +228,8 @@ namespace Renrenex.Rapid.Module
         public virtual void ShowHideGroupSections(ReportProductCostParam pm, ReportDocument report)
         {
             string[] groupByCols = GetGroupByColumns(pm.GroupBy);
-            bool showSection1 = groupByCols.Length >= 1;
-            bool showSection2 = groupByCols.Length >= 2;
+            bool showSection1 = groupByCols != null && groupByCols.Length >= 1;
+            bool showSection2 = groupByCols != null && groupByCols.Length >= 2;
             report.ReportDefinition.Sections["GroupHeaderSection1"].SectionFormat.EnableSuppress = !showSection1;
             report.ReportDefinition.Sections["GroupFooterSection1"].SectionFormat.EnableSuppress = !showSection1;
             report.ReportDefinition.Sections["GroupHeaderSection2"].SectionFormat.EnableSuppress = !showSection2;
