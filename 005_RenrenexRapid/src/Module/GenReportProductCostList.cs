@@ -108,6 +108,7 @@ namespace Renrenex.Rapid.Module
                 Add(nItem);
             }
             RaiseListChangedEvents = true;
+            ResetBindings();
         }
 
 
