@@ -2272,7 +2272,7 @@ namespace Renrenex.Rapid.Module
         { 
             // An insert always builds fresh settings. The id this object held before is not used.
             SavedReportSettings s = GetReportSettings();
-            s.Save();
+            s = s.Save();
             // The saved settings now carry the values the store assigned, such as the id and the
             // last-modified data. Copying them back lets later updates and deletes target that
             // row.
