@@ -276,6 +276,8 @@ namespace Renrenex.Rapid.Module
             // one column, so sections 1 are shown and sections 2 suppressed. None gives zero
             // columns, so all four are suppressed.
             string[] tmpCols = GetGroupByColumns(pm.GroupBy);
+            if (tmpCols == null)
+                tmpCols = new string[0];
             bool showLH1 = (tmpCols.Length >= 1);
             bool showLH2 = (tmpCols.Length >= 2);
 
