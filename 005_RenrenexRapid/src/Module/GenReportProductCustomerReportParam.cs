@@ -3139,7 +3139,7 @@ namespace Renrenex.Rapid.Module
 				// metadata copied back. This gives this object the new SavedReportSettingsId and
 				// modification stamps.
 				SavedReportSettings savedReportObj = this.GetReportSettings();
-				savedReportObj.Save();
+				savedReportObj = savedReportObj.Save();
 				this.UpdateMetadataFromSavedReportSettings(savedReportObj);
 			}
 			
