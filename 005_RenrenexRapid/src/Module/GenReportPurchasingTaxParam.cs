@@ -2038,7 +2038,7 @@ namespace Renrenex.Rapid.Module
 		protected virtual void DataPortal_InsertBody()
 		{
 			SavedReportSettings savedReportSettings = GetReportSettings();
-			savedReportSettings.Save();
+			savedReportSettings = savedReportSettings.Save();
 			UpdateMetadataFromSavedReportSettings(savedReportSettings);
 		}
 
