@@ -95,6 +95,7 @@ public class GenReportSalesByProductList : BusinessListBase<ReportSalesByProduct
             Add(itemClone);
         }
         RaiseListChangedEvents = true;
+        ResetBindings();
     }
 
     #endregion
