@@ -88,6 +88,7 @@ namespace Renrenex.Rapid.Module
                 this.Add(item);
             }
             this.RaiseListChangedEvents = true;
+            this.ResetBindings();
         }
         #endregion
 
