@@ -1420,7 +1420,7 @@ namespace Renrenex.Rapid.Module
 			// Stores a new settings record, then copies its id and modification stamp back so
 			// later updates and deletes address that row.
 			var savedReport = GetReportSettings();
-			savedReport.Save();
+			savedReport = savedReport.Save();
 			UpdateMetadataFromSavedReportSettings(savedReport);
 		}
 
