@@ -210,6 +210,10 @@ namespace Renrenex.Rapid.Module
             // One group column enables the first header/footer pair, and two enable both pairs.
             // The section names must exist in the report file.
             string[] groupByColumns = GetGroupByColumns(pm.GroupBy);
+            if (groupByColumns == null)
+            {
+                groupByColumns = new string[0];
+            }
             bool isGroupByBeingUsed = (groupByColumns.Length >= 1);
             bool isGroupBy2BeingUsed = (groupByColumns.Length >= 2);
 
