@@ -2538,7 +2538,7 @@ namespace Renrenex.Rapid.Module
             SavedReportSettings newObj = GetReportSettings();
             // The stored record is saved first, and its saved state, which includes the new id, is
             // then copied back into this object.
-            newObj.Save();
+            newObj = newObj.Save();
 
             // Get data stored by save.
             UpdateMetadataFromSavedReportSettings(newObj);
