@@ -193,6 +193,8 @@ namespace Renrenex.Rapid.Module
 		public virtual void ShowHideGroupSections(ReportVendorListParam pm, ReportDocument report)
 		{
 			string[] groupByColumns = this.GetGroupByColumns(pm.GroupBy);
+			if (groupByColumns == null)
+				groupByColumns = new string[0];
 			// One group-by column enables only level 1, and two enable both levels. GroupBy.None
 			// maps to an empty array, so all four sections are suppressed.
 			bool group1 = groupByColumns.Length >= 1;
