@@ -192,23 +192,23 @@ namespace Renrenex.Rapid.Module
 			}
 			protected virtual void AddParameters(SqlCommand cm)
 			{
-				cm.Parameters.AddWithValue("@PaymentTermsId", this.PaymentTermsId);
-				cm.Parameters.AddWithValue("@OrderTaxCodeId", this.OrderTaxCodeId);
-				cm.Parameters.AddWithValue("@CurrencyId", this.CurrencyId);
-				cm.Parameters.AddWithValue("@City", this.City);
-				cm.Parameters.AddWithValue("@State", this.State);
-				cm.Parameters.AddWithValue("@PostalCode", this.PostalCode);
-				cm.Parameters.AddWithValue("@Country", this.Country);
-				cm.Parameters.AddWithValue("@VendorCustom1", this.VendorCustom1);
-				cm.Parameters.AddWithValue("@VendorCustom2", this.VendorCustom2);
-				cm.Parameters.AddWithValue("@VendorCustom3", this.VendorCustom3);
-				cm.Parameters.AddWithValue("@VendorCustom4", this.VendorCustom4);
-				cm.Parameters.AddWithValue("@VendorCustom5", this.VendorCustom5);
-				cm.Parameters.AddWithValue("@VendorCustom6", this.VendorCustom6);
-				cm.Parameters.AddWithValue("@VendorCustom7", this.VendorCustom7);
-				cm.Parameters.AddWithValue("@VendorCustom8", this.VendorCustom8);
-				cm.Parameters.AddWithValue("@VendorCustom9", this.VendorCustom9);
-				cm.Parameters.AddWithValue("@VendorCustom10", this.VendorCustom10);
+				cm.Parameters.AddWithValue("@PaymentTermsId", (object)this.PaymentTermsId ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@OrderTaxCodeId", (object)this.OrderTaxCodeId ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@CurrencyId", (object)this.CurrencyId ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@City", (object)this.City ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@State", (object)this.State ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@PostalCode", (object)this.PostalCode ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@Country", (object)this.Country ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@VendorCustom1", (object)this.VendorCustom1 ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@VendorCustom2", (object)this.VendorCustom2 ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@VendorCustom3", (object)this.VendorCustom3 ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@VendorCustom4", (object)this.VendorCustom4 ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@VendorCustom5", (object)this.VendorCustom5 ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@VendorCustom6", (object)this.VendorCustom6 ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@VendorCustom7", (object)this.VendorCustom7 ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@VendorCustom8", (object)this.VendorCustom8 ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@VendorCustom9", (object)this.VendorCustom9 ?? DBNull.Value);
+				cm.Parameters.AddWithValue("@VendorCustom10", (object)this.VendorCustom10 ?? DBNull.Value);
 			}
 			public virtual void ExtractOutputParameters(SqlCommand cm)
 			{
