@@ -1110,7 +1110,7 @@ namespace Renrenex.Rapid.Module
 		protected virtual void DataPortal_InsertBody()
 		{
 			SavedReportSettings s = GetReportSettings();
-			s.Save();
+			s = s.Save();
 			UpdateMetadataFromSavedReportSettings(s);
 			
 
