@@ -218,6 +218,10 @@ namespace Renrenex.Rapid.Module
 		public virtual void ShowHideGroupSections(ReportVendorProductListParam pm, ReportDocument report)
 		{
 			string[] GroupByArray = GetGroupByColumns(pm.GroupBy);
+			if (GroupByArray == null)
+			{
+				GroupByArray = new string[0];
+			}
 
 			bool showGroup1 = (GroupByArray.Length >= 1);
 			bool showGroup2 = (GroupByArray.Length >= 2);
