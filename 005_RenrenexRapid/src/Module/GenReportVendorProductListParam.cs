@@ -1613,7 +1613,7 @@ namespace Renrenex.Rapid.Module
 		protected virtual void DataPortal_InsertBody()
 		{
             SavedReportSettings s = GetReportSettings();
-            s.Save();
+            s = s.Save();
             UpdateMetadataFromSavedReportSettings(s);
 		}
 
