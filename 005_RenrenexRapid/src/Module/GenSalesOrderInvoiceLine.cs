@@ -761,11 +761,11 @@ namespace Renrenex.Rapid.Module
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Create", "@ItemTaxCodeId", this.ItemTaxCodeId);
 				cm.Parameters.AddWithValue("@QuantityUom", this._QuantityUom);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Create", "@QuantityUom", this.QuantityUom);
-				cm.Parameters.AddWithValue("@QuantityDisplay", this._QuantityDisplay);
+				cm.Parameters.AddWithValue("@QuantityDisplay", (object)this._QuantityDisplay ?? DBNull.Value);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Create", "@QuantityDisplay", this.QuantityDisplay);
 				cm.Parameters.AddWithValue("@DiscountIsPercent", this._DiscountIsPercent);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Create", "@DiscountIsPercent", this.DiscountIsPercent);
-				cm.Parameters.AddWithValue("@Cost", this._Cost);
+				cm.Parameters.AddWithValue("@Cost", (object)this._Cost ?? DBNull.Value);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Create", "@Cost", this.Cost);
 				cm.Parameters.AddWithValue("@ProdId", this._ProdId);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Create", "@ProdId", this.ProdId);
@@ -842,11 +842,11 @@ namespace Renrenex.Rapid.Module
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Update", "@ItemTaxCodeId", this.ItemTaxCodeId);
 				cm.Parameters.AddWithValue("@QuantityUom", this._QuantityUom);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Update", "@QuantityUom", this.QuantityUom);
-				cm.Parameters.AddWithValue("@QuantityDisplay", this._QuantityDisplay);
+				cm.Parameters.AddWithValue("@QuantityDisplay", (object)this._QuantityDisplay ?? DBNull.Value);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Update", "@QuantityDisplay", this.QuantityDisplay);
 				cm.Parameters.AddWithValue("@DiscountIsPercent", this._DiscountIsPercent);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Update", "@DiscountIsPercent", this.DiscountIsPercent);
-				cm.Parameters.AddWithValue("@Cost", this._Cost);
+				cm.Parameters.AddWithValue("@Cost", (object)this._Cost ?? DBNull.Value);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Update", "@Cost", this.Cost);
 				cm.Parameters.AddWithValue("@ProdId", this._ProdId);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderInvoiceLine_Update", "@ProdId", this.ProdId);
