@@ -701,8 +701,8 @@ namespace Renrenex.Rapid.Module
 				cmd.Parameters.AddWithValue("@Sublocation", this._Sublocation); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Create","@Sublocation", this.Sublocation);
 				cmd.Parameters.AddWithValue("@IsShipped", this._IsShipped); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Create","@IsShipped", this.IsShipped);
 				cmd.Parameters.AddWithValue("@QuantityUom", this._QuantityUom); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Create","@QuantityUom", this.QuantityUom);
-				// The cast to object lets a null QuantityDisplay be passed as a boxed null value.
-				cmd.Parameters.AddWithValue("@QuantityDisplay", (object)this._QuantityDisplay); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Create","@QuantityDisplay", this.QuantityDisplay);
+				// A null QuantityDisplay is passed as a database null value.
+				cmd.Parameters.AddWithValue("@QuantityDisplay", (object)this._QuantityDisplay ?? DBNull.Value); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Create","@QuantityDisplay", this.QuantityDisplay);
 				cmd.Parameters.AddWithValue("@ProdId", this._ProdId); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Create","@ProdId", this.ProdId);
 				SqlParameter _SalesOrderPickLineIdParam = new SqlParameter("@newId", SqlDbType.Int);
 				_SalesOrderPickLineIdParam.Direction = ParameterDirection.Output;
@@ -755,7 +755,7 @@ namespace Renrenex.Rapid.Module
 				cmd.Parameters.AddWithValue("@Sublocation", this._Sublocation); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Update","@Sublocation", this.Sublocation);
 				cmd.Parameters.AddWithValue("@IsShipped", this._IsShipped); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Update","@IsShipped", this.IsShipped);
 				cmd.Parameters.AddWithValue("@QuantityUom", this._QuantityUom); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Update","@QuantityUom", this.QuantityUom);
-				cmd.Parameters.AddWithValue("@QuantityDisplay", (object)this._QuantityDisplay); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Update","@QuantityDisplay", this.QuantityDisplay);
+				cmd.Parameters.AddWithValue("@QuantityDisplay", (object)this._QuantityDisplay ?? DBNull.Value); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Update","@QuantityDisplay", this.QuantityDisplay);
 				cmd.Parameters.AddWithValue("@ProdId", this._ProdId); UsageTracker.Instance.QueueUpField("SO_SalesOrderPickLine_Update","@ProdId", this.ProdId);
 
 				SqlParameter _TimestampParam = new SqlParameter("@newTimestamp", SqlDbType.Timestamp);
