@@ -606,9 +606,8 @@ namespace Renrenex.Rapid.Module
 #line 180 "Gen/BusinessStandard/Insert.ttinc"
                 cmd.Parameters.AddWithValue("@VenodrItemCode", _VenodrItemCode);
 #line 182 "Gen/BusinessStandard/Insert.ttinc"
-                // A null Cost is passed as a null value; whether the procedure accepts it depends
-                // on the stored procedure.
-                cmd.Parameters.AddWithValue("@Cost", _Cost);
+                // A null Cost is passed as a database null.
+                cmd.Parameters.AddWithValue("@Cost", (object)_Cost ?? DBNull.Value);
 #line 195 "Gen/BusinessStandard/Insert.ttinc"
                 SqlParameter newIDParam = new SqlParameter("@newId", SqlDbType.Int);
                 newIDParam.Direction = ParameterDirection.Output;
@@ -653,7 +652,7 @@ namespace Renrenex.Rapid.Module
 #line 180 "Gen/BusinessStandard/Update.ttinc"
                 cmd.Parameters.AddWithValue("@VenodrItemCode", _VenodrItemCode);
 #line 182 "Gen/BusinessStandard/Update.ttinc"
-                cmd.Parameters.AddWithValue("@Cost", _Cost);
+                cmd.Parameters.AddWithValue("@Cost", (object)_Cost ?? DBNull.Value);
 #line 210 "Gen/BusinessStandard/Update.ttinc"
                 SqlParameter newTimestampParam = new SqlParameter("@newTimestamp", SqlDbType.Timestamp);
                 newTimestampParam.Direction = ParameterDirection.Output;
