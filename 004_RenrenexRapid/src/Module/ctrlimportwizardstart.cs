@@ -67,7 +67,13 @@ namespace Renrenex.Rapid.Module
             string path = RegistryHelper.GetImportLastFile(SelectedEntity);
             if (!string.IsNullOrEmpty(path))
             {
-                SetFileName(path);
+                try
+                {
+                    SetFileName(path);
+                }
+                catch (Exception)
+                {
+                }
             }
 
             // The backup link is hidden while the session uses sample data.
