@@ -253,8 +253,8 @@ namespace Renrenex.Rapid.Module
 
         private void bttnSearch_Click(object sender, EventArgs e)
         {
-            // A Refresh click filters synchronously on the UI thread, unlike searches raised by
-            // the criteria manager.
+            // A Refresh click filters synchronously on the UI thread, as searches raised by the
+            // criteria manager do.
             ApplySimpleSearchFilter(true);
             UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Inventory, UsageTracker.Entity.Inv_CurrentStock, UsageTracker.Action.Search);
         }
@@ -402,9 +402,9 @@ namespace Renrenex.Rapid.Module
 
         void searchCriteriaManager_SearchTriggered(SearchCriteriaManager sender)
         {
-            // Runs the search on a thread-pool thread rather than the UI thread. The boxed true
-            // arrives in the callback as userTriggered.
-            ThreadPool.QueueUserWorkItem(new WaitCallback(ApplySimpleSearchFilterCallback), true);
+            // Runs the search on the UI thread, since Push reads the criteria controls, and always
+            // counts it as user-triggered.
+            ApplySimpleSearchFilter(true);
         }
 
         private void searchCriteriaManager_UpdateSearchCriteriaSpace(object sender, SearchCriteriaManager.UpdateSearchCriteriaSpaceEventArgs args)

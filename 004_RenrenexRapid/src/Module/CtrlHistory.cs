@@ -338,10 +338,9 @@ namespace Renrenex.Rapid.Module
 		}
 		void searchCriteriaManager_SearchTriggered(SearchCriteriaManager sender)
         {
-            // Runs the search on a thread-pool thread instead of in the event handler, so
-            // ApplySimpleSearchFilter can run off the UI thread here. The boxed true becomes the
-            // userTriggered flag.
-            ThreadPool.QueueUserWorkItem(this.ApplySimpleSearchFilterCallback, true);
+            // Runs the search on the UI thread, since Push reads the criteria controls, and always
+            // counts it as user-triggered.
+            ApplySimpleSearchFilter(true);
         }
         void searchCriteriaManager_UpdateSearchCriteriaSpace(object sender, SearchCriteriaManager.UpdateSearchCriteriaSpaceEventArgs args)
         {
