@@ -48,7 +48,7 @@ namespace Renrenex.Rapid.Module
 
         /// <summary>
         /// When initDataSources is false no criteria is bound and _SearchCriteria stays null, so
-        /// Reset would throw on that instance.
+        /// Reset does nothing on that instance.
         /// </summary>
         public DlgSearchCustomer(bool initDataSources, DlgSearchCustomer_SearchCriteria criteria)
         {
@@ -140,8 +140,24 @@ namespace Renrenex.Rapid.Module
             this.Close();
         }
 
+        /// <summary>
+        /// Closing from the title bar or with Alt+F4 is reported as a cancel, like the Cancel button.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x0112 && ((int)m.WParam & 0xFFF0) == 0xF060)
+            {
+                _SearchCriteria = null;
+            }
+            base.WndProc(ref m);
+        }
+
         private void bttnReset_Click(object sender, EventArgs e)
         {
+            if (_SearchCriteria == null)
+            {
+                return;
+            }
             _SearchCriteria.ResetSearchCriteria();
             // After ResetSearchCriteria the controls still show the old values until the binding
             // source is told to re-read every property.

@@ -57,6 +57,7 @@ namespace Renrenex.Rapid.Module
                 _SearchCriteria = value;
 		        if (_SearchCriteria != null)
 		        {
+		            dlgSearchPurchaseOrderSearchCriteriaBindingSource.DataSource = _SearchCriteria;
 		            ctrlOrderStatus.SelectedValues = _SearchCriteria.OrderStatus;
                 }
 		    }		    
@@ -122,14 +123,29 @@ namespace Renrenex.Rapid.Module
             Close();
         }
 
+        /// <summary>
+        /// Closing from the title bar or with Alt+F4 is reported as a cancel, like the Cancel button.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x0112 && ((int)m.WParam & 0xFFF0) == 0xF060)
+            {
+                _SearchCriteria = null;
+            }
+            base.WndProc(ref m);
+        }
+
         private void bttnReset_Click(object sender, EventArgs e)
         {
-            // Reset requires a criteria object; the dialog must have been built with
-            // initDataSources true or given one through SearchCriteria.
-            this._SearchCriteria.ResetSearchCriteria();
-            // ResetBindings(false) re-reads every bound value from the criteria object, so the
-            // cleared fields show in the controls.
-            this.dlgSearchPurchaseOrderSearchCriteriaBindingSource.ResetBindings(false);
+            // Without a criteria object (built with initDataSources false) only the status list
+            // is cleared.
+            if (this._SearchCriteria != null)
+            {
+                this._SearchCriteria.ResetSearchCriteria();
+                // ResetBindings(false) re-reads every bound value from the criteria object, so the
+                // cleared fields show in the controls.
+                this.dlgSearchPurchaseOrderSearchCriteriaBindingSource.ResetBindings(false);
+            }
             // The status list is not data-bound, so it has to be cleared by hand, with an empty
             // list.
             ctrlOrderStatus.SelectedValues = new List<int>();

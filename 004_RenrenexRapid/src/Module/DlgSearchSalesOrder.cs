@@ -95,6 +95,18 @@ namespace Renrenex.Rapid.Module {
 			Close();
 		}
 
+		/// <summary>
+		/// Closing from the title bar or with Alt+F4 is reported as a cancel, like the Cancel button.
+		/// </summary>
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg == 0x0112 && ((int)m.WParam & 0xFFF0) == 0xF060)
+			{
+				_SearchCriteria = null;
+			}
+			base.WndProc(ref m);
+		}
+
 		#region ControlHider
 		private void InitializeControlHiders()
 		{

@@ -193,6 +193,10 @@ namespace Renrenex.Rapid.Module
 
         private void bttnReset_Click(object sender, EventArgs e)
         {
+            if (_SearchCriteria == null)
+            {
+                return;
+            }
             // The criteria are reset in place, then the binding source is refreshed so the
             // controls show the cleared values; false keeps the schema unchanged.
             _SearchCriteria.ResetSearchCriteria();
