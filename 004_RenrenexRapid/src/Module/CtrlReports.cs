@@ -485,8 +485,8 @@ namespace Renrenex.Rapid.Module
             {
                 try
                 {
-                    // make this thread the active thread
-                    host.ActiveListingThread = this;
+                    // the thread is made active before it starts; if a newer one has been made active since, abort
+                    if (host.ActiveListingThread != this) return;
 
                     // pull the list
                     SavedReportSettingsListingList list = SavedReportSettingsListingList.Factory.GetListAll(criteria);
@@ -605,6 +605,7 @@ namespace Renrenex.Rapid.Module
             if (IsDisposed || !IsHandleCreated) return;
 
             ListingDataThread t = new ListingDataThread(listingSearchCriteria, null, ListSortDirection.Ascending, this, showCountInStatusBar);
+            ActiveListingThread = t;
             Thread thread = new Thread(new ThreadStart(t.StartListingThread));
             thread.Start();
         }
