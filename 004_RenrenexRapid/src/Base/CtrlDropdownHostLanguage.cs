@@ -178,9 +178,7 @@ public partial class CtrlDropdownHostLanguage : CtrlDropdownHost, IDropdownDispl
 
         set
         {
-            // Compares object references, so assigning a newly boxed int equal to the current one
-            // still counts as a change and marks the cell dirty.
-            if (base.Value != value)
+            if (!object.Equals(base.Value, value))
             {
                 base.Value = value;
                 this.valueChanged = true;

@@ -238,9 +238,7 @@ namespace Renrenex.Rapid.Base
             }
             set
             {
-                // This compares references, so an equal int boxed separately still counts as a
-                // change and is assigned again.
-                if (base.Value != value)
+                if (!object.Equals(base.Value, value))
                 {
                     // A move from one null representation to another is not reported as an edit,
                     // so the grid cell is not marked dirty.

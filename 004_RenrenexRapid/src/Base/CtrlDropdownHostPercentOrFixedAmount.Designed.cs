@@ -303,8 +303,8 @@ namespace Renrenex.Rapid.Base
         {
             get
             {
-                // The formatted value is the raw value object, not a string. This matches the
-                // cell's FormattedValueType.
+                // The formatted value is the raw value object, not a string. The cell's
+                // ParseFormattedValue takes it as it is.
                 return this.value;
             }
             set
