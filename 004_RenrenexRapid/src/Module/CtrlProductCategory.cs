@@ -380,9 +380,9 @@ namespace Renrenex.Rapid.Module
 			// 1. If has no child categories that are active	=> show ITEM icon
 			// 2. If this category has active items				=> show ALL icon
 
-			if (Category.CategoryIdMap.ContainsKey(cat.CategoryId))
+			Category.CategoryInfo info;
+			if (Category.CategoryIdMap.TryGetValue(cat.CategoryId, out info))
 			{
-				Category.CategoryInfo info = Category.CategoryIdMap[cat.CategoryId];
 				if (info.ActiveOnlyItemsList != null && info.ActiveOnlyItemsList.Count > 0)
 				{
 					// Example: "Tools" with 12 active products is shown as "Tools (12)".
@@ -1328,8 +1328,9 @@ namespace Renrenex.Rapid.Module
 				//No category, then save to cat Id = oldest child (which is never the child in question)
 				newCatId = GetDeepestNodeIdOtherThan(removeCatId);
 
-				if (Category.CategoryIdMap.ContainsKey(cat.CategoryId)
-					&& Category.CategoryIdMap[cat.CategoryId].ActiveOnlyItemsList.Count > 0)
+				Category.CategoryInfo catInfo;
+				if (Category.CategoryIdMap.TryGetValue(cat.CategoryId, out catInfo)
+					&& catInfo.ActiveOnlyItemsList.Count > 0)
                     if (DlgPopupDialog.ShowDialog(ParentForm, PopupDialogType.Warning, "OK", "Cancel",
 						LanguageHelper.GetMessage("Products in this category will be moved to category {0}", null, CategoryCacheListManager.Instance.GetCategoryName(newCatId))) == PopupDialogResult.Cancel)
 					{
