@@ -107,7 +107,7 @@ namespace Renrenex.Rapid.Base.CustomDocument
 			l.Add(PurchasingColumnLibrary.TopLevelCurrency("ReturnCredit"));
 
 			l.Add(PurchasingColumnLibrary.TopLevelField("Currency", "StrCurrencyCode"));
-			l.Add(PurchasingColumnLibrary.TopLevelCurrency("ExchangeRate"));
+			l.Add(PurchasingColumnLibrary.TopLevelField("ExchangeRate"));
 
 			l.Add(PurchasingColumnLibrary.TopLevelField("TotalOrderWeight"));
 
