@@ -50,28 +50,28 @@ namespace Renrenex.Rapid.Base
 
         public ColumnSettings[] GetColumnSettings(string tableName)
         {
-            if (currentColumnSettings.ContainsKey(tableName))
+            lock (this)
             {
-                return currentColumnSettings[tableName];
+                if (currentColumnSettings.ContainsKey(tableName))
+                {
+                    return currentColumnSettings[tableName];
+                }
             }
-            else
+            try
             {
-                try
+                var cmd = new CmdLoadColumnSettings(tableName);
+                Csla.DataPortal.Execute(cmd);
+                lock (this)
                 {
-                    var cmd = new CmdLoadColumnSettings(tableName);
-                    Csla.DataPortal.Execute(cmd);
-                    lock (this)
-                    {
-                        currentColumnSettings[tableName] = cmd.ColumnSettings;
-                    }
-                    return cmd.ColumnSettings;
+                    currentColumnSettings[tableName] = cmd.ColumnSettings;
                 }
-                catch (Exception ex)
-                {
-                    log.Error(ex);
+                return cmd.ColumnSettings;
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex);
 
-                    return new ColumnSettings[] { };
-                }
+                return new ColumnSettings[] { };
             }
         }
 

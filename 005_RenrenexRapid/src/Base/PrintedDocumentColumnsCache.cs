@@ -36,36 +36,37 @@ namespace Renrenex.Rapid.Base
 
         public Dictionary<string, int> GetColumnWidths(string tableName)
         {
-            // Check if table is in cache
-            if (entries.ContainsKey(tableName))
+            // Check if table is in cache; reads and writes are both done under the lock.
+            lock (this)
             {
-                // Callers get the cached map itself, not a copy, so a later SaveColumnWidths for
-                // this table changes what they hold.
-                return entries[tableName];
+                if (entries.ContainsKey(tableName))
+                {
+                    // Callers get the cached map itself, not a copy, so a later SaveColumnWidths for
+                    // this table changes what they hold.
+                    return entries[tableName];
+                }
             }
-            else // Otherwise read from the DB...
+            // Otherwise read from the DB...
+            try
             {
-                try
-                {
-                    CmdLoadDocumentWidths cmd = new CmdLoadDocumentWidths(tableName);
-                    DataPortal.Execute(cmd);
+                CmdLoadDocumentWidths cmd = new CmdLoadDocumentWidths(tableName);
+                DataPortal.Execute(cmd);
 
-                    // Store in cache and return
-                    lock (this)
-                    {
-                        entries[tableName] = cmd.ColumnWidths;
-                    }
-                    return cmd.ColumnWidths;
-                }
-                catch (Exception exx)
+                // Store in cache and return
+                lock (this)
                 {
-                    // A failed load is not cached, so the next call for this table queries the
-                    // database again.
-                    log.Error(exx);
-
-                    // Nothing on empty, so generate an empty table width map
-                    return new Dictionary<string, int>();
+                    entries[tableName] = cmd.ColumnWidths;
                 }
+                return cmd.ColumnWidths;
+            }
+            catch (Exception exx)
+            {
+                // A failed load is not cached, so the next call for this table queries the
+                // database again.
+                log.Error(exx);
+
+                // Nothing on empty, so generate an empty table width map
+                return new Dictionary<string, int>();
             }
         }
 
