@@ -232,7 +232,11 @@ namespace Renrenex.Rapid.Module
                         }
                         #endregion
 
+                        try
+                        {
                         #region Allow database to be connected to again
+                        try
+                        {
                         using (SqlCommand command6 = connection.CreateCommand())
                         {
                             command6.CommandType = System.Data.CommandType.Text;
@@ -242,6 +246,13 @@ namespace Renrenex.Rapid.Module
                             // conversations.
                             command6.CommandText += "ALTER DATABASE " + QuoteName(DatabaseName) + " SET NEW_BROKER";
                             command6.ExecuteNonQuery();
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            log.Error(ex);
+                            if (_RestoreSuccessful)
+                                throw;
                         }
                         #endregion
 
@@ -303,6 +314,9 @@ namespace Renrenex.Rapid.Module
                             #endregion
                         }
 
+                        }
+                        finally
+                        {
                         #region Allow database to be connected to again
                         using (SqlCommand command10 = connection.CreateCommand())
                         {
@@ -314,6 +328,7 @@ namespace Renrenex.Rapid.Module
                             command10.ExecuteNonQuery();
                         }
                         #endregion
+                        }
                     }
                 }
             }

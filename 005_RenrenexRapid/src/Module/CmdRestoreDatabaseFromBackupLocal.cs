@@ -200,7 +200,11 @@ namespace Renrenex.Rapid.Module
                         }
                         #endregion
 
+                        try
+                        {
                         #region Allow database to be connected to again
+                        try
+                        {
                         using (SqlCommand command6 = connection.CreateCommand())
                         {
                             command6.CommandType = System.Data.CommandType.Text;
@@ -210,6 +214,13 @@ namespace Renrenex.Rapid.Module
                             // conversations.
                             command6.CommandText += "ALTER DATABASE " + QuoteName(DatabaseName) + " SET NEW_BROKER";
                             command6.ExecuteNonQuery();
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            log.Error(ex);
+                            if (_RestoreSuccessful)
+                                throw;
                         }
                         #endregion
 
@@ -274,6 +285,9 @@ namespace Renrenex.Rapid.Module
                             #endregion
                         }
 
+                        }
+                        finally
+                        {
                         #region Allow database to be connected to again
                         using (SqlCommand command10 = connection.CreateCommand())
                         {
@@ -285,6 +299,7 @@ namespace Renrenex.Rapid.Module
                             command10.ExecuteNonQuery();
                         }
                         #endregion
+                        }
                     }
                 }
             }
