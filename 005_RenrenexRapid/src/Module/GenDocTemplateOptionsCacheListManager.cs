@@ -194,9 +194,17 @@ namespace Renrenex.Rapid.Module
         public bool UpdateCache()
         {
             bool changesMade = false;
-            rwLock.AcquireReaderLock(0);
-            bool c = !rwLock.IsReaderLockHeld;
-            rwLock.ReleaseReaderLock();
+            bool c;
+            try
+            {
+                rwLock.AcquireReaderLock(0);
+                c = !rwLock.IsReaderLockHeld;
+                rwLock.ReleaseReaderLock();
+            }
+            catch (ApplicationException)
+            {
+                c = true;
+            }
 
             if (c)
             {

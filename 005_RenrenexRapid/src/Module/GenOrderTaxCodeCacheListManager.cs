@@ -173,9 +173,17 @@ namespace Renrenex.Rapid.Module
 	  {
 		 bool modified = false;
 
-		 rwLock.AcquireReaderLock(0);
-		 bool lockFailed = !rwLock.IsReaderLockHeld;
-		 rwLock.ReleaseReaderLock();
+		 bool lockFailed;
+		 try
+		 {
+			rwLock.AcquireReaderLock(0);
+			lockFailed = !rwLock.IsReaderLockHeld;
+			rwLock.ReleaseReaderLock();
+		 }
+		 catch (ApplicationException)
+		 {
+			lockFailed = true;
+		 }
 		 if (lockFailed) // InitializeCache is likely hung
 		 {
 			rwLock.AcquireReaderLock(-1); // We just want to wait for the reader lock to become available and let them finish their task.

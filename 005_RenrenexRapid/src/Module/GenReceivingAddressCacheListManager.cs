@@ -154,10 +154,15 @@ namespace Renrenex.Rapid.Module
       // If there are threads writing or waiting to write, don't bother trying to update the cache
       // as this indicates that presumably a thread has just updated the cache, and that that new
       // cache could be out of date before we can get as far as updating the cache.
-      // Also, TryUpdateCache() will just swallow this lock acquisition timeout.
-      rwLock.AcquireReaderLock(0);
-      bool canGetCache = rwLock.IsReaderLockHeld;
-      rwLock.ReleaseReaderLock();
+      // A timeout of this zero-wait probe counts as such a writer.
+      bool canGetCache;
+      try {
+        rwLock.AcquireReaderLock(0);
+        canGetCache = rwLock.IsReaderLockHeld;
+        rwLock.ReleaseReaderLock();
+      } catch(ApplicationException) {
+        canGetCache = false;
+      }
       if(!canGetCache) {
         rwLock.AcquireReaderLock(Timeout.Infinite);
         rwLock.ReleaseReaderLock();

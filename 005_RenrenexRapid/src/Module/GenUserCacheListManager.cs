@@ -150,9 +150,14 @@ namespace Renrenex.Rapid.Module {
 
 			// This aquire/release pair is to keep UpdateCache() from 
 			//   leapfrogging and running UpdateCache() multiple times in parallel
-			rwLock.AcquireReaderLock(0);
-			bool isSkip = !rwLock.IsReaderLockHeld;
-			rwLock.ReleaseReaderLock();
+			bool isSkip;
+			try {
+				rwLock.AcquireReaderLock(0);
+				isSkip = !rwLock.IsReaderLockHeld;
+				rwLock.ReleaseReaderLock();
+			} catch (ApplicationException) {
+				isSkip = true;
+			}
 			if (isSkip) {
 				// Waiting for the reader lock makes a skipped caller return only after the running
 				// update has released the writer lock.

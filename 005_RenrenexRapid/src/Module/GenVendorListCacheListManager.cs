@@ -197,9 +197,17 @@ namespace Renrenex.Rapid.Module
         public bool UpdateCache()
         {
             bool updated = false;
-            rwLock.AcquireReaderLock(0);
-            bool lockFailed = !rwLock.IsReaderLockHeld;
-            rwLock.ReleaseReaderLock();
+            bool lockFailed;
+            try
+            {
+                rwLock.AcquireReaderLock(0);
+                lockFailed = !rwLock.IsReaderLockHeld;
+                rwLock.ReleaseReaderLock();
+            }
+            catch (ApplicationException)
+            {
+                lockFailed = true;
+            }
 
             if (lockFailed)
             {

@@ -235,9 +235,17 @@ namespace Renrenex.Rapid.Module
         {
             bool cacheChanged = false;
 
-            rwLock.AcquireReaderLock(0);
-            bool locked = !rwLock.IsReaderLockHeld;
-            rwLock.ReleaseReaderLock();
+            bool locked;
+            try
+            {
+                rwLock.AcquireReaderLock(0);
+                locked = !rwLock.IsReaderLockHeld;
+                rwLock.ReleaseReaderLock();
+            }
+            catch (ApplicationException)
+            {
+                locked = true;
+            }
 
             if (locked)
             {

@@ -176,9 +176,17 @@ namespace Renrenex.Rapid.Module
 		{
 			bool cacheWasChanged = false;
 		    // Check for an existing update in progress
-		    rwLock.AcquireReaderLock(0);
-		    bool writeInProcess = rwLock.IsReaderLockHeld == false;
-		    rwLock.ReleaseReaderLock();
+		    bool writeInProcess;
+		    try
+		    {
+		        rwLock.AcquireReaderLock(0);
+		        writeInProcess = rwLock.IsReaderLockHeld == false;
+		        rwLock.ReleaseReaderLock();
+		    }
+		    catch (ApplicationException)
+		    {
+		        writeInProcess = true;
+		    }
 
 		    // if a write is already happening we just want to leave
 		    if (writeInProcess)
