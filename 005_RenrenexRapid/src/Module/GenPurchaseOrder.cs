@@ -1436,11 +1436,11 @@ namespace Renrenex.Rapid.Module
 			if(_UpdateAttachments == null)
 				return;
 				
-			foreach(FileAttachment fa in _UpdateAttachments)
+			for(int i = 0; i < _UpdateAttachments.Count; i++)
 			{
 				// Each FileAttachment is saved first, so that new ones get the FileAttachmentId
 				// that is matched against below.
-				fa.Save();
+				_UpdateAttachments[i] = _UpdateAttachments[i].Save();
 			}
 			
 			

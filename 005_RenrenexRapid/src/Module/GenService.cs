@@ -800,11 +800,11 @@ namespace Renrenex.Rapid.Module
 		{
 			if (_UpdateAttachments == null) return;
 			//upload the attachment
-			foreach (FileAttachment theAttachment in _UpdateAttachments)
+			for (int i = 0; i < _UpdateAttachments.Count; i++)
 			{
 				// Each file is saved first so it has a FileAttachmentId that the matching steps
 				// below can compare.
-				theAttachment.Save();
+				_UpdateAttachments[i] = _UpdateAttachments[i].Save();
 			}
 
 			serverToDeleteAttachmentIds = new List<int>();

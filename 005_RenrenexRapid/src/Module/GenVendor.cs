@@ -719,11 +719,11 @@ namespace Renrenex.Rapid.Module
             // are left as they are and nothing is queued for deletion. An empty, non-null list
             // means every current link is removed.
             if (_UpdateAttachments == null) return;
-            foreach (FileAttachment fa in _UpdateAttachments)
+            for (int i = 0; i < _UpdateAttachments.Count; i++)
             {
                 // The file records are saved first so that each FileAttachmentId is set before the
                 // matching and linking below compares and copies it.
-                fa.Save();
+                _UpdateAttachments[i] = _UpdateAttachments[i].Save();
             }
            
             // The removal list is rebuilt on every save, so deletions queued by an earlier save

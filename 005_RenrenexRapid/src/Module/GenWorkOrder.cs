@@ -734,11 +734,11 @@ namespace Renrenex.Rapid.Module
 			if (_UpdateAttachments == null)
 				return;
 
-			foreach (FileAttachment fa in _UpdateAttachments)
+			for (int i = 0; i < _UpdateAttachments.Count; i++)
 			{
 				// Each file is saved first so every FileAttachmentId is set before it is compared
 				// with the existing links.
-				fa.Save();
+				_UpdateAttachments[i] = _UpdateAttachments[i].Save();
 			}
 
 			this.serverToDeleteAttachmentIds = new List<int>();

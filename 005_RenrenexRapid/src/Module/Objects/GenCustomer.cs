@@ -1033,10 +1033,10 @@ namespace Renrenex.Rapid.Module
 			if(_UpdateAttachments == null)
 				return;
 				
-			foreach(FileAttachment fa in _UpdateAttachments)
+			for(int i = 0; i < _UpdateAttachments.Count; i++)
 			{
 				// Saved first, so that new attachments get the FileAttachmentId matched below.
-				fa.Save();
+				_UpdateAttachments[i] = _UpdateAttachments[i].Save();
 			}
 			
 			serverToDeleteAttachmentIds = new List<int>();
