@@ -2290,7 +2290,7 @@ namespace Renrenex.Rapid.Module
 			// A new settings record is created and saved. Copying its metadata back then gives
 			// this object the Id and modification details assigned by that save.
 			SavedReportSettings savedReportSettings = this.GetReportSettings();
-			savedReportSettings.Save();
+			savedReportSettings = savedReportSettings.Save();
 			this.UpdateMetadataFromSavedReportSettings(savedReportSettings);
 		}
 

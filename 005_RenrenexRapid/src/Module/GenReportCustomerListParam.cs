@@ -2027,7 +2027,7 @@ namespace Renrenex.Rapid.Module {
 			// A new settings row is built from the current state and saved. The metadata,
 			// including the id, is then copied back so later updates and deletes can find the row.
 			var report = GetReportSettings();
-			report.Save();
+			report = report.Save();
 			UpdateMetadataFromSavedReportSettings(report);
 		}
 

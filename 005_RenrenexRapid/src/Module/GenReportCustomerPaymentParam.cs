@@ -1954,7 +1954,7 @@ namespace Renrenex.Rapid.Module {
     protected virtual void DataPortal_InsertBody()
     {
       SavedReportSettings s = this.GetReportSettings();
-      s.Save();
+      s = s.Save();
       this.UpdateMetadataFromSavedReportSettings(s);
     }
     #endregion

@@ -1726,7 +1726,7 @@ namespace Renrenex.Rapid.Module
 		protected virtual void DataPortal_InsertBody()
 		{
 			SavedReportSettings s = this.GetReportSettings();
-			s.Save();
+			s = s.Save();
 			// After the insert the new record's id is copied back into _SavedReportSettingsId.
 			// Later updates and deletes depend on this, because they find the record only through
 			// that id.

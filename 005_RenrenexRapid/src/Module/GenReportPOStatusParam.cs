@@ -1909,7 +1909,7 @@ public class GenReportPOStatusParam :
 		// A new record is built from the current settings and saved. Its metadata is then copied
 		// back, so the id and last-modified values assigned during the save are reflected here.
 		SavedReportSettings s = GetReportSettings();
-		s.Save();
+		s = s.Save();
 		
 		UpdateMetadataFromSavedReportSettings( s );
 	}

@@ -2164,7 +2164,7 @@ namespace Renrenex.Rapid.Module
     protected virtual void DataPortal_InsertBody()
     {
       SavedReportSettings s = this.GetReportSettings();
-      s.Save();
+      s = s.Save();
       UpdateMetadataFromSavedReportSettings(s);
     }
     /// <summary>

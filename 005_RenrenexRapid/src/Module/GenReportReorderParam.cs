@@ -1165,7 +1165,7 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         protected virtual void DataPortal_InsertBody() {
             SavedReportSettings s = GetReportSettings();
-            s.Save();
+            s = s.Save();
             UpdateMetadataFromSavedReportSettings( s );
         }
 

@@ -1400,7 +1400,7 @@ namespace Renrenex.Rapid.Module {
 			// A new record is built from the current settings and saved. Its metadata, including
 			// the new id and modification stamps, is then copied back.
 			var c = GetReportSettings();
-			c.Save();
+			c = c.Save();
 			UpdateMetadataFromSavedReportSettings(c);
 		}
 

@@ -1339,7 +1339,7 @@ namespace Renrenex.Rapid.Module {
 			// After the save, the metadata is copied back so this object picks up the new
 			// SavedReportSettingsId and the audit values.
 			SavedReportSettings s = GetReportSettings();
-			s.Save();
+			s = s.Save();
 			UpdateMetadataFromSavedReportSettings(s);
 		}
 

@@ -1167,7 +1167,7 @@ namespace Renrenex.Rapid.Module
 			// Inserting always creates a new settings record, and the new id and audit fields are
 			// copied back afterwards.
 			SavedReportSettings r = GetReportSettings();
-			r.Save();
+			r = r.Save();
 			UpdateMetadataFromSavedReportSettings(r);
 		}
 

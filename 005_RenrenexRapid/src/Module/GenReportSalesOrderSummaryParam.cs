@@ -2212,7 +2212,7 @@ namespace Renrenex.Rapid.Module {
     /// </summary>
     protected virtual void DataPortal_InsertBody() {
       SavedReportSettings s = GetReportSettings();
-      s.Save();
+      s = s.Save();
       this.UpdateMetadataFromSavedReportSettings(s);
     }
 
