@@ -306,8 +306,8 @@ namespace Renrenex.Rapid.Module
             string[] orderList = this.GetGroupByColumns(pm.GroupBy);
             // GetGroupByColumns gives 0, 1 or 2 names for the known GroupBy values. Group level 1
             // is shown for one or more names, and level 2 only for two. An unknown value returns
-            // null, so Length throws here, unlike SetReportGroupByParameters, which treats null as
-            // empty.
+            // null, which is treated as empty, as in SetReportGroupByParameters.
+            if (orderList == null) orderList = new string[0];
             bool groupingFirst = (orderList.Length >= 1);
             bool groupingSecond = (orderList.Length >= 2);
 

@@ -366,6 +366,7 @@ namespace Renrenex.Rapid.Module
             // one name, so section 2 stays suppressed. None gives zero names, so both levels are
             // suppressed.
             string[] groupList = this.GetGroupByColumns(pm.GroupBy);
+            if (groupList == null) groupList = new string[0];
             bool show1 = groupList.Length >= 1;
             bool show2 = groupList.Length >= 2;
 

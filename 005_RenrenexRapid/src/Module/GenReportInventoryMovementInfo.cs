@@ -256,9 +256,9 @@ namespace Renrenex.Rapid.Module
 		)
 		{
 			// None yields an empty array, so both levels are suppressed. An unknown value returns
-			// null from GetGroupByColumns and makes .Length throw here; only
-			// SetReportGroupByParameters guards against that.
+			// null from GetGroupByColumns and is treated the same way, as in SetReportGroupByParameters.
 			string[] listGroupBy = GetGroupByColumns(pm.GroupBy);
+			if (listGroupBy == null) listGroupBy = new string[0];
 			// Category gives one level, so only section 1 shows. LocationAndSublocation gives two
 			// levels, so both show.
 			bool group1 = listGroupBy.Length >= 1;

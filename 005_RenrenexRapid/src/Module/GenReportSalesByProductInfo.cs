@@ -310,6 +310,7 @@ namespace Renrenex.Rapid.Module
 		{
 			// The .rpt must contain all four named sections, or the Sections indexer lookup fails.
 			String[] groupByColumns = GetGroupByColumns(pm.GroupBy);
+			if (groupByColumns == null) groupByColumns = new string[0];
 			// Grouping 1 has two keys and shows both levels. Groupings 2 to 4 have one key and
 			// suppress level 2. Grouping 5 has no key and suppresses both levels.
 			bool groupBy1 = (groupByColumns.Length >= 1);

@@ -437,6 +437,7 @@ namespace Renrenex.Rapid.Module {
             // which header and footer pairs stay visible: length 1 shows level 1 only, and length
             // 0 hides both.
             string[] groupByColumns = GetGroupByColumns(pm.GroupBy);
+            if (groupByColumns == null) groupByColumns = new string[0];
             bool hasGroupBy1 = (groupByColumns.Length >= 1);
             bool hasGroupBy2 = (groupByColumns.Length >= 2);
 
@@ -874,8 +875,7 @@ namespace Renrenex.Rapid.Module {
         public virtual string[] GetGroupByColumns(int groupBy) {
             // Each case must name a property of the row object that the report groups on, and each
             // GroupBy member needs a case here. Any value not listed returns null.
-            // ShowHideGroupSections reads .Length on the result with no null check, so a missing
-            // case throws there.
+            // Callers treat null as no grouping, so a missing case silently drops the grouping.
             switch (groupBy) {
                 case (int) GroupBy.CustomerName:
                     return new string[] { "CustomerName" };

@@ -178,6 +178,7 @@ namespace Renrenex.Rapid.Module
             // Group sections follow how many group columns the GroupBy value yields: none for
             // None, one for the single-column options.
             string[] groupByColumns = GetGroupByColumns(pm.GroupBy);
+            if (groupByColumns == null) groupByColumns = new string[0];
             bool groupBy1Exists = groupByColumns.Length >= 1;
             bool groupBy2Exists = groupByColumns.Length >= 2;
 

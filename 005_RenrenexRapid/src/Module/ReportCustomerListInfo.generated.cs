@@ -234,6 +234,7 @@ namespace Renrenex.Rapid.Module
 		public virtual void ShowHideGroupSections(ReportCustomerListParam pm, CrystalDecisions.CrystalReports.Engine.ReportDocument report)
 		{
 			string[] cols = GetGroupByColumns(pm.GroupBy);
+			if (cols == null) cols = new string[0];
 			bool enableGroup1 = cols.Length >= 1;
 			bool enableGroup2 = cols.Length >= 2;
 			report.ReportDefinition.Sections["GroupHeaderSection1"].SectionFormat.EnableSuppress = !enableGroup1;
