@@ -232,11 +232,11 @@ namespace Renrenex.Rapid.Module
 			{
 				// A SmartDate is sent as its DBValue, so an empty date can reach the procedure as
 				// a database null.
-				cm.Parameters.AddWithValue("@FromDate", (FromDate.HasValue) ? (object) FromDate.Value.DBValue : (object) FromDate);
-				cm.Parameters.AddWithValue("@ToDate", (ToDate.HasValue) ? (object) ToDate.Value.DBValue : (object) ToDate);
-				// A null GroupBy is boxed to null rather than DBNull.
-				cm.Parameters.AddWithValue("@GroupBy", (object) GroupBy);
-				cm.Parameters.AddWithValue("@SoStatus", (object) SoStatus);
+				cm.Parameters.AddWithValue("@FromDate", (FromDate.HasValue) ? (object) FromDate.Value.DBValue : (object) DBNull.Value);
+				cm.Parameters.AddWithValue("@ToDate", (ToDate.HasValue) ? (object) ToDate.Value.DBValue : (object) DBNull.Value);
+				// A null GroupBy is sent as DBNull.
+				cm.Parameters.AddWithValue("@GroupBy", (GroupBy.HasValue) ? (object) GroupBy.Value : (object) DBNull.Value);
+				cm.Parameters.AddWithValue("@SoStatus", (object) SoStatus ?? DBNull.Value);
 			}
 
             public virtual void ExtractOutputParameters(SqlCommand cm)

@@ -156,13 +156,12 @@ namespace Renrenex.Rapid.Module
 
 			protected virtual void AddParameters(SqlCommand cm)
 			{
-				// A missing date goes in as null; AddWithValue with null leaves the parameter
-				// unset, so the procedure falls back to its default or reports a missing argument.
-				cm.Parameters.AddWithValue("@FromDate", FromDate.HasValue ? FromDate.Value.DBValue : null);
-				cm.Parameters.AddWithValue("@ToDate", ToDate.HasValue ? ToDate.Value.DBValue : null);
-				cm.Parameters.AddWithValue("@GroupBy", GroupBy);
+				// A missing date is passed as DBNull.Value, so the parameter is sent as SQL NULL.
+				cm.Parameters.AddWithValue("@FromDate", FromDate.HasValue ? FromDate.Value.DBValue : DBNull.Value);
+				cm.Parameters.AddWithValue("@ToDate", ToDate.HasValue ? ToDate.Value.DBValue : DBNull.Value);
+				cm.Parameters.AddWithValue("@GroupBy", GroupBy.HasValue ? (object)GroupBy.Value : DBNull.Value);
 				// A null status array is sent the same way as the dates.
-				cm.Parameters.AddWithValue("@SoStatus", SoStatus);
+				cm.Parameters.AddWithValue("@SoStatus", (object)SoStatus ?? DBNull.Value);
 			}
 
 			public virtual void ExtractOutputParameters(SqlCommand cm)

@@ -154,7 +154,7 @@ namespace Renrenex.Rapid.Module
 				cm.Parameters.AddWithValue("@FromDate", FromDate.HasValue ? FromDate.Value.DBValue : DBNull.Value);
 				cm.Parameters.AddWithValue("@ToDate", ToDate.HasValue ? ToDate.Value.DBValue : DBNull.Value);
 				cm.Parameters.AddWithValue("@GroupBy", GroupBy.HasValue ? (object)GroupBy.Value : DBNull.Value);
-				cm.Parameters.AddWithValue("@SoStatus", SoStatus);
+				cm.Parameters.AddWithValue("@SoStatus", (object)SoStatus ?? DBNull.Value);
 			}
 
 			public virtual void ExtractOutputParameters(SqlCommand cm)

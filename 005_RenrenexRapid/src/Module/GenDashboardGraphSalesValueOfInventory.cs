@@ -488,9 +488,9 @@ namespace Renrenex.Rapid.Module
 		#region Model.Parameters:Standard
             protected virtual void AddParameters(SqlCommand cm)
             {
-                cm.Parameters.AddWithValue("@FromDate", !FromDate.HasValue ? (object) FromDate : FromDate.Value.DBValue);
-                cm.Parameters.AddWithValue("@ToDate", !ToDate.HasValue ? (object) ToDate : ToDate.Value.DBValue);
-                cm.Parameters.AddWithValue("@GroupBy", GroupBy);
+                cm.Parameters.AddWithValue("@FromDate", !FromDate.HasValue ? (object) DBNull.Value : FromDate.Value.DBValue);
+                cm.Parameters.AddWithValue("@ToDate", !ToDate.HasValue ? (object) DBNull.Value : ToDate.Value.DBValue);
+                cm.Parameters.AddWithValue("@GroupBy", GroupBy.HasValue ? (object) GroupBy.Value : DBNull.Value);
             }
 		#endregion Model.Parameters:Standard
             public virtual void ExtractOutputParameters(SqlCommand cm)

@@ -166,12 +166,11 @@ namespace Renrenex.Rapid.Module
 
             protected virtual void AddParameters(SqlCommand cm)
             {
-                // A date with a value is sent as its database value; without one the null itself
-                // is passed on.
-                cm.Parameters.AddWithValue("@FromDate", (FromDate.HasValue ? (object)FromDate.Value.DBValue : FromDate));
-                cm.Parameters.AddWithValue("@ToDate", (ToDate.HasValue ? (object)ToDate.Value.DBValue : ToDate));
-                cm.Parameters.AddWithValue("@GroupBy", GroupBy);
-                cm.Parameters.AddWithValue("@PoStatus", PoStatus);
+                // A date with a value is sent as its database value; a null date as DBNull.Value.
+                cm.Parameters.AddWithValue("@FromDate", (FromDate.HasValue ? (object)FromDate.Value.DBValue : DBNull.Value));
+                cm.Parameters.AddWithValue("@ToDate", (ToDate.HasValue ? (object)ToDate.Value.DBValue : DBNull.Value));
+                cm.Parameters.AddWithValue("@GroupBy", GroupBy.HasValue ? (object)GroupBy.Value : DBNull.Value);
+                cm.Parameters.AddWithValue("@PoStatus", (object)PoStatus ?? DBNull.Value);
             }
 
             public virtual void ExtractOutputParameters(SqlCommand cm)
