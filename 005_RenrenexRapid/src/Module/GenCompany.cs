@@ -829,9 +829,8 @@ namespace Renrenex.Rapid.Module
 				UsageTracker.Instance.QueueUpField("BASE_Company_Create", "@PostalCode", this.PostalCode);
 				cm.Parameters.AddWithValue("@TaxNumber", _TaxNumber);
 				UsageTracker.Instance.QueueUpField("BASE_Company_Create", "@TaxNumber", this.TaxNumber);
-				// A null id is passed to AddWithValue as it is, so the procedure must accept this
-				// parameter being left out or null when no picture is set.
-				cm.Parameters.AddWithValue("@PictureFileAttachmentId", _PictureFileAttachmentId);
+				// A null id (no picture set) is sent as DBNull.Value.
+				cm.Parameters.AddWithValue("@PictureFileAttachmentId", (object)_PictureFileAttachmentId ?? DBNull.Value);
 				UsageTracker.Instance.QueueUpField("BASE_Company_Create", "@PictureFileAttachmentId", this.PictureFileAttachmentId);
 
 				SqlParameter outParam_Id = new SqlParameter("@newId", SqlDbType.Int);
@@ -927,7 +926,7 @@ namespace Renrenex.Rapid.Module
 					UsageTracker.Instance.QueueUpField("BASE_Company_Update", "@PostalCode", this.PostalCode);
 					cm.Parameters.AddWithValue("@TaxNumber", _TaxNumber);
 					UsageTracker.Instance.QueueUpField("BASE_Company_Update", "@TaxNumber", this.TaxNumber);
-					cm.Parameters.AddWithValue("@PictureFileAttachmentId", _PictureFileAttachmentId);
+					cm.Parameters.AddWithValue("@PictureFileAttachmentId", (object)_PictureFileAttachmentId ?? DBNull.Value);
 					UsageTracker.Instance.QueueUpField("BASE_Company_Update", "@PictureFileAttachmentId", this.PictureFileAttachmentId);
 
 					SqlParameter outParam_Timestamp = new SqlParameter("@newTimestamp", SqlDbType.Timestamp);
