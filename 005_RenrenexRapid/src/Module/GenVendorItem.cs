@@ -346,7 +346,7 @@ namespace Renrenex.Rapid.Module
                 cm.Parameters.AddWithValue("@VendorId", parent.VendorId);
                 cm.Parameters.AddWithValue("@VendorItemCode", _VendorItemCode);
                 UsageTracker.Instance.QueueUpField("BASE_VendorItem_Create", "@VendorItemCode", this.VendorItemCode);
-                cm.Parameters.AddWithValue("@Cost", _Cost);
+                cm.Parameters.AddWithValue("@Cost", (object)_Cost ?? DBNull.Value);
                 UsageTracker.Instance.QueueUpField("BASE_VendorItem_Create", "@Cost", this.Cost);
                 cm.Parameters.AddWithValue("@ProdId", _ProdId);
                 UsageTracker.Instance.QueueUpField("BASE_VendorItem_Create", "@ProdId", this.ProdId);
@@ -393,7 +393,7 @@ namespace Renrenex.Rapid.Module
                 cm.Parameters.AddWithValue("@VendorId", parent.VendorId);
                 cm.Parameters.AddWithValue("@VendorItemCode", _VendorItemCode);
                 UsageTracker.Instance.QueueUpField("BASE_VendorItem_Update", "@VendorItemCode", this.VendorItemCode);
-                cm.Parameters.AddWithValue("@Cost", _Cost);
+                cm.Parameters.AddWithValue("@Cost", (object)_Cost ?? DBNull.Value);
                 UsageTracker.Instance.QueueUpField("BASE_VendorItem_Update", "@Cost", this.Cost);
                 cm.Parameters.AddWithValue("@ProdId", _ProdId);
                 UsageTracker.Instance.QueueUpField("BASE_VendorItem_Update", "@ProdId", this.ProdId);
