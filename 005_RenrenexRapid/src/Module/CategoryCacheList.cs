@@ -267,7 +267,7 @@ namespace Renrenex.Rapid.Module
                     {
                         cmd.CommandType = System.Data.CommandType.StoredProcedure;
                         cmd.CommandText = "BASE_Category_CacheUpdate";
-                        cmd.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+                        cmd.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
                         SqlParameter parmTimestamp = new SqlParameter("@NewCacheTime", SqlDbType.Timestamp);
                         parmTimestamp.Direction = ParameterDirection.Output;
                         cmd.Parameters.Add(parmTimestamp);

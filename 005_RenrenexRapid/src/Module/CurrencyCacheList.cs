@@ -158,7 +158,7 @@ namespace Renrenex.Rapid.Module
                     {
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "GLOBAL_Currency_CacheUpdate";
-                        cmd.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+                        cmd.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
 
                         SqlParameter timestampParam = new SqlParameter("@NewCacheTime", SqlDbType.Timestamp);
                         timestampParam.Direction = ParameterDirection.Output;

@@ -255,7 +255,7 @@ public object GetCacheObject(int id)
                     {
                         cmd.CommandType = System.Data.CommandType.StoredProcedure;
                         cmd.CommandText = "GLOBAL_CurrencyConversion_CacheUpdate";
-                        cmd.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+                        cmd.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
                         cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@NewCacheTime", System.Data.SqlDbType.Timestamp));
                         cmd.Parameters["@NewCacheTime"].Direction = System.Data.ParameterDirection.Output;
                         using (NullableDataReader dr = new NullableDataReader(cmd.ExecuteReader()))

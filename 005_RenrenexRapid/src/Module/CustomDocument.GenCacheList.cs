@@ -260,7 +260,7 @@
    					{
    						cm.CommandType = System.Data.CommandType.StoredProcedure;
    						cm.CommandText = "BASE_CustomDocument_CacheUpdate";
-   						cm.Parameters.AddWithValue("@CacheTime", this._OriginalCacheTime);
+   						cm.Parameters.AddWithValue("@CacheTime", (object)this._OriginalCacheTime ?? DBNull.Value);
    						SqlParameter p = new SqlParameter("@NewCacheTime", System.Data.SqlDbType.Timestamp);
    						p.Direction = System.Data.ParameterDirection.Output;
    						cm.Parameters.Add(p);

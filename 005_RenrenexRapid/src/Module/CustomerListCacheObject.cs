@@ -434,7 +434,7 @@ namespace Renrenex.Rapid.Module
                     {
                         cmd.CommandType = System.Data.CommandType.StoredProcedure;
                         cmd.CommandText = "BASE_CustomerList_CacheUpdate";
-                        cmd.Parameters.AddWithValue("@CacheTime", this._OriginalCacheTime);
+                        cmd.Parameters.AddWithValue("@CacheTime", (object)this._OriginalCacheTime ?? DBNull.Value);
                         System.Data.SqlClient.SqlParameter param;
                         param = new System.Data.SqlClient.SqlParameter("@NewCacheTime",
                             System.Data.SqlDbType.Timestamp);

@@ -275,7 +275,7 @@ namespace Renrenex.Rapid.Module
 			#region Constructor
 
 			/// <summary>
-			/// A null timestamp is passed to the procedure as given.
+			/// A null timestamp is passed to the procedure as DBNull.Value.
 			/// </summary>
 			public DocTemplateCacheUpdate(byte[] originalCacheTime)
 			{
@@ -296,7 +296,7 @@ namespace Renrenex.Rapid.Module
 						cm1.CommandType = CommandType.StoredProcedure;
 						cm1.CommandText = "GLOBAL_DocTemplate_CacheUpdate";
 
-						cm1.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+						cm1.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
 						SqlParameter cacheTimestamp = new SqlParameter("@NewCacheTime", System.Data.SqlDbType.Timestamp);
 						cacheTimestamp.Direction = ParameterDirection.Output;
 						cm1.Parameters.Add(cacheTimestamp);

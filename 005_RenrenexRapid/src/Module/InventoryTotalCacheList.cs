@@ -267,9 +267,9 @@ namespace Renrenex.Rapid.Module
 					{
 					cm.CommandType = CommandType.StoredProcedure;
 					cm.CommandText = "BASE_InventoryTotal_CacheUpdate";
-					// A null original time is passed as-is, so the stored procedure decides what a
-					// first refresh returns.
-					cm.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+					// A null original time is passed as DBNull.Value, so the stored procedure decides
+					// what a first refresh returns.
+					cm.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
 					cm.Parameters.Add(new SqlParameter("@NewCacheTime", SqlDbType.Timestamp)).Direction = ParameterDirection.Output;
 					using(NullableDataReader dr = new NullableDataReader(cm.ExecuteReader()))
 					{

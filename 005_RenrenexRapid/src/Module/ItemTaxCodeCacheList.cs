@@ -358,7 +358,7 @@ namespace Renrenex.Rapid.Module
                     {
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "BASE_ItemTaxCode_CacheUpdate";
-                        cmd.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+                        cmd.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
                         SqlParameter returnParam = new SqlParameter("@NewCacheTime", SqlDbType.Timestamp);
                         returnParam.Direction = ParameterDirection.Output;
                         cmd.Parameters.Add(returnParam);

@@ -214,7 +214,7 @@ namespace Renrenex.Rapid.Module
 					{
 						cm1.CommandType = CommandType.StoredProcedure;
 						cm1.CommandText = "GLOBAL_Language_CacheUpdate";
-						cm1.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+						cm1.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
 						// The new timestamp comes back as an output parameter.
 						SqlParameter newCacheTime = new SqlParameter("@NewCacheTime", SqlDbType.Timestamp);
 						newCacheTime.Direction = ParameterDirection.Output;

@@ -177,7 +177,7 @@ namespace Renrenex.Rapid.Module
 					using (SqlCommand cm_ = cn.CreateCommand()) {
 						cm_.CommandType = System.Data.CommandType.StoredProcedure;
 						cm_.CommandText = "BASE_PaymentTerms_CacheUpdate";
-                        cm_.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+                        cm_.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
                         SqlParameter newTimestamp = new SqlParameter("@NewCacheTime", System.Data.SqlDbType.Timestamp);
                         newTimestamp.Direction = System.Data.ParameterDirection.Output;
                         cm_.Parameters.Add(newTimestamp);

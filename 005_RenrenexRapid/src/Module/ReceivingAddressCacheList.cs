@@ -300,8 +300,8 @@ namespace Renrenex.Rapid.Module
 			        {
 		                cm1.CommandType = CommandType.StoredProcedure;
 		                cm1.CommandText = "BASE_ReceivingAddress_CacheUpdate";
-                        // On the first update the timestamp can still be null.
-                        cm1.Parameters.AddWithValue("@CacheTime",_OriginalCacheTime);
+                        // On the first update the timestamp can still be null; it is sent as DBNull.Value.
+                        cm1.Parameters.AddWithValue("@CacheTime",(object)_OriginalCacheTime ?? DBNull.Value);
 		                SqlParameter p1 = new SqlParameter("@NewCacheTime", SqlDbType.Timestamp);
 		                p1.Direction = ParameterDirection.Output;
                         cm1.Parameters.Add(p1);

@@ -219,7 +219,7 @@ namespace Renrenex.Rapid.Module
                         cmd.CommandText = "BASE_User_CacheUpdate";
 
                         // setup all the parameters
-                        cmd.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+                        cmd.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
 
                         SqlParameter paramNewTimestamp = new SqlParameter("@NewCacheTime", SqlDbType.Timestamp);
                         paramNewTimestamp.Direction = ParameterDirection.Output;

@@ -232,7 +232,7 @@ namespace Renrenex.Rapid.Module
 					{
 						command.CommandType = System.Data.CommandType.StoredProcedure;
 						command.CommandText = "BASE_VendorList_CacheUpdate";
-						command.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+						command.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
 						var timestampParam = new System.Data.SqlClient.SqlParameter("@NewCacheTime", System.Data.SqlDbType.Timestamp);
 						timestampParam.Direction = System.Data.ParameterDirection.InputOutput;
 						command.Parameters.Add(timestampParam);

@@ -344,7 +344,7 @@ namespace Renrenex.Rapid.Module
                     using (var cmd = new SqlCommand("UI_inFlowMessageList_CacheUpdate", ctx.Connection))
                     {
                         cmd.CommandType = CommandType.StoredProcedure;
-                        cmd.Parameters.AddWithValue("@CacheTime", _OriginalCacheTime);
+                        cmd.Parameters.AddWithValue("@CacheTime", (object)_OriginalCacheTime ?? DBNull.Value);
                         var cacheParam  = new SqlParameter("@NewCacheTime", SqlDbType.Timestamp);
                         cacheParam.Direction = ParameterDirection.Output;
                         cmd.Parameters.Add(cacheParam);
