@@ -94,7 +94,8 @@ namespace RenrenexRapid.Tests
 		}
 
 		/// <summary>
-		/// Shows the dialog and, once it is up, presses the button that choose picks.
+		/// Shows the dialog and, once it is up, presses the button that choose picks, or closes the
+		/// dialog from its window where choose picks none.
 		/// </summary>
 		private static PopupDialogResult Answer(Func<PopupDialogResult> show, Func<DlgPopupDialog, IButtonControl> choose, out bool shown)
 		{
@@ -112,7 +113,11 @@ namespace RenrenexRapid.Tests
 						{
 							timer.Stop();
 							wasShown = true;
-							choose(dialog).PerformClick();
+							IButtonControl button = choose(dialog);
+							if (button == null)
+								dialog.Close();
+							else
+								button.PerformClick();
 						}
 					};
 					timer.Start();
@@ -127,12 +132,14 @@ namespace RenrenexRapid.Tests
 		[InlineData(PopupDialogType.Question3Bttns, "Escape", PopupDialogResult.Bttn3)]
 		[InlineData(PopupDialogType.Warning, "bttnCancel", PopupDialogResult.Cancel)]
 		[InlineData(PopupDialogType.Question, "bttnProceed", PopupDialogResult.Proceed)]
+		[InlineData(PopupDialogType.Warning, "Close", PopupDialogResult.Cancel)]
+		[InlineData(PopupDialogType.Question3Bttns, "Close", PopupDialogResult.None)]
 		public void PopupDialog_ReturnsTheChoiceOfTheButtonPressed(PopupDialogType type, string button, PopupDialogResult expected)
 		{
 			bool shown;
 			PopupDialogResult result = Answer(
 				() => DlgPopupDialog.ShowDialog(null, type, "Yes", "No", "Later", "Go on?", true),
-				dialog => button == "Escape" ? dialog.CancelButton : TestEnv.Find<Button>(dialog, button),
+				dialog => button == "Close" ? null : button == "Escape" ? dialog.CancelButton : TestEnv.Find<Button>(dialog, button),
 				out shown);
 
 			Assert.True(shown);

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Security;
 using System.Text;
 
@@ -189,6 +190,29 @@ namespace RenrenexRapid.Tests
 
 			report.PrintOptions.ApplyPageMargins(new PageMargins(4620, 0, 4620, 0));
 			Assert.Throws<ReportPageNotWideEnoughException>(() => new ReportManipulator(columns, report).RuntimeShowHideColumnsWidthFromXml(report, true));
+		}
+
+		/// <summary>
+		/// Writes a company setting as the store's background write does, on this thread.
+		/// </summary>
+		private class DirectAttributeStore : CompanyAttributeStore
+		{
+			public void Write(string attribute, string value)
+			{
+				Type attributeValue = typeof(CompanyAttributeStore).GetNestedType("AttributeValue", BindingFlags.NonPublic);
+				PersistAttribute(Activator.CreateInstance(attributeValue, attribute, value));
+			}
+		}
+
+		[Fact]
+		public void AttributeStores_AWriteThatCannotReachTheDatabase_EndsWithoutAnException()
+		{
+			// The writes run on pool threads, where an exception would end the program.
+			new DirectAttributeStore().Write("Test.Attribute", "1");
+
+			Type attributeValue = typeof(UserAttributeStore).GetNestedType("AttributeValue", BindingFlags.NonPublic);
+			typeof(UserAttributeStore).GetMethod("PersistAttribute", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(UserAttributeStore.Instance, new[] { Activator.CreateInstance(attributeValue, "Test.Attribute", "1") });
 		}
 	}
 }

@@ -59,6 +59,51 @@ namespace RenrenexRapid.Tests
 			}
 		}
 
+		[Fact]
+		public void ImportAndExportWizards_OpenAfterATypedFileLocationThatIsNoPath()
+		{
+			RegistryHelper.ImportLastType = (int)ImpExpEnumEntitiesType.Enums.Vendor;
+			RegistryHelper.SaveImportLastFile(ImpExpEnumEntitiesType.Enums.Vendor, "   ");
+			RegistryHelper.ExportLastType = (int)ImpExpEnumEntitiesType.Enums.Customer;
+			RegistryHelper.SaveExportLastFile(ImpExpEnumEntitiesType.Enums.Customer, "   ");
+			LanguageHelper.Instance.CurrentLanguage = new LanguageCacheObject();
+			try
+			{
+				TestEnv.Ui(() =>
+				{
+					using (FmImportWizard import = new FmImportWizard())
+					{
+						import.Show();
+						Assert.Equal("Vendors", TestEnv.Find<ComboBox>(import, "ctrlDataType").Text);
+					}
+					using (FmExportWizard export = new FmExportWizard())
+					{
+						export.Show();
+						Assert.Equal("Customers", TestEnv.Find<ComboBox>(export, "ctrlDataType").Text);
+					}
+				});
+			}
+			finally
+			{
+				LanguageHelper.Instance.CurrentLanguage = null;
+			}
+		}
+
+		[Fact]
+		public void OverviewMessage_ShowsTheTextAfterALink_AndTakesALineBreakTagAtItsEnd()
+		{
+			TestEnv.Ui(() =>
+			{
+				using (CtrlOverviewMsg message = new CtrlOverviewMsg { AutoAdjustWidth = true })
+				{
+					message.Text = "Need more reports? <a action=\"605\" tab=\"100\">Upgrade today</a>!";
+					Assert.Equal(new[] { "Need more reports?", "Upgrade today", "!" }, message.Controls.Cast<Control>().Select(c => c.Text));
+
+					message.Text = "Call us <br";
+				}
+			});
+		}
+
 		/// <summary>
 		/// Shows the wizard: its start page lists the eight kinds of data, with the last kind and
 		/// its file chosen.
