@@ -121,9 +121,9 @@ namespace Renrenex.Rapid.Module
         // objects can be saved when they're no longer needed 
         public bool NoNeedForSaving()
         {
-            // True for a new object even if it has been edited, so a new transfer is always
-            // reported as not needing a save.
-            return (base.IsNew || !IsDirty);
+            // True only when neither the transfer nor its lines have changed, so an edited new
+            // transfer is still saved.
+            return (!IsDirty);
         }
 
         protected override void AddAuthorizationRules()
