@@ -118,9 +118,8 @@ namespace Renrenex.Rapid.Module
 		static protected object _lastLockObject = new object();
 		protected override object GetIdValue()
 		{
-			// Returns the static counter, not the value set for this instance, so every instance
-			// reports the same current value, and that value changes each time any row is created.
-			return _lastId;
+			// Returns the value assigned to this instance when it was created or read.
+			return _idValue;
 		}
 		protected void SetNewId()
 		{
@@ -135,13 +134,13 @@ namespace Renrenex.Rapid.Module
 					tempLastId = -1;
 					_lastId = -1;
 				}
-				// _idValue is static, so each call overwrites it for every instance.
+				// _idValue belongs to this instance only.
 				_idValue = tempLastId;
 			}
 		}
 
 
-		static protected int _idValue;
+		protected int _idValue;
 		#endregion
 		#region Data Access
 
