@@ -319,7 +319,7 @@ namespace Renrenex.Rapid.Module {
         UsageTracker.Instance.QueueUpField("BASE_User_Create", "@IsAdministrator", this.IsAdministrator);
         cm.Parameters.AddWithValue("@IsActive", _IsActive);
         UsageTracker.Instance.QueueUpField("BASE_User_Create", "@IsActive", this.IsActive);
-        cm.Parameters.AddWithValue("@LocationId", _LocationId);
+        cm.Parameters.AddWithValue("@LocationId", (object)_LocationId ?? DBNull.Value);
         UsageTracker.Instance.QueueUpField("BASE_User_Create", "@LocationId", this.LocationId);
         cm.Parameters.AddWithValue("@DefaultSalesRep", _DefaultSalesRep);
         UsageTracker.Instance.QueueUpField("BASE_User_Create", "@DefaultSalesRep", this.DefaultSalesRep);
@@ -382,7 +382,7 @@ namespace Renrenex.Rapid.Module {
           UsageTracker.Instance.QueueUpField("BASE_User_Update", "@IsAdministrator", this.IsAdministrator);
           cm.Parameters.AddWithValue("@IsActive", _IsActive);
           UsageTracker.Instance.QueueUpField("BASE_User_Update", "@IsActive", this.IsActive);
-          cm.Parameters.AddWithValue("@LocationId", _LocationId);
+          cm.Parameters.AddWithValue("@LocationId", (object)_LocationId ?? DBNull.Value);
           UsageTracker.Instance.QueueUpField("BASE_User_Update", "@LocationId", this.LocationId);
           cm.Parameters.AddWithValue("@DefaultSalesRep", _DefaultSalesRep);
           UsageTracker.Instance.QueueUpField("BASE_User_Update", "@DefaultSalesRep", this.DefaultSalesRep);
