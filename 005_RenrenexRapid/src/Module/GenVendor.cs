@@ -865,11 +865,11 @@ namespace Renrenex.Rapid.Module
        
       public bool NoNeedForSaving()
       {
-            // True means a save is not needed: the object is new, nothing has changed, or it holds
+            // True means a save is not needed: nothing has changed, or it holds
             // an older version loaded from history. For example, MaxVersion 5 with Version 3
             // returns true, while MaxVersion -1, the value for a current record, never counts as
             // history.
-            return this.IsNew || !this.IsDirty || 
+            return !this.IsDirty || 
                 (this.MaxVersion > 0 && ! (this.Version == this.MaxVersion));
       }
 
