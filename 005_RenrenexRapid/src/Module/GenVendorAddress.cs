@@ -717,7 +717,7 @@ namespace Renrenex.Rapid.Module
 				cm.Parameters.AddWithValue("@Country", _Country);Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_VendorAddress_Create", "@Country", this.Country);
 				cm.Parameters.AddWithValue("@PostalCode", _PostalCode);Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_VendorAddress_Create", "@PostalCode", this.PostalCode);
 				cm.Parameters.AddWithValue("@AddressRemarks", _AddressRemarks);Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_VendorAddress_Create", "@AddressRemarks", this.AddressRemarks);
-				cm.Parameters.AddWithValue("@AddressType", _AddressType);Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_VendorAddress_Create", "@AddressType", this.AddressType);
+				cm.Parameters.AddWithValue("@AddressType", (object)_AddressType ?? DBNull.Value);Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_VendorAddress_Create", "@AddressType", this.AddressType);
 
                 SqlParameter newIdParam = new SqlParameter("@newId", SqlDbType.Int);
                 newIdParam.Direction = ParameterDirection.Output;
@@ -768,7 +768,7 @@ namespace Renrenex.Rapid.Module
 				cm.Parameters.AddWithValue("@Country", _Country);Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_VendorAddress_Update", "@Country", this.Country);
 				cm.Parameters.AddWithValue("@PostalCode", _PostalCode);Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_VendorAddress_Update", "@PostalCode", this.PostalCode);
 				cm.Parameters.AddWithValue("@AddressRemarks", _AddressRemarks);Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_VendorAddress_Update", "@AddressRemarks", this.AddressRemarks);
-				cm.Parameters.AddWithValue("@AddressType", _AddressType);Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_VendorAddress_Update", "@AddressType", this.AddressType);
+				cm.Parameters.AddWithValue("@AddressType", (object)_AddressType ?? DBNull.Value);Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("BASE_VendorAddress_Update", "@AddressType", this.AddressType);
 
                 SqlParameter newTimestampParam = new SqlParameter("@newTimestamp", SqlDbType.Timestamp);
                 newTimestampParam.Direction = ParameterDirection.Output;
