@@ -133,6 +133,7 @@ namespace Renrenex.Rapid.Module
                 this.Add(newItem);
             }
             RaiseListChangedEvents = true;
+            ResetBindings();
         }
 
         #endregion
