@@ -150,6 +150,7 @@ namespace Renrenex.Rapid.Module
             // The list is cleared before reading so a refetch replaces the items instead of
             // appending to them.
             this.Clear();
+            this.DeletedList.Clear();
             // Process refeching child collections
             while (dr.Read())
             {
