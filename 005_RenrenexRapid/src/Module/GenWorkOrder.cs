@@ -883,10 +883,10 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public bool NoNeedForSaving()
         {
-            // True for a new object, an object with no changes in the whole tree, or a known older
+            // True for an object, new or not, with no changes in the whole tree, or a known older
             // version. Example: MaxVersion 4 and Version 2 returns true; MaxVersion -1 or 0 never
             // blocks on version.
-            return this.IsNew || !IsDirty || (MaxVersion > 0 && !(this.Version == this.MaxVersion));
+            return !IsDirty || (MaxVersion > 0 && !(this.Version == this.MaxVersion));
         }
     
 
