@@ -161,12 +161,12 @@ namespace Renrenex.Rapid.Module
 			}
 			protected virtual void AddParameters(SqlCommand cm)
 			{
-				// A null SmartDate is passed as null, and a set one is passed as its DBValue, so
-				// an empty date reaches the procedure as a database null.
-				cm.Parameters.AddWithValue( "@FromDate", (FromDate == null ? (object)FromDate : FromDate.Value.DBValue));
-				cm.Parameters.AddWithValue( "@ToDate", (ToDate == null ? (object)ToDate : ToDate.Value.DBValue));
-				cm.Parameters.AddWithValue( "@NumRecordReturn", NumRecordReturn);
-				cm.Parameters.AddWithValue( "@IsTop", IsTop);
+				// A null SmartDate is passed as a database null, and a set one as its DBValue, so an
+				// empty date also reaches the procedure as a database null.
+				cm.Parameters.AddWithValue( "@FromDate", (FromDate == null ? (object)DBNull.Value : FromDate.Value.DBValue));
+				cm.Parameters.AddWithValue( "@ToDate", (ToDate == null ? (object)DBNull.Value : ToDate.Value.DBValue));
+				cm.Parameters.AddWithValue( "@NumRecordReturn", (NumRecordReturn == null ? (object)DBNull.Value : NumRecordReturn.Value));
+				cm.Parameters.AddWithValue( "@IsTop", (IsTop == null ? (object)DBNull.Value : IsTop.Value));
 			}
 			/// <summary>
 			/// Overridable hook for subclasses whose procedures return output values. It does
