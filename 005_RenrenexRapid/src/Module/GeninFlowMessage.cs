@@ -637,13 +637,13 @@ namespace Renrenex.Rapid.Module
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("UI_inFlowMessage_Create", "@MsgType", MsgType);
                 cm.Parameters.AddWithValue("@MsgContent", _MsgContent);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("UI_inFlowMessage_Create", "@MsgContent", MsgContent);
-                cm.Parameters.AddWithValue("@MsgOrder", _MsgOrder);
+                cm.Parameters.AddWithValue("@MsgOrder", (object)_MsgOrder ?? DBNull.Value);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("UI_inFlowMessage_Create", "@MsgOrder", MsgOrder);
                 // When a display time is set, its DBValue is sent. The same pattern is used for
                 // ExpireDttm and in the update.
-                cm.Parameters.AddWithValue("@MsgDttm", _MsgDttm.HasValue ? _MsgDttm.Value.DBValue : _MsgDttm);
+                cm.Parameters.AddWithValue("@MsgDttm", _MsgDttm.HasValue ? _MsgDttm.Value.DBValue : DBNull.Value);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("UI_inFlowMessage_Create", "@MsgDttm", MsgDttm);
-                cm.Parameters.AddWithValue("@ExpireDttm", _ExpireDttm.HasValue ? _ExpireDttm.Value.DBValue : _ExpireDttm);
+                cm.Parameters.AddWithValue("@ExpireDttm", _ExpireDttm.HasValue ? _ExpireDttm.Value.DBValue : DBNull.Value);
                 Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("UI_inFlowMessage_Create", "@ExpireDttm", ExpireDttm);
                 SqlParameter param = new SqlParameter("@newId", SqlDbType.Int);
                 param.Direction = ParameterDirection.Output;
@@ -727,11 +727,11 @@ namespace Renrenex.Rapid.Module
                     Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("UI_inFlowMessage_Update", "@MsgType", MsgType);
                     cm.Parameters.AddWithValue("@MsgContent", _MsgContent);
                     Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("UI_inFlowMessage_Update", "@MsgContent", MsgContent);
-                    cm.Parameters.AddWithValue("@MsgOrder", _MsgOrder);
+                    cm.Parameters.AddWithValue("@MsgOrder", (object)_MsgOrder ?? DBNull.Value);
                     Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("UI_inFlowMessage_Update", "@MsgOrder", MsgOrder);
-                    cm.Parameters.AddWithValue("@MsgDttm", _MsgDttm.HasValue ? _MsgDttm.Value.DBValue : _MsgDttm);
+                    cm.Parameters.AddWithValue("@MsgDttm", _MsgDttm.HasValue ? _MsgDttm.Value.DBValue : DBNull.Value);
                     Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("UI_inFlowMessage_Update", "@MsgDttm", MsgDttm);
-                    cm.Parameters.AddWithValue("@ExpireDttm", _ExpireDttm.HasValue ? _ExpireDttm.Value.DBValue : _ExpireDttm);
+                    cm.Parameters.AddWithValue("@ExpireDttm", _ExpireDttm.HasValue ? _ExpireDttm.Value.DBValue : DBNull.Value);
                     Renrenex.Rapid.Base.UsageTracker.Instance.QueueUpField("UI_inFlowMessage_Update", "@ExpireDttm", ExpireDttm);
 
                     SqlParameter param = new SqlParameter("@newTimestamp", SqlDbType.Timestamp);
