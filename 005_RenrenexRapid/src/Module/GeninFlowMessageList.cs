@@ -203,8 +203,8 @@ namespace Renrenex.Rapid.Module
         protected virtual void DoAddCustomBusinessRules() {            
         }
         public bool NoNeedForSaving() {
-            // Also true for new objects, not only for unchanged ones.
-            return IsNew || !IsDirty;
+            // True for an object, new or existing, that has no changes.
+            return !IsDirty;
         }
         protected override void AddAuthorizationRules() { }
         public virtual bool CanAddObject() {
