@@ -177,8 +177,8 @@ public class GeninFlowMessagesUserList : Csla.BusinessListBase<inFlowMessagesUse
 		protected virtual void AddParameters(SqlCommand cm)
 		{
 			
-			// A null UserId is passed as the raw null value.
-			cm.Parameters.AddWithValue("@UserId", this.UserId);
+			// A null UserId is passed as a database null.
+			cm.Parameters.AddWithValue("@UserId", (object)this.UserId ?? DBNull.Value);
 		}
 		
 		public virtual void ExtractOutputParameters(SqlCommand cm)
