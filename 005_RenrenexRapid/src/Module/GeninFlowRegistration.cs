@@ -204,8 +204,8 @@ namespace Renrenex.Rapid.Module
 		/// </remarks>
 		public bool NoNeedForSaving()
 		{
-			///If the object hasn't got an Id or it is not dirty, it doesn't need saving.
-			return IsNew || !IsDirty;
+			///If the object is not dirty, it doesn't need saving.
+			return !IsDirty;
 		}
 
 		#endregion
