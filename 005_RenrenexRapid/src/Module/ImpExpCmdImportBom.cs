@@ -31,8 +31,8 @@ namespace Renrenex.Rapid.Module
 					var bomItem = p.ProductBomList.AddNew();
 					bomItem.ProdId = p.ProdId;
 					bomItem.ChildProdId = component.ComponentProdId;
-					// The quantity is built with the finished product's id, not the component's.
-					bomItem.QuantityStruct = QuantityUomStruct.CreateStandardUom(p.ProdId, component.ComponentQuantity);
+					// The quantity is built with the component's id, not the finished product's.
+					bomItem.QuantityStruct = QuantityUomStruct.CreateStandardUom(component.ComponentProdId, component.ComponentQuantity);
 				}
 				// Save returns a new instance, so p is reassigned to that instance.
 				p = p.Save();
