@@ -99,6 +99,7 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         private static int? CheckCustomerByName(string name, Dictionary<string, int> newOnes)
         {
+            if (name == null) return null;
             //1. if there is one with the same name, get it.
             var c = CustomerListCacheListManager.Instance.GetByName(name);
             // The cache lookup is passed the raw name, while newOnes is keyed by the trimmed,
