@@ -94,6 +94,7 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         private static int? CheckVendorByName(string name, Dictionary<string, int> newOnes)
         {
+            if (name == null) return null;
             //1. if there is one with the same name, get it.
             var c = VendorListCacheListManager.Instance.GetByName(name);
             // The cache is checked with the raw name; only on a miss are names created in this run
