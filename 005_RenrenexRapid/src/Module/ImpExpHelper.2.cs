@@ -57,10 +57,8 @@ namespace Renrenex.Rapid.Module
             {
                 foreach (PricingSchemeCacheObject pricingSchemeType in PricingSchemeCacheListManager.Instance.Cache)
                 {
-                    // This lookup is exact and case-sensitive, unlike the duplicate check above. A
-                    // key that differs from a stored name only in case or spaces is neither
-                    // created nor assigned.
-                    if (pricingScheme == pricingSchemeType.Name)
+                    // This lookup ignores case and surrounding spaces, like the duplicate check above.
+                    if (pricingScheme.Trim().ToLower() == pricingSchemeType.Name.Trim().ToLower())
                     {
                         foreach (ImpExpImportDataCustomer data in rawPricingScheme[pricingScheme])
                             data.DefaultPricingSchemeId = pricingSchemeType.PricingSchemeId;
@@ -181,9 +179,8 @@ namespace Renrenex.Rapid.Module
             {
                 foreach (PaymentTermsCacheObject termType in PaymentTermsCacheListManager.Instance.Cache)
                 {
-                    // This lookup is exact and case-sensitive, unlike the duplicate check above,
-                    // so keys that differ only in case or spaces get no id.
-                    if (terms == termType.Name)
+                    // This lookup ignores case and surrounding spaces, like the duplicate check above.
+                    if (terms.Trim().ToLower() == termType.Name.Trim().ToLower())
                     {
                         foreach (ImpExpImportDataVendor data in rawTerms[terms])
                             data.DefaultPaymentTermsId = termType.PaymentTermsId;
