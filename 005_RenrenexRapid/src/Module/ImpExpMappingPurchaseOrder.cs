@@ -447,7 +447,7 @@ namespace Renrenex.Rapid.Module
             if (!IsNotSet(PhoneHeaderIndex, row)) { if (row[PhoneHeaderIndex.Value - 1].ToLower().Trim() != lastRow[PhoneHeaderIndex.Value - 1].ToLower().Trim()) return false; }
             if (!IsNotSet(VendorOrderNumberHeaderIndex, row)) { if (row[VendorOrderNumberHeaderIndex.Value - 1].ToLower().Trim() != lastRow[VendorOrderNumberHeaderIndex.Value - 1].ToLower().Trim()) return false; }
             if (!IsNotSet(Tax1RateHeaderIndex, row)) { if (row[Tax1RateHeaderIndex.Value - 1].ToLower().Trim() != lastRow[Tax1RateHeaderIndex.Value - 1].ToLower().Trim()) return false; }
-            if (!IsNotSet(VendorIdHeaderIndex, row)) { if (row[VendorIdHeaderIndex.Value - 1].ToLower().Trim() != lastRow[VendorIdHeaderIndex.Value - 1].ToLower().Trim()) return false; }
+            if (!IsNotSet(Tax2RateHeaderIndex, row)) { if (row[Tax2RateHeaderIndex.Value - 1].ToLower().Trim() != lastRow[Tax2RateHeaderIndex.Value - 1].ToLower().Trim()) return false; }
             if (!IsNotSet(CalculateTax2OnTax1HeaderIndex, row)) { if (row[CalculateTax2OnTax1HeaderIndex.Value - 1].ToLower().Trim() != lastRow[CalculateTax2OnTax1HeaderIndex.Value - 1].ToLower().Trim()) return false; }
             if (!IsNotSet(TaxOnShippingHeaderIndex, row)) { if (row[TaxOnShippingHeaderIndex.Value - 1].ToLower().Trim() != lastRow[TaxOnShippingHeaderIndex.Value - 1].ToLower().Trim()) return false; }
             if (!IsNotSet(OrderTaxCodeIdHeaderIndex, row)) { if (row[OrderTaxCodeIdHeaderIndex.Value - 1].ToLower().Trim() != lastRow[OrderTaxCodeIdHeaderIndex.Value - 1].ToLower().Trim()) return false; }
