@@ -306,8 +306,8 @@ namespace Renrenex.Rapid.Module {
          /// Override this one when sub-classing, you should, however call the base!
          /// </summary>
          protected virtual void AddParameters(SqlCommand cm) {
-            cm.Parameters.AddWithValue("@ProdId", ProdId);
-            cm.Parameters.AddWithValue("@LocationId", LocationId);
+            cm.Parameters.AddWithValue("@ProdId", (object)ProdId ?? DBNull.Value);
+            cm.Parameters.AddWithValue("@LocationId", (object)LocationId ?? DBNull.Value);
 
             // Output parameters need an explicit type and size. Up to 100 characters are returned.
             SqlParameter DefaultSublocationParam = new SqlParameter("@DefaultSublocation", SqlDbType.NVarChar, 100);
