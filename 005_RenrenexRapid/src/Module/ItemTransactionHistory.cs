@@ -66,8 +66,8 @@ namespace Renrenex.Rapid.Module
         #endregion
         #region GetSet
         /// <summary>
-        /// Date drops the time of day before "g" formats it. The time part therefore always shows
-        /// midnight in the current culture's format.
+        /// SmartDate.Date keeps the time of day, so "g" shows the date and time in the current
+        /// culture's short format.
         /// </summary>
         public string TransactionDateFormatted
         {
