@@ -70,8 +70,8 @@ namespace Renrenex.Rapid.Module
 
 		protected PriceAdjustment()
         {
-            // Both caches are non-serialized, and only this constructor fills them; after
-            // deserialization or a data portal round trip they are null.
+            // Both caches are non-serialized; after deserialization or a data portal round trip
+            // they are null until first use, when they are built again.
             costsCache = new ItemCostsCache();
             priceCaches = new Dictionary<int, ItemPriceCache>();
         }
@@ -217,7 +217,7 @@ namespace Renrenex.Rapid.Module
             }
             // The price cache is refreshed only when the target scheme id is valid, while costs
             // are always refreshed.
-            costsCache.UpdateItemCosts(items);
+            CostsCache.UpdateItemCosts(items);
         }
 
         public void SaveUpdatedPrices()
@@ -378,6 +378,10 @@ namespace Renrenex.Rapid.Module
         {
             get
             {
+                if (costsCache == null)
+                {
+                    costsCache = new ItemCostsCache();
+                }
                 return costsCache;
             }
         }
@@ -402,6 +406,10 @@ namespace Renrenex.Rapid.Module
                 return null;
             }
             int n = (int)nPricingSchemeId;
+            if (priceCaches == null)
+            {
+                priceCaches = new Dictionary<int, ItemPriceCache>();
+            }
             if (!priceCaches.ContainsKey(n))
             {
                 priceCaches[n] = new ItemPriceCache(n);
