@@ -314,15 +314,20 @@ namespace Renrenex.Rapid.Module
             // children copy it.
             for (int i = 0; i < maxLevel; i++)
             {
-                // parentCount restarts at each depth, not for each parent, so siblings under
-                // different parents keep counting; with roots A and B, B's first child gets "2.2."
-                // if A already has a child.
-                int parentCount = 1;
+                // parentCount restarts for each parent, keyed by the parent's prefix, so
+                // siblings under different parents are each numbered from 1.
+                int parentCount;
+                Dictionary<string, int> parentCounts = new Dictionary<string, int>();
                 foreach (PrintWorkOrderLine line in this.PrintWorkOrderLineList)
                 {
                     if (line.NumOfParents == i)
                     {
                         CurParent = this.GetParent(line);
+                        string countKey = CurParent != null ? CurParent.ItemPrefix : "";
+                        if (!parentCounts.TryGetValue(countKey, out parentCount))
+                        {
+                            parentCount = 1;
+                        }
                         if (CurParent != null)
                         {
                             // ItemPrefix is appended to here, so calling this twice on the same
@@ -330,7 +335,7 @@ namespace Renrenex.Rapid.Module
                             line.ItemPrefix = CurParent.ItemPrefix;
                         }
                         line.ItemPrefix = line.ItemPrefix + parentCount.ToString() + ".";
-                        parentCount++;
+                        parentCounts[countKey] = parentCount + 1;
                     }
                 }
             }
