@@ -421,7 +421,7 @@ namespace Renrenex.Rapid.Module
                     costsCache.LoadItemCosts(
                         ProductBomList
                         .Where(x => x.IsValidItem())
-                        .Select(x => x.ProdId));
+                        .Select(x => x.ChildProdId));
                 }
                 return costsCache; 
             }
