@@ -507,6 +507,7 @@ namespace Renrenex.Rapid.Module
 				cmd.CommandType = CommandType.StoredProcedure;
 				cmd.CommandText = "_INV_Item_GetCost";
 				cmd.Parameters.AddWithValue("@ProdId", criteria.Id);
+				_ProdId = criteria.Id;
 
 				SqlParameter param = new SqlParameter("@ItemType", SqlDbType.Int);
 				param.Scale = 0;
