@@ -110,9 +110,8 @@ namespace Renrenex.Rapid.Module
                 }
                 else
                 {
-                    // Without a vendor currency the amount is stored as given, whatever currency
-                    // it carries.
-                    Cost = value.Value;
+                    // Without a vendor currency the amount is stored in the company currency.
+                    Cost = CurrencyConversion.ToCurrency(value.Value, value.CurrencyId, CompanyPreferences.Instance.CurrencyId);
                 }
                 
                 this.NonPersistentPropertyHasChanged("CurrencyValue");
