@@ -156,6 +156,7 @@ namespace Renrenex.Rapid.Module
             if (po.Vendor != null)
             {
                 VendorItemList vendorItemList = po.Vendor.VendorItemList;
+                this.VendorItemCode = String.Empty;
                 foreach (VendorItem vendorItem in vendorItemList)
                 {
                     // The first vendor item with this product wins.
