@@ -166,9 +166,8 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		public bool NoNeedForSaving()
 		{
-			// True for a new object even when it is dirty, and for any object with no changes in
-			// itself or its lines.
-			return IsNew || !IsDirty;
+			// True for any object with no changes in itself or its lines.
+			return !IsDirty;
 		}
 
 		#endregion
