@@ -42,13 +42,13 @@ namespace Renrenex.Rapid.Module {
         }
 
         /// <summary>
-        /// Clients bound to QuantityOnHandPlusOrder are told to refresh when either source quantity
+        /// Clients bound to QuantityAvailablePlusOrder are told to refresh when any source quantity
         /// changes.
         /// </summary>
         protected override System.ComponentModel.PropertyChangedEventHandler DoGetPropertyChangedEventHandler() {
             return (object sender, System.ComponentModel.PropertyChangedEventArgs e) => {
-                if (e.PropertyName == "QuantityOnHand" || e.PropertyName == "QuantityOnOrder") {
-                    base.PropertyHasChanged("QuantityOnHandPlusOrder");
+                if (e.PropertyName == "QuantityOnHand" || e.PropertyName == "QuantityOnOrder" || e.PropertyName == "QuantityReserved") {
+                    base.PropertyHasChanged("QuantityAvailablePlusOrder");
                 }
             };
         }
