@@ -46,9 +46,8 @@ namespace Renrenex.Rapid.Module {
 
         protected override PropertyChangedEventHandler DoGetPropertyChangedEventHandler() {
             return delegate(object sender, PropertyChangedEventArgs e) {
-                // The description follows the invoice date filter, not the order date filter that
-                // is shown by default. Changing only the order date does not refresh it.
-                if (e.PropertyName == "FilterByInvoiceDate") {
+                // The description follows the order date filter that is shown by default.
+                if (e.PropertyName == "FilterByOrderDate") {
                     if (string.IsNullOrEmpty(this.ReportDescription) || IsManualDescription == false) {
                         this.SetAutoDescription(this.DefaultReportDescription());
                     }
@@ -59,13 +58,13 @@ namespace Renrenex.Rapid.Module {
         #region Show filter child property
 
         public string DefaultReportDescription() {
-            return StringUtil.GetDateRangeDescription(base.FilterByInvoiceDate.CslaFromDate, base.FilterByInvoiceDate.CslaToDate);
+            return StringUtil.GetDateRangeDescription(base.FilterByOrderDate.CslaFromDate, base.FilterByOrderDate.CslaToDate);
         }
         #endregion
 
         public override System.Collections.Generic.List<string> GetDefaultFilterByOptions() {
             // The strings must match the filter property names exactly. The order date is listed,
-            // but the description is built from the invoice date.
+            // and the description is built from it.
             return new List<string>(new string[] { "FilterByOrderDate", "FilterByProdId", "FilterByCategoryId", "FilterByOrderStatus" });
         }
 
