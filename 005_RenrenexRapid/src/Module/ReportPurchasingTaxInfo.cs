@@ -46,7 +46,7 @@ namespace Renrenex.Rapid.Module
                 param.FilterByPoVendorId,
                 param.FilterByPoPaymentTermsId,
                 param.FilterByPoOrderTaxCodeId,
-                param.FilterByPoPaymentTermsId,
+                param.FilterByPoCurrencyId,
                 param.FilterByVendorCustom1,
                 param.FilterByVendorCustom2,
                 param.FilterByVendorCustom3,
