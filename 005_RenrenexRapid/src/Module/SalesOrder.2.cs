@@ -721,7 +721,7 @@ namespace Renrenex.Rapid.Module {
 			customer.ShippingAddressRemarks = ShippingAddressRemarks;
 			customer.ShippingAddressType = ShippingAddressType;
 
-			customer.Save();
+			customer = customer.Save();
 
 			// The field is written directly so the CustomerId setter does not prompt or reload
 			// defaults.
