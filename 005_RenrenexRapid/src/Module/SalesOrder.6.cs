@@ -153,6 +153,7 @@ namespace Renrenex.Rapid.Module
                     base.QuantityStruct = line.QuantityStruct;
                     base.ItemTaxCodeId = line.ItemTaxCodeId;
                     base.UnitPrice = line.UnitPrice;
+                    base.DiscountIsPercent = line.DiscountIsPercent;
                     this.Discount = line.Discount;
                     return;
                 }
