@@ -100,6 +100,7 @@ namespace Renrenex.Rapid.Module
             set {
                 _ContainerNumbersString = value;
                 UpdateContainerListFromString();
+                UpdateContainerStringFromList();
                 UpdateDefaultCarrierIfNeeded();
                 PropertyHasChanged("ContainerNumbersString");
             }
