@@ -658,9 +658,9 @@ public class GenSalesOrderShipLine : RenrenexBusinessBase<SalesOrderShipLine>, I
 			cm.Parameters.AddWithValue("@Version", parent.Version);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Create", "@Version", parent.Version);
 			cm.Parameters.AddWithValue("@SalesOrderId", parent.SalesOrderId);
-			// A null ShippedDate is passed as null; otherwise the SmartDate DBValue is sent, which
+			// A null ShippedDate is passed as DBNull; otherwise the SmartDate DBValue is sent, which
 			// gives DBNull for an empty date.
-			cm.Parameters.AddWithValue("@ShippedDate", _ShippedDate == null ? (object) _ShippedDate : _ShippedDate.Value.DBValue);
+			cm.Parameters.AddWithValue("@ShippedDate", _ShippedDate == null ? (object) DBNull.Value : _ShippedDate.Value.DBValue);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Create", "@ShippedDate", ShippedDate);
 			cm.Parameters.AddWithValue("@Carrier", _Carrier);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Create", "@Carrier", Carrier);
@@ -670,7 +670,7 @@ public class GenSalesOrderShipLine : RenrenexBusinessBase<SalesOrderShipLine>, I
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Create", "@Description", Description);
 			cm.Parameters.AddWithValue("@IsShipped", _IsShipped);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Create", "@IsShipped", IsShipped);
-			cm.Parameters.AddWithValue("@InventoryBatchLogId", _InventoryBatchLogId);
+			cm.Parameters.AddWithValue("@InventoryBatchLogId", _InventoryBatchLogId.HasValue ? (object) _InventoryBatchLogId.Value : DBNull.Value);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Create", "@InventoryBatchLogId", InventoryBatchLogId);
 			SqlParameter argnewId = new SqlParameter("@newId", SqlDbType.Int);
 			argnewId.Direction = ParameterDirection.Output;
@@ -711,7 +711,7 @@ public class GenSalesOrderShipLine : RenrenexBusinessBase<SalesOrderShipLine>, I
 			cm.Parameters.AddWithValue("@Timestamp", _Timestamp);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Update", "@Timestamp", Timestamp);
 			cm.Parameters.AddWithValue("@SalesOrderId", parent.SalesOrderId);
-			cm.Parameters.AddWithValue("@ShippedDate", _ShippedDate == null ? (object) _ShippedDate : _ShippedDate.Value.DBValue);
+			cm.Parameters.AddWithValue("@ShippedDate", _ShippedDate == null ? (object) DBNull.Value : _ShippedDate.Value.DBValue);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Update", "@ShippedDate", ShippedDate);
 			cm.Parameters.AddWithValue("@Carrier", _Carrier);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Update", "@Carrier", Carrier);
@@ -721,7 +721,7 @@ public class GenSalesOrderShipLine : RenrenexBusinessBase<SalesOrderShipLine>, I
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Update", "@Description", Description);
 			cm.Parameters.AddWithValue("@IsShipped", _IsShipped);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Update", "@IsShipped", IsShipped);
-			cm.Parameters.AddWithValue("@InventoryBatchLogId", _InventoryBatchLogId);
+			cm.Parameters.AddWithValue("@InventoryBatchLogId", _InventoryBatchLogId.HasValue ? (object) _InventoryBatchLogId.Value : DBNull.Value);
 				UsageTracker.Instance.QueueUpField("SO_SalesOrderShipLine_Update", "@InventoryBatchLogId", InventoryBatchLogId);
 			SqlParameter argnewTimestamp = new SqlParameter("@newTimestamp", SqlDbType.Timestamp);
 			argnewTimestamp.Direction = ParameterDirection.Output;
