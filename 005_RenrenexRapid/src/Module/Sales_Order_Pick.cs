@@ -87,10 +87,14 @@ namespace Renrenex.Rapid.Module
             {
                 base.Quantity = value;
 
-                SalesOrderPickLineList parent = (SalesOrderPickLineList)this.Parent;
-                SalesOrder Order = parent.ParentSalesOrder;
-                // The order's picked totals are recounted after every quantity change.
-                Order.UpdateTotalPickedQuantities();
+                SalesOrderPickLineList parent = this.Parent as SalesOrderPickLineList;
+                SalesOrder Order = parent == null ? null : parent.ParentSalesOrder;
+                // The order's picked totals, when there is an order, are recounted after every
+                // quantity change.
+                if (Order != null)
+                {
+                    Order.UpdateTotalPickedQuantities();
+                }
             }
         }
 
@@ -168,9 +172,12 @@ namespace Renrenex.Rapid.Module
             // totals see the finished line.
             SetDefaultLocation();
 
-            SalesOrderPickLineList parent = (SalesOrderPickLineList)this.Parent;
-            SalesOrder Order = parent.ParentSalesOrder;
-            Order.UpdateTotalPickedQuantities();
+            SalesOrderPickLineList parent = this.Parent as SalesOrderPickLineList;
+            SalesOrder Order = parent == null ? null : parent.ParentSalesOrder;
+            if (Order != null)
+            {
+                Order.UpdateTotalPickedQuantities();
+            }
         }
 
         private void SetDefaultLocation()
@@ -205,22 +212,28 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         private decimal GetDefaultQuantity()
         {
-            SalesOrderPickLineList parent = (SalesOrderPickLineList)this.Parent;
-            SalesOrder Order = parent.ParentSalesOrder;
+            SalesOrderPickLineList parent = this.Parent as SalesOrderPickLineList;
+            SalesOrder Order = parent == null ? null : parent.ParentSalesOrder;
             decimal DefaultQuantity = decimal.Zero;
 
-            foreach (SalesOrderLine ol in Order.SalesOrderLineList)
+            if (Order != null)
             {
-                if (ol.ProdId == this.ProdId)
+                foreach (SalesOrderLine ol in Order.SalesOrderLineList)
                 {
-                    DefaultQuantity += ol.Quantity;
+                    if (ol.ProdId == this.ProdId)
+                    {
+                        DefaultQuantity += ol.Quantity;
+                    }
                 }
             }
-            foreach (SalesOrderPickLine pl in parent)
+            if (parent != null)
             {
-                if (pl.ProdId == this.ProdId && (!Object.ReferenceEquals(pl, this)))
+                foreach (SalesOrderPickLine pl in parent)
                 {
-                    DefaultQuantity -= pl.Quantity;
+                    if (pl.ProdId == this.ProdId && (!Object.ReferenceEquals(pl, this)))
+                    {
+                        DefaultQuantity -= pl.Quantity;
+                    }
                 }
             }
             if (DefaultQuantity == decimal.Zero)
