@@ -415,6 +415,21 @@ namespace Renrenex.Rapid.Module
                 }
                 writer.WriteEndElement();
             }
+            else if (o is System.Collections.Generic.List<Renrenex.Rapid.Base.ItemIdStruct>)
+            {
+                System.Collections.Generic.List<Renrenex.Rapid.Base.ItemIdStruct> lst = o as System.Collections.Generic.List<Renrenex.Rapid.Base.ItemIdStruct>;
+
+                writer.WriteStartElement("ListValue");
+                writer.WriteAttributeString("Name", propertyName);
+                foreach (Renrenex.Rapid.Base.ItemIdStruct li in lst)
+                {
+                    writer.WriteStartElement("ListItemIdStruct");
+                    writer.WriteAttributeString("ItemId", li.ItemId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                    writer.WriteAttributeString("ItemType", li.ItemType.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+            }
             else if (o is Renrenex.Rapid.Base.DateRange)
             {
                 Renrenex.Rapid.Base.DateRange dtr = o as Renrenex.Rapid.Base.DateRange;
