@@ -101,7 +101,7 @@ namespace Renrenex.Rapid.Module
             }
             
             AdjustStockCommand cmd = new AdjustStockCommand(this, AllowNegativeInventory);
-            DataPortal.Execute(cmd);
+            cmd = DataPortal.Execute(cmd);
 
             return cmd.InventoryAdjusted;
         }
