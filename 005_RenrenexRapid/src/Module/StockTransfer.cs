@@ -71,7 +71,7 @@ namespace Renrenex.Rapid.Module
             }
 
             TransferStockCommand cmd = new TransferStockCommand(this, AllowNegativeInventory);
-            DataPortal.Execute(cmd);
+            cmd = DataPortal.Execute(cmd);
 
             return cmd.InventoryAdjusted;
         }
@@ -101,7 +101,7 @@ namespace Renrenex.Rapid.Module
         {
             global::CmdGetInventoryByLocation cmd = new global::CmdGetInventoryByLocation(locationIds);
             
-            DataPortal.Execute(cmd);
+            cmd = DataPortal.Execute(cmd);
 
             int Count=0;
 
