@@ -242,8 +242,10 @@ namespace Renrenex.Rapid.Module {
         cmd.Parameters.AddWithValue("@Sublocation", _Sublocation);
         cmd.ExecuteNonQuery();
       }
-      // After insert the item becomes old; the originals are not refreshed, so a later rename in
-      // the same session sends its pre-insert originals.
+      // After insert the item becomes old; the originals are refreshed, so a later rename in
+      // the same session addresses the stored row.
+      _LocationId_Original = _LocationId;
+      _Sublocation_Original = _Sublocation;
       MarkOld();
     }
 
@@ -264,6 +266,8 @@ namespace Renrenex.Rapid.Module {
         cmd.Parameters.AddWithValue("@Sublocation_Original", _Sublocation_Original);
         cmd.ExecuteNonQuery();
       }
+      _LocationId_Original = _LocationId;
+      _Sublocation_Original = _Sublocation;
       MarkOld();
     }
 
