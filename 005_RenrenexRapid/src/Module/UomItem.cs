@@ -202,6 +202,7 @@ return new UomItem(dr);
 				cm.Parameters.AddWithValue("@Uom", _Uom );
 
 				cm.ExecuteNonQuery();
+				_Uom_Original = _Uom;
 			}
 			#endregion
 			
@@ -225,11 +226,12 @@ return new UomItem(dr);
 				cm.CommandType = CommandType.StoredProcedure;
 				cm.CommandText = "UI_Uom_Update";
 				cm.Parameters.AddWithValue("@Uom", _Uom );
-				// _Uom_Original is not refreshed after this call, so a second rename in the same
-				// session still targets the first loaded value.
+				// _Uom_Original is refreshed after this call, so a second rename in the same
+				// session targets the last saved value.
 				cm.Parameters.AddWithValue("@Uom_Original", _Uom_Original );
 
 				cm.ExecuteNonQuery();
+				_Uom_Original = _Uom;
 			}
 			#endregion
 
