@@ -55,7 +55,7 @@ namespace Renrenex.Rapid.Module
                 int userId)
             {
                 CmdGetUserMenuItemsReports cmd = new CmdGetUserMenuItemsReports();
-                Csla.DataPortal.Execute<CmdGetUserMenuItemsReports>(cmd);
+                cmd = Csla.DataPortal.Execute<CmdGetUserMenuItemsReports>(cmd);
                 return cmd.List;
             }
 
