@@ -60,10 +60,10 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public static UserPreferences LoadUserPreferences(int userId)
         {
+            lock (cached)
             try
             {
-                // The shared dictionary has no lock, so concurrent loads can race while reading
-                // and writing it.
+                // The shared dictionary is locked while it is read and written.
                 if (cached.ContainsKey(userId))
                 {
                     return cached[userId];
@@ -106,7 +106,7 @@ namespace Renrenex.Rapid.Module
 
         /// <summary>
         /// The save runs on a pool thread and the method returns immediately. Failures are only
-        /// logged, and the object in the cache is not replaced by the copy that Save returns.
+        /// logged, and the object in the cache is replaced by the copy that Save returns.
         /// </summary>
         public void SaveAsync()
         {
@@ -117,7 +117,15 @@ namespace Renrenex.Rapid.Module
         {
             try
             {
-                this.Save();
+                UserPreferences saved = (UserPreferences)this.Save();
+                lock (cached)
+                {
+                    foreach (int key in new List<int>(cached.Keys))
+                    {
+                        if (cached[key] == this)
+                            cached[key] = saved;
+                    }
+                }
             }
             catch(Exception ex)
             {
