@@ -636,14 +636,14 @@ namespace Renrenex.Rapid.Module
 
                 }
 
-                // Lines with zero quantity are skipped to avoid dividing by zero.
+                // Lines with zero quantity are skipped, as are groups with no quantity to divide by.
                 foreach (WorkOrderPutLine putLine in this.WorkOrderPutLineList.Where(x => x.Quantity != 0))
                 {
-                    if (costPerLine.ContainsKey(putLine.ProdId) && quantityPerLine.ContainsKey(putLine.ProdId))
+                    if (costPerLine.ContainsKey(putLine.ProdId) && quantityPerLine.ContainsKey(putLine.ProdId) && quantityPerLine[putLine.ProdId] != 0)
                     {
-                        // Group total cost times group quantity, divided by this line's quantity.
+                        // Group total cost times this line's quantity, divided by the group quantity.
                         // With one put line per product this gives back the group cost.
-                        putLine.TotalAverageCost = (costPerLine[putLine.ProdId] * quantityPerLine[putLine.ProdId]) / putLine.Quantity;
+                        putLine.TotalAverageCost = (costPerLine[putLine.ProdId] * putLine.Quantity) / quantityPerLine[putLine.ProdId];
                     }
                 }
             }
