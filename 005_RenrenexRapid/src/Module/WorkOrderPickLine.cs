@@ -158,9 +158,12 @@ namespace Renrenex.Rapid.Module
 
         private decimal GetDefaultQuantity()
         {
-            // Casts without checking; a line not yet in a list with a parent work order throws
-            // here.
-            WorkOrderPickLineList parent = (WorkOrderPickLineList)Parent;
+            // A line not yet in a list with a parent work order defaults to a quantity of 1.
+            WorkOrderPickLineList parent = Parent as WorkOrderPickLineList;
+            if (parent == null || parent.ParentWorkOrder == null)
+            {
+                return 1;
+            }
             WorkOrder workOrder = parent.ParentWorkOrder;
             decimal defaultQuantity = workOrder.GetTotalInventoryRequired(ProdId);
             foreach (WorkOrderPickLine line in parent)
