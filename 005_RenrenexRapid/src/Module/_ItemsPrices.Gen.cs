@@ -248,6 +248,7 @@ namespace Renrenex.Rapid.Module
             // The copy writes the fields directly and raises no property events, so MarkDirty is
             // what flags the object for saving.
             MarkDirty();
+            ValidationRules.CheckRules();
 		}
 
 		
