@@ -88,6 +88,7 @@ namespace Renrenex.Rapid.Module
 				Add(newEntry);
 			}
 			RaiseListChangedEvents = true;
+			ResetBindings();
 		}
 
 		internal virtual void Fetch(NullableDataReader dr)
