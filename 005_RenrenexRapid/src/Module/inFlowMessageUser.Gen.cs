@@ -100,9 +100,8 @@ namespace Renrenex.Rapid.Module
 
         public bool NoNeedForSaving()
         {
-            // This returns true for a new object even when it is dirty, so callers that use it
-            // will skip the first insert.
-            return IsNew || !IsDirty;
+            // This returns true only when the object has no unsaved changes.
+            return !IsDirty;
         }
 
         #region Authorization
