@@ -554,12 +554,12 @@ Windows Registry Editor Version 5.00
                 psi.CreateNoWindow = true;
                 psi.UseShellExecute = false;
 
-                Process proc = Process.Start(psi);
+                Process proc = new Process();
+                proc.StartInfo = psi;
                 try
                 {
                     proc.EnableRaisingEvents = false;
-                    // Process.Start(psi) has already launched the process, and this call starts it
-                    // again on the same object.
+                    // The process is launched once, here, with the start info set above.
                     proc.Start();
 
                     proc.WaitForExit();
