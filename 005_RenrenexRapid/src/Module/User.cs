@@ -390,7 +390,7 @@ namespace Renrenex.Rapid.Module
                     cmd.Parameters.AddWithValue("@PasswordSalt", _PasswordSalt);
                     cmd.Parameters.AddWithValue("@IsActive", _IsActive);
                     cmd.Parameters.AddWithValue("@IsAdministrator", _IsAdministrator);
-                    cmd.Parameters.AddWithValue("@LocationId", _LocationId);
+                    cmd.Parameters.AddWithValue("@LocationId", (object)_LocationId ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@AccessRights", rights.GetList());
                     cmd.Parameters.AddWithValue("@DefaultSalesRep", _DefaultSalesRep);
 
@@ -437,7 +437,7 @@ namespace Renrenex.Rapid.Module
                         cmd.Parameters.AddWithValue("@PasswordSalt", _PasswordSalt);
                         cmd.Parameters.AddWithValue("@IsActive", _IsActive);
                         cmd.Parameters.AddWithValue("@IsAdministrator", _IsAdministrator);
-                        cmd.Parameters.AddWithValue("@LocationId", _LocationId);
+                        cmd.Parameters.AddWithValue("@LocationId", (object)_LocationId ?? DBNull.Value);
                         cmd.Parameters.AddWithValue("@AccessRights", rights.GetList());
                         cmd.Parameters.AddWithValue("@DefaultSalesRep", _DefaultSalesRep);
 
