@@ -1495,7 +1495,7 @@ namespace Renrenex.Rapid.Module
             UsageTracker.Instance.QueueUpField("BASE_Vendor_Create", "@PostalCode", this.PostalCode);
         cm.Parameters.AddWithValue("@AddressRemarks", _AddressRemarks);
             UsageTracker.Instance.QueueUpField("BASE_Vendor_Create", "@AddressRemarks", this.AddressRemarks);
-        cm.Parameters.AddWithValue("@AddressType", _AddressType);
+        cm.Parameters.AddWithValue("@AddressType", (object)_AddressType ?? DBNull.Value);
             UsageTracker.Instance.QueueUpField("BASE_Vendor_Create", "@AddressType", this.AddressType);
         cm.Parameters.AddWithValue("@ContactName", _ContactName);
             UsageTracker.Instance.QueueUpField("BASE_Vendor_Create", "@ContactName", this.ContactName);
@@ -1652,7 +1652,7 @@ namespace Renrenex.Rapid.Module
             UsageTracker.Instance.QueueUpField("BASE_Vendor_Update", "@PostalCode", this.PostalCode);
         cm.Parameters.AddWithValue("@AddressRemarks", _AddressRemarks);
             UsageTracker.Instance.QueueUpField("BASE_Vendor_Update", "@AddressRemarks", this.AddressRemarks);
-        cm.Parameters.AddWithValue("@AddressType", _AddressType);
+        cm.Parameters.AddWithValue("@AddressType", (object)_AddressType ?? DBNull.Value);
             UsageTracker.Instance.QueueUpField("BASE_Vendor_Update", "@AddressType", this.AddressType);
         cm.Parameters.AddWithValue("@ContactName", _ContactName);
             UsageTracker.Instance.QueueUpField("BASE_Vendor_Update", "@ContactName", this.ContactName);
