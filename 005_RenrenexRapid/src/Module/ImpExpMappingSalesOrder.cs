@@ -511,10 +511,10 @@ namespace Renrenex.Rapid.Module
                     return false;
             }
 
-            // CustomerId
-            if (!IsNotSet(this.CustomerIdHeaderIndex, row))
+            // Tax2Rate
+            if (!IsNotSet(this.Tax2RateHeaderIndex, row))
             {
-                if (row[(int)CustomerIdHeaderIndex - 1].ToLower().Trim() != lastRow[(int)CustomerIdHeaderIndex - 1].ToLower().Trim())
+                if (row[(int)Tax2RateHeaderIndex - 1].ToLower().Trim() != lastRow[(int)Tax2RateHeaderIndex - 1].ToLower().Trim())
                     return false;
             }
 
