@@ -20,8 +20,8 @@ namespace Renrenex.Rapid.Module
         #region Input properties
 
         /// <summary>
-        /// The _Original copy holds the value as loaded and is the key used to find the row on
-        /// update and delete, since the value itself is the identity and can be edited.
+        /// The _Original copy holds the value as last loaded or saved and is the key used to find
+        /// the row on update and delete, since the value itself is the identity and can be edited.
         /// </summary>
         protected string _PaymentMethod = string.Empty;
         protected string _PaymentMethod_Original = string.Empty;
@@ -171,6 +171,7 @@ namespace Renrenex.Rapid.Module
                 cm.ExecuteNonQuery();
             }
 
+            _PaymentMethod_Original = _PaymentMethod;
             MarkOld();
         }
 
@@ -190,6 +191,7 @@ namespace Renrenex.Rapid.Module
                 cm.ExecuteNonQuery();
             }
 
+            _PaymentMethod_Original = _PaymentMethod;
             MarkOld();
         }       
 

@@ -20,8 +20,8 @@ namespace Renrenex.Rapid.Module
         #region Input properties
 
         /// <summary>
-        /// The _Original copy holds the value as loaded and is the key used to find the row on
-        /// update and delete, since the value itself is the identity and can be edited.
+        /// The _Original copy holds the value as last loaded or saved and is the key used to find
+        /// the row on update and delete, since the value itself is the identity and can be edited.
         /// </summary>
         protected string _SalesRep = string.Empty;
         protected string _SalesRep_Original = string.Empty;
@@ -168,6 +168,7 @@ namespace Renrenex.Rapid.Module
                 cm.ExecuteNonQuery();
             }
 
+            _SalesRep_Original = _SalesRep;
             MarkOld();
         }
 
@@ -187,6 +188,7 @@ namespace Renrenex.Rapid.Module
                 cm.ExecuteNonQuery();
             }
 
+            _SalesRep_Original = _SalesRep;
             MarkOld();
         }       
 
