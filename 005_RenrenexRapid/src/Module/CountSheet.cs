@@ -293,7 +293,7 @@ namespace Renrenex.Rapid.Module
             }
 
             GetSnapshotCommand cmd = new GetSnapshotCommand(queryItemAndLocation);
-            DataPortal.Execute(cmd);
+            cmd = DataPortal.Execute(cmd);
 
             // Each returned key is matched against every line by item, location and sublocation.
             // The duplicate line rule means a key should match at most one line.
