@@ -738,7 +738,7 @@ namespace Renrenex.Rapid.Module
             newVendor.PostalCode = this.VendorPostalCode;
             newVendor.AddressRemarks = this.VendorAddressRemarks;
             newVendor.AddressType = this.VendorAddressType;
-            newVendor.Save();
+            newVendor = newVendor.Save();
             _VendorId = newVendor.VendorId;
         }
 
