@@ -142,6 +142,7 @@ namespace Renrenex.Rapid.Module
             if (parent.Vendor != null)
             {
                 VendorItemList vendorItemList = parent.Vendor.VendorItemList;
+                this.VendorItemCode = string.Empty;
                 foreach (VendorItem vendorItem in vendorItemList)
                 {
                     if (vendorItem.ProdId == this.ProdId)
