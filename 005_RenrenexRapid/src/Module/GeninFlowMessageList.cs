@@ -565,11 +565,11 @@ namespace Renrenex.Rapid.Module
                 UsageTracker.Instance.QueueUpField("UI_inFlowMessageList_Create", "@MsgType", MsgType);
                 cm.Parameters.AddWithValue("@MsgContent", _MsgContent);
                 UsageTracker.Instance.QueueUpField("UI_inFlowMessageList_Create", "@MsgContent", MsgContent);
-                cm.Parameters.AddWithValue("@MsgOrder", _MsgOrder);
+                cm.Parameters.AddWithValue("@MsgOrder", (object)_MsgOrder ?? DBNull.Value);
                 UsageTracker.Instance.QueueUpField("UI_inFlowMessageList_Create", "@MsgOrder", MsgOrder);
-                cm.Parameters.AddWithValue("@MsgDttm", (_MsgDttm == null) ? (object)_MsgDttm : _MsgDttm.Value.DBValue);
+                cm.Parameters.AddWithValue("@MsgDttm", _MsgDttm.HasValue ? _MsgDttm.Value.DBValue : DBNull.Value);
                 UsageTracker.Instance.QueueUpField("UI_inFlowMessageList_Create", "@MsgDttm", MsgDttm);
-                cm.Parameters.AddWithValue("@ExpireDttm", (_ExpireDttm == null) ? (object)_ExpireDttm : _ExpireDttm.Value.DBValue);
+                cm.Parameters.AddWithValue("@ExpireDttm", _ExpireDttm.HasValue ? _ExpireDttm.Value.DBValue : DBNull.Value);
                 UsageTracker.Instance.QueueUpField("UI_inFlowMessageList_Create", "@ExpireDttm", ExpireDttm);
 
                 SqlParameter param;
@@ -655,11 +655,11 @@ namespace Renrenex.Rapid.Module
                     UsageTracker.Instance.QueueUpField("UI_inFlowMessageList_Update", "@MsgType", MsgType);
                     cm.Parameters.AddWithValue("@MsgContent", _MsgContent);
                     UsageTracker.Instance.QueueUpField("UI_inFlowMessageList_Update", "@MsgContent", MsgContent);
-                    cm.Parameters.AddWithValue("@MsgOrder", _MsgOrder);
+                    cm.Parameters.AddWithValue("@MsgOrder", (object)_MsgOrder ?? DBNull.Value);
                     UsageTracker.Instance.QueueUpField("UI_inFlowMessageList_Update", "@MsgOrder", MsgOrder);
-                    cm.Parameters.AddWithValue("@MsgDttm", (_MsgDttm == null) ? (object)_MsgDttm : _MsgDttm.Value.DBValue);
+                    cm.Parameters.AddWithValue("@MsgDttm", _MsgDttm.HasValue ? _MsgDttm.Value.DBValue : DBNull.Value);
                     UsageTracker.Instance.QueueUpField("UI_inFlowMessageList_Update", "@MsgDttm", MsgDttm);
-                    cm.Parameters.AddWithValue("@ExpireDttm", (_ExpireDttm == null) ? (object)_ExpireDttm : _ExpireDttm.Value.DBValue);
+                    cm.Parameters.AddWithValue("@ExpireDttm", _ExpireDttm.HasValue ? _ExpireDttm.Value.DBValue : DBNull.Value);
                     UsageTracker.Instance.QueueUpField("UI_inFlowMessageList_Update", "@ExpireDttm", ExpireDttm);
                     
                     SqlParameter param;
