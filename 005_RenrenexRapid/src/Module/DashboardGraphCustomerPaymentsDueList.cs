@@ -151,13 +151,13 @@ namespace Renrenex.Rapid.Module {
       }
 
       protected virtual void AddParameters(SqlCommand cm) {
-        // A null date is passed as a null value; otherwise the DBValue of the SmartDate is sent.
-        cm.Parameters.AddWithValue("@FromDate", FromDate == null ? (object)FromDate : FromDate.Value.DBValue);
-        cm.Parameters.AddWithValue("@ToDate", ToDate == null ? (object)ToDate : ToDate.Value.DBValue);
-        cm.Parameters.AddWithValue("@GroupBy", GroupBy);
+        // A null date is passed as a database null; otherwise the DBValue of the SmartDate is sent.
+        cm.Parameters.AddWithValue("@FromDate", FromDate == null ? (object)DBNull.Value : FromDate.Value.DBValue);
+        cm.Parameters.AddWithValue("@ToDate", ToDate == null ? (object)DBNull.Value : ToDate.Value.DBValue);
+        cm.Parameters.AddWithValue("@GroupBy", GroupBy.HasValue ? (object)GroupBy.Value : DBNull.Value);
         // The status filter is sent as a raw byte array; its meaning is defined by the stored
         // procedure.
-        cm.Parameters.AddWithValue("@SoStatus", SoStatus);
+        cm.Parameters.AddWithValue("@SoStatus", (object)SoStatus ?? DBNull.Value);
       }
 
       public virtual void ExtractOutputParameters(SqlCommand cm) {

@@ -141,14 +141,14 @@ namespace Renrenex.Rapid.Module {
       }
 
       protected virtual void AddParameters(SqlCommand cm) {
-        // Null dates go through as null; set dates are sent as their DBValue.
-        cm.Parameters.AddWithValue("@FromDate", FromDate == null ? (object)FromDate : FromDate.Value.DBValue);
-        cm.Parameters.AddWithValue("@ToDate", ToDate == null ? (object)ToDate : ToDate.Value.DBValue);
-        cm.Parameters.AddWithValue("@GroupBy", GroupBy);
+        // Null dates go through as database nulls; set dates are sent as their DBValue.
+        cm.Parameters.AddWithValue("@FromDate", FromDate == null ? (object)DBNull.Value : FromDate.Value.DBValue);
+        cm.Parameters.AddWithValue("@ToDate", ToDate == null ? (object)DBNull.Value : ToDate.Value.DBValue);
+        cm.Parameters.AddWithValue("@GroupBy", GroupBy.HasValue ? (object)GroupBy.Value : DBNull.Value);
         // Both sales and purchase order status filters are passed as raw byte arrays for the
         // procedure to read.
-        cm.Parameters.AddWithValue("@SoStatus", SoStatus);
-        cm.Parameters.AddWithValue("@PoStatus", PoStatus);
+        cm.Parameters.AddWithValue("@SoStatus", (object)SoStatus ?? DBNull.Value);
+        cm.Parameters.AddWithValue("@PoStatus", (object)PoStatus ?? DBNull.Value);
       }
 
       public virtual void ExtractOutputParameters(SqlCommand cm) {

@@ -138,12 +138,12 @@ namespace Renrenex.Rapid.Module {
       }
 
       protected virtual void AddParameters(SqlCommand cm) {
-        // A null date becomes a null parameter; a set one is sent as its DBValue.
-        cm.Parameters.AddWithValue("@FromDate", FromDate == null ? (object)FromDate : FromDate.Value.DBValue);
-        cm.Parameters.AddWithValue("@ToDate", ToDate == null ? (object)ToDate : ToDate.Value.DBValue);
-        cm.Parameters.AddWithValue("@GroupBy", GroupBy);
+        // A null date becomes a database null; a set one is sent as its DBValue.
+        cm.Parameters.AddWithValue("@FromDate", FromDate == null ? (object)DBNull.Value : FromDate.Value.DBValue);
+        cm.Parameters.AddWithValue("@ToDate", ToDate == null ? (object)DBNull.Value : ToDate.Value.DBValue);
+        cm.Parameters.AddWithValue("@GroupBy", GroupBy.HasValue ? (object)GroupBy.Value : DBNull.Value);
         // The purchase order status filter is passed as a raw byte array.
-        cm.Parameters.AddWithValue("@PoStatus", PoStatus);
+        cm.Parameters.AddWithValue("@PoStatus", (object)PoStatus ?? DBNull.Value);
       }
 
       public virtual void ExtractOutputParameters(SqlCommand cm) {
