@@ -131,6 +131,7 @@ namespace Renrenex.Rapid.Module
         /// This returns null if it doesn't exist, and the product id if it matches an existing or newly added item.
 		private static int? CheckProductByName(string name, Dictionary<string, int> newOnes)
 		{
+		    if (name == null) return null;
 		    ItemCacheObject o = ItemCacheListManager.Instance.GetItemByName(name);
 
 		    if (o != null)
