@@ -374,6 +374,24 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void WorkOrder_PutAwaySplitOverTwoLines_SharesTheCostByQuantity()
+		{
+			WorkOrder order = WorkOrder.NewWorkOrder();
+			AddLine(order.WorkOrderLineList, 5, 10).PartsCost = 100m;
+			WorkOrderPutLine first = order.WorkOrderPutLineList.AddNew();
+			first.ProdId = 5;
+			first.QuantityStruct = QuantityUomStruct.CreateStandardUom(5, 4);
+			WorkOrderPutLine second = order.WorkOrderPutLineList.AddNew();
+			second.ProdId = 5;
+			second.QuantityStruct = QuantityUomStruct.CreateStandardUom(5, 6);
+
+			// As completing the order does, once the parts costs are known.
+			typeof(WorkOrder).GetMethod("UpdatePutItemCosts", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(order, null);
+
+			Assert.Equal(new decimal?[] { 40m, 60m }, new[] { first.TotalAverageCost, second.TotalAverageCost });
+		}
+
+		[Fact]
 		public void WorkOrderForm_GridsKeepTheirNewRows_ThroughAnOrderWithLines_AndAfterIt()
 		{
 			WorkOrder order = WorkOrder.NewWorkOrder();

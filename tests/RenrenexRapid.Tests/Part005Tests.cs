@@ -130,6 +130,47 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void Import_ARowWithNoName_IsCountedAsMissingARequiredField_WithOthersOfItsKindKnown()
+		{
+			ImpExpManager.ImportResultCSV customers = new ImpExpManager.ImportResultCSV();
+			ImpExpManager.ImportResultCSV vendors = new ImpExpManager.ImportResultCSV();
+			ImpExpManager.ImportResultCSV products = new ImpExpManager.ImportResultCSV();
+			TestEnv.WithCached(CustomerListCacheListManager.Instance.Cache, new object[] { new CustomerListCacheObject { CustomerId = 1, Name = "Acme Ltd" } }, () =>
+				ImpExpCmdImportCustomer.ImportCustomers(customers, new[] { new ImpExpImportDataCustomer { Name = null } }, new ImpExpMappingCustomer()));
+			TestEnv.WithCached(VendorListCacheListManager.Instance.Cache, new object[] { new VendorListCacheObject { VendorId = 1, Name = "Acme Ltd" } }, () =>
+				ImpExpCmdImportVendor.ImportVendors(vendors, new[] { new ImpExpImportDataVendor { Name = null } }, new ImpExpMappingVendor()));
+			ImpExpCmdImportItem.ImportProducts(products, new[] { new ImpExpImportDataItem { Name = null } }, new ImpExpMappingItem());
+
+			Assert.Equal(new[] { 1, 1, 1 }, new[] { customers, vendors, products }.Select(r => r.NumMissingRequiredField));
+		}
+
+		[Fact]
+		public void OrderImport_ARowWithAnotherSecondTaxRate_StartsANewOrder()
+		{
+			string[] row = { "Acme", "7" };
+			string[] previous = { "Acme", "5" };
+			foreach (object mapping in new object[] {
+				new ImpExpMappingPurchaseOrder { VendorIdHeaderIndex = 1, Tax2RateHeaderIndex = 2 },
+				new ImpExpMappingSalesOrder { CustomerIdHeaderIndex = 1, Tax2RateHeaderIndex = 2 } })
+			{
+				// As each imported row is checked against the order begun by the row above it.
+				object same = mapping.GetType().GetMethod("UseSameAsPrevious", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(mapping, new object[] { null, row, null, previous });
+				Assert.False((bool)same, mapping.GetType().Name);
+			}
+		}
+
+		[Fact]
+		public void TransactionHistoryRows_EachKeepTheirOwnId()
+		{
+			TransactionHistoryListingObject first = new TransactionHistoryListingObject();
+			TransactionHistoryListingObject second = new TransactionHistoryListingObject();
+
+			Assert.NotEqual(((IDisplayObject)first).IdObject, ((IDisplayObject)second).IdObject);
+			Assert.False(first.Equals(second));
+		}
+
+		[Fact]
 		public void DataCalls_AreRefusedBeforeLogin_AndAFailedCallSurfacesAsServerReturnedException()
 		{
 			Assert.Throws<SecurityException>(() => Vendor.GetVendor(1));

@@ -490,6 +490,33 @@ namespace RenrenexRapid.Tests
 		}
 
 		[Fact]
+		public void InvoiceLine_ForAnItemOfTheOrder_TakesItsFixedDiscount()
+		{
+			SalesOrder order = TwoLineOrder();
+			order.AutoInvoice = false;
+			order.SalesOrderLineList[1].DiscountStruct = new PercentOrFixedAmountStruct(10m, false);
+
+			SalesOrderInvoiceLine invoiceLine = order.SalesOrderInvoiceLineList.AddNew();
+			invoiceLine.ProdId = 902;
+
+			Assert.False(invoiceLine.DiscountIsPercent);
+			Assert.Equal(order.SalesOrderLineList[1].SubTotal, invoiceLine.SubTotal);
+		}
+
+		[Fact]
+		public void ShipLine_ContainerNumbersTypedWithBareCommas_AreEachABox_CheckedForRepeats()
+		{
+			SalesOrder order = SalesOrder.NewSalesOrder(true, true);
+			SalesOrderShipLine first = order.SalesOrderShipLineList.AddNew();
+			first.ContainerNumbersString = "1,2";
+			SalesOrderShipLine second = order.SalesOrderShipLineList.AddNew();
+			second.ContainerNumbersString = "2";
+
+			Assert.Equal(new[] { "1", "2" }, first.ContainerNumbersStringArray);
+			Assert.False(second.IsValid);
+		}
+
+		[Fact]
 		public void ReturnTab_ReturnFeeTypedIn_IsTakenOffTheRefund()
 		{
 			SalesOrder order = OrderFor("returned");
