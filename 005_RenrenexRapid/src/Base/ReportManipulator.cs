@@ -658,9 +658,9 @@ namespace Renrenex.Rapid.Base
     /// the DataSet, not the report columns.</param>
     public void RuntimeHideRunningTotalFields(ReportDocument report, int reportColumnNumber)
     {
-      Int32? numBased = MapAvailableToDisplayed(reportColumnNumber);
-      if (!numBased.HasValue) return;
-      foreach (FieldObject fo in GenericRunningTotalFields[numBased.Value])
+      Int32? displayedIndex = MapAvailableToDisplayed(reportColumnNumber);
+      if (!displayedIndex.HasValue) return;
+      foreach (FieldObject fo in GenericRunningTotalFields[displayedIndex.Value])
       {
         fo.ObjectFormat.EnableSuppress = true;
       }
