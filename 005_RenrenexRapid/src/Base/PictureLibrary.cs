@@ -38,8 +38,7 @@ namespace Renrenex.Rapid.Base
                 MemoryStream memStream = new MemoryStream(imageData, 0, imageData.Length);
                 {
                     // validateImageData makes a damaged file throw here instead of at first use.
-                    Image image = Image.FromStream(memStream, useEmbeddedColorManagement: true, validateImageData: true);
-                    return image;
+                    return Image.FromStream(memStream, useEmbeddedColorManagement: true, validateImageData: true);
                 }
             }
         }

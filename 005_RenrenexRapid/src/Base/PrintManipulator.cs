@@ -555,7 +555,7 @@ namespace Renrenex.Rapid.Base
                 }
             }
 
-            return new Size((int)logo.Width, (int)logo.Height);
+            return new Size(logo.Width, logo.Height);
         }
 
         #endregion Logo resizing
