@@ -21,8 +21,7 @@ namespace Renrenex.Rapid.Base
 		protected const int DEFAULT_BOX_PADDING = 150;
 		protected const int DEFAULT_RIGHT_SIDE_BUFFER = 50;
 		/// <summary>
-		/// Gap between cells in the one-row layout; it must match the 50 used when computing
-		/// permissibleWidth.
+		/// Gap between cells in the one-row layout; permissibleWidth also leaves one per gap.
 		/// </summary>
 		protected const int DEFAULT_COLUMN_SPACING = 50;
 
@@ -665,7 +664,7 @@ namespace Renrenex.Rapid.Base
                 PrintManipulatorPrimitives.StretchAcrossPageHorizontal(rpt, bottomGroupBox, xMargin);
 
                 // Relayout top row to be aligned from left to right
-                int permissibleWidth = rpt.PrintOptions.PageContentWidth - xMargin * 2 - (numberOfFields - 1) * 50;
+                int permissibleWidth = rpt.PrintOptions.PageContentWidth - xMargin * 2 - (numberOfFields - 1) * DEFAULT_COLUMN_SPACING;
                 // A boxPadding of zero or below, such as the -1 from the short overload, takes
                 // nothing off the width.
                 if (boxPadding > 0)

@@ -95,7 +95,7 @@ namespace Renrenex.Rapid.Base
 
 			// tidy the header 
 			// aligned with fixed Doc Title position
-			int topBox = TidyXYLocForGroupWithBox(rpt, bo, HeaderBoxGroup, 0, false, 0, heightAdjust, HeaderBoxGroupBorders, 1, PrintManipulator.BoxPositionX.OverBoth, 150, out isMainLogoDead, ref topLeft_bottom);
+			int topBox = TidyXYLocForGroupWithBox(rpt, bo, HeaderBoxGroup, 0, false, 0, heightAdjust, HeaderBoxGroupBorders, 1, PrintManipulator.BoxPositionX.OverBoth, DEFAULT_BOX_PADDING, out isMainLogoDead, ref topLeft_bottom);
 			AlignBottomYLocForGroupWithBox(rpt, bo, CompanyInfoGroup, null, HeaderBoxGroup, HeaderBoxGroupBorders);
 
 			// move header area back up to touch logo, only if logo not expanded
@@ -140,14 +140,14 @@ namespace Renrenex.Rapid.Base
 			bool dead;
 			// The returned bottom edge replaces topLeft_bottom and is then taken off the second
 			// header's height.
-			topLeft_bottom = TidyTopOneRow(rpt, bo, OneRowTableGroup, OneRowTableGroupBorders, 150, 265, topLeft_bottom, out dead, ref heightAdjust);
+			topLeft_bottom = TidyTopOneRow(rpt, bo, OneRowTableGroup, OneRowTableGroupBorders, DEFAULT_BOX_PADDING, 265, topLeft_bottom, out dead, ref heightAdjust);
 
 			// resize the page header section now it's all absorbed
 			rpt.ReportDefinition.Sections["PageHeaderSection2"].Height -= topLeft_bottom;
 
 			// The middle line-items table is tidied only after both page headers have their final
 			// heights.
-			TidyMiddleTable(rpt, bo, true, true, 150);
+			TidyMiddleTable(rpt, bo, true, true, DEFAULT_BOX_PADDING);
 
 			// adjust the bottom boxes to be vertically the same
 
@@ -155,8 +155,8 @@ namespace Renrenex.Rapid.Base
 			
 			// Remarks and totals share bottomLeft, so the second call sees the first's bottom
 			// edge. The footer then fits the taller of the two.
-			TidyXYLocForGroupWithBox(rpt, bo, RemarksGroup, 0, true, 0, 0, RemarksGroupBorders, 1, PrintManipulator.BoxPositionX.OverJustField, 150, out isRemarksDead, ref bottomLeft);
-			TidyXYLocForGroupWithBox(rpt, bo, TotalsGroup, 0, false, 0, 0, TotalsGroupBorders, 0, PrintManipulator.BoxPositionX.OverJustField, 150, out isTotalsDead, ref bottomLeft);
+			TidyXYLocForGroupWithBox(rpt, bo, RemarksGroup, 0, true, 0, 0, RemarksGroupBorders, 1, PrintManipulator.BoxPositionX.OverJustField, DEFAULT_BOX_PADDING, out isRemarksDead, ref bottomLeft);
+			TidyXYLocForGroupWithBox(rpt, bo, TotalsGroup, 0, false, 0, 0, TotalsGroupBorders, 0, PrintManipulator.BoxPositionX.OverJustField, DEFAULT_BOX_PADDING, out isTotalsDead, ref bottomLeft);
 
 			// This runs after both boxes are placed, so the remarks box can be widened up to the
 			// totals box's final position.

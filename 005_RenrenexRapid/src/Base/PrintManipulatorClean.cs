@@ -365,12 +365,12 @@ namespace Renrenex.Rapid.Base
             //4ii) Arrange OneRowTableGroup - move Top, shrink Bands
             bool oneRowSuppressAll;
             // The returned value is reused as the amount by which PageHeaderSection2 is shrunk.
-            commonUpshift = TidyTopOneRow(rpt, bo, OneRowTableGroup, OneRowTableGroupBorders, 150, FAKE_PAGE_MARGIN, 130, commonUpshift, out oneRowSuppressAll, ref highestBottomLHS);
+            commonUpshift = TidyTopOneRow(rpt, bo, OneRowTableGroup, OneRowTableGroupBorders, DEFAULT_BOX_PADDING, FAKE_PAGE_MARGIN, 130, commonUpshift, out oneRowSuppressAll, ref highestBottomLHS);
 
             //shrink the Bands
             rpt.ReportDefinition.Sections["PageHeaderSection2"].Height = rpt.ReportDefinition.Sections["PageHeaderSection2"].Height - commonUpshift;
 
-            TidyMiddleTable(rpt, bo, true, false, 150, FAKE_PAGE_MARGIN);
+            TidyMiddleTable(rpt, bo, true, false, DEFAULT_BOX_PADDING, FAKE_PAGE_MARGIN);
 
             //Arrange RemarksGroup
             //Arrange TotalsGroup
