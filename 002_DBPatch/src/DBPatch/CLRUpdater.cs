@@ -207,7 +207,7 @@ alter database inFlowSample set enable_broker
 
             // Routines bound to the assembly must be dropped first, because SQL Server refuses to
             // drop an assembly that modules still reference.
-            foreach (string cmdText in CLRProcedureNames)
+            foreach (string procedureName in CLRProcedureNames)
             {
                 using (SqlCommand cmd = cn.CreateCommand())
                 {
@@ -216,12 +216,12 @@ alter database inFlowSample set enable_broker
                     cmd.CommandText = string.Format(@"
 IF EXISTS (SELECT * FROM dbo.sysobjects WHERE id = object_id(N'dbo.[{0}]') AND OBJECTPROPERTY(id, N'IsProcedure') = 1)
         drop procedure dbo.[{0}];
-    ", cmdText);
+    ", procedureName);
                     cmd.ExecuteNonQuery();
                 }
             }
 
-            foreach (string cmdText in CLRFunctionNames)
+            foreach (string functionName in CLRFunctionNames)
             {
                 using (SqlCommand cmd = cn.CreateCommand())
                 {
@@ -229,7 +229,7 @@ IF EXISTS (SELECT * FROM dbo.sysobjects WHERE id = object_id(N'dbo.[{0}]') AND O
                     cmd.CommandType = System.Data.CommandType.Text;
                     cmd.CommandText = string.Format(@"IF EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.ROUTINES WHERE ROUTINE_NAME = '{0}' AND ROUTINE_SCHEMA = 'dbo' AND ROUTINE_TYPE = 'FUNCTION') 
     DROP FUNCTION dbo.{0};
-    ", cmdText);
+    ", functionName);
                     cmd.ExecuteNonQuery();
                 }
             }
