@@ -456,7 +456,7 @@ reconfigure;
           cmd.CommandText = "EXEC sp_password @OldPwd, @NewPwd, 'sa'";
           cmd.Parameters.AddWithValue("@OldPwd", OldSQLPwd);
           // A null new password is sent as an empty string.
-          cmd.Parameters.AddWithValue("@NewPwd", (object)_NewSQLPwd ?? string.Empty);
+          cmd.Parameters.AddWithValue("@NewPwd", _NewSQLPwd ?? string.Empty);
           cmd.ExecuteNonQuery();
           }
         } 
