@@ -231,22 +231,22 @@ public class StoredProcedures
 		SqlMetaData[] col = new SqlMetaData[2];
 		col[0] = new SqlMetaData("FileName", SqlDbType.NVarChar, 2000);
         col[1] = new SqlMetaData("Date", SqlDbType.DateTime);
-		bool first1 = true;
+		bool firstRow = true;
 		foreach (FileInfo fi in fileList)
 		{
 			SqlDataRecord rec = new SqlDataRecord(col);
 			rec.SetValue(0, fi.Name);
             rec.SetValue(1, fi.LastWriteTime);
 
-			if (first1)
+			if (firstRow)
 			{
 				SqlContext.Pipe.SendResultsStart(rec);
-				first1 = false;
+				firstRow = false;
 			}
 
 			SqlContext.Pipe.SendResultsRow(rec);
 		}
-		if (first1 == false)
+		if (firstRow == false)
 		{
 			SqlContext.Pipe.SendResultsEnd();
 		}
