@@ -360,8 +360,7 @@ public class StoredProcedures
                         {
                             sum += qty * costMap[prodId];
                         }
-                        decimal after = ReadDecimalDefaultZero(rdr, "QuantityAfter");
-                        oldQty[prodId] = after;
+                        oldQty[prodId] = ReadDecimalDefaultZero(rdr, "QuantityAfter");
                     }
                     else
                     {
@@ -396,8 +395,7 @@ public class StoredProcedures
             decimal? nullableDecFromRow = rdr[propName] as decimal?;
             if (nullableDecFromRow != null)
             {
-                decimal? nullableDec = nullableDecFromRow;
-                d = nullableDec.HasValue ? nullableDec.GetValueOrDefault() : 0;
+                d = nullableDecFromRow.HasValue ? nullableDecFromRow.GetValueOrDefault() : 0;
             }
             return d;
         }
