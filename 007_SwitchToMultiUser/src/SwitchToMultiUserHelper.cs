@@ -144,11 +144,11 @@ namespace SwitchToMultiUser
             try
             {
                 ManagementScope scope = new ManagementScope(@"\root\Microsoft\SqlServer\ComputerManagement");
-                ManagementClass m1 = new ManagementClass(scope, new ManagementPath("SqlService"), null);
-                ManagementClass m2 = new ManagementClass(scope, new ManagementPath("ServerNetworkProtocol"), null);
-                m1.Get();
-                m2.Get();
-                foreach (ManagementObject mInstance in m2.GetInstances())
+                ManagementClass sqlServiceClass = new ManagementClass(scope, new ManagementPath("SqlService"), null);
+                ManagementClass protocolClass = new ManagementClass(scope, new ManagementPath("ServerNetworkProtocol"), null);
+                sqlServiceClass.Get();
+                protocolClass.Get();
+                foreach (ManagementObject mInstance in protocolClass.GetInstances())
                 {
                     mInstance.Get();
 
@@ -216,9 +216,9 @@ Windows Registry Editor Version 5.00
                 // lookup.
                 string instanceFolderName = rkSqlInstanceNames.GetValue(GetDefaultInstanceName()).ToString();
                 log.WriteLine("Instance folder name:  " + instanceFolderName);
-                string REG_FOLDER = REG_FOLDER_BASE + instanceFolderName + @"\Setup";
+                string instanceSetupFolder = REG_FOLDER_BASE + instanceFolderName + @"\Setup";
 
-                RegistryKey rkSqlServer = Registry.LocalMachine.OpenSubKey(REG_FOLDER, false);
+                RegistryKey rkSqlServer = Registry.LocalMachine.OpenSubKey(instanceSetupFolder, false);
                 if (rkSqlServer == null)
                 {
                     return null;
@@ -655,23 +655,23 @@ Windows Registry Editor Version 5.00
         /// </summary>
         internal OperationStatus SwitchDatabaseFlag(bool multi)
         {
-            OperationStatus success = OperationStatus.Pending;
+            OperationStatus status = OperationStatus.Pending;
 
             try
             {
                 CmdSetIsMultiUser cmd = new CmdSetIsMultiUser(multi);
                 cmd = DataPortal.Execute(cmd);
 
-                success = OperationStatus.Succeeded;
+                status = OperationStatus.Succeeded;
             }
             catch (Exception ex)
             {
                 log.WriteLine("Error trying to change status flag in database");
                 log.WriteLine(ex.ToString());
-                success = OperationStatus.Failed;
+                status = OperationStatus.Failed;
             }
 
-            return success;
+            return status;
         }
 
         /// <summary>
@@ -704,19 +704,19 @@ Windows Registry Editor Version 5.00
                 {
                     // For example, "\"C:\\Program Files\\x.exe\" -s" yields C:\Program
                     // Files\x.exe.
-                    Match groups = Regex.Match(path, "^\"([^\"]*)\"");
-                    if (groups != null && groups.Groups.Count > 1 && !string.IsNullOrEmpty(groups.Groups[1].Value))
+                    Match match = Regex.Match(path, "^\"([^\"]*)\"");
+                    if (match != null && match.Groups.Count > 1 && !string.IsNullOrEmpty(match.Groups[1].Value))
                     {
-                        return (groups.Groups[1].Value);
+                        return (match.Groups[1].Value);
                     }
                 }
                 // Match until the first space
                 else
                 {
-                    Match groups = Regex.Match(path, "^(\\S+)");
-                    if (groups != null && groups.Groups.Count > 1 && !string.IsNullOrEmpty(groups.Groups[1].Value))
+                    Match match = Regex.Match(path, "^(\\S+)");
+                    if (match != null && match.Groups.Count > 1 && !string.IsNullOrEmpty(match.Groups[1].Value))
                     {
-                        return (groups.Groups[1].Value);
+                        return (match.Groups[1].Value);
                     }
                 }
 
