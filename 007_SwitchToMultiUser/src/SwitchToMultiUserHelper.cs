@@ -583,8 +583,7 @@ Windows Registry Editor Version 5.00
                     log.WriteLine("StdErr:  " + stderr);
                     log.WriteLine("Return Code " + returnCode);
 
-                    OperationStatus status = CheckExceptionToFirewallStatus(stdout, stderr, returnCode);
-                    return status;
+                    return CheckExceptionToFirewallStatus(stdout, stderr, returnCode);
                 }
                 finally
                 {
