@@ -286,7 +286,7 @@ Windows Registry Editor Version 5.00
             return null;
         }
 
-        private string GetSqlServerBrowserPathMethod2()
+        private string GetSqlServerBrowserPathSharedCodeMethod()
         {
             // The shared code folder is in the registry
             string sqlCodePath = GetSqlServerSharedCodePath();
@@ -298,7 +298,7 @@ Windows Registry Editor Version 5.00
             return null;
         }
 
-        private string GetSqlServerBrowserPathMethod1()
+        private string GetSqlServerBrowserPathServiceMethod()
         {
             return GetServiceExecutable(SqlServerBrowserServiceName);
         }
@@ -313,11 +313,11 @@ Windows Registry Editor Version 5.00
             string defaultSqleBrowserPath = Path.Combine(Util.GetProgramFilesPath(), @"Microsoft SQL Server\90\Shared\sqlbrowser.exe");
             string sqlBrowserPath = defaultSqleBrowserPath;
 
-            sqlBrowserPath = GetSqlServerBrowserPathMethod1();
+            sqlBrowserPath = GetSqlServerBrowserPathServiceMethod();
 
             if (sqlBrowserPath == null)
             {
-                sqlBrowserPath = GetSqlServerBrowserPathMethod2();
+                sqlBrowserPath = GetSqlServerBrowserPathSharedCodeMethod();
             }
 
             if (sqlBrowserPath == null)
