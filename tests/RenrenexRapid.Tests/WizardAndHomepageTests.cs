@@ -398,9 +398,9 @@ namespace RenrenexRapid.Tests
 			readOnly.SetValue(users, false);
 			users.Add(user);
 			// As in the program, its handler, not the tests' one, takes the errors that reach the message loop.
-			ThreadExceptionEventHandler shown = (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
+			ThreadExceptionEventHandler programHandler = (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
 				typeof(FmNewRootWindow).Assembly.GetType("Renrenex.Rapid.Base.Program").GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic));
-			Application.ThreadException += shown;
+			Application.ThreadException += programHandler;
 			Application.ThreadException -= TestEnv.RecordLoopError;
 			try
 			{
@@ -444,7 +444,7 @@ namespace RenrenexRapid.Tests
 			}
 			finally
 			{
-				Application.ThreadException -= shown;
+				Application.ThreadException -= programHandler;
 				Application.ThreadException += TestEnv.RecordLoopError;
 				CurrentSession.Logout();
 				users.Remove(user);
