@@ -596,12 +596,12 @@ namespace Renrenex.Rapid.Module
             }
 
             //add to screen
-            FmNewRootWindow macheteRoot = FmNewRootWindow.Instance;
+            FmNewRootWindow rootWindow = FmNewRootWindow.Instance;
             // Each purchase order opens in its own window. This control subscribes to that
             // window's inventory updates so its cache reloads when the PO changes stock.
             foreach (PurchaseOrder po in poPackList)
             {
-                CtrlPurchaseOrder ctrlPO = (CtrlPurchaseOrder)macheteRoot.APIDoAction(FmNewRootWindow.SubmenuItem.P_NewPO);
+                CtrlPurchaseOrder ctrlPO = (CtrlPurchaseOrder)rootWindow.APIDoAction(FmNewRootWindow.SubmenuItem.P_NewPO);
                 ctrlPO.SuspendLayout();
                 ctrlPO.Show(Base.ShowPanel.PartialListingWithDetails);
                 ctrlPO.ShowRecord(po);
