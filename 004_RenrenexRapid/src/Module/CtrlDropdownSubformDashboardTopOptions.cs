@@ -35,27 +35,27 @@ namespace Renrenex.Rapid.Module
 
 	    public void RefreshTypeEnumDisplay()
 	    {
-	        List<EnumDisplay> grabatableDataGraphList = new List<EnumDisplay>();
+	        List<EnumDisplay> allowedTypesWithSeparators = new List<EnumDisplay>();
 
             foreach (EnumDisplay line in EnumDashboardTopType.List)
             {
                 if (CurrentSession.AppPrincipal.HasAccess(EnumDashboardTopType.GetRequiredAccessRights(line.Value)))
                 {
-                    grabatableDataGraphList.Add(line);
+                    allowedTypesWithSeparators.Add(line);
                 }
             }
 
-            List<EnumDisplay> clearDashSpaceKeepParts = new List<EnumDisplay>();
+            List<EnumDisplay> allowedTypes = new List<EnumDisplay>();
 
-            foreach (EnumDisplay line in grabatableDataGraphList)
+            foreach (EnumDisplay line in allowedTypesWithSeparators)
             {
                 if (line.EnglishText != "-----")
                 {
-                    clearDashSpaceKeepParts.Add(line);
+                    allowedTypes.Add(line);
                 }
             }
 
-            enumDashboardTopTypeBindingSource.DataSource = clearDashSpaceKeepParts.ToArray();
+            enumDashboardTopTypeBindingSource.DataSource = allowedTypes.ToArray();
             enumDashboardTopTypeBindingSource.ResetBindings(false);
 
             
@@ -64,16 +64,16 @@ namespace Renrenex.Rapid.Module
             // the bound row index. Each separator adds a divider under the row before it and is
             // removed, and the loop ends when none remain. E.g. [A, B, -----, C] binds A, B, C
             // with a divider after row 1.
-            while (grabatableDataGraphList.Count != clearDashSpaceKeepParts.Count)
+            while (allowedTypesWithSeparators.Count != allowedTypes.Count)
             {
-                if (grabatableDataGraphList[rowIndex].EnglishText != "-----")
+                if (allowedTypesWithSeparators[rowIndex].EnglishText != "-----")
                 {
                     rowIndex += 1;
                     continue;
                 }
 
                 ctrlGraphTypeTable.AddRowDivider(rowIndex - 1);
-                grabatableDataGraphList.RemoveAt(rowIndex);
+                allowedTypesWithSeparators.RemoveAt(rowIndex);
             }
 
         }
