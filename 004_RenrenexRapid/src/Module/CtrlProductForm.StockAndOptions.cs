@@ -550,12 +550,12 @@ namespace Renrenex.Rapid.Module
       this.bttnCopy.Enabled = hasWriteAccess;
       this.bttnDeactivate.Enabled = hasWriteAccess;
       _Product?.RefreshCostVisibility();
-      bool temp = CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_CostInfo_View);
-      this.lblCostingInfo.Visible = temp;
-      this.lblCostingMethod.Visible = temp;
-      this.ctrlCostingMethod.Visible = temp;
+      bool canViewCost = CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_CostInfo_View);
+      this.lblCostingInfo.Visible = canViewCost;
+      this.lblCostingMethod.Visible = canViewCost;
+      this.ctrlCostingMethod.Visible = canViewCost;
       this.SetBomTotalCostsVisibility();
-      this.bomTotalCost.Visible = temp;
+      this.bomTotalCost.Visible = canViewCost;
       bool canEditCost = CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_CostInfo_Edit);
       // Cost controls are only ever disabled here, never re-enabled. Other code decides whether
       // they are enabled when the user has the right.
@@ -563,15 +563,15 @@ namespace Renrenex.Rapid.Module
       if (!canEditCost && ctrlCost.Enabled) { ctrlCost.Enabled = canEditCost; }
 
       if (!canEditCost && this.ctrlAverageUnitCostEdit.Enabled) { this.ctrlAverageUnitCostEdit.Enabled = canEditCost; }
-      this.vendorPriceColumn.Visible = temp;
+      this.vendorPriceColumn.Visible = canViewCost;
       this.vendorPriceColumn.ReadOnly = !canEditCost;
       this.ctrlTab.ShowTabPage(CurrentSession.AppPrincipal.HasAccess(AccessRights.PUR_Vendor_View), this.tabPageProductVendors);
 
       // The tab needs both the cycle count view right and the stock transfer view right.
       this.ctrlTab.ShowTabPage(CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_CountSheet_View) && CurrentSession.AppPrincipal.HasAccess(AccessRights.INV_TransferStock_Edit), this.tabPage5);
-      this.unitPriceDataGridViewTextBoxColumn.Visible = temp;
-      this.subTotalDataGridViewTextBoxColumn.Visible = temp;
-      this.orderTotalDataGridViewTextBoxColumn.Visible = temp;
+      this.unitPriceDataGridViewTextBoxColumn.Visible = canViewCost;
+      this.subTotalDataGridViewTextBoxColumn.Visible = canViewCost;
+      this.orderTotalDataGridViewTextBoxColumn.Visible = canViewCost;
     }
 
     private void ShowTabPageProductVendors(bool show)
