@@ -47,21 +47,21 @@ namespace Renrenex.Rapid.Module
 
         #region Events Block
 
-        private SavedWithNewObjectHandler ec;
+        private SavedWithNewObjectHandler savedWithNewObjectHandlers;
         /// <summary>
         /// Fires when a new object is successfully saved and provides the pk
         /// </summary>
         public event SavedWithNewObjectHandler SavedWithNewObject
         {
-            add { lock (this) { ec += value; } }
-            remove { lock (this) { ec -= value; } }
+            add { lock (this) { savedWithNewObjectHandlers += value; } }
+            remove { lock (this) { savedWithNewObjectHandlers -= value; } }
         }
 
         protected void OnSavedWithNewObject(int newObjectId)
         {
             // With no subscribers, nothing is raised.
-            if (this.ec != null)
-                this.ec(this, newObjectId);
+            if (this.savedWithNewObjectHandlers != null)
+                this.savedWithNewObjectHandlers(this, newObjectId);
         }
 
         #endregion
