@@ -315,10 +315,10 @@ namespace Renrenex.Rapid.Module
             // The bindings are looked up by the "Text" property, so they must already exist from
             // InitializeComponent above. On a control without that binding the indexer gives null
             // and this line throws.
-            ctrlSoUomRatio.DataBindings["Text"].Format += CtrlStockedProductForm_Format;
-            ctrlSoUomRatioStd.DataBindings["Text"].Format += CtrlStockedProductForm_Format;
-            ctrlPoUomRatio.DataBindings["Text"].Format += CtrlStockedProductForm_Format;
-            ctrlPoUomRatioStd.DataBindings["Text"].Format += CtrlStockedProductForm_Format;
+            ctrlSoUomRatio.DataBindings["Text"].Format += UomRatio_Format;
+            ctrlSoUomRatioStd.DataBindings["Text"].Format += UomRatio_Format;
+            ctrlPoUomRatio.DataBindings["Text"].Format += UomRatio_Format;
+            ctrlPoUomRatioStd.DataBindings["Text"].Format += UomRatio_Format;
 
             // The lists are assigned here, once per form, before any record is bound, so the
             // combos have values when data arrives.
@@ -395,7 +395,7 @@ namespace Renrenex.Rapid.Module
 
         int _OldItemType = 1;
 
-        private void CtrlStockedProductForm_Format(object sender, ConvertEventArgs e)
+        private void UomRatio_Format(object sender, ConvertEventArgs e)
         {
             // Only string conversions are reformatted, and the cast needs the bound value to be a
             // decimal. For example, a ratio of 12 becomes the shared quantity format from
