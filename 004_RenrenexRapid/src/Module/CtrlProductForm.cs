@@ -393,7 +393,7 @@ namespace Renrenex.Rapid.Module
             }
         }
 
-        int _OldItemType = 1;
+        int _OldItemType = (int)EnumItemType.Enums.StockedProduct;
 
         private void UomRatio_Format(object sender, ConvertEventArgs e)
         {
@@ -431,7 +431,7 @@ namespace Renrenex.Rapid.Module
             bool isStocked = (itemType == (int)EnumItemType.Enums.StockedProduct);
             // Measurements show for item type 2 as well as for inventory items. Quantity, BOM,
             // costing and movement history show only for inventory items.
-            bool isInventoryOrJobCode = ((itemType == (int)EnumItemType.Enums.StockedProduct) || (itemType == 2));
+            bool isInventoryOrJobCode = ((itemType == (int)EnumItemType.Enums.StockedProduct) || (itemType == (int)EnumItemType.Enums.UnstockedProduct));
 
             ShowHideSalesAndStorageInfo();
 
