@@ -431,7 +431,7 @@ namespace Renrenex.Rapid.Module
             bool isStocked = (itemType == (int)EnumItemType.Enums.StockedProduct);
             // Measurements show for item type 2 as well as for inventory items. Quantity, BOM,
             // costing and movement history show only for inventory items.
-            bool isInventoryOrJobCode = ((itemType == (int)EnumItemType.Enums.StockedProduct) || (itemType == (int)EnumItemType.Enums.UnstockedProduct));
+            bool isStockedOrNonStocked = ((itemType == (int)EnumItemType.Enums.StockedProduct) || (itemType == (int)EnumItemType.Enums.UnstockedProduct));
 
             ShowHideSalesAndStorageInfo();
 
@@ -446,15 +446,15 @@ namespace Renrenex.Rapid.Module
             ctrlBomTotalPrices.Visible = isStocked;
             SetBomTotalCostsVisibility(isStocked);
 
-            lblMeasurements.Visible = isInventoryOrJobCode;
-            lblLength.Visible = isInventoryOrJobCode;
-            ctrlLength.Visible = isInventoryOrJobCode;
-            lblWidth.Visible = isInventoryOrJobCode;
-            ctrlWidth.Visible = isInventoryOrJobCode;
-            lblHeight.Visible = isInventoryOrJobCode;
-            ctrlHeight.Visible = isInventoryOrJobCode;
-            lblWeight.Visible = isInventoryOrJobCode;
-            ctrlWeight.Visible = isInventoryOrJobCode;
+            lblMeasurements.Visible = isStockedOrNonStocked;
+            lblLength.Visible = isStockedOrNonStocked;
+            ctrlLength.Visible = isStockedOrNonStocked;
+            lblWidth.Visible = isStockedOrNonStocked;
+            ctrlWidth.Visible = isStockedOrNonStocked;
+            lblHeight.Visible = isStockedOrNonStocked;
+            ctrlHeight.Visible = isStockedOrNonStocked;
+            lblWeight.Visible = isStockedOrNonStocked;
+            ctrlWeight.Visible = isStockedOrNonStocked;
 
             ctrlAverageUnitCostEdit.Visible = isStocked;
             // The combo is pointed at the shared binding source before its list is swapped. Both
