@@ -331,7 +331,7 @@ namespace Renrenex.Rapid.Module
             {
                 // With this status every tab except tabPageLessMore shows image 0, and no other
                 // rule below applies.
-                if (this._PurchaseOrder.OrderStatus == 10)
+                if (this._PurchaseOrder.OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Cancelled)
                 {
                     foreach (TabPage tab in this.tabControl1.TabPages)
                         if (tab != this.tabPageLessMore)
@@ -345,7 +345,7 @@ namespace Renrenex.Rapid.Module
                         this.tabPageOrder.ImageIndex = 2;
                     // From status 4 upward the Receive tab shows image 2 whatever the receive
                     // lines hold.
-                    if (this._PurchaseOrder.OrderStatus >= 4)
+                    if (this._PurchaseOrder.OrderStatus >= (int)EnumPurchaseOrderStatus.Enums.ReceivedInFull)
                         this.tabPageReceive.ImageIndex = 2;
                     else if (this._PurchaseOrder.IsReceiveEmpty())
                         this.tabPageReceive.ImageIndex = 0;
@@ -366,7 +366,7 @@ namespace Renrenex.Rapid.Module
                     // The Return tab shows image 2 only when status is at least 4, returns exist,
                     // no credit remains and the refunded amount is not negative. Otherwise it
                     // shows image 0 when there are no returns and image 1 when there are.
-                    if (this._PurchaseOrder.OrderStatus >= 4
+                    if (this._PurchaseOrder.OrderStatus >= (int)EnumPurchaseOrderStatus.Enums.ReceivedInFull
                         && !this._PurchaseOrder.IsReturnEmpty()
                         && this._PurchaseOrder.ReturnCredit <= 0
                         && this._PurchaseOrder.ReturnRefunded >= 0)
@@ -401,7 +401,7 @@ namespace Renrenex.Rapid.Module
                         // lines.
                         if (this._PurchaseOrder.IsOrderEmpty())
                             this.tabPageSWOrder.ImageIndex = 0;
-                        else if (this._PurchaseOrder.OrderStatus == 5)
+                        else if (this._PurchaseOrder.OrderStatus == (int)EnumPurchaseOrderStatus.Enums.Paid)
                             this.tabPageSWOrder.ImageIndex = 2;
                         else
                             this.tabPageSWOrder.ImageIndex = 1;
