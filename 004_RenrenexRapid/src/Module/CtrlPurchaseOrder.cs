@@ -688,7 +688,7 @@ namespace Renrenex.Rapid.Module
             CriteriaDefinition.CreateSearchCriteriaStandardVendor vendorStandardTxt = new CriteriaDefinition.CreateSearchCriteriaStandardVendor("VendorId");
             DlgSearchVendor_SearchCriteria vendorSearchCriteria = new DlgSearchVendor_SearchCriteria();
             // The vendor picker's filter is fixed at Show = 1, and the user cannot change it.
-            vendorSearchCriteria.Show = 1;
+            vendorSearchCriteria.Show = (int)EnumActive.Enums.Active;
             vendorSearchCriteria.EnableShow = false;
             vendorStandardTxt.SetFilter(vendorSearchCriteria);
             criteria = new CriteriaDefinition(5, "Vendor");

@@ -36,7 +36,7 @@ namespace Renrenex.Rapid.Module
         /// Starts at 1, the same value Reset restores. AddStandardSimpleFilters skips the
         /// active-state filter only when this is -1, so the initial state always filters on it.
         /// </summary>
-        private int _Show = 1;
+        private int _Show = (int)EnumActive.Enums.Active;
         public int Show
         {
             get
@@ -746,7 +746,7 @@ namespace Renrenex.Rapid.Module
             {
                 // Restores the same default as the field initializer, keeping a reset dialog in
                 // its initial state.
-                this._Show = 1;
+                this._Show = (int)EnumActive.Enums.Active;
             }
             if (this._EnableCustom1)
             {

@@ -43,7 +43,7 @@ namespace Renrenex.Rapid.Module
         /// <summary>
         /// The default Show of 1 matches the value ResetSearchCriteria restores.
         /// </summary>
-        private int _Show = 1;
+        private int _Show = (int)EnumActive.Enums.Active;
         
         public int Show
         {
@@ -621,7 +621,7 @@ namespace Renrenex.Rapid.Module
             {
                 // Show resets to 1, its initial value, not to -1. After a reset an IsActive filter
                 // is therefore still built.
-                _Show = 1;
+                _Show = (int)EnumActive.Enums.Active;
             }
             if (_EnableBarCode)
             {

@@ -24,7 +24,7 @@ namespace Renrenex.Rapid.Module
             // Set the databindings and search criteria.
             if (initDataSources)
             {
-                ctrlVendor.SearchCriteria = new DlgSearchVendor_SearchCriteria() { Show = 1 };
+                ctrlVendor.SearchCriteria = new DlgSearchVendor_SearchCriteria() { Show = (int)EnumActive.Enums.Active };
 
                 // The caller's object is bound as-is, so edits change it in place.
                 _SearchCriteria = criteria;

@@ -63,7 +63,7 @@ namespace Renrenex.Rapid.Module {
 			// so the inputs edit nothing.
 			if (initDataSources) {
 				DlgSearchCustomer_SearchCriteria CustomerCriteria = new DlgSearchCustomer_SearchCriteria();
-				CustomerCriteria.Show = 1;
+				CustomerCriteria.Show = (int)EnumActive.Enums.Active;
 				// The customer picker gets its own search settings before the criteria are bound.
 				this.ctrlCustomer.SearchCriteria = CustomerCriteria;
 

@@ -45,7 +45,7 @@ namespace Renrenex.Rapid.Module
 		/// The default of 1 is also the value ResetSearchCriteria restores. A value of -1 means no
 		/// active-state filter at all (see AddStandardSimpleFilters).
 		/// </summary>
-		private int _Show = 1;
+		private int _Show = (int)EnumActive.Enums.Active;
 		public int Show
 		{
 			get { return _Show; }
@@ -554,7 +554,7 @@ namespace Renrenex.Rapid.Module
 			// Show goes back to its default of 1, not to -1, so the active-state filter still
 			// applies after a reset.
 			if (_EnableShow)
-				_Show = 1;
+				_Show = (int)EnumActive.Enums.Active;
 			// Custom fields reset to string.Empty, while the built-in text fields reset to null.
 			// GetDisplayString skips both alike through string.IsNullOrEmpty.
 			if (_EnableCustom1)

@@ -151,14 +151,14 @@ namespace Renrenex.Rapid.Module
         private void InitTableColumns()
         {
             DlgSearchProduct_SearchCriteria productSearch = new DlgSearchProduct_SearchCriteria();
-            productSearch.Show = 1;
+            productSearch.Show = (int)EnumActive.Enums.Active;
             productSearch.EnableShow = false;
             productSearch.IsPurchaseable = true;
             productSearch.EnableIsPurchaseable = false;
             this.reorderNameColumn.SearchCriteria = productSearch;
 
             DlgSearchVendor_SearchCriteria vendorSearch = new DlgSearchVendor_SearchCriteria();
-            vendorSearch.Show = 1;
+            vendorSearch.Show = (int)EnumActive.Enums.Active;
             vendorSearch.EnableShow = false;
             this.reorderVendorColumn.SearchCriteria = vendorSearch;
         }
