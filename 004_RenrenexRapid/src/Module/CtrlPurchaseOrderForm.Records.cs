@@ -477,11 +477,11 @@ namespace Renrenex.Rapid.Module
         {
             // The parameter for this operation is the unstock line id as a boxed int.
             var purchaseOrderUnstockLineId = (int)opParameter;
-            foreach (var polr in _PurchaseOrder.PurchaseOrderUnstockLineList)
+            foreach (var unstockLine in _PurchaseOrder.PurchaseOrderUnstockLineList)
             {
-                if (polr.PurchaseOrderUnstockLineId == purchaseOrderUnstockLineId)
+                if (unstockLine.PurchaseOrderUnstockLineId == purchaseOrderUnstockLineId)
                 {
-                    polr.UnstockNow();
+                    unstockLine.UnstockNow();
                     return true;
                 }
             }
