@@ -96,7 +96,7 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		private void ExportThese(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool success = false;
 			try
 			{
 				((IFormWithStatusBar)base.ParentForm).EndProgressBar(EnumStatusBarStatusType.StatusType.Information, "Exporting selected vendors...");
@@ -107,7 +107,7 @@ namespace Renrenex.Rapid.Module
 				ImpExpManager.Instance.TryExportData(ImpExpEnumEntitiesType.Enums.Vendors, new System.IO.FileInfo(this.ctrlListingTable.GetFileName()), ids);
 				// Set only if TryExportData returned without throwing. Any exception leaves it
 				// false and the status bar shows the error text.
-				flag = true;
+				success = true;
 			}
 			catch (System.IO.IOException ex)
 			{
@@ -119,7 +119,7 @@ namespace Renrenex.Rapid.Module
 				StandardExceptionHandler.PublicInstance.HandleException(innerException);
 				CtrlVendor.log.Error(innerException);
 			}
-			if (flag)
+			if (success)
 			{
 				((IFormWithStatusBar)base.ParentForm).EndProgressBar(EnumStatusBarStatusType.StatusType.Information, "Successfully exported selected vendors");
 				return;
