@@ -1215,11 +1215,11 @@ namespace Renrenex.Rapid.Module
 			    if (!Product.SecurityInstance.CanGetObject())
 					return;
 
-				ItemCacheObject psa = ctrlListingTable.GetObjectFromIndex(e.RowIndex);
-				if (psa == null) return;
+				ItemCacheObject item = ctrlListingTable.GetObjectFromIndex(e.RowIndex);
+				if (item == null) return;
 
 				CtrlProduct itemPanel = (CtrlProduct)FmNewRootWindow.Instance.APIDoAction(FmNewRootWindow.SubmenuItem.I_NewProduct);
-				itemPanel.ShowItem(psa.ProdId, true, true);
+				itemPanel.ShowItem(item.ProdId, true, true);
 				itemPanel.Show(ShowPanel.PartialListingWithDetails);
 			}
 		}
