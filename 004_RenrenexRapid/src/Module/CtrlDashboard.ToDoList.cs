@@ -18,12 +18,12 @@ namespace Renrenex.Rapid.Module {
 		private int GetSelectedReorderNumberOfItems(CmdGetDashboardToDo cmd) {
 			switch (ProductsToReorderList.GetSelectedReorderStockMethod()) {
 				case EnumReorderStockMethod.Enums.QtyAvailableOnOrderBelowReorderPoint:
-					if (((GenCmdGetDashboardToDo)cmd).ReorderAvailableOnOrderBelowReorderPointCount == null) { return 0; }
-					return (int)((GenCmdGetDashboardToDo)cmd).ReorderAvailableOnOrderBelowReorderPointCount;
+					if (cmd.ReorderAvailableOnOrderBelowReorderPointCount == null) { return 0; }
+					return (int)cmd.ReorderAvailableOnOrderBelowReorderPointCount;
 				case EnumReorderStockMethod.Enums.QtyAvailableOnOrderBelowReorderPointWithZeroes:
 				default:
-					if (((GenCmdGetDashboardToDo)cmd).ReorderAvailableOnOrderBelowReorderPointWithZeroesCount == null) { return 0; }
-					return (int)((GenCmdGetDashboardToDo)cmd).ReorderAvailableOnOrderBelowReorderPointWithZeroesCount;
+					if (cmd.ReorderAvailableOnOrderBelowReorderPointWithZeroesCount == null) { return 0; }
+					return (int)cmd.ReorderAvailableOnOrderBelowReorderPointWithZeroesCount;
 			}
 		}
 
