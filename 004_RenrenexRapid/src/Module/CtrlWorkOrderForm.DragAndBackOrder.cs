@@ -524,7 +524,7 @@ namespace Renrenex.Rapid.Module
             if (value is QuantityUomStruct)
             {
                 EnumStatusIcon status = ((QuantityUomStruct)value).StatusIcon;
-                if (((int)status) != (int)EnumStatusIcon.None)
+                if (status != EnumStatusIcon.None)
                 {
                     return LanguageHelper.GetResource("Not enough stock for the raw materials of this work order.  Right click for options.");
                 }
