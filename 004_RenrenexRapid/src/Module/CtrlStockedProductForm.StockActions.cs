@@ -327,7 +327,7 @@ namespace Renrenex.Rapid.Module
 
 		#endregion
 
-		#region inFlow 963 events for current quantity context menu
+		#region Events for current quantity context menu
 
 		private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
@@ -438,7 +438,7 @@ namespace Renrenex.Rapid.Module
 		#endregion
 
 
-		#region inFlow 587
+		#region Attachments
 
 		private void bttnAttachment_Click(object sender, EventArgs e)
 		{
