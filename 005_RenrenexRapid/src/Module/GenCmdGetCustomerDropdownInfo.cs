@@ -171,17 +171,17 @@ namespace Renrenex.Rapid.Module
     {
       {
         decimal? t = null;
-        Balance = (decimal?)(cm.Parameters["@Balance"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@Balance"].Value);
+        Balance = cm.Parameters["@Balance"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@Balance"].Value;
       }
       {
         int? t = null;
-        BalanceCurrencyId = (int?)(cm.Parameters["@BalanceCurrencyId"].Value == DBNull.Value ? t : (int?)cm.Parameters["@BalanceCurrencyId"].Value);
+        BalanceCurrencyId = cm.Parameters["@BalanceCurrencyId"].Value == DBNull.Value ? t : (int?)cm.Parameters["@BalanceCurrencyId"].Value;
       }
       {
         int? t = null;
-        LastOrderCurrencyId = (int?)(cm.Parameters["@LastOrderCurrencyId"].Value == DBNull.Value ? t : (int?)cm.Parameters["@LastOrderCurrencyId"].Value);
+        LastOrderCurrencyId = cm.Parameters["@LastOrderCurrencyId"].Value == DBNull.Value ? t : (int?)cm.Parameters["@LastOrderCurrencyId"].Value;
       }
-      LastOrderNumber = (string)(cm.Parameters["@LastOrderNumber"].Value == DBNull.Value ? null : (string)cm.Parameters["@LastOrderNumber"].Value);
+      LastOrderNumber = cm.Parameters["@LastOrderNumber"].Value == DBNull.Value ? null : (string)cm.Parameters["@LastOrderNumber"].Value;
       {
         SmartDate? t = null;
         // The raw DateTime is wrapped in a SmartDate only when present. A missing date stays null
@@ -190,19 +190,19 @@ namespace Renrenex.Rapid.Module
       }
       {
         int? t = null;
-        LastOrderStatus = (int?)(cm.Parameters["@LastOrderStatus"].Value == DBNull.Value ? t : (int?)cm.Parameters["@LastOrderStatus"].Value);
+        LastOrderStatus = cm.Parameters["@LastOrderStatus"].Value == DBNull.Value ? t : (int?)cm.Parameters["@LastOrderStatus"].Value;
       }
       {
         decimal? t = null;
-        LastOrderTotal = (decimal?)(cm.Parameters["@LastOrderTotal"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@LastOrderTotal"].Value);
+        LastOrderTotal = cm.Parameters["@LastOrderTotal"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@LastOrderTotal"].Value;
       }
       {
         decimal? t = null;
-        LastOrderAmountPaid = (decimal?)(cm.Parameters["@LastOrderAmountPaid"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@LastOrderAmountPaid"].Value);
+        LastOrderAmountPaid = cm.Parameters["@LastOrderAmountPaid"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@LastOrderAmountPaid"].Value;
       }
       {
         decimal? t = null;
-        LastOrderBalance = (decimal?)(cm.Parameters["@LastOrderBalance"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@LastOrderBalance"].Value);
+        LastOrderBalance = cm.Parameters["@LastOrderBalance"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@LastOrderBalance"].Value;
       }
     }
   }

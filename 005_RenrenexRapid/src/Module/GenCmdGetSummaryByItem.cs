@@ -207,47 +207,47 @@ namespace Renrenex.Rapid.Module
     {
       {
         int? t = null;
-        ItemType = (int?)(cm.Parameters["@ItemType"].Value == DBNull.Value ? t : (int?)cm.Parameters["@ItemType"].Value);
+        ItemType = cm.Parameters["@ItemType"].Value == DBNull.Value ? t : (int?)cm.Parameters["@ItemType"].Value;
       }
       {
         decimal? t = null;
-        QuantityOnHand = (decimal?)(cm.Parameters["@QuantityOnHand"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@QuantityOnHand"].Value);
+        QuantityOnHand = cm.Parameters["@QuantityOnHand"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@QuantityOnHand"].Value;
       }
       {
         decimal? t = null;
-        QuantitySold = (decimal?)(cm.Parameters["@QuantitySold"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@QuantitySold"].Value);
+        QuantitySold = cm.Parameters["@QuantitySold"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@QuantitySold"].Value;
       }
       {
         decimal? t = null;
-        QuantityOnOrder = (decimal?)(cm.Parameters["@QuantityOnOrder"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@QuantityOnOrder"].Value);
+        QuantityOnOrder = cm.Parameters["@QuantityOnOrder"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@QuantityOnOrder"].Value;
       }
       {
         decimal? t = null;
-        QuantityHere = (decimal?)(cm.Parameters["@QuantityHere"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@QuantityHere"].Value);
+        QuantityHere = cm.Parameters["@QuantityHere"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@QuantityHere"].Value;
       }
       {
         int? t = null;
-        CostingMethod = (int?)(cm.Parameters["@CostingMethod"].Value == DBNull.Value ? t : (int?)cm.Parameters["@CostingMethod"].Value);
+        CostingMethod = cm.Parameters["@CostingMethod"].Value == DBNull.Value ? t : (int?)cm.Parameters["@CostingMethod"].Value;
       }
       {
         decimal? t = null;
-        StandardCost = (decimal?)(cm.Parameters["@StandardCost"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@StandardCost"].Value);
+        StandardCost = cm.Parameters["@StandardCost"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@StandardCost"].Value;
       }
       {
         decimal? t = null;
-        AverageCost = (decimal?)(cm.Parameters["@AverageCost"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@AverageCost"].Value);
+        AverageCost = cm.Parameters["@AverageCost"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@AverageCost"].Value;
       }
       {
         decimal? t = null;
-        LastPurchaseCost = (decimal?)(cm.Parameters["@LastPurchaseCost"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@LastPurchaseCost"].Value);
+        LastPurchaseCost = cm.Parameters["@LastPurchaseCost"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@LastPurchaseCost"].Value;
       }
       {
         decimal? t = null;
-        Cost = (decimal?)(cm.Parameters["@Cost"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@Cost"].Value);
+        Cost = cm.Parameters["@Cost"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@Cost"].Value;
       }
       {
         int? t = null;
-        PictureFileAttachmentId = (int?)(cm.Parameters["@PictureFileAttachmentId"].Value == DBNull.Value ? t : (int?)cm.Parameters["@PictureFileAttachmentId"].Value);
+        PictureFileAttachmentId = cm.Parameters["@PictureFileAttachmentId"].Value == DBNull.Value ? t : (int?)cm.Parameters["@PictureFileAttachmentId"].Value;
       }
     }
   }

@@ -81,11 +81,11 @@ namespace Renrenex.Rapid.Module
     {
       {
         decimal? t = null;
-        Balance = (decimal?)(cm.Parameters["@Balance"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@Balance"].Value);
+        Balance = cm.Parameters["@Balance"].Value == DBNull.Value ? t : (decimal?)cm.Parameters["@Balance"].Value;
       }
       {
         int? t = null;
-        CurrencyId = (int?)(cm.Parameters["@CurrencyId"].Value == DBNull.Value ? t : (int?)cm.Parameters["@CurrencyId"].Value);
+        CurrencyId = cm.Parameters["@CurrencyId"].Value == DBNull.Value ? t : (int?)cm.Parameters["@CurrencyId"].Value;
       }
     }
   }

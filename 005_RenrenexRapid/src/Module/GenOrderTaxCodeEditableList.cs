@@ -128,7 +128,7 @@ public class GenOrderTaxCodeEditableList : RenrenexBusinessListBase<OrderTaxCode
                 cmd.CommandText = "BASE_OrderTaxCode_EditableListRetrieveAll";
                 using (NullableDataReader dr = new NullableDataReader(cmd.ExecuteReader()))
                     while (dr.Read())
-                        Add(OrderTaxCode.GetOrderTaxCode((NullableDataReader)dr));
+                        Add(OrderTaxCode.GetOrderTaxCode(dr));
             }
         }
         this.RaiseListChangedEvents = true;

@@ -28,7 +28,7 @@ namespace Renrenex.Rapid.Module
             set { _Parent = value; }
         }
 
-        protected int _CountSheetLineId = (int)0;
+        protected int _CountSheetLineId = 0;
         public virtual int CountSheetLineId
         {
             get
@@ -66,7 +66,7 @@ namespace Renrenex.Rapid.Module
 			}
 		}
 
-        protected int _Version = (int)0;
+        protected int _Version = 0;
         public virtual int Version
         {
             get
@@ -79,7 +79,7 @@ namespace Renrenex.Rapid.Module
             }
         }
 
-        protected int _CountSheetId = (int)0;
+        protected int _CountSheetId = 0;
         public virtual int CountSheetId
         {
             get
@@ -105,7 +105,7 @@ namespace Renrenex.Rapid.Module
             }
         }
 
-        protected int _LocationId = (int)0;
+        protected int _LocationId = 0;
         public virtual int LocationId
         {
             get
@@ -164,7 +164,7 @@ namespace Renrenex.Rapid.Module
             }
         }
 
-        protected int _ProdId = (int)0;
+        protected int _ProdId = 0;
         public virtual int ProdId
         {
             get

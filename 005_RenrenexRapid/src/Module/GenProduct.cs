@@ -1710,11 +1710,11 @@ namespace Renrenex.Rapid.Module
             _Custom9 = @"";
             _Custom10 = @"";
             _SoUomName = @"";
-            _SoUomRatioStd = (decimal)1m;
-            _SoUomRatio = (decimal)1m;
+            _SoUomRatioStd = 1m;
+            _SoUomRatio = 1m;
             _PoUomName = @"";
-            _PoUomRatioStd = (decimal)1m;
-            _PoUomRatio = (decimal)1m;
+            _PoUomRatioStd = 1m;
+            _PoUomRatio = 1m;
         }
         /// <summary>
         /// Loads the stored copy of the given version and overlays its fields on this object. This

@@ -154,7 +154,7 @@ namespace Renrenex.Rapid.Module
                 // index N-1. Example: QuantityOrdered = 24 maps to ColumnList[23]. Any value of 0
                 // or less, or any value past the last column, gives null, and callers that
                 // dereference the result will then throw.
-                return ColumnList[(int)i - 1];
+                return ColumnList[i - 1];
             }
         }
 

@@ -2082,7 +2082,7 @@ namespace Renrenex.Rapid.Module
 		{
 			// Writes the field directly so stamping the user does not go through the setter's
 			// change notification.
-			this._LastModUserId = (int)CurrentSession.LoggedInUserId;
+			this._LastModUserId = CurrentSession.LoggedInUserId;
 			this.DoBeforeSave();
 		}
 		

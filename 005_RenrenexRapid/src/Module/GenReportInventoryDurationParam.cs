@@ -2170,13 +2170,12 @@ namespace Renrenex.Rapid.Module
 
 		/// <summary>
 		/// Runs before base.Save so the id of the logged-in user is already on the object when it
-		/// is persisted. It writes the field directly, so no change notification is raised. The
-		/// cast to int assumes CurrentSession.LoggedInUserId holds a value.
+		/// is persisted. It writes the field directly, so no change notification is raised.
 		/// </summary>
 		internal virtual void GenDoBeforeSave()
         {
             // update who this report was last modified by
-            this._LastModUserId = (int) CurrentSession.LoggedInUserId;
+            this._LastModUserId = CurrentSession.LoggedInUserId;
 			DoBeforeSave();
         }
 		

@@ -1678,7 +1678,7 @@ namespace Renrenex.Rapid.Module
                 {
                     // Stores the new value, including null. A null sort level is still written to
                     // the XML.
-                    _SortBy1 = (int?)value;
+                    _SortBy1 = value;
                     NonPersistentPropertyHasChanged("SortBy1");
                 }
             }
@@ -1691,7 +1691,7 @@ namespace Renrenex.Rapid.Module
             {
                 if (_SortBy2 != value)
                 {
-                    _SortBy2 = (int?)value;
+                    _SortBy2 = value;
                     NonPersistentPropertyHasChanged("SortBy2");
                 }
             }
@@ -1704,7 +1704,7 @@ namespace Renrenex.Rapid.Module
             {
                 if (_SortBy3 != value)
                 {
-                    _SortBy3 = (int?)value;
+                    _SortBy3 = value;
                     NonPersistentPropertyHasChanged("SortBy3");
                 }
             }

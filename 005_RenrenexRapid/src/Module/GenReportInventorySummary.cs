@@ -23,7 +23,7 @@ namespace Renrenex.Rapid.Module{
         protected string _ItemName = string.Empty;
         protected string _ItemDescription = string.Empty;
         protected string _Uom = string.Empty;
-        protected int _CategoryId = (int)0;
+        protected int _CategoryId = 0;
         protected decimal _QuantityOnHand = (decimal)0;
         protected decimal _QuantitySold = (decimal)0;
         protected decimal _QuantityOnOrder = (decimal)0;

@@ -691,7 +691,7 @@ namespace Renrenex.Rapid.Module
       /// </summary>
       public virtual GenericReportBO DumpIntoGenericObject(ReportPriceList orig, int groupBy)
       {
-         ReportPriceList pfl = (orig as ReportPriceList);
+         ReportPriceList pfl = orig;
          GenericReportBO r = new GenericReportBO(this.NumVisibleColumns);
 
          // CurrentColumn is advanced before each write. Hidden columns therefore take no slot, and

@@ -261,7 +261,7 @@ namespace Renrenex.Rapid.Module
 				// object, not on this one. Callers must continue with the return value.
 				ReportProductCustomerReportParam obj = base.Save();
 				obj.GenDoAfterSave();
-				return (ReportProductCustomerReportParam)obj;
+				return obj;
 			}
 			catch (Csla.Validation.ValidationException ex)
 			{

@@ -115,7 +115,7 @@ namespace Renrenex.Rapid.Module
         {
             var tmp = new System.Collections.Generic.List<ReportSalesByProductSummary>();
             foreach (ReportSalesByProductSummary chi in this)
-                tmp.Add((ReportSalesByProductSummary)chi);
+                tmp.Add(chi);
             return tmp;
         }
 

@@ -1361,7 +1361,7 @@ namespace Renrenex.Rapid.Module {
 			} catch (ServerReturnedException) {
 				throw;
 			} catch (SqlException ex) {
-				throw DataPortal_GetSqlErrorParser().ParseSqlException(ex as SqlException, this);
+				throw DataPortal_GetSqlErrorParser().ParseSqlException(ex, this);
 			} catch (Exception ex) {
 				// Any other failure is wrapped, keeping the original as the inner exception.
 				throw new ServerReturnedException(ex.Message, ex);
@@ -1389,7 +1389,7 @@ namespace Renrenex.Rapid.Module {
 			} catch (ServerReturnedException) {
 				throw;
 			} catch (SqlException ex) {
-				throw DataPortal_GetSqlErrorParser().ParseSqlException(ex as SqlException, this);
+				throw DataPortal_GetSqlErrorParser().ParseSqlException(ex, this);
 			} catch (Exception ex) {
 				throw new ServerReturnedException(ex.Message, ex);
 			}
@@ -1415,7 +1415,7 @@ namespace Renrenex.Rapid.Module {
 			} catch (DataPortalException) {
 				throw;
 			} catch (SqlException ex) {
-				throw DataPortal_GetSqlErrorParser().ParseSqlException(ex as SqlException, this);
+				throw DataPortal_GetSqlErrorParser().ParseSqlException(ex, this);
 			} catch (Exception ex) {
 				throw new ServerReturnedException(ex.Message, ex);
 			}
@@ -1449,7 +1449,7 @@ namespace Renrenex.Rapid.Module {
 			} catch (ServerReturnedException) {
 				throw;
 			} catch (SqlException ex) {
-				throw DataPortal_GetSqlErrorParser().ParseSqlException(ex as SqlException, this);
+				throw DataPortal_GetSqlErrorParser().ParseSqlException(ex, this);
 			} catch (Exception ex) {
 				throw new ServerReturnedException(ex.Message, ex);
 			}

@@ -132,7 +132,7 @@ namespace Renrenex.Rapid.Module
 
             try
             {
-                ReportVendorProductListParam result = (ReportVendorProductListParam)base.Save();
+                ReportVendorProductListParam result = base.Save();
                 result.GenDoAfterSave();
                 return result;
             }

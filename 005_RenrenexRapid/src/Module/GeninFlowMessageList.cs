@@ -357,11 +357,11 @@ namespace Renrenex.Rapid.Module
 
         protected byte[] _Timestamp = new byte[8];
         
-        protected int _inFlowMessageId = (int)0;
-        protected int _WSServerMessageId = (int)0;
+        protected int _inFlowMessageId = 0;
+        protected int _WSServerMessageId = 0;
         protected SmartDate _WSServerSynchDttm;
-        protected int _MsgLanguage = (int)0;
-        protected int _MsgType = (int)0;
+        protected int _MsgLanguage = 0;
+        protected int _MsgType = 0;
         protected string _MsgContent = string.Empty;
         protected int? _MsgOrder = null;
         protected SmartDate? _MsgDttm = null;
