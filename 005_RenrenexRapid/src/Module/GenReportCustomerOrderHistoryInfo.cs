@@ -1415,14 +1415,14 @@ namespace Renrenex.Rapid.Module
             
 
             // Set GroupBy values, as determined by what the user selected
-            if (groupBy == 1) // CustomerOrder
+            if (groupBy == (int)GroupBy.CustomerOrder) // CustomerOrder
             {
                 bo.GroupBy1 = orig.CustomerName;
                 bo.GroupBy2 = orig.OrderNumber;
                 bo.GroupByDisplay1 = bo.GroupBy1;
                 bo.GroupByDisplay2 = bo.GroupBy2;
             }
-            if (groupBy == 2) // CustomerItem
+            if (groupBy == (int)GroupBy.CustomerItem) // CustomerItem
             {
                 bo.GroupBy1 = orig.CustomerName;
                 bo.GroupBy2 = orig.ItemNameDescription;
@@ -1431,19 +1431,19 @@ namespace Renrenex.Rapid.Module
             }
             // The single-level groupings only set GroupBy1. ShowHideGroupSections suppresses the
             // second group's header and footer for these choices.
-            if (groupBy == 3) // Location
+            if (groupBy == (int)GroupBy.Location) // Location
             {
                 bo.GroupBy1 = orig.Location;
                 bo.GroupByDisplay1 = bo.GroupBy1;
                 bo.GroupByDisplay2 = bo.GroupBy2;
             }
-            if (groupBy == 4) // PaymentTerms
+            if (groupBy == (int)GroupBy.PaymentTerms) // PaymentTerms
             {
                 bo.GroupBy1 = orig.PaymentTerms;
                 bo.GroupByDisplay1 = bo.GroupBy1;
                 bo.GroupByDisplay2 = bo.GroupBy2;
             }
-            if (groupBy == 5) // PaymentMethod
+            if (groupBy == (int)GroupBy.PaymentMethod) // PaymentMethod
             {
                 bo.GroupBy1 = orig.PaymentMethod;
                 bo.GroupByDisplay1 = bo.GroupBy1;
@@ -1511,23 +1511,23 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public virtual String[] GetGroupByColumns(int groupBy)
         {
-            if (groupBy == 1)
+            if (groupBy == (int)GroupBy.CustomerOrder)
             {
                 return "CustomerName,OrderNumber".Split(',');
             }
-            if (groupBy == 2)
+            if (groupBy == (int)GroupBy.CustomerItem)
             {
                 return "CustomerName,ItemNameDescription".Split(',');
             }
-            if (groupBy == 3)
+            if (groupBy == (int)GroupBy.Location)
             {
                 return new String[] { "Location" };
             }
-            if (groupBy == 4)
+            if (groupBy == (int)GroupBy.PaymentTerms)
             {
                 return new String[] { "PaymentTerms" };
             }
-            if (groupBy == 5)
+            if (groupBy == (int)GroupBy.PaymentMethod)
             {
                 return new String[] { "PaymentMethod" };
             }

@@ -1294,7 +1294,7 @@ namespace Renrenex.Rapid.Module
         {
             switch (groupBy)
             {
-                case 1:
+                case (int)GroupBy.None:
                     return new string[]{};
                 default:
                     return null;

@@ -1334,7 +1334,7 @@ namespace Renrenex.Rapid.Module
 
             //Grouping
             //1 means category
-            if (groupBy == 1)
+            if (groupBy == (int)GroupBy.Category)
             {
                 // Only groupBy 1 (Category) fills the group fields, using the same
                 // StrCategoryOrder name that GetGroupByColumns returns for that option. Any other
@@ -1400,10 +1400,10 @@ namespace Renrenex.Rapid.Module
                 // The split on a comma-free string gives a one-element array, which means one
                 // grouping level. A comma-separated list here would add a second level, and the
                 // report uses at most two (GroupBy1 and GroupBy2).
-                case 1: return "StrCategoryOrder".Split(',');
+                case (int)GroupBy.Category: return "StrCategoryOrder".Split(',');
                 // The empty array means no grouping at all. Other values return null, which
                 // SetReportGroupByParameters treats as empty.
-                case 2: return new string[] { };
+                case (int)GroupBy.None: return new string[] { };
             }
 
             return null;

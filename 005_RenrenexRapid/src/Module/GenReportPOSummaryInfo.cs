@@ -1005,25 +1005,25 @@ namespace Renrenex.Rapid.Module
             // The groupBy codes follow the GroupBy enum. Only one group level is ever filled, so
             // GroupByDisplay2 copies GroupBy2 unchanged. For None or an unknown code, no group
             // fields are set.
-            if (groupBy == 1)
+            if (groupBy == (int)GroupBy.VendorName)
             {
                 formatted.GroupBy1 = orig.VendorName;
                 formatted.GroupByDisplay1 = formatted.GroupBy1;
                 formatted.GroupByDisplay2 = formatted.GroupBy2;
             }
-            if (groupBy == 2)
+            if (groupBy == (int)GroupBy.PaymentTerms)
             {
                 formatted.GroupBy1 = orig.PaymentTerms;
                 formatted.GroupByDisplay1 = formatted.GroupBy1;
                 formatted.GroupByDisplay2 = formatted.GroupBy2;
             }
-            if (groupBy == 3)
+            if (groupBy == (int)GroupBy.StrOrderStatus)
             {
                 formatted.GroupBy1 = orig.StrOrderStatus;
                 formatted.GroupByDisplay1 = formatted.GroupBy1;
                 formatted.GroupByDisplay2 = formatted.GroupBy2;
             }
-            if (groupBy == 4)
+            if (groupBy == (int)GroupBy.Location)
             {
                 formatted.GroupBy1 = orig.Location;
                 formatted.GroupByDisplay1 = formatted.GroupBy1;
@@ -1113,27 +1113,27 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public virtual string[] GetGroupByColumns(int groupBy)
 	    {
-            if (groupBy == 1)
+            if (groupBy == (int)GroupBy.VendorName)
             {
                 string[] l = { "VendorName" };
                 return l;
             }
-            if (groupBy == 2)
+            if (groupBy == (int)GroupBy.PaymentTerms)
             {
                 string[] l = { "PaymentTerms" };
                 return l;
             }
-            if (groupBy == 3)
+            if (groupBy == (int)GroupBy.StrOrderStatus)
             {
                 string[] l = { "StrOrderStatus" };
                 return l;
             }
-            if (groupBy == 4)
+            if (groupBy == (int)GroupBy.Location)
             {
                 string[] l = { "Location" };
                 return l;
             }
-            if (groupBy == 5)
+            if (groupBy == (int)GroupBy.None)
                 return new string[] { };
             return null;
 	    }

@@ -816,7 +816,7 @@ namespace Renrenex.Rapid.Module
          // Groups on the category order, so groups appear in that order, while the header shows
          // the category name. This must match the column that GetGroupByColumns returns for
          // Category.
-         if (groupBy == 1)
+         if (groupBy == (int)GroupBy.Category)
          {
             r.GroupBy1 = pfl.StrCategoryOrder;
             r.GroupByDisplay1 = pfl.CategoryName;
@@ -860,11 +860,11 @@ namespace Renrenex.Rapid.Module
       /// </summary>
       public virtual string[] GetGroupByColumns(int groupBy)
       {
-         if (groupBy == 1)
+         if (groupBy == (int)GroupBy.Category)
          {
             return "StrCategoryOrder".Split(',');
          }
-         else if (groupBy == 2)
+         else if (groupBy == (int)GroupBy.None)
          {
             return new String[0];
          }

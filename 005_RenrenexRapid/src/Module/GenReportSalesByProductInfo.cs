@@ -964,7 +964,7 @@ namespace Renrenex.Rapid.Module
 			}
 
             // set UnderLine hidden fields
-			if (groupBy == 1)
+			if (groupBy == (int)GroupBy.CategoryProduct)
 			{
 				// Grouping 1 keys on StrCategoryOrder but displays CategoryName. Categories are
 				// grouped and ordered by their order value while their names are printed.
@@ -973,12 +973,12 @@ namespace Renrenex.Rapid.Module
 				generic.GroupByDisplay1 = orig.CategoryName;
 				generic.GroupByDisplay2 = orig.ItemNameDescription;
 			}
-			if (groupBy == 2)
+			if (groupBy == (int)GroupBy.Category)
 			{
 				generic.GroupBy1 = orig.StrCategoryOrder;
 				generic.GroupByDisplay1 = orig.CategoryName;
 			}
-			if (groupBy == 3)
+			if (groupBy == (int)GroupBy.Location)
 			{
 				// Location and sales-rep groupings key and display on the same text. GroupBy2 is
 				// not set by these branches.
@@ -986,7 +986,7 @@ namespace Renrenex.Rapid.Module
 				generic.GroupByDisplay1 = generic.GroupBy1;
 				generic.GroupByDisplay2 = generic.GroupBy2;
 			}
-			if (groupBy == 4)
+			if (groupBy == (int)GroupBy.SalesRep)
 			{
 				generic.GroupBy1 = orig.SalesRep;
 				generic.GroupByDisplay1 = generic.GroupBy1;
@@ -1056,23 +1056,23 @@ namespace Renrenex.Rapid.Module
 			// The names are row property names and become the GroupBy1/GroupBy2 report parameters.
 			// Grouping 1 gives two keys, groupings 2 to 4 give one, and grouping 5 gives an empty
 			// array.
-			if (groupBy == 1)
+			if (groupBy == (int)GroupBy.CategoryProduct)
 			{
 				return ("StrCategoryOrder,ItemNameDescription".Split(','));
 			}
-			if (groupBy == 2)
+			if (groupBy == (int)GroupBy.Category)
 			{
 				return ("StrCategoryOrder".Split(','));
 			}
-			if (groupBy == 3)
+			if (groupBy == (int)GroupBy.Location)
 			{
 				return (new string[]{"Location"});
 			}
-			if (groupBy == 4)
+			if (groupBy == (int)GroupBy.SalesRep)
 			{
 				return (new string[]{"SalesRep"});
 			}
-			if (groupBy == 5)
+			if (groupBy == (int)GroupBy.None)
 			{
 				return (new string[]{});
 			}

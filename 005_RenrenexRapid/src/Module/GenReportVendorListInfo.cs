@@ -825,7 +825,7 @@ namespace Renrenex.Rapid.Module
 			{
 				// GroupBy.None has the value 1 and groups on no columns. Any other value returns
 				// null.
-				case 1:
+				case (int)GroupBy.None:
 					return new string[] { };
 			}
 			return null;
