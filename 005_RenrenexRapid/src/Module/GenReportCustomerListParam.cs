@@ -164,7 +164,7 @@ namespace Renrenex.Rapid.Module {
 					_ReportDescription = value;
 					_IsManualDescription = true;
 					PropertyHasChanged("ReportDescription");
-					// Defect 373 - When clients modify the auto-generated description manually, the report should save it as-is and not
+					// When clients modify the auto-generated description manually, the report should save it as-is and not
 					// continue to update the description based on the criteria.
 					// This is a workaround to add an internal flag, IsManualDescription, that identifies whether the user modified the description
 					// manually.
@@ -445,7 +445,7 @@ namespace Renrenex.Rapid.Module {
 			}
 		}
 
-		// Defect 373 - When clients modify the auto-generated description manually, the report should save it as-is and not
+		// When clients modify the auto-generated description manually, the report should save it as-is and not
 		// continue to update the description based on the criteria.
 		// This is a workaround to add an internal flag, IsManualDescription, that identifies whether the user modified the description
 		// manually.
