@@ -605,16 +605,16 @@ namespace Renrenex.Rapid.Module
 		#region Methods
 		public virtual List<BrokenRule> GetFullBrokenRules()
 		{
-			List<BrokenRule> _B = new List<BrokenRule>();
+			List<BrokenRule> fullBrokenRules = new List<BrokenRule>();
 			
 			// Copies the broken rules into a new list, so the caller can change the list without
 			// touching the rule collection.
-			foreach (BrokenRule _X in BrokenRulesCollection)
+			foreach (BrokenRule rule in BrokenRulesCollection)
 			{
-				_B.Add(_X);
+				fullBrokenRules.Add(rule);
 			}
 
-			return _B;
+			return fullBrokenRules;
 		}
 		protected override void AddBusinessRules()
 		{

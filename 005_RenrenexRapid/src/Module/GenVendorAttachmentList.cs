@@ -203,9 +203,9 @@ namespace Renrenex.Rapid.Module
         public virtual List<VendorAttachment> ExportToList()
         {
             List<VendorAttachment> list = new List<VendorAttachment>();
-            foreach (VendorAttachment ses in this)
+            foreach (VendorAttachment attachment in this)
             {
-                list.Add(ses);
+                list.Add(attachment);
             }
             return list;
         }

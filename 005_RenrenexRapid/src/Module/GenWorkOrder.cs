@@ -746,11 +746,11 @@ namespace Renrenex.Rapid.Module
 			// Goes backward because links are removed from the list while it is walked.
 			for (int i = this.WorkOrderAttachmentList.Count - 1; i >= 0; i--)
 			{
-				WorkOrderAttachment daa = this.WorkOrderAttachmentList[i];
+				WorkOrderAttachment woa = this.WorkOrderAttachmentList[i];
 				bool exist = false;
 				foreach (FileAttachment fa in _UpdateAttachments)
 				{
-					if (fa.FileAttachmentId == daa.FileAttachmentId)
+					if (fa.FileAttachmentId == woa.FileAttachmentId)
 					{
 						exist = true;
 						break;
@@ -758,19 +758,19 @@ namespace Renrenex.Rapid.Module
 				}
 				if (!exist)
 				{
-					this.WorkOrderAttachmentList.Remove(daa);
+					this.WorkOrderAttachmentList.Remove(woa);
 					// The ids of removed links are kept and the files are deleted after the save
 					// by UpdateAttachmentsAfterSave.
-					this.serverToDeleteAttachmentIds.Add(daa.FileAttachmentId);
+					this.serverToDeleteAttachmentIds.Add(woa.FileAttachmentId);
 				}
 			}
 
 			foreach (FileAttachment fa in _UpdateAttachments)
 			{
 				bool exist = false;
-				foreach (WorkOrderAttachment daa in this.WorkOrderAttachmentList)
+				foreach (WorkOrderAttachment woa in this.WorkOrderAttachmentList)
 				{
-					if (fa.FileAttachmentId == daa.FileAttachmentId)
+					if (fa.FileAttachmentId == woa.FileAttachmentId)
 					{
 						exist = true;
 						break;
@@ -779,9 +779,9 @@ namespace Renrenex.Rapid.Module
 				if (!exist)
 				{
 					// Files with no link yet get a new link row for this order.
-					WorkOrderAttachment newDaa = this.WorkOrderAttachmentList.AddNew();
-					newDaa.WorkOrderId = this.WorkOrderId;
-					newDaa.FileAttachmentId = fa.FileAttachmentId;
+					WorkOrderAttachment newWoa = this.WorkOrderAttachmentList.AddNew();
+					newWoa.WorkOrderId = this.WorkOrderId;
+					newWoa.FileAttachmentId = fa.FileAttachmentId;
 				}
 			}
 
