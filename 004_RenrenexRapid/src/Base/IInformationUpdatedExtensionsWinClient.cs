@@ -9,36 +9,36 @@ namespace Renrenex.Rapid.Base
         /// Ask whatever ShouldSave holds; otherwise ShouldSave chooses between AlwaysSave and
         /// AlwaysSkip.
         /// </summary>
-        public static SavePreferencesChoice GetSavePreferencesChoice(this InformationUpdatedBase blah) // since UI is involved, this method cannot be in Rapid proper
+        public static SavePreferencesChoice GetSavePreferencesChoice(this InformationUpdatedBase informationUpdated) // since UI is involved, this method cannot be in Rapid proper
         {
-            if (!blah.AlwaysDoThis())
+            if (!informationUpdated.AlwaysDoThis())
             {
                 return SavePreferencesChoice.Ask;
             }
             else
             {
-                return (blah.ShouldSave()) ? SavePreferencesChoice.AlwaysSave : SavePreferencesChoice.AlwaysSkip;
+                return (informationUpdated.ShouldSave()) ? SavePreferencesChoice.AlwaysSave : SavePreferencesChoice.AlwaysSkip;
             }
         }
 
-        public static void SetSavePreferencesChoice(this InformationUpdatedBase blah, SavePreferencesChoice value)
+        public static void SetSavePreferencesChoice(this InformationUpdatedBase informationUpdated, SavePreferencesChoice value)
         {
             switch (value)
             {
                 case SavePreferencesChoice.Ask:
                     // Ask leaves ShouldSave as it was, so a later return to an Always choice
                     // overwrites it anyway.
-                    blah.SetAlwaysDoThis(false);
+                    informationUpdated.SetAlwaysDoThis(false);
                     break;
                 case SavePreferencesChoice.AlwaysSave:
                     // ShouldSave is set before AlwaysDoThis, so the pair never shows "always"
                     // together with the old save decision.
-                    blah.SetShouldSave(true);
-                    blah.SetAlwaysDoThis(true);
+                    informationUpdated.SetShouldSave(true);
+                    informationUpdated.SetAlwaysDoThis(true);
                     break;
                 case SavePreferencesChoice.AlwaysSkip:
-                    blah.SetShouldSave(false);
-                    blah.SetAlwaysDoThis(true);
+                    informationUpdated.SetShouldSave(false);
+                    informationUpdated.SetAlwaysDoThis(true);
                     break;
                 default:
                     // Values outside the three choices leave the stored settings unchanged.
