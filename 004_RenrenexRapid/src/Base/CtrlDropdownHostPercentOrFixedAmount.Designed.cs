@@ -145,9 +145,9 @@ namespace Renrenex.Rapid.Base
                 {
                     // This is evaluated while base.Value still holds the old value. When it is
                     // true, the new value is stored but no change is reported to the grid.
-                    bool nullax = SwitchingBetweenNullRepresentations(value, NullValue);
+                    bool switchingBetweenNullRepresentations = SwitchingBetweenNullRepresentations(value, NullValue);
                     base.Value = value;
-                    if (!nullax)
+                    if (!switchingBetweenNullRepresentations)
                     {
                         editingControlValueChanged = true;
                         if (EditingControlDataGridView != null)

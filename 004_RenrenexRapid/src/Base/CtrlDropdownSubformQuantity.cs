@@ -364,16 +364,16 @@ namespace Renrenex.Rapid.Base
                 //refresh qty
                 for (int i = 0; i < TableContents.Count; i++)
                 {
-                    QuantityDisplay qradio = TableContents[i];
-                    qradio.QuantityStruct = new QuantityUomStruct(
-                        d.Value*qradio.ConversionRatio,
+                    QuantityDisplay quantityRow = TableContents[i];
+                    quantityRow.QuantityStruct = new QuantityUomStruct(
+                        d.Value*quantityRow.ConversionRatio,
                         d,
-                        qradio.QuantityStruct.QuantityUom);
-                    // QuantityDisplay is a struct, so qradio is a copy. Without this write-back
+                        quantityRow.QuantityStruct.QuantityUom);
+                    // QuantityDisplay is a struct, so quantityRow is a copy. Without this write-back
                     // the list keeps the old quantities. Each row's stored quantity is the typed
                     // number times its ratio: typing 2 on a row with ratio 12 gives 24 and a
                     // display value of 2.
-                    TableContents[i] = qradio;
+                    TableContents[i] = quantityRow;
                 }
                 this.standardUomDataGridViewTextBoxColumn.Visible = TableContents.Count > 1;
             }
@@ -397,16 +397,16 @@ namespace Renrenex.Rapid.Base
                 //exact equal UOM
                 for (int j = 0; j < TableContents.Count; j++)
                 {
-                    QuantityDisplay qradio = TableContents[j];
-                    QuantityUomStruct quantity = qradio.QuantityStruct;
+                    QuantityDisplay quantityRow = TableContents[j];
+                    QuantityUomStruct quantity = quantityRow.QuantityStruct;
                     if (quantity.QuantityUom.Trim().Equals(str)) return j;
                 }
 
                 //start with UOM
                 for (int j = 0; j < TableContents.Count; j++)
                 {
-                    QuantityDisplay qradio = TableContents[j];
-                    QuantityUomStruct quantity = qradio.QuantityStruct;
+                    QuantityDisplay quantityRow = TableContents[j];
+                    QuantityUomStruct quantity = quantityRow.QuantityStruct;
                     // An empty unit part, as in "12" alone, matches every row here because
                     // StartsWith("") is true, so row 0 is chosen.
                     if (quantity.QuantityUom.Trim().StartsWith(str)) return j;
@@ -415,16 +415,16 @@ namespace Renrenex.Rapid.Base
                 //exact equal UOM (ignore case)
                 for (int j = 0; j < TableContents.Count; j++)
                 {
-                    QuantityDisplay qradio = TableContents[j];
-                    QuantityUomStruct quantity = qradio.QuantityStruct;
+                    QuantityDisplay quantityRow = TableContents[j];
+                    QuantityUomStruct quantity = quantityRow.QuantityStruct;
                     if (quantity.QuantityUom.ToLower().Trim().Equals(str.ToLower())) return j;
                 }
 
                 //start with UOM (ignore case)
                 for (int j = 0; j < TableContents.Count; j++)
                 {
-                    QuantityDisplay qradio = TableContents[j];
-                    QuantityUomStruct quantity = qradio.QuantityStruct;
+                    QuantityDisplay quantityRow = TableContents[j];
+                    QuantityUomStruct quantity = quantityRow.QuantityStruct;
                     if (quantity.QuantityUom.ToLower().Trim().StartsWith(str.ToLower())) return j;
                 }
             }
