@@ -109,7 +109,7 @@ namespace Renrenex.Rapid.Base
 
             // Only when the grid already has a header menu are its items captured, to be appended
             // after the column entries of this manager's menu.
-            if ((object)Dgv.ColumnHeaderContextMenuStrip != null)
+            if (Dgv.ColumnHeaderContextMenuStrip != null)
                 stolenToolstripItems = ((ToolStrip)Dgv.ColumnHeaderContextMenuStrip).Items.OfType<ToolStripItem>().ToArray();
 
             // A right-click on a header opens this manager's menu.

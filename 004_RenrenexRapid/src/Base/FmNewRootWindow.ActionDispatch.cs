@@ -633,7 +633,7 @@ IControlByOptions {
 
 				case SubmenuItem.O_GoToOnlineForum:
 					try {
-						Process.Start(((object)UIConstants.OnlineForumURL).ToString());
+						Process.Start(UIConstants.OnlineForumURL);
 						UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Other, UsageTracker.Entity.Other_Other, UsageTracker.Action.View, "Go to Web URL: " + UIConstants.OnlineForumURL);
 					} catch (Exception) {
 

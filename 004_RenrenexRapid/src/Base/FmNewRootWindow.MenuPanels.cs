@@ -523,8 +523,7 @@ namespace Renrenex.Rapid.Base
             {
                 // This casts the selected tab's Tag to TabInfo directly, so it assumes a tab is
                 // selected and that its Tag is a TabInfo.
-                Object toTabObj = (Object)this.ctrlTabStrip.SelectedTab.Tag;
-                TabInfo tabInfo = (TabInfo)toTabObj;
+                TabInfo tabInfo = (TabInfo)this.ctrlTabStrip.SelectedTab.Tag;
                  
                 Renrenex.Rapid.Module.CtrlOverview ctrlOverview = tabInfo.control as Renrenex.Rapid.Module.CtrlOverview;
                                                                                           
