@@ -405,8 +405,7 @@ namespace Renrenex.Rapid.Base
             Type type = boundObject.GetType();
             // The binding member is looked up as a single property name on that item's type.
             PropertyInfo property = type.GetProperty(propertyName);
-            object selectedValue = property.GetValue(boundObject, null);
-            return selectedValue;
+            return property.GetValue(boundObject, null);
         }
 
         private void RebuildAndBindCats(int categoryIdToEnsureIsInList)

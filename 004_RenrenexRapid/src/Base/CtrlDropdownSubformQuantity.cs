@@ -547,8 +547,7 @@ namespace Renrenex.Rapid.Base
             int VisualAreaHeight = totalHeight - columnHeaderHeight;
 
             //Divide the visual area by the selected rowHeight
-            int Rows = VisualAreaHeight / ListingTable.RowTemplate.Height;
-            return Rows;
+            return VisualAreaHeight / ListingTable.RowTemplate.Height;
         }
 
         public void HandlerSelectPageUp()

@@ -269,8 +269,7 @@ namespace Renrenex.Rapid.Base
 		public ListSortDirection GetDefaultSortDirection(ListSortDirection defaultSortDirection)
 		{
 			// Falls back to the given default when nothing is stored for this grid.
-			ListSortDirection defaultSort = UserAttributeStore.Instance.GetEnumWithDefault<System.ComponentModel.ListSortDirection>(this.SortDirectionAttributeName, defaultSortDirection);
-			return defaultSort;
+			return UserAttributeStore.Instance.GetEnumWithDefault<System.ComponentModel.ListSortDirection>(this.SortDirectionAttributeName, defaultSortDirection);
 		}
 		public string GetDefaultSortProperty(string defaultSortProperty)
 		{
