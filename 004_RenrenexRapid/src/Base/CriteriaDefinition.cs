@@ -783,7 +783,7 @@ namespace Renrenex.Rapid.Base
 				List<int> valueList = obj as List<int>;
 				if (valueList != null)
 				{
-					((CtrlDropdownEnumDisplay)control).SelectedValues = (List<int>)valueList;
+					((CtrlDropdownEnumDisplay)control).SelectedValues = valueList;
 				}
 				else
 				{
@@ -930,7 +930,7 @@ namespace Renrenex.Rapid.Base
 				DateRange dr = obj as DateRange;
 				if (dr != null)
 				{
-					((CtrlDropdownHostDateRange)control).DateRange = (DateRange)dr;
+					((CtrlDropdownHostDateRange)control).DateRange = dr;
 				}
 			}
 			// -----------------------
@@ -1112,7 +1112,7 @@ namespace Renrenex.Rapid.Base
 				List<int> valueList = obj as List<int>;
 				if (valueList != null)
 				{
-					((CtrlMultiItemChooser)control).SelectedProducts = (List<int>)valueList;
+					((CtrlMultiItemChooser)control).SelectedProducts = valueList;
 				}
 				else
 				{

@@ -116,7 +116,7 @@ namespace Renrenex.Rapid.Base
 
                     if (curObject != null && curObject.ProdId > 0)
                     {
-                        ItemCacheObject cio = (ItemCacheObject)Renrenex.Rapid.Module.ItemCacheListManager.Instance.GetObject(curObject.ProdId);
+                        ItemCacheObject cio = Renrenex.Rapid.Module.ItemCacheListManager.Instance.GetObject(curObject.ProdId);
 
                         if (cio != null)
                         {
@@ -223,7 +223,7 @@ namespace Renrenex.Rapid.Base
                 else
                 {
                     int? itemProdId = GetAssociatedItem(e.RowIndex);
-                    Renrenex.Rapid.Module.ItemCacheObject ico = itemProdId == null ? null : (Renrenex.Rapid.Module.ItemCacheObject)Renrenex.Rapid.Module.ItemCacheListManager.Instance.GetObject(itemProdId.Value);
+                    Renrenex.Rapid.Module.ItemCacheObject ico = itemProdId == null ? null : Renrenex.Rapid.Module.ItemCacheListManager.Instance.GetObject(itemProdId.Value);
                     // The unit is appended to the format, so a unit of "kg" shows 2 as "2 kg".
                     // Rows with no item get no unit.
                     e.CellStyle.Format = "#0.####" + (ico == null ? "" : " " + ico.Uom);

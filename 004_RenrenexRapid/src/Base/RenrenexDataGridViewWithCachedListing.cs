@@ -350,7 +350,7 @@ namespace Renrenex.Rapid.Base
 				// If the requested id is already the selected row, it is only scrolled into view,
 				// which avoids walking the list.
 				int index = SelectedRows[0].Index;
-				T row = (T)_FilteredSortList[index];
+				T row = _FilteredSortList[index];
 				if ((row).IdObject == id.Value)
 				{
 					EnsureRowIsVisible(index);
