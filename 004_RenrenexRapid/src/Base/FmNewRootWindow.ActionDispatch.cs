@@ -109,7 +109,7 @@ IControlByOptions {
 					CtrlSalesOrder ctrlSalesOrder1 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.New, ShowPanel.PartialListingWithDetails, 1, null, "New Sales Quote", ctrlHelpArticles, "Sales Quote");
 					if (ctrlSalesOrder1 != null) {
 						List<int> doctype = new List<int>();
-						doctype.Add(1);
+						doctype.Add((int)EnumSalesOrderStatus.Enums.Quote);
 						// The false argument passed here differs from the listing presets below,
 						// which pass true.
 						ctrlSalesOrder1.UpdateSearchStatus(doctype, false);
@@ -129,8 +129,8 @@ IControlByOptions {
 						List<int> doctype = new List<int>();
 						// A new order lists both orders and work orders (types 2 and 3), so the
 						// listing matches what the Order tab can hold.
-						doctype.Add(2);  // Sales Order
-						doctype.Add(3);  // Sales Work Order
+						doctype.Add((int)EnumSalesOrderStatus.Enums.Open);  // Sales Order
+						doctype.Add((int)EnumSalesOrderStatus.Enums.InProgress);  // Sales Work Order
 						ctrlSalesOrder2.UpdateSearchStatus(doctype, false);
 
 						ctrlSalesOrder2.NewRecord(EnumSalesOrderType.Enums.Order, true);
@@ -173,8 +173,8 @@ IControlByOptions {
 					CtrlSalesOrder ctrlSalesOrder5 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.View, ShowPanel.FullListing, null, null, "Sales Order Listing", ctrlHelpArticles);
 					if (ctrlSalesOrder5 != null) {
 						kv = new List<int>();
-						kv.Add(2);  // Sales Order
-						kv.Add(3);  // Sales Work Order
+						kv.Add((int)EnumSalesOrderStatus.Enums.Open);  // Sales Order
+						kv.Add((int)EnumSalesOrderStatus.Enums.InProgress);  // Sales Work Order
 
 						// Each listing preset replaces the status filter with its own set: open
 						// orders 2 and 3, shipped/invoiced 4 and 5, paid 6. All of them share the
@@ -191,8 +191,8 @@ IControlByOptions {
 					CtrlSalesOrder ctrlSalesOrder6 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.View, ShowPanel.FullListing, null, null, "Sales Order Listing", ctrlHelpArticles);
 					if (ctrlSalesOrder6 != null) {
 						kv = new List<int>();
-						kv.Add(4);  // Sales Shipped Order
-						kv.Add(5);  // Sales Invoiced Order
+						kv.Add((int)EnumSalesOrderStatus.Enums.FullyShipped);  // Sales Shipped Order
+						kv.Add((int)EnumSalesOrderStatus.Enums.Invoiced);  // Sales Invoiced Order
 						
 						ctrlSalesOrder6.UpdateSearchStatus(kv, true);
 						ctrlSalesOrder6.NewRecord(EnumSalesOrderType.Enums.Order, true);
@@ -206,7 +206,7 @@ IControlByOptions {
 					CtrlSalesOrder ctrlSalesOrder7 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.View, ShowPanel.FullListing, null, null, "Sales Order Listing", ctrlHelpArticles);
 					if (ctrlSalesOrder7 != null) {
 						kv = new List<int>();
-						kv.Add(6); // Sales Paid Order
+						kv.Add((int)EnumSalesOrderStatus.Enums.Paid); // Sales Paid Order
 						
 						ctrlSalesOrder7.UpdateSearchStatus(kv, true);
 						ctrlSalesOrder7.NewRecord(EnumSalesOrderType.Enums.Order, true);
@@ -244,8 +244,8 @@ IControlByOptions {
 					CtrlPurchaseOrder ctrlPurchaseOrder1 = (CtrlPurchaseOrder)ChangeTabPage(tabAction, Page.P_PO, Action.New, ShowPanel.PartialListingWithDetails, null, null, "New Purchase Order", ctrlHelpArticles);
 					if (ctrlPurchaseOrder1 != null) {
 						List<int> doctype = new List<int>();
-						doctype.Add(2);  // Purchase Order
-						doctype.Add(3);  // Purchase Work Order
+						doctype.Add((int)EnumPurchaseOrderStatus.Enums.Open);  // Purchase Order
+						doctype.Add((int)EnumPurchaseOrderStatus.Enums.InProgress);  // Purchase Work Order
 						ctrlPurchaseOrder1.UpdateSearchStatus(doctype, false);
 
 						ctrlPurchaseOrder1.NewRecord();
@@ -282,8 +282,8 @@ IControlByOptions {
 					CtrlPurchaseOrder ctrlPurchaseOrder4 = (CtrlPurchaseOrder)ChangeTabPage(tabAction, Page.P_PO, Action.View, ShowPanel.FullListing, null, null, "Purchase Order Listing", ctrlHelpArticles);
 					if (ctrlPurchaseOrder4 != null) {
 						List<int> doctype = new List<int>();
-						doctype.Add(2);  // Purchase Order
-						doctype.Add(3);  // Purchase Work Order
+						doctype.Add((int)EnumPurchaseOrderStatus.Enums.Open);  // Purchase Order
+						doctype.Add((int)EnumPurchaseOrderStatus.Enums.InProgress);  // Purchase Work Order
 						ctrlPurchaseOrder4.UpdateSearchStatus(doctype, true);
 
 						ctrlPurchaseOrder4.NewRecord();
@@ -297,7 +297,7 @@ IControlByOptions {
 					CtrlPurchaseOrder ctrlPurchaseOrder5 = (CtrlPurchaseOrder)ChangeTabPage(tabAction, Page.P_PO, Action.View, ShowPanel.FullListing, null, null, "Purchase Order Listing", ctrlHelpArticles);
 					if (ctrlPurchaseOrder5 != null) {
 						List<int> doctype = new List<int>();
-						doctype.Add(4);  // Purchase Received Order
+						doctype.Add((int)EnumPurchaseOrderStatus.Enums.ReceivedInFull);  // Purchase Received Order
 						ctrlPurchaseOrder5.UpdateSearchStatus(doctype, true);
 
 						ctrlPurchaseOrder5.NewRecord();
@@ -311,7 +311,7 @@ IControlByOptions {
 					CtrlPurchaseOrder ctrlPurchaseOrder6 = (CtrlPurchaseOrder)ChangeTabPage(tabAction, Page.P_PO, Action.View, ShowPanel.FullListing, null, null, "Purchase Order Listing", ctrlHelpArticles);
 					if (ctrlPurchaseOrder6 != null) {
 						List<int> doctype = new List<int>();
-						doctype.Add(5);  // Purchase Paid Order
+						doctype.Add((int)EnumPurchaseOrderStatus.Enums.Paid);  // Purchase Paid Order
 						ctrlPurchaseOrder6.UpdateSearchStatus(doctype, true);
 
 						ctrlPurchaseOrder6.NewRecord();
