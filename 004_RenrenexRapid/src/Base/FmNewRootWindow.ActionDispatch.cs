@@ -32,7 +32,7 @@ IControlByOptions {
 
 			// Shared status list, used by the sales listing filters that build a fresh list in
 			// their own case.
-			List<int> kv;
+			List<int> statuses;
 			Control ctrlToReturn = null;
 			// Help article ids are looked up for every action, even one that later fails its
 			// rights check, and are passed to each tab so its context help matches the action.
@@ -172,14 +172,14 @@ IControlByOptions {
 					if (!CheckSecurityRights(Security.AccessRights.SALES_SalesOrder_View)) { break; }
 					CtrlSalesOrder ctrlSalesOrder5 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.View, ShowPanel.FullListing, null, null, "Sales Order Listing", ctrlHelpArticles);
 					if (ctrlSalesOrder5 != null) {
-						kv = new List<int>();
-						kv.Add((int)EnumSalesOrderStatus.Enums.Open);  // Sales Order
-						kv.Add((int)EnumSalesOrderStatus.Enums.InProgress);  // Sales Work Order
+						statuses = new List<int>();
+						statuses.Add((int)EnumSalesOrderStatus.Enums.Open);  // Sales Order
+						statuses.Add((int)EnumSalesOrderStatus.Enums.InProgress);  // Sales Work Order
 
 						// Each listing preset replaces the status filter with its own set: open
 						// orders 2 and 3, shipped/invoiced 4 and 5, paid 6. All of them share the
 						// one Sales Order tab page.
-						ctrlSalesOrder5.UpdateSearchStatus(kv, true);
+						ctrlSalesOrder5.UpdateSearchStatus(statuses, true);
 						ctrlSalesOrder5.NewRecord(EnumSalesOrderType.Enums.Order, true);
 						ctrlSalesOrder5.Show(ShowPanel.FullListing);
 						ctrlToReturn = ctrlSalesOrder5;
@@ -190,11 +190,11 @@ IControlByOptions {
 					if (!CheckSecurityRights(Security.AccessRights.SALES_SalesOrder_View)) { break; }
 					CtrlSalesOrder ctrlSalesOrder6 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.View, ShowPanel.FullListing, null, null, "Sales Order Listing", ctrlHelpArticles);
 					if (ctrlSalesOrder6 != null) {
-						kv = new List<int>();
-						kv.Add((int)EnumSalesOrderStatus.Enums.FullyShipped);  // Sales Shipped Order
-						kv.Add((int)EnumSalesOrderStatus.Enums.Invoiced);  // Sales Invoiced Order
+						statuses = new List<int>();
+						statuses.Add((int)EnumSalesOrderStatus.Enums.FullyShipped);  // Sales Shipped Order
+						statuses.Add((int)EnumSalesOrderStatus.Enums.Invoiced);  // Sales Invoiced Order
 						
-						ctrlSalesOrder6.UpdateSearchStatus(kv, true);
+						ctrlSalesOrder6.UpdateSearchStatus(statuses, true);
 						ctrlSalesOrder6.NewRecord(EnumSalesOrderType.Enums.Order, true);
 						ctrlSalesOrder6.Show(ShowPanel.FullListing);
 						ctrlToReturn = ctrlSalesOrder6;
@@ -205,10 +205,10 @@ IControlByOptions {
 					if (!CheckSecurityRights(Security.AccessRights.SALES_SalesOrder_View)) { break; }
 					CtrlSalesOrder ctrlSalesOrder7 = (CtrlSalesOrder)ChangeTabPage(tabAction, Page.S_SO, Action.View, ShowPanel.FullListing, null, null, "Sales Order Listing", ctrlHelpArticles);
 					if (ctrlSalesOrder7 != null) {
-						kv = new List<int>();
-						kv.Add((int)EnumSalesOrderStatus.Enums.Paid); // Sales Paid Order
+						statuses = new List<int>();
+						statuses.Add((int)EnumSalesOrderStatus.Enums.Paid); // Sales Paid Order
 						
-						ctrlSalesOrder7.UpdateSearchStatus(kv, true);
+						ctrlSalesOrder7.UpdateSearchStatus(statuses, true);
 						ctrlSalesOrder7.NewRecord(EnumSalesOrderType.Enums.Order, true);
 						ctrlSalesOrder7.Show(ShowPanel.FullListing);
 						ctrlToReturn = ctrlSalesOrder7;
