@@ -70,13 +70,13 @@ namespace Renrenex.Rapid.Base
 		}
 
 		UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_ConnectionType, UsageTracker.Action.Change, "Switch to Multi-User mode - Server.");
-		Process runRemapper = new Process();
-		runRemapper.StartInfo.WorkingDirectory = InFlowConstants.InstalledDirectory;
-		runRemapper.StartInfo.FileName = "SwitchToMultiUser.exe";
+		Process process = new Process();
+		process.StartInfo.WorkingDirectory = InFlowConstants.InstalledDirectory;
+		process.StartInfo.FileName = "SwitchToMultiUser.exe";
 
 		try
 		{
-			runRemapper.Start();
+			process.Start();
 		}
 		catch (System.ComponentModel.Win32Exception ex)
 		{
