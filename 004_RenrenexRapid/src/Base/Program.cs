@@ -228,8 +228,8 @@ namespace Renrenex.Rapid.Base
 				}
 
 				// Check to see if this is the first time the program has been run and show the splash screen
-				bool firstTime1 = string.IsNullOrEmpty(ConnectionTarget.Instance.Hostname);
-				if (firstTime1)
+				bool firstTime = string.IsNullOrEmpty(ConnectionTarget.Instance.Hostname);
+				if (firstTime)
 				{
 					splashScreen.Move(50);
 					using (ConnectToServerForm frm = new ConnectToServerForm())
@@ -524,7 +524,7 @@ namespace Renrenex.Rapid.Base
 			{
 				log.Info("Launching the client patcher...");
 
-				string patchResProd = InFlowConstants.InstalledDirectory;
+				string installedDirectory = InFlowConstants.InstalledDirectory;
 
 				//want to exit this process and launch a new one rather than chaning directories
 				//before patching - changing dirs would lead to various read errors within this app after doing so
@@ -533,7 +533,7 @@ namespace Renrenex.Rapid.Base
 				{
 					// With the default shell execute, the working directory is where the
 					// executable is looked for, so the patcher must sit in the install directory.
-					p.StartInfo.WorkingDirectory = patchResProd;
+					p.StartInfo.WorkingDirectory = installedDirectory;
 					p.StartInfo.FileName = "ClientPatch.exe";
 					p.StartInfo.Arguments = vi.DownloadURL;
 					// Disposing the Process object afterwards does not stop the started patcher.
