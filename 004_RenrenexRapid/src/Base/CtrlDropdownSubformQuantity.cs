@@ -720,8 +720,8 @@ namespace Renrenex.Rapid.Base
         private System.Nullable<QuantityDisplay> GetCurrent(int id, decimal number)
         {
             ItemCacheObject s = null;
-            bool cacheValue = ItemCacheListManager.Instance.Cache.CacheLookup.ContainsKey(id);
-            if (cacheValue)  s = ItemCacheListManager.Instance.Cache.CacheLookup[id];
+            bool isCached = ItemCacheListManager.Instance.Cache.CacheLookup.ContainsKey(id);
+            if (isCached)  s = ItemCacheListManager.Instance.Cache.CacheLookup[id];
             
             
             QuantityDisplay q = default(QuantityDisplay);
@@ -743,8 +743,8 @@ namespace Renrenex.Rapid.Base
         }
         private System.Nullable<QuantityDisplay> GetStandard(int id, decimal number)
         {
-            bool cacheValue = ItemCacheListManager.Instance.Cache.CacheLookup.ContainsKey(id);
-            if (!cacheValue) return null;
+            bool isCached = ItemCacheListManager.Instance.Cache.CacheLookup.ContainsKey(id);
+            if (!isCached) return null;
             ItemCacheObject cObj = ItemCacheListManager.Instance.Cache.CacheLookup[id];
             return
                 new QuantityDisplay()
@@ -756,8 +756,8 @@ namespace Renrenex.Rapid.Base
         }
         private System.Nullable<QuantityDisplay> GetSales(int id, decimal number)
         {
-            bool cacheValue = ItemCacheListManager.Instance.Cache.CacheLookup.ContainsKey(id);
-            if (!cacheValue) return null;
+            bool isCached = ItemCacheListManager.Instance.Cache.CacheLookup.ContainsKey(id);
+            if (!isCached) return null;
             ItemCacheObject cObj = ItemCacheListManager.Instance.Cache.CacheLookup[id];
             if (String.IsNullOrEmpty(cObj.SoUomName) || cObj.SoUomRatio == 0 || cObj.SoUomRatioStd == 0) return null;
             // Converts to the standard unit with SoUomRatioStd / SoUomRatio. With 12 and 1, typing
@@ -773,8 +773,8 @@ namespace Renrenex.Rapid.Base
         }
         private System.Nullable<QuantityDisplay> GetPurchasing(int id, decimal number)
         {
-            bool cacheValue = ItemCacheListManager.Instance.Cache.CacheLookup.ContainsKey(id);
-            if (!cacheValue) return null;
+            bool isCached = ItemCacheListManager.Instance.Cache.CacheLookup.ContainsKey(id);
+            if (!isCached) return null;
             ItemCacheObject cObj = ItemCacheListManager.Instance.Cache.CacheLookup[id];
             if (String.IsNullOrEmpty(cObj.PoUomName) || cObj.PoUomRatio == 0 || cObj.PoUomRatioStd == 0) return null;
             // Same conversion as the sales unit, using the purchase-order ratios and guards.
