@@ -1,8 +1,8 @@
 namespace Renrenex.Rapid.Base {
     public partial class FmRootWindow : System.Windows.Forms.Form, Renrenex.Rapid.Base.IInitializeClass, Renrenex.Rapid.Base.IFormWithStatusBar, Renrenex.Rapid.WinControlsLib.ISecuredControl, Renrenex.Rapid.WinControlsLib.IControlByEdition, Renrenex.Rapid.WinControlsLib.IControlByOptions {
         private void InitializeComponentPart4() {
-            Skybound.VisualTips.VisualTip bi = new Skybound.VisualTips.VisualTip();
-            Skybound.VisualTips.VisualTip bj = new Skybound.VisualTips.VisualTip();
+            Skybound.VisualTips.VisualTip helpVisualTip = new Skybound.VisualTips.VisualTip();
+            Skybound.VisualTips.VisualTip refreshCacheVisualTip = new Skybound.VisualTips.VisualTip();
             this.ctrlCustomPanel21.Controls.Add(this.ctrlMainBttnSales);
             this.ctrlCustomPanel21.Cursor = System.Windows.Forms.Cursors.Hand;
             this.ctrlCustomPanel21.Curvature = 3;
@@ -456,10 +456,10 @@ namespace Renrenex.Rapid.Base {
             this.toolStrip2.Size = new System.Drawing.Size(26, 25);
             this.toolStrip2.TabIndex = 6;
             this.toolStrip2.Text = "toolStrip2";
-            bi.Image = global::Renrenex.Rapid.Base.Properties.Resources.i600_help_16;
-            bi.Text = "Bring up the Help Center to view help articles.";
-            bi.Title = "Search for Help";
-            this.ctrlTipProviderSettings.SetVisualTip(this.toolStrip2, bi);
+            helpVisualTip.Image = global::Renrenex.Rapid.Base.Properties.Resources.i600_help_16;
+            helpVisualTip.Text = "Bring up the Help Center to view help articles.";
+            helpVisualTip.Title = "Search for Help";
+            this.ctrlTipProviderSettings.SetVisualTip(this.toolStrip2, helpVisualTip);
             this.toolStripButton1.AutoToolTip = false;
             this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton1.Image = global::Renrenex.Rapid.Base.Properties.Resources.i600_help_16;
@@ -485,10 +485,10 @@ namespace Renrenex.Rapid.Base {
             this.ctrlRefreshCachePictureBox.Name = "ctrlRefreshCachePictureBox";
             this.ctrlRefreshCachePictureBox.Size = new System.Drawing.Size(23, 22);
             this.ctrlRefreshCachePictureBox.Text = "Refresh Local Data";
-            bj.Image = global::Renrenex.Rapid.Base.Properties.Resources.reflesh_button__network_16x;
-            bj.Text = "Refresh all of your local data by fetching updates from the host server.";
-            bj.Title = "Refresh Local Data";
-            this.ctrlTipProviderSettings.SetVisualTip(this.ctrlRefreshCachePictureBox, bj);
+            refreshCacheVisualTip.Image = global::Renrenex.Rapid.Base.Properties.Resources.reflesh_button__network_16x;
+            refreshCacheVisualTip.Text = "Refresh all of your local data by fetching updates from the host server.";
+            refreshCacheVisualTip.Title = "Refresh Local Data";
+            this.ctrlTipProviderSettings.SetVisualTip(this.ctrlRefreshCachePictureBox, refreshCacheVisualTip);
             this.ctrlRefreshCachePictureBox.Click += new System.EventHandler(this.refreshLocalDataToolStripMenuItem_Click);
             this.ctrlLnkSwitchData.ActiveLinkColor = System.Drawing.Color.FromArgb(90, 90, 90);
             this.ctrlLnkSwitchData.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
