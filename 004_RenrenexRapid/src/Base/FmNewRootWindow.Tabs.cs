@@ -240,7 +240,7 @@ namespace Renrenex.Rapid.Base
             }
             switch (batchType)
             {
-                case 1: // CountSheet
+                case (int)EnumInventoryBatchType.Enums.StockAdjustment:
                     // A count sheet needs a record id; without one nothing opens.
                     if (!recordId.HasValue)
                     {
@@ -255,9 +255,9 @@ namespace Renrenex.Rapid.Base
                     ctrlCount.Show(ShowPanel.PartialListingWithDetails);
                     break;
 
-                case 3:  // SalesOrder products
-                case 4: // SalesOrder Invoice
-                case 5:// SalesOrder Returns
+                case (int)EnumInventoryBatchType.Enums.Picking:
+                case (int)EnumInventoryBatchType.Enums.Shipping:
+                case (int)EnumInventoryBatchType.Enums.Restock:
                     CtrlSalesOrder ctrlSO = (CtrlSalesOrder)APIDoAction(SubmenuItem.S_NewSO);
                     if (ctrlSO == null)
                     {
@@ -267,9 +267,9 @@ namespace Renrenex.Rapid.Base
                     ctrlSO.Show(ShowPanel.PartialListingWithDetails);
                     break;
 
-                case 6:  // PO products
-                case 7: // PO Bill
-                case 9:// PO Returns
+                case (int)EnumInventoryBatchType.Enums.Receiving:
+                case (int)EnumInventoryBatchType.Enums.Unstocking:
+                case (int)EnumInventoryBatchType.Enums.PurchasingCosts:
                     CtrlPurchaseOrder ctrlPO = (CtrlPurchaseOrder)APIDoAction(SubmenuItem.P_NewPO);
                     if (ctrlPO == null)
                     {
@@ -279,9 +279,9 @@ namespace Renrenex.Rapid.Base
                     ctrlPO.Show(ShowPanel.PartialListingWithDetails);
                     break;
 
-                case 11: // MISC Out
-                case 12: // MISC In
-                case 13: // BOM Out
+                case (int)EnumInventoryBatchType.Enums.WoPicking:
+                case (int)EnumInventoryBatchType.Enums.WoUse:
+                case (int)EnumInventoryBatchType.Enums.WoPutAway:
                     CtrlWorkOrder ctrlWO = (CtrlWorkOrder)APIDoAction(SubmenuItem.I_WorkOrder);
                     if (ctrlWO == null)
                     {
@@ -292,9 +292,9 @@ namespace Renrenex.Rapid.Base
                     break;
 
                 // These batch types open nothing.
-                case 2: // WorkOrder
-                case 8: // Transfers
-                case 10:// stockadjustments
+                case (int)EnumInventoryBatchType.Enums.StockTransfer:
+                case (int)EnumInventoryBatchType.Enums.InventoryImport:
+                case (int)EnumInventoryBatchType.Enums.CostAdjustment:
                     break;
 
             }
