@@ -1063,10 +1063,10 @@ namespace Renrenex.Rapid.Module
 
 		protected override void DataPortal_ExecuteBody()
 		{
-			int iwann = 100;
+			int sessionChangesToIgnore = 100;
 			// Raising the ignore counter by 100 before the reset makes the session-change events
 			// the reset raises get ignored. On success the added count is not taken back here.
-			BackupRestoreHelper.TimesToIgnoreDatabaseSessionChanged += iwann;
+			BackupRestoreHelper.TimesToIgnoreDatabaseSessionChanged += sessionChangesToIgnore;
 
 			try
 			{
@@ -1089,7 +1089,7 @@ namespace Renrenex.Rapid.Module
 			{
 				// Take back only what this call added, then rethrow so the caller still sees the
 				// failure.
-				BackupRestoreHelper.TimesToIgnoreDatabaseSessionChanged -= iwann;
+				BackupRestoreHelper.TimesToIgnoreDatabaseSessionChanged -= sessionChangesToIgnore;
 				throw;
 			}
 		}
