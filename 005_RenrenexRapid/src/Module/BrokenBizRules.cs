@@ -310,7 +310,6 @@ namespace Renrenex.Rapid.Module
 		            catch (Exception ex)
 		            {
 		                //if an exception is thrown then just set backups to null
-		                // issue 945
                         log.Error(ex);
 		            }
 		        }
@@ -545,7 +544,6 @@ namespace Renrenex.Rapid.Module
 				}
 				catch (UnauthorizedAccessException ex)
 				{
-				    //See issue 1485, 2287
 				    //Copy instead. The exception is thrown when attempting the move above.
                     log.Info("Not authorized to move the file backed up by the database.  Copying instead", ex);
 				    try
