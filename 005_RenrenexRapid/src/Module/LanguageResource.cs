@@ -35,12 +35,12 @@ namespace Renrenex.Rapid.Module
 			if (!SecurityInstance.CanAddObject())
 				throw new System.Security.SecurityException("User not authorized to add LanguageResource");
 
-			LanguageResource langldn = DataPortal.Create<LanguageResource>();
+			LanguageResource resource = DataPortal.Create<LanguageResource>();
 
 			// Cleared so that a new resource nobody has edited is not reported as dirty.
-			langldn.MarkClean();
+			resource.MarkClean();
 
-			return langldn;
+			return resource;
 		}
 		
 		#region Existing code
@@ -49,8 +49,8 @@ namespace Renrenex.Rapid.Module
 			if (!SecurityInstance.CanGetObject())
 				throw new System.Security.SecurityException("User not authorized to view a resource");
 
-			LanguageResource langldn = DataPortal.Fetch<LanguageResource>(new Criteria(resourceKey, languageId));
-			return langldn;
+			LanguageResource resource = DataPortal.Fetch<LanguageResource>(new Criteria(resourceKey, languageId));
+			return resource;
 		}
 		#endregion
 
@@ -59,8 +59,8 @@ namespace Renrenex.Rapid.Module
 			if (!SecurityInstance.CanGetObject())
 				throw new System.Security.SecurityException("User not authorized to view a resource");
 
-			LanguageResource langldn = DataPortal.Fetch<LanguageResource>(dr);
-			return langldn;
+			LanguageResource resource = DataPortal.Fetch<LanguageResource>(dr);
+			return resource;
 		}
 		
 		#endregion

@@ -111,17 +111,17 @@ namespace Renrenex.Rapid.Module
         #region Customer Order Balance Total Checkpoint
         public Dictionary<int, decimal> GetCustomerOrderBalanceTotalCheckPoint()
         {
-            Dictionary<int, decimal> cshp = new Dictionary<int, decimal>();
+            Dictionary<int, decimal> balanceByCustomer = new Dictionary<int, decimal>();
             if (CustomerId > 0 && ExchangeRate != 0)
             {
                 // The balance is divided by the exchange rate to give one total per customer. For
                 // example, a balance of 150 at a rate of 1.5 gives 100. The ExchangeRate != 0
                 // check prevents division by zero. With no customer or a zero rate the snapshot is
                 // empty, and the whole initial amount is reversed as a delta.
-                cshp[CustomerId] = (InvoicePayableBalance - ReturnPayableCredit) / ExchangeRate;
+                balanceByCustomer[CustomerId] = (InvoicePayableBalance - ReturnPayableCredit) / ExchangeRate;
             }
 
-            return cshp;
+            return balanceByCustomer;
         }
 
         public Dictionary<int, decimal> GetCustomerOrderBalanceTotalTransactionsRequired(Dictionary<int, decimal> initial)
@@ -170,7 +170,7 @@ namespace Renrenex.Rapid.Module
         #region Customer Order Balance By Currency Checkpoint
         public Dictionary<int, Dictionary<int, decimal>> GetCustomerOrderBalanceCheckPoint()
         {
-            Dictionary<int, Dictionary<int, decimal>> cshp = new Dictionary<int, Dictionary<int, decimal>>();
+            Dictionary<int, Dictionary<int, decimal>> balanceByCustomer = new Dictionary<int, Dictionary<int, decimal>>();
             if (CustomerId > 0)
             {
                 Dictionary<int, decimal> byCurrency = new Dictionary<int, decimal>();
@@ -178,9 +178,9 @@ namespace Renrenex.Rapid.Module
                 // customer and then currency. A currency change therefore shows up as a reversal
                 // in the old currency and a charge in the new one.
                 byCurrency[CurrencyId] = InvoicePayableBalance - ReturnPayableCredit;
-                cshp[CustomerId] = byCurrency;
+                balanceByCustomer[CustomerId] = byCurrency;
             }
-            return cshp;
+            return balanceByCustomer;
         }
 
         public Dictionary<int, Dictionary<int, decimal>> GetCustomerOrderBalanceTransactionsRequired(Dictionary<int, Dictionary<int, decimal>> initial)

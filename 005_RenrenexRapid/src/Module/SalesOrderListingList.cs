@@ -77,27 +77,27 @@ namespace Renrenex.Rapid.Module
 
 		public SalesOrderListingList GetListFirstPage(SalesOrderListingCriteria criteria)
 		{
-			SalesOrderListingList objLoadCase = new SalesOrderListingList();
+			SalesOrderListingList list = new SalesOrderListingList();
 			int total = SalesOrderCountCmd.GetTotalCount(criteria);
 
 			// Integer division rounds down; the remainder check below adds a partial page, e.g. 45
 			// rows at 20 per page gives 2 then 3.
-			objLoadCase._totalPages = total / Constants.ListingPageSize;
+			list._totalPages = total / Constants.ListingPageSize;
 
 			// With no rows the list is returned empty at page 0 without querying the rows
 			// themselves.
 			if (total == 0)
 			{
-				objLoadCase.CurrentPage = 0;
-				return objLoadCase;
+				list.CurrentPage = 0;
+				return list;
 			}
 
 			if (total % Constants.ListingPageSize > 0)
-				objLoadCase._totalPages++;
+				list._totalPages++;
 
 			// The list must be writable while items are added and is locked again before being
 			// returned.
-			objLoadCase.IsReadOnly = false;
+			list.IsReadOnly = false;
 
 			criteria.FetchAll = false;
 			criteria.PageNum = 1;
@@ -106,21 +106,21 @@ namespace Renrenex.Rapid.Module
 
 			// Notices are suppressed for all but the last item, which is added after they are
 			// restored so bound controls get one change event for the whole load.
-			objLoadCase.RaiseListChangedEvents = false;
+			list.RaiseListChangedEvents = false;
 
 			for (int i = 0; i < children.Count - 1; i++)
-				objLoadCase.Add(children[i]);
+				list.Add(children[i]);
 
-			objLoadCase.RaiseListChangedEvents = true;
+			list.RaiseListChangedEvents = true;
 
 
 			if (children.Count > 0)
-				objLoadCase.Add(children[children.Count - 1]);
+				list.Add(children[children.Count - 1]);
 
-			objLoadCase._currentPage = 1;
-			objLoadCase.IsReadOnly = true;
+			list._currentPage = 1;
+			list.IsReadOnly = true;
 
-			return objLoadCase;
+			return list;
 		}
 
 		IListingList<SalesOrderListingObject> IListingList<SalesOrderListingObject>.GetListFirstPage(IListingSearchCriteria criteria)
@@ -139,11 +139,11 @@ namespace Renrenex.Rapid.Module
 		{
 			criteria.FetchAll = false;
 
-			SalesOrderListingList objLoadCase = Csla.DataPortal.Fetch<SalesOrderListingList>(criteria);
-			objLoadCase._currentPage = criteria.PageNum;
-			objLoadCase._totalPages = totalPage;
+			SalesOrderListingList list = Csla.DataPortal.Fetch<SalesOrderListingList>(criteria);
+			list._currentPage = criteria.PageNum;
+			list._totalPages = totalPage;
 
-			return objLoadCase;
+			return list;
 		}
 
 		IListingList<SalesOrderListingObject> IListingList<SalesOrderListingObject>.GetListPage(int totalPage, IListingSearchCriteria criteria)
@@ -156,27 +156,27 @@ namespace Renrenex.Rapid.Module
 
 		public SalesOrderListingList GetListAll(SalesOrderListingCriteria criteria)
 		{
-			SalesOrderListingList objLoadCase = new SalesOrderListingList();
+			SalesOrderListingList list = new SalesOrderListingList();
 
-			objLoadCase.IsReadOnly = false;
+			list.IsReadOnly = false;
 
 			criteria.FetchAll = true;
 
 			SalesOrderListingList children = Csla.DataPortal.Fetch<SalesOrderListingList>(criteria);
 
-			objLoadCase.RaiseListChangedEvents = false;
+			list.RaiseListChangedEvents = false;
 
 			for (int i = 0; i < children.Count - 1; i++)
-				objLoadCase.Add(children[i]);
+				list.Add(children[i]);
 
-			objLoadCase.RaiseListChangedEvents = true;
+			list.RaiseListChangedEvents = true;
 
 			if (children.Count > 0)
-				objLoadCase.Add(children[children.Count - 1]);
+				list.Add(children[children.Count - 1]);
 
-			objLoadCase.IsReadOnly = true;
+			list.IsReadOnly = true;
 
-			return objLoadCase;
+			return list;
 		}
 
 		IListingList<SalesOrderListingObject> IListingList<SalesOrderListingObject>.GetListAll(IListingSearchCriteria criteria)
@@ -280,8 +280,8 @@ namespace Renrenex.Rapid.Module
 					IsReadOnly = false;
 					while (SalesOrderListingObjectDataReader.Read())
 					{
-						SalesOrderListingObject objLoadCaseListingObject = new SalesOrderListingObject(SalesOrderListingObjectDataReader);
-						Add(objLoadCaseListingObject);
+						SalesOrderListingObject obj = new SalesOrderListingObject(SalesOrderListingObjectDataReader);
+						Add(obj);
 					}
 					IsReadOnly = false;
 				}

@@ -54,11 +54,11 @@ namespace Renrenex.Rapid.Module
                 {
                     throw new System.Security.SecurityException("User not authorized to add Vendor");
                 }
-                var f = DataPortal.Create<Vendor>();
+                var vendor = DataPortal.Create<Vendor>();
                 // This marks the fresh object clean, so a vendor holding only default values does
                 // not count as dirty until something is assigned.
-                f.MarkClean();
-                return f;
+                vendor.MarkClean();
+                return vendor;
             }
 
         #endregion

@@ -90,10 +90,10 @@ namespace Renrenex.Rapid.Module
 
         public static bool LocationRequiredForStockable(object target, RuleArgs e)
         {
-            WorkOrderPickLine wkscd = (WorkOrderPickLine)target;
+            WorkOrderPickLine pickLine = (WorkOrderPickLine)target;
 
             // Every line needs a location, whatever its item type.
-            if (wkscd.LocationId <= 0)
+            if (pickLine.LocationId <= 0)
             {
                 e.Description = "Location must be selected.";
                 return false;
