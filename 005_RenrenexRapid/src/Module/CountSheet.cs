@@ -61,8 +61,7 @@ namespace Renrenex.Rapid.Module
             {
                 throw new System.Security.SecurityException("User not authorized to view a resource");
             }
-            CountSheet Result = DataPortal.Fetch<CountSheet>(new Criteria(id));
-            return Result;
+            return DataPortal.Fetch<CountSheet>(new Criteria(id));
         }
 
         public static CountSheet GetCountSheet(int id, int version, int maxVersion)

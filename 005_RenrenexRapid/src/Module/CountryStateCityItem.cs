@@ -353,14 +353,12 @@ namespace Renrenex.Rapid.Module
 
         public static CountryStateCityItemList LoadCountryStateCityItemList()
 		{
-            CountryStateCityItemList r = DataPortal.Fetch<CountryStateCityItemList>();
-            return r;
+            return DataPortal.Fetch<CountryStateCityItemList>();
         }
 
         public static CountryStateCityItemList EmptyCountryStateCityItemList()
         {
-            CountryStateCityItemList r = new CountryStateCityItemList();
-            return r;
+            return new CountryStateCityItemList();
         }
 
 		#endregion

@@ -33,15 +33,12 @@ namespace Renrenex.Rapid.Module
 
         internal static CurrencyConversion NewCurrencyConversion()
         {
-            CurrencyConversion obj = new CurrencyConversion();
-            
-            return obj;
+            return new CurrencyConversion();
         }
 
         internal static CurrencyConversion GetCurrencyConversion(NullableDataReader dr)
         {
-            CurrencyConversion obj = new CurrencyConversion(dr);
-            return obj;
+            return new CurrencyConversion(dr);
         }
 
 

@@ -84,8 +84,7 @@ namespace Renrenex.Rapid.Module
 				throw new System.Security.SecurityException("User not authorized to view a resource");
 			}
 
-			CurrentQtyAdjustment obj = DataPortal.Fetch<CurrentQtyAdjustment>(new Criteria(id));
-			return obj;
+			return DataPortal.Fetch<CurrentQtyAdjustment>(new Criteria(id));
 		}
 
 		#endregion

@@ -49,8 +49,7 @@ namespace Renrenex.Rapid.Module
         {
             if (!SecurityInstance.CanGetObject())
                 throw new System.Security.SecurityException("User not authorized to view a resource");
-            Customer result = DataPortal.Fetch<Customer>(new Criteria(id));
-            return result;
+            return DataPortal.Fetch<Customer>(new Criteria(id));
         }
 
         /// <summary>

@@ -64,8 +64,7 @@ namespace Renrenex.Rapid.Module {
 				throw new System.Security.SecurityException("User not authorized to view a resource");
 			}
 			// Fails with a wrapped exception when no template has that id.
-			DocTemplate doInstance = DataPortal.Fetch<DocTemplate>(new Criteria(id));
-			return doInstance;
+			return DataPortal.Fetch<DocTemplate>(new Criteria(id));
 		}
 
 		#endregion

@@ -51,8 +51,7 @@ namespace Renrenex.Rapid.Module
                 throw new System.Security.SecurityException("User not authorized to view a resource");
             }
 
-            DocTemplateOptions obj = DataPortal.Fetch<DocTemplateOptions>(new Criteria(id));
-            return obj;
+            return DataPortal.Fetch<DocTemplateOptions>(new Criteria(id));
         }
 
 

@@ -16,9 +16,7 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public static CompoundFilterProvider GetAllFilter()
 		{
-			CompoundFilterProvider filter = new CompoundFilterProvider();
-			
-			return filter;
+			return new CompoundFilterProvider();
 		}
     }
 }

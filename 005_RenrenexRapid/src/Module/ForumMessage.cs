@@ -56,8 +56,7 @@ namespace Renrenex.Rapid.Module {
             if (!SecurityInstance.CanGetObject()) {
                 throw new System.Security.SecurityException("User not authorized to view a resource");
             }
-            ForumMessage obj = DataPortal.Fetch<ForumMessage>(new Criteria(id));
-            return obj;
+            return DataPortal.Fetch<ForumMessage>(new Criteria(id));
         }
 
         /// <summary>

@@ -47,8 +47,7 @@ namespace Renrenex.Rapid.Module {
     }
 
     public static ForumMessageList GetForumMessageListEmpty() {
-      ForumMessageList result = new ForumMessageList();
-      return result;
+      return new ForumMessageList();
     }
 
     public static ForumMessageList GetForumMessageListWithOneNewMessage() {

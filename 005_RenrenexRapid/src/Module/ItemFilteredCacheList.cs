@@ -26,8 +26,7 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public static CompoundFilterProvider GetAllFilter()
         {
-            CompoundFilterProvider cf = new CompoundFilterProvider();
-            return cf;
+            return new CompoundFilterProvider();
         }
 	}
 }

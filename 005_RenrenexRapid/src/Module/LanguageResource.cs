@@ -49,8 +49,7 @@ namespace Renrenex.Rapid.Module
 			if (!SecurityInstance.CanGetObject())
 				throw new System.Security.SecurityException("User not authorized to view a resource");
 
-			LanguageResource resource = DataPortal.Fetch<LanguageResource>(new Criteria(resourceKey, languageId));
-			return resource;
+			return DataPortal.Fetch<LanguageResource>(new Criteria(resourceKey, languageId));
 		}
 		#endregion
 
@@ -59,8 +58,7 @@ namespace Renrenex.Rapid.Module
 			if (!SecurityInstance.CanGetObject())
 				throw new System.Security.SecurityException("User not authorized to view a resource");
 
-			LanguageResource resource = DataPortal.Fetch<LanguageResource>(dr);
-			return resource;
+			return DataPortal.Fetch<LanguageResource>(dr);
 		}
 		
 		#endregion

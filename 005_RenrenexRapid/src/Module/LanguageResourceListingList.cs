@@ -40,8 +40,7 @@ namespace Renrenex.Rapid.Module
 
 		public static LanguageResourceListingList GetEmptyList()
 		{
-			LanguageResourceListingList obj = new LanguageResourceListingList();
-			return obj;
+			return new LanguageResourceListingList();
 		}
 
 		/// <summary>

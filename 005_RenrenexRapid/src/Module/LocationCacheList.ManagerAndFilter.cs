@@ -82,8 +82,7 @@ namespace Renrenex.Rapid.Module
         public static CompoundFilterProvider GetAllFilter()
         {
             // A new provider with no conditions added, built fresh on each call.
-            CompoundFilterProvider _tempfilter = new CompoundFilterProvider();
-            return _tempfilter;
+            return new CompoundFilterProvider();
         }
     }
 }

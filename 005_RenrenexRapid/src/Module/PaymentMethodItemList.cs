@@ -41,15 +41,13 @@ namespace Renrenex.Rapid.Module
 
         public static PaymentMethodItemList LoadPaymentMethodItemList()                    
         {
-            var obj = DataPortal.Fetch<PaymentMethodItemList>();
-            return obj;
+            return DataPortal.Fetch<PaymentMethodItemList>();
         }
 
 
         public static PaymentMethodItemList EmptyPaymentMethodItemList()
         {
-            var obj = new PaymentMethodItemList();
-            return obj;
+            return new PaymentMethodItemList();
         }
 
         internal static PaymentMethodItemList GetPaymentMethodItemList(NullableDataReader dr)

@@ -64,8 +64,7 @@ namespace Renrenex.Rapid.Module
                 throw new System.Security.SecurityException("User not authorized to view a resource");
             }
 
-            PriceAdjustment returnValue = DataPortal.Fetch<PriceAdjustment>(new GenPriceAdjustment.Criteria(id));
-			return returnValue;
+            return DataPortal.Fetch<PriceAdjustment>(new GenPriceAdjustment.Criteria(id));
 		}
 
 		protected PriceAdjustment()
@@ -516,14 +515,12 @@ namespace Renrenex.Rapid.Module
 
         internal static PriceAdjustmentLine NewPriceAdjustmentLine()
         {
-            PriceAdjustmentLine newObj = new PriceAdjustmentLine();
-            return newObj;
+            return new PriceAdjustmentLine();
         }
 
         internal static PriceAdjustmentLine GetPriceAdjustmentLine(NullableDataReader dr)
         {
-            PriceAdjustmentLine PriceAdjustmentLine = new PriceAdjustmentLine(dr);
-            return PriceAdjustmentLine;
+            return new PriceAdjustmentLine(dr);
         }
 
         protected PriceAdjustmentLine()

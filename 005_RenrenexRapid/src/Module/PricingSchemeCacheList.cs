@@ -152,8 +152,7 @@ namespace Renrenex.Rapid.Module
 
         public static CompoundFilterProvider GetAllFilter()
         {
-            CompoundFilterProvider _tempfilter = new CompoundFilterProvider();
-            return _tempfilter;
+            return new CompoundFilterProvider();
         }
     }
 }

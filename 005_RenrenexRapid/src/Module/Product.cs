@@ -68,9 +68,7 @@ namespace Renrenex.Rapid.Module
             if (!SecurityInstance.CanGetObject())
             { throw new System.Security.SecurityException("User not authorized to view a resource"); }
 
-            var result = DataPortal.Fetch<Product>(new GenProduct.Criteria(id));
-
-            return result;
+            return DataPortal.Fetch<Product>(new GenProduct.Criteria(id));
         }
 
 		public static Product GetProduct(int id, int version, int maxVersion)

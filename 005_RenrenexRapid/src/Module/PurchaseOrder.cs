@@ -39,8 +39,7 @@ namespace Renrenex.Rapid.Module
         {
             if (!SecurityInstance.CanGetObject())
                 throw new System.Security.SecurityException("User not authorized to view a resource");
-            PurchaseOrder obj = DataPortal.Fetch<PurchaseOrder>(new Criteria(id));
-            return obj;
+            return DataPortal.Fetch<PurchaseOrder>(new Criteria(id));
         }
 
         public static PurchaseOrder GetPurchaseOrder(int id, int version, int maxVersion)

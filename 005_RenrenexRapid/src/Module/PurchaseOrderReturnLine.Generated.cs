@@ -331,8 +331,7 @@ namespace Renrenex.Rapid.Module
             {
                 // The struct is built fresh on every read. Changing the returned copy does not
                 // change the line; assign it back through the setter.
-                Renrenex.Rapid.Base.PercentOrFixedAmountStruct pofa = new Renrenex.Rapid.Base.PercentOrFixedAmountStruct(this.Discount, this.DiscountIsPercent);
-                return pofa;
+                return new Renrenex.Rapid.Base.PercentOrFixedAmountStruct(this.Discount, this.DiscountIsPercent);
             }
             set
             {

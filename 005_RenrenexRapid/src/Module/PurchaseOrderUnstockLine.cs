@@ -115,8 +115,7 @@ namespace Renrenex.Rapid.Module {
         /// </summary>
         private PurchaseOrder ParentPurchaseOrder() {
             var list = (PurchaseOrderUnstockLineList)Parent;
-            var order = list.ParentPurchaseOrder;
-            return order;
+            return list.ParentPurchaseOrder;
         }
 
         private void SetDefaultLocation() {

@@ -72,8 +72,7 @@ namespace Renrenex.Rapid.Module
 			{
 				throw new System.Security.SecurityException("User not authorized to view a resource");
 			}
-			ReceivingAddress returnObject = DataPortal.Fetch<ReceivingAddress>(new Criteria(id));
-			return returnObject;
+			return DataPortal.Fetch<ReceivingAddress>(new Criteria(id));
 		}
 		
 		/// <summary>

@@ -20,8 +20,7 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public static CompoundFilterProvider GetAllFilter()
         {
-            CompoundFilterProvider allFilter = new CompoundFilterProvider();
-            return allFilter;
+            return new CompoundFilterProvider();
         }
 
         #endregion

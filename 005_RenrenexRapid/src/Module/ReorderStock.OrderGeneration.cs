@@ -49,9 +49,7 @@ namespace Renrenex.Rapid.Module {
             if (!SecurityInstance.CanGetObject()) {
                 throw new System.Security.SecurityException("User not authorized to view a resource");
             }
-            var item = Csla.DataPortal.Fetch<ReorderStock>(new Criteria(id));
-
-            return item;
+            return Csla.DataPortal.Fetch<ReorderStock>(new Criteria(id));
         }
 
         protected ReorderStock()

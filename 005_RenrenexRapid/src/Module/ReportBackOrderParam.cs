@@ -34,14 +34,12 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public static ReportBackOrderParam GetReportBackOrderParam(int id)
         {
-            ReportBackOrderParam info = DataPortal.Fetch<ReportBackOrderParam>(new Criteria(id));
-            return info;
+            return DataPortal.Fetch<ReportBackOrderParam>(new Criteria(id));
         }
 
         public static ReportBackOrderParam GetReportBackOrderParam(SavedReportSettings s)
         {
-            ReportBackOrderParam info = DataPortal.Fetch<ReportBackOrderParam>(new Criteria(s));
-            return info;
+            return DataPortal.Fetch<ReportBackOrderParam>(new Criteria(s));
         }
 
         public ReportBackOrderParam() : base()

@@ -32,14 +32,12 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public static ReportCountSheetsParam GetReportCountSheetsParam(int id)
         {
-            ReportCountSheetsParam info = DataPortal.Fetch<ReportCountSheetsParam>(new Criteria(id));            
-            return info;
+            return DataPortal.Fetch<ReportCountSheetsParam>(new Criteria(id));
         }
 
         public static ReportCountSheetsParam GetReportCountSheetsParam(SavedReportSettings s)
         {
-            ReportCountSheetsParam info = DataPortal.Fetch<ReportCountSheetsParam>(new Criteria(s));
-            return info;
+            return DataPortal.Fetch<ReportCountSheetsParam>(new Criteria(s));
         }
 
         public ReportCountSheetsParam()

@@ -32,14 +32,12 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public static ReportCustomerListParam GetReportCustomerListParam(int id)
         {
-            ReportCustomerListParam info = DataPortal.Fetch<ReportCustomerListParam>(new Criteria(id));            
-            return info;
+            return DataPortal.Fetch<ReportCustomerListParam>(new Criteria(id));
         }
 
         public static ReportCustomerListParam GetReportCustomerListParam(SavedReportSettings s)
         {
-            ReportCustomerListParam info = DataPortal.Fetch<ReportCustomerListParam>(new Criteria(s));
-            return info;
+            return DataPortal.Fetch<ReportCustomerListParam>(new Criteria(s));
         }
 
         public ReportCustomerListParam() : base()

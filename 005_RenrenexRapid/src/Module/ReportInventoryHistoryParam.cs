@@ -36,8 +36,7 @@ namespace Renrenex.Rapid.Module
         #region Factory Methods
         public static ReportInventoryHistoryParam GetReportInventoryHistoryParam(int id)
         {
-            ReportInventoryHistoryParam obj = DataPortal.Fetch<ReportInventoryHistoryParam>(new GenReportInventoryHistoryParam.Criteria(id));
-            return obj;
+            return DataPortal.Fetch<ReportInventoryHistoryParam>(new GenReportInventoryHistoryParam.Criteria(id));
         }
 
         /// <summary>
@@ -46,8 +45,7 @@ namespace Renrenex.Rapid.Module
         /// </summary>
         public static ReportInventoryHistoryParam GetReportInventoryHistoryParam(SavedReportSettings s)
         {
-            ReportInventoryHistoryParam param = DataPortal.Fetch<ReportInventoryHistoryParam>(new GenReportInventoryHistoryParam.Criteria(s));
-            return param;
+            return DataPortal.Fetch<ReportInventoryHistoryParam>(new GenReportInventoryHistoryParam.Criteria(s));
         }
 
         #endregion

@@ -46,8 +46,7 @@ namespace Renrenex.Rapid.Module
         {
             // Each instance takes its fields from the reader's current row; the caller advances
             // the reader.
-            ReportInventoryMovement obj = new ReportInventoryMovement(dr);
-            return obj;
+            return new ReportInventoryMovement(dr);
         }
 
         /// <summary>

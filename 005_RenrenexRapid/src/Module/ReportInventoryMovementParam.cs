@@ -38,16 +38,14 @@ namespace Renrenex.Rapid.Module
         #region Factory Methods
         public static ReportInventoryMovementParam GetReportInventoryMovementParam(int id)
         {
-            ReportInventoryMovementParam obj = DataPortal.Fetch<ReportInventoryMovementParam>(new GenReportInventoryMovementParam.Criteria(id));
-            return obj;
+            return DataPortal.Fetch<ReportInventoryMovementParam>(new GenReportInventoryMovementParam.Criteria(id));
         }
 
         public static ReportInventoryMovementParam GetReportInventoryMovementParam(SavedReportSettings s)
         {
             // This is the overload that ReportParamList calls for the "InventoryMovement" report
             // type.
-            ReportInventoryMovementParam param = DataPortal.Fetch<ReportInventoryMovementParam>(new GenReportInventoryMovementParam.Criteria(s));
-            return param;
+            return DataPortal.Fetch<ReportInventoryMovementParam>(new GenReportInventoryMovementParam.Criteria(s));
         }
         
         #endregion

@@ -36,14 +36,12 @@ namespace Renrenex.Rapid.Module
 
         public static ReportInventoryParam GetReportInventoryParam(int id)
         {
-            ReportInventoryParam obj = DataPortal.Fetch<ReportInventoryParam>(new GenReportInventoryParam.Criteria(id));
-            return obj;
+            return DataPortal.Fetch<ReportInventoryParam>(new GenReportInventoryParam.Criteria(id));
         }
 
         public static ReportInventoryParam GetReportInventoryParam(SavedReportSettings s)
         {
-            ReportInventoryParam param = DataPortal.Fetch<ReportInventoryParam>(new GenReportInventoryParam.Criteria(s));
-            return param;
+            return DataPortal.Fetch<ReportInventoryParam>(new GenReportInventoryParam.Criteria(s));
         }
         #endregion
 

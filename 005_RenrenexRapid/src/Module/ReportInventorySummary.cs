@@ -44,8 +44,7 @@ namespace Renrenex.Rapid.Module
         internal static ReportInventorySummary GetReportInventorySummary(NullableDataReader dr)
         {
             // Each instance takes its fields from the reader's current row.
-            ReportInventorySummary obj = new ReportInventorySummary(dr);
-            return obj;
+            return new ReportInventorySummary(dr);
         }
 
         /// <summary>

@@ -36,14 +36,12 @@ namespace Renrenex.Rapid.Module
         #region Factory Methods
         public static ReportInventorySummaryParam GetReportInventorySummaryParam(int id)
         {
-            ReportInventorySummaryParam obj = DataPortal.Fetch<ReportInventorySummaryParam>(new GenReportInventorySummaryParam.Criteria(id));
-            return obj;
+            return DataPortal.Fetch<ReportInventorySummaryParam>(new GenReportInventorySummaryParam.Criteria(id));
         }
 
         public static ReportInventorySummaryParam GetReportInventorySummaryParam(SavedReportSettings s)
         {
-            ReportInventorySummaryParam param = DataPortal.Fetch<ReportInventorySummaryParam>(new GenReportInventorySummaryParam.Criteria(s));
-            return param;
+            return DataPortal.Fetch<ReportInventorySummaryParam>(new GenReportInventorySummaryParam.Criteria(s));
         }
 
         #endregion

@@ -42,8 +42,7 @@ namespace Renrenex.Rapid.Module
         internal static ReportPOStatus GetReportPOStatus(NullableDataReader dr)
         {
             // Each instance takes its fields from the reader's current row.
-            ReportPOStatus obj = new ReportPOStatus(dr);
-            return obj;
+            return new ReportPOStatus(dr);
         }
 
         protected ReportPOStatus()

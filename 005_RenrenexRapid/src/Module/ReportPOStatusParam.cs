@@ -37,14 +37,12 @@ namespace Renrenex.Rapid.Module
         #region Factory Methods
         public static ReportPOStatusParam GetReportPOStatusParam(int id)
         {
-            ReportPOStatusParam obj = DataPortal.Fetch<ReportPOStatusParam>(new GenReportPOStatusParam.Criteria(id));
-            return obj;
+            return DataPortal.Fetch<ReportPOStatusParam>(new GenReportPOStatusParam.Criteria(id));
         }
 
         public static ReportPOStatusParam GetReportPOStatusParam(SavedReportSettings s)
         {
-            ReportPOStatusParam param = DataPortal.Fetch<ReportPOStatusParam>(new GenReportPOStatusParam.Criteria(s));
-            return param;
+            return DataPortal.Fetch<ReportPOStatusParam>(new GenReportPOStatusParam.Criteria(s));
         }
         #endregion
         

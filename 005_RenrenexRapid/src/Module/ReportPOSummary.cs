@@ -44,8 +44,7 @@ namespace Renrenex.Rapid.Module
         internal static ReportPOSummary GetReportPOSummary(NullableDataReader dr)
         {
             // Each instance takes its fields from the reader's current row.
-            ReportPOSummary obj = new ReportPOSummary(dr);
-            return obj;
+            return new ReportPOSummary(dr);
         }
 
         protected ReportPOSummary()

@@ -31,13 +31,11 @@ namespace Renrenex.Rapid.Module {
 
         #region Factory Methods
         public static ReportPOSummaryParam GetReportPOSummaryParam(int id) {
-            ReportPOSummaryParam item = DataPortal.Fetch<ReportPOSummaryParam>(new Criteria(id));
-            return item;
+            return DataPortal.Fetch<ReportPOSummaryParam>(new Criteria(id));
         }
 
         public static ReportPOSummaryParam GetReportPOSummaryParam(SavedReportSettings s) {
-            ReportPOSummaryParam item = DataPortal.Fetch<ReportPOSummaryParam>(new Criteria(s));
-            return item;
+            return DataPortal.Fetch<ReportPOSummaryParam>(new Criteria(s));
         }
         #endregion
 

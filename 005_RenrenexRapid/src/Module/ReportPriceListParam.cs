@@ -28,13 +28,11 @@ namespace Renrenex.Rapid.Module {
 
         #region Factory Methods
         public static ReportPriceListParam GetReportPriceListParam(int id) {
-            ReportPriceListParam item = DataPortal.Fetch<ReportPriceListParam>(new Criteria(id));
-            return item;
+            return DataPortal.Fetch<ReportPriceListParam>(new Criteria(id));
         }
 
         public static ReportPriceListParam GetReportPriceListParam(SavedReportSettings s) {
-            ReportPriceListParam item = DataPortal.Fetch<ReportPriceListParam>(new Criteria(s));
-            return item;
+            return DataPortal.Fetch<ReportPriceListParam>(new Criteria(s));
         }
         #endregion
 

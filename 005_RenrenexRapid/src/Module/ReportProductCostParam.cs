@@ -29,13 +29,11 @@ namespace Renrenex.Rapid.Module {
 
         #region Factory Methods
         public static ReportProductCostParam GetReportProductCostParam(int id) {
-            ReportProductCostParam item = DataPortal.Fetch<ReportProductCostParam>(new Criteria(id));
-            return item;
+            return DataPortal.Fetch<ReportProductCostParam>(new Criteria(id));
         }
 
         public static ReportProductCostParam GetReportProductCostParam(SavedReportSettings s) {
-            ReportProductCostParam item = DataPortal.Fetch<ReportProductCostParam>(new Criteria(s));
-            return item;
+            return DataPortal.Fetch<ReportProductCostParam>(new Criteria(s));
         }
         #endregion
 

@@ -29,13 +29,11 @@ namespace Renrenex.Rapid.Module {
 
         #region Factory Methods
         public static ReportProductCustomerReportParam GetReportProductCustomerReportParam(int id) {
-            ReportProductCustomerReportParam item = DataPortal.Fetch<ReportProductCustomerReportParam>(new Criteria(id));
-            return item;
+            return DataPortal.Fetch<ReportProductCustomerReportParam>(new Criteria(id));
         }
 
         public static ReportProductCustomerReportParam GetReportProductCustomerReportParam(SavedReportSettings s) {
-            ReportProductCustomerReportParam item = DataPortal.Fetch<ReportProductCustomerReportParam>(new Criteria(s));
-            return item;
+            return DataPortal.Fetch<ReportProductCustomerReportParam>(new Criteria(s));
         }
         #endregion
 

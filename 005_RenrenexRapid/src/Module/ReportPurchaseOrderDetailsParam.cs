@@ -29,13 +29,11 @@ namespace Renrenex.Rapid.Module {
 
         #region Factory Methods
         public static ReportPurchaseOrderDetailsParam GetReportPurchaseOrderDetailsParam(int id) {
-            ReportPurchaseOrderDetailsParam item = DataPortal.Fetch<ReportPurchaseOrderDetailsParam>(new Criteria(id));
-            return item;
+            return DataPortal.Fetch<ReportPurchaseOrderDetailsParam>(new Criteria(id));
         }
 
         public static ReportPurchaseOrderDetailsParam GetReportPurchaseOrderDetailsParam(SavedReportSettings s) {
-            ReportPurchaseOrderDetailsParam item = DataPortal.Fetch<ReportPurchaseOrderDetailsParam>(new Criteria(s));
-            return item;
+            return DataPortal.Fetch<ReportPurchaseOrderDetailsParam>(new Criteria(s));
         }
         #endregion
 

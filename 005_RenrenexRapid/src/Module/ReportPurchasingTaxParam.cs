@@ -37,14 +37,12 @@ namespace Renrenex.Rapid.Module
 
 		public static ReportPurchasingTaxParam GetReportPurchasingTaxParam(int id)
 		{
-			ReportPurchasingTaxParam result = DataPortal.Fetch<ReportPurchasingTaxParam>(new Criteria(id));
-			return result;
+			return DataPortal.Fetch<ReportPurchasingTaxParam>(new Criteria(id));
 		}
 
 		public static ReportPurchasingTaxParam GetReportPurchasingTaxParam(SavedReportSettings s)
 		{
-			ReportPurchasingTaxParam result = DataPortal.Fetch<ReportPurchasingTaxParam>(new Criteria(s));
-			return result;
+			return DataPortal.Fetch<ReportPurchasingTaxParam>(new Criteria(s));
 		}
 
 		// constructor for security version

@@ -35,14 +35,12 @@ namespace Renrenex.Rapid.Module
 
 		public static ReportReorderParam GetReportReorderParam(int id)
 		{
-			ReportReorderParam result = DataPortal.Fetch<ReportReorderParam>(new Criteria(id));
-			return result;
+			return DataPortal.Fetch<ReportReorderParam>(new Criteria(id));
 		}
 
 		public static ReportReorderParam GetReportReorderParam(SavedReportSettings s)
 		{
-			ReportReorderParam result = DataPortal.Fetch<ReportReorderParam>(new Criteria(s));
-			return result;
+			return DataPortal.Fetch<ReportReorderParam>(new Criteria(s));
 		}
 
 		// constructor for security version

@@ -33,8 +33,7 @@ namespace Renrenex.Rapid.Module
 
 		internal static ReportSalesByProduct NewReportSalesByProduct()
 		{
-			ReportSalesByProduct result = new ReportSalesByProduct();
-			return result;
+			return new ReportSalesByProduct();
 		}
 
 		internal static ReportSalesByProduct GetReportSalesByProduct(NullableDataReader dr)

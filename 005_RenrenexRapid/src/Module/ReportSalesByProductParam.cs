@@ -36,14 +36,12 @@ namespace Renrenex.Rapid.Module
 
 		public static ReportSalesByProductParam GetReportSalesByProductParam(int id)
 		{
-			ReportSalesByProductParam result = DataPortal.Fetch<ReportSalesByProductParam>(new Criteria(id));
-			return result;
+			return DataPortal.Fetch<ReportSalesByProductParam>(new Criteria(id));
 		}
 
 		public static ReportSalesByProductParam GetReportSalesByProductParam(SavedReportSettings s)
 		{
-			ReportSalesByProductParam result = DataPortal.Fetch<ReportSalesByProductParam>(new Criteria(s));
-			return result;
+			return DataPortal.Fetch<ReportSalesByProductParam>(new Criteria(s));
 		}
 
 		// constructor for security version

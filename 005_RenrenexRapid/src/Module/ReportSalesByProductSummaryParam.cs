@@ -36,14 +36,12 @@ namespace Renrenex.Rapid.Module
 
 		public static ReportSalesByProductSummaryParam GetReportSalesByProductSummaryParam(int id)
 		{
-			ReportSalesByProductSummaryParam result = DataPortal.Fetch<ReportSalesByProductSummaryParam>(new Criteria(id));
-			return result;
+			return DataPortal.Fetch<ReportSalesByProductSummaryParam>(new Criteria(id));
 		}
 
 		public static ReportSalesByProductSummaryParam GetReportSalesByProductSummaryParam(SavedReportSettings s)
 		{
-			ReportSalesByProductSummaryParam result = DataPortal.Fetch<ReportSalesByProductSummaryParam>(new Criteria(s));
-			return result;
+			return DataPortal.Fetch<ReportSalesByProductSummaryParam>(new Criteria(s));
 		}
 
 		// constructor for security version

@@ -40,8 +40,7 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		public static new ReportSalesRepReportParam GetReportSalesRepReportParam(int id)
 		{
-			ReportSalesRepReportParam t = DataPortal.Fetch<ReportSalesRepReportParam>(new Criteria(id));
-			return t;
+			return DataPortal.Fetch<ReportSalesRepReportParam>(new Criteria(id));
 		}
 
 		/// <summary>
@@ -49,8 +48,7 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		public static new ReportSalesRepReportParam GetReportSalesRepReportParam(SavedReportSettings s)
 		{
-			ReportSalesRepReportParam t = DataPortal.Fetch<ReportSalesRepReportParam>(new Criteria(s));
-			return t;
+			return DataPortal.Fetch<ReportSalesRepReportParam>(new Criteria(s));
 		}
 
 		#endregion

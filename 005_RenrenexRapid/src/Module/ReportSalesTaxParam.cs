@@ -38,14 +38,12 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		public static new ReportSalesTaxParam GetReportSalesTaxParam(int id)
 		{
-			ReportSalesTaxParam t = DataPortal.Fetch<ReportSalesTaxParam>(new Criteria(id));
-			return t;
+			return DataPortal.Fetch<ReportSalesTaxParam>(new Criteria(id));
 		}
 
 		public static new ReportSalesTaxParam GetReportSalesTaxParam(SavedReportSettings s)
 		{
-			ReportSalesTaxParam t = DataPortal.Fetch<ReportSalesTaxParam>(new Criteria(s));
-			return t;
+			return DataPortal.Fetch<ReportSalesTaxParam>(new Criteria(s));
 		}
 
 		#endregion

@@ -36,14 +36,12 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		public static new ReportVendorListParam GetReportVendorListParam(int id)
 		{
-			ReportVendorListParam t = DataPortal.Fetch<ReportVendorListParam>(new Criteria(id));
-			return t;
+			return DataPortal.Fetch<ReportVendorListParam>(new Criteria(id));
 		}
 
 		public static new ReportVendorListParam GetReportVendorListParam(SavedReportSettings s)
 		{
-			ReportVendorListParam t = DataPortal.Fetch<ReportVendorListParam>(new Criteria(s));
-			return t;
+			return DataPortal.Fetch<ReportVendorListParam>(new Criteria(s));
 		}
 
 		#endregion

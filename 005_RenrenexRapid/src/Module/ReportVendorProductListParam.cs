@@ -36,14 +36,12 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		public static new ReportVendorProductListParam GetReportVendorProductListParam(int id)
 		{
-			ReportVendorProductListParam t = DataPortal.Fetch<ReportVendorProductListParam>(new Criteria(id));
-			return t;
+			return DataPortal.Fetch<ReportVendorProductListParam>(new Criteria(id));
 		}
 
 		public static new ReportVendorProductListParam GetReportVendorProductListParam(SavedReportSettings s)
 		{
-			ReportVendorProductListParam t = DataPortal.Fetch<ReportVendorProductListParam>(new Criteria(s));
-			return t;
+			return DataPortal.Fetch<ReportVendorProductListParam>(new Criteria(s));
 		}
 
 		#endregion

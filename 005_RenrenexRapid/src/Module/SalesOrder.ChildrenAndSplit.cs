@@ -199,8 +199,7 @@ namespace Renrenex.Rapid.Module
             // parent throws here rather than returning null, so the null check in OrderLocationId
             // only covers a list whose ParentSalesOrder is unset.
             SalesOrderInvoiceLineList list = (SalesOrderInvoiceLineList) this.Parent;
-            var result = list.ParentSalesOrder;
-            return result;
+            return list.ParentSalesOrder;
         }
 
         public int? OrderLocationId

@@ -51,8 +51,7 @@ namespace Renrenex.Rapid.Module
             if (!SecurityInstance.CanGetObject())
                 throw new SecurityException("User not authorized to view a resource");
 
-            var ret = DataPortal.Fetch<SalesOrder>(new GenSalesOrder.Criteria(id));
-            return ret;
+            return DataPortal.Fetch<SalesOrder>(new GenSalesOrder.Criteria(id));
 
         }
 

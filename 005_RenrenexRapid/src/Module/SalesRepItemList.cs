@@ -41,15 +41,13 @@ namespace Renrenex.Rapid.Module
 
         public static SalesRepItemList LoadSalesRepItemList()                    
         {
-            var obj = DataPortal.Fetch<SalesRepItemList>();
-            return obj;
+            return DataPortal.Fetch<SalesRepItemList>();
         }
 
 
         public static SalesRepItemList EmptySalesRepItemList()
         {
-            var obj = new SalesRepItemList();
-            return obj;
+            return new SalesRepItemList();
         }
 
         internal static SalesRepItemList GetSalesRepItemList(NullableDataReader dr)

@@ -48,8 +48,7 @@ namespace Renrenex.Rapid.Module
 			// Throws before fetching if the user may not view.
 			if (!SecurityInstance.CanGetObject())
 				throw new System.Security.SecurityException("User not authorized to view a resource");
-			SavedReportSettings t = DataPortal.Fetch<SavedReportSettings>(new Criteria(id));
-			return t;
+			return DataPortal.Fetch<SavedReportSettings>(new Criteria(id));
 		}
 
 		#endregion

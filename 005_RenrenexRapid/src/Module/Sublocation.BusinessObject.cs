@@ -333,13 +333,11 @@ namespace Renrenex.Rapid.Module {
     /// Auto created for Rapid/Invent/Sublocation.BusinessObject.cs
     /// </summary>
     public static SublocationItemList FullSublocationItemList() {
-      SublocationItemList ret = Csla.DataPortal.Fetch<SublocationItemList>();
-      return ret;
+      return Csla.DataPortal.Fetch<SublocationItemList>();
     }
 
     public static SublocationItemList EmptySublocationItemList() {
-      SublocationItemList ret = new SublocationItemList();
-      return ret;
+      return new SublocationItemList();
     }
 
     internal static SublocationItemList GetSublocationItemList(NullableDataReader dr) {

@@ -36,16 +36,12 @@ namespace Renrenex.Rapid.Module
 		#region Factory methods
         public static UomItemList LoadUomItemList()
         {
-            UomItemList MyList = DataPortal.Fetch<UomItemList>();
-
-            return MyList;
+            return DataPortal.Fetch<UomItemList>();
         }
 
         public static UomItemList EmptyUomItemList()
         {
-            UomItemList MyList = new UomItemList();
-
-            return MyList;
+            return new UomItemList();
         }
 
         internal static UomItemList GetUomItemList(NullableDataReader dr)

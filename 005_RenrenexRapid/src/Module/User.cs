@@ -65,8 +65,7 @@ namespace Renrenex.Rapid.Module
          {
              if (!SecurityInstance.CanGetObject())
                  throw new SecurityException("User not authorized to view a resource");
-             User o = DataPortal.Fetch<User>(new Criteria(id));
-             return o;
+             return DataPortal.Fetch<User>(new Criteria(id));
          }
 
         #endregion

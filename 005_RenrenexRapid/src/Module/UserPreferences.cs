@@ -45,8 +45,7 @@ namespace Renrenex.Rapid.Module
             if (!SecurityInstance.CanGetObject())
                 throw new System.Security.SecurityException("User not authorized to view a resource");
 
-            UserPreferences ret = Csla.DataPortal.Fetch<UserPreferences>(new Criteria(id));
-            return ret;
+            return Csla.DataPortal.Fetch<UserPreferences>(new Criteria(id));
         }
 
         protected UserPreferences() { }

@@ -71,8 +71,7 @@ namespace Renrenex.Rapid.Module
                 {
                     throw new System.Security.SecurityException("User not authorized to view a resource");
                 }
-                var g = DataPortal.Fetch<Vendor>(new Criteria(id));
-                return g;
+                return DataPortal.Fetch<Vendor>(new Criteria(id));
             }
 
             public static Vendor GetVendor(int id, int version, int maxVersion)

@@ -28,8 +28,7 @@ namespace Renrenex.Rapid.Module
         public static CompoundFilterProvider GetAllFilter()
         {
             // No filters are added, so every vendor in the cache passes.
-            CompoundFilterProvider allFilter = new CompoundFilterProvider();   
-            return allFilter;
+            return new CompoundFilterProvider();
         }
     
         #endregion

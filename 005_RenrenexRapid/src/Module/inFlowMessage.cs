@@ -77,9 +77,7 @@ namespace Renrenex.Rapid.Module
             if (!SecurityInstance.CanGetObject())
                 throw new System.Security.SecurityException("User not authorized to view a resource");
 
-            inFlowMessage obj = DataPortal.Fetch<inFlowMessage>(new Criteria(id));
-
-            return obj;
+            return DataPortal.Fetch<inFlowMessage>(new Criteria(id));
         }
         #endregion GetinFlowMessage
 

@@ -77,9 +77,7 @@ namespace Renrenex.Rapid.Module
             if (!SecurityInstance.CanGetObject())
                 throw new System.Security.SecurityException("User not authorized to view a resource");
 
-            inFlowMessageList obj = DataPortal.Fetch<inFlowMessageList>(new Criteria(id));
-
-            return obj;
+            return DataPortal.Fetch<inFlowMessageList>(new Criteria(id));
         }
         #endregion GetinFlowMessageList
 

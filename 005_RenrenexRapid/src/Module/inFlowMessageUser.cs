@@ -70,8 +70,7 @@ namespace Renrenex.Rapid.Module
         throw new System.Security.SecurityException("User not authorized to view a resource");
 
       // Fetch looks up the record by message id through the Criteria class.
-      var obj = Csla.DataPortal.Fetch<inFlowMessageUser>(new Criteria(id));
-			return obj;
+      return Csla.DataPortal.Fetch<inFlowMessageUser>(new Criteria(id));
 		}
 
     #endregion

@@ -40,8 +40,7 @@ namespace Renrenex.Rapid.Module
 		{
 			if (!SecurityInstance.CanGetObject())
 				throw new SecurityException("User not authorized to view a resource");
-			inFlowUsage result = Csla.DataPortal.Fetch<inFlowUsage>(new Criteria(id));
-			return result;
+			return Csla.DataPortal.Fetch<inFlowUsage>(new Criteria(id));
 		}
 		#endregion
 
