@@ -70,8 +70,7 @@ namespace Renrenex.Rapid.Module
             // Throws if the line is not inside a PurchaseOrderLineList; the result is null when
             // the list has no parent order.
             PurchaseOrderLineList parentList = (PurchaseOrderLineList)(this.Parent);
-            PurchaseOrder parentPo = parentList.ParentPurchaseOrder;
-            return parentPo;
+            return parentList.ParentPurchaseOrder;
         }
         public int? OrderLocationId
         {

@@ -77,8 +77,7 @@ namespace Renrenex.Rapid.Module
         private PurchaseOrder ParentPurchaseOrder()
         {
             PurchaseOrderPaymentLineList parentList = (PurchaseOrderPaymentLineList)this.Parent;
-            PurchaseOrder parent = parentList.ParentPurchaseOrder;
-            return parent;
+            return parentList.ParentPurchaseOrder;
         }
 
         public int? OrderLocationId

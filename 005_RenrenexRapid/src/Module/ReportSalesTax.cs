@@ -81,8 +81,7 @@ namespace Renrenex.Rapid.Module
 				// Joined with a bare "\n", not Environment.NewLine as in TaxingSchemeWithNames, so
 				// line breaks differ between the two fields.
 				List<string> addressList = new List<string>(StringUtil.GetFormattedAddress(new AddressStruct(BillingAddress1, BillingAddress2, BillingCity, BillingState, BillingCountry, BillingPostalCode, BillingAddressRemarks, BillingAddressType)));
-				string strAddress = string.Join("\n", addressList.ToArray());
-				return strAddress;
+				return string.Join("\n", addressList.ToArray());
 			}
 		}
 
@@ -91,8 +90,7 @@ namespace Renrenex.Rapid.Module
 			get
 			{
 				List<string> addressList = new List<string>(StringUtil.GetFormattedAddress(new AddressStruct(ShippingAddress1, ShippingAddress2, ShippingCity, ShippingState, ShippingCountry, ShippingPostalCode, ShippingAddressRemarks, ShippingAddressType)));
-				string strAddress = string.Join("\n", addressList.ToArray());
-				return strAddress;
+				return string.Join("\n", addressList.ToArray());
 			}
 		}
 		#endregion

@@ -92,8 +92,7 @@ namespace Renrenex.Rapid.Module
 			{
 				// Lines are joined with "\n".
 				List<string> addressList = new List<string>(StringUtil.GetFormattedAddress(new AddressStruct(Address1, Address2, City, State, Country, PostalCode, AddressRemarks, AddressType)));
-				string strAddress = string.Join("\n", addressList.ToArray());
-				return strAddress;
+				return string.Join("\n", addressList.ToArray());
 			}
 		}
 

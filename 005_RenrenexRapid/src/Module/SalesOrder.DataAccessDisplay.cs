@@ -879,18 +879,14 @@ namespace Renrenex.Rapid.Module
 
             // The result is a lazy query, so it is checked again against the current lines each
             // time it is enumerated.
-            IEnumerable<SalesOrderLine> itemToUpdate = uniqueItemInLine.Where(x => x.PriceIsUpdated(cache, fallbackCache));
-
-            return itemToUpdate;
+            return uniqueItemInLine.Where(x => x.PriceIsUpdated(cache, fallbackCache));
         }
 
         public IEnumerable<SalesOrderLine> LinesToUpdateDescriptions()
         {
             // Returns list of lines that need to update description
 
-            IEnumerable<SalesOrderLine> itemToUpdate = SalesOrderLineList.Where(x => x.DescriptionIsUpdated());
-
-            return itemToUpdate;
+            return SalesOrderLineList.Where(x => x.DescriptionIsUpdated());
         }
         #endregion
 

@@ -142,9 +142,7 @@ namespace Renrenex.Rapid.Module
 		private SalesOrder ParentSalesOrder()
 		{
 			SalesOrderLineList parentLineList = (SalesOrderLineList) this.Parent;
-			SalesOrder objParentSalesOrder = parentLineList.ParentSalesOrder;
-
-			return objParentSalesOrder;
+			return parentLineList.ParentSalesOrder;
 		}
 
 		#region Price / Description Maintenance on Product 

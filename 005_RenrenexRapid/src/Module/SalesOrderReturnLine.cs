@@ -118,8 +118,7 @@ namespace Renrenex.Rapid.Module
         private SalesOrder ParentSalesOrder()
         {
             SalesOrderReturnLineList list = (SalesOrderReturnLineList)base.Parent;
-            SalesOrder dr = list.ParentSalesOrder;
-            return dr;
+            return list.ParentSalesOrder;
         }
 
         public decimal Tax1

@@ -74,8 +74,7 @@ namespace Renrenex.Rapid.Module
         private SalesOrder ParentSalesOrder()
         {
             SalesOrderPackLineList parent = (SalesOrderPackLineList)this.Parent;
-            SalesOrder Order = parent.ParentSalesOrder;
-            return Order;
+            return parent.ParentSalesOrder;
         }
 
         public override decimal Quantity
