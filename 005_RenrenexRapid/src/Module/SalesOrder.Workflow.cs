@@ -288,7 +288,7 @@ namespace Renrenex.Rapid.Module
 			{
 				if (CanEditObject())
 				{
-					if (OrderStatus == 2 || OrderStatus == 3)
+					if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress)
 					{
 						return true;
 					}
@@ -343,7 +343,7 @@ namespace Renrenex.Rapid.Module
 				{
 					if (this.GetCanCompleteOrder())
 					{
-						if (OrderStatus == 2 || OrderStatus == 3)
+						if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress)
 						{
 							return true;
 						}
@@ -362,7 +362,7 @@ namespace Renrenex.Rapid.Module
 				{
 					if (this.GetCanCompleteOrderNoShipping())
 					{
-						if (OrderStatus == 2 || OrderStatus == 3)
+						if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress)
 						{
 							return true;
 						}
@@ -400,7 +400,7 @@ namespace Renrenex.Rapid.Module
 				{
 					if (this.GetCanRefundOrder())
 					{
-						if (OrderStatus == 4 || OrderStatus == 5 || OrderStatus == 6)
+						if (OrderStatus == (int)EnumSalesOrderStatus.Enums.FullyShipped || OrderStatus == (int)EnumSalesOrderStatus.Enums.Invoiced || OrderStatus == (int)EnumSalesOrderStatus.Enums.Paid)
 						{
 							return true;
 						}
@@ -415,7 +415,7 @@ namespace Renrenex.Rapid.Module
 		{
 			get
 			{
-				return OrderStatus == 2 || OrderStatus == 3;
+				return OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress;
 			}
 		}
 
@@ -428,7 +428,7 @@ namespace Renrenex.Rapid.Module
 				{
 					if (IsPickEmpty() == false)
 					{
-						if (OrderStatus == 2 || OrderStatus == 3)
+						if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress)
 						{
 							return true;
 						}
@@ -445,7 +445,7 @@ namespace Renrenex.Rapid.Module
 			{
 				if (CanEditObject())
 				{
-					if (OrderStatus == 1 || OrderStatus == 2 || OrderStatus == 3)
+					if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Quote || OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress)
 					{
 						return true;
 					}
@@ -470,7 +470,7 @@ namespace Renrenex.Rapid.Module
 			{
 				if (CanEditObject())
 				{
-					if (OrderStatus == 2 || OrderStatus == 3)
+					if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress)
 					{
 						return true;
 					}
@@ -495,7 +495,7 @@ namespace Renrenex.Rapid.Module
 			{
 				if (CanEditObject())
 				{
-					if (OrderStatus == 2 || OrderStatus == 3)
+					if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress)
 					{
 						return true;
 					}
@@ -520,7 +520,7 @@ namespace Renrenex.Rapid.Module
 			{
 				if (CanEditObject())
 				{
-					if (OrderStatus == 2 || OrderStatus == 3 || OrderStatus == 4 || OrderStatus == 5)
+					if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress || OrderStatus == (int)EnumSalesOrderStatus.Enums.FullyShipped || OrderStatus == (int)EnumSalesOrderStatus.Enums.Invoiced)
 					{
 						return true;
 					}
@@ -545,7 +545,7 @@ namespace Renrenex.Rapid.Module
 			{
 				if (CanEditObject())
 				{
-					if (OrderStatus == 2 || OrderStatus == 3)
+					if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress)
 					{
 						return true;
 					}
@@ -597,7 +597,7 @@ namespace Renrenex.Rapid.Module
 				{
 					if (!AutoInvoice)
 					{
-						if (OrderStatus == 2 || OrderStatus == 3 || OrderStatus == 4 || OrderStatus == 5 || OrderStatus == 6)
+						if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress || OrderStatus == (int)EnumSalesOrderStatus.Enums.FullyShipped || OrderStatus == (int)EnumSalesOrderStatus.Enums.Invoiced || OrderStatus == (int)EnumSalesOrderStatus.Enums.Paid)
 						{
 							return true;
 						}
@@ -623,7 +623,7 @@ namespace Renrenex.Rapid.Module
 			{
 				if (CanEditObject())
 				{
-					if (OrderStatus == 4 || OrderStatus == 5 || OrderStatus == 6)
+					if (OrderStatus == (int)EnumSalesOrderStatus.Enums.FullyShipped || OrderStatus == (int)EnumSalesOrderStatus.Enums.Invoiced || OrderStatus == (int)EnumSalesOrderStatus.Enums.Paid)
 					{
 						return true;
 					}
@@ -648,7 +648,7 @@ namespace Renrenex.Rapid.Module
 			{
 				if (CanEditObject())
 				{
-					if (OrderStatus == 4 || OrderStatus == 5 || OrderStatus == 6)
+					if (OrderStatus == (int)EnumSalesOrderStatus.Enums.FullyShipped || OrderStatus == (int)EnumSalesOrderStatus.Enums.Invoiced || OrderStatus == (int)EnumSalesOrderStatus.Enums.Paid)
 					{
 						return true;
 					}
@@ -694,7 +694,7 @@ namespace Renrenex.Rapid.Module
 			{
 				if (CanEditObject())
 				{
-					if (OrderStatus == 1 || OrderStatus == 2 || OrderStatus == 3)
+					if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Quote || OrderStatus == (int)EnumSalesOrderStatus.Enums.Open || OrderStatus == (int)EnumSalesOrderStatus.Enums.InProgress)
 					{
 						return true;
 					}
@@ -717,7 +717,7 @@ namespace Renrenex.Rapid.Module
 		{
 			get
 			{
-				if (OrderStatus == 1)
+				if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Quote)
 					return true;
 				return false;
 			}
@@ -733,7 +733,7 @@ namespace Renrenex.Rapid.Module
 					// A new quote can be converted only once it has been edited.
 					if (IsNew == false || IsDirty)
 					{
-						return OrderStatus == 1;
+						return OrderStatus == (int)EnumSalesOrderStatus.Enums.Quote;
 					}
 				}
 				return false;
@@ -745,7 +745,7 @@ namespace Renrenex.Rapid.Module
 		{
 			get
 			{
-				return IsNew == false && (OrderStatus != 1);
+				return IsNew == false && (OrderStatus != (int)EnumSalesOrderStatus.Enums.Quote);
 			}
 		}
 
@@ -756,7 +756,7 @@ namespace Renrenex.Rapid.Module
 			{
 				if (CanEditObject())
 				{
-					if (IsNew == false && (OrderStatus != 1))
+					if (IsNew == false && (OrderStatus != (int)EnumSalesOrderStatus.Enums.Quote))
 					{
 						return true;
 					}
@@ -794,7 +794,7 @@ namespace Renrenex.Rapid.Module
 		{
 			// Status 10 is treated as cancelled throughout, so no payment or refund is allowed
 			// then.
-			if (OrderStatus == 10) return false;
+			if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Cancelled) return false;
 			if (SWBalance == 0) return false;
 			return true;
 		}
@@ -808,7 +808,7 @@ namespace Renrenex.Rapid.Module
 
 		public bool GetCanPayOrderFW()
 		{
-			if (OrderStatus == 10) return false;
+			if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Cancelled) return false;
 			// Payment needs at least one invoice line and a nonzero balance; a negative balance
 			// also allows it.
 			if (SalesOrderInvoiceLineList.Count > 0 && InvoiceBalance != 0)
@@ -818,7 +818,7 @@ namespace Renrenex.Rapid.Module
 
 		public bool GetCanRefundOrder()
 		{
-			if (OrderStatus == 10) return false;
+			if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Cancelled) return false;
 			if (SalesOrderReturnLineList.Count > 0 && ReturnCredit != 0)
 				return true;
 			return false;
@@ -933,7 +933,7 @@ namespace Renrenex.Rapid.Module
 			}
 			else
 			{
-				if (OrderStatus != 5)
+				if (OrderStatus != (int)EnumSalesOrderStatus.Enums.Invoiced)
 				{
 					AutoInvoice = true;
 					UpdateAutoInvoice();
@@ -995,7 +995,7 @@ namespace Renrenex.Rapid.Module
 
 			// Status 4 is set only after the check passes, so a thrown exception leaves the order
 			// in its prior status.
-			OrderStatus = 4;
+			OrderStatus = (int)EnumSalesOrderStatus.Enums.FullyShipped;
 			// An existing invoiced date is kept, so recompleting never moves the due date forward.
 			if (Util.IsEmpty(InvoicedDate))
 			{
@@ -1031,7 +1031,7 @@ namespace Renrenex.Rapid.Module
 		{
 			if (IsNew)
 				return false;
-			if (OrderStatus == 1)
+			if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Quote)
 				return false;
 			return true;
 		}
@@ -1045,7 +1045,7 @@ namespace Renrenex.Rapid.Module
 		{
 			if (GetCanReopenOrCancelOrder() == false)
 				return false;
-			if (OrderStatus == 10)
+			if (OrderStatus == (int)EnumSalesOrderStatus.Enums.Cancelled)
 			{
 				ReopenCancelledOrder();
 			}
@@ -1075,13 +1075,13 @@ namespace Renrenex.Rapid.Module
 		private void CancelOrder()
 		{
 			ClearOrderProcessing();
-			this.OrderStatus = 10;
+			this.OrderStatus = (int)EnumSalesOrderStatus.Enums.Cancelled;
 		}
 
 		private void ReopenOrder()
 		{
 			ClearOrderProcessing();
-			OrderStatus = 2;
+			OrderStatus = (int)EnumSalesOrderStatus.Enums.Open;
 		}
 
 		/// <summary>
@@ -1090,7 +1090,7 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		private void ReopenCancelledOrder()
 		{
-			OrderStatus = 2;
+			OrderStatus = (int)EnumSalesOrderStatus.Enums.Open;
 		}
 
 		public bool GetCanCancelInvoice()
@@ -1140,7 +1140,7 @@ namespace Renrenex.Rapid.Module
 		{
 			// A new order number replaces the quote's number.
 			OrderNumber = CmdGetSalesOrderNumber.GetSalesOrderNumber();
-			OrderStatus = 2;
+			OrderStatus = (int)EnumSalesOrderStatus.Enums.Open;
 		}
 
 	}

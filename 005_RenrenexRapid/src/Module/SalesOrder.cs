@@ -187,7 +187,7 @@ namespace Renrenex.Rapid.Module
         }
 
         private string newCustomerName = string.Empty;
-        private int oldOrderStatus = 2;
+        private int oldOrderStatus = (int)EnumSalesOrderStatus.Enums.Open;
         bool doingCloning = false;
         private bool _AllowRefreshEstimatedWeightDisplay = true;
 
