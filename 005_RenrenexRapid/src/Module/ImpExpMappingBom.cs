@@ -76,7 +76,7 @@ namespace Renrenex.Rapid.Module
 				// A name that is not in the cache is not reported here; only a cached item whose
 				// type is not 1 is collected.
 				var cachedItem = ItemCacheListManager.Instance.GetItemByName(item);
-				if(cachedItem != null && cachedItem.ItemType != 1)
+				if(cachedItem != null && cachedItem.ItemType != (int)EnumItemType.Enums.StockedProduct)
 					invalidItems.Add(item);
 			}
 

@@ -407,8 +407,8 @@ namespace Renrenex.Rapid.Module
 			// A new object starts with CostingMethod equal to CostingMethodOrig, so no
 			// costing-method change is pending. Fetch falls back to the same 2 when the database
 			// has none.
-			this.CostingMethod = 2;
-			this.CostingMethodOrig = 2;
+			this.CostingMethod = (int)EnumCostingMethod.Enums.MovingAverage;
+			this.CostingMethodOrig = (int)EnumCostingMethod.Enums.MovingAverage;
 
 		}
 		#endregion
@@ -560,7 +560,7 @@ namespace Renrenex.Rapid.Module
 				int? costingMethod = cmd.Parameters["@CostingMethod"].Value != DBNull.Value
 					? (int?)cmd.Parameters["@CostingMethod"].Value
 					: null;
-				this.CostingMethod = costingMethod.HasValue ? costingMethod.Value : 2;
+				this.CostingMethod = costingMethod.HasValue ? costingMethod.Value : (int)EnumCostingMethod.Enums.MovingAverage;
 				this.CostingMethodOrig = this.CostingMethod;
 
 				this.StandardCost = cmd.Parameters["@StandardCost"].Value != DBNull.Value
