@@ -2771,7 +2771,7 @@ namespace Renrenex.Rapid.Module
                             if (cachedVendor.CurrencyId == this.CurrencyId)
                                 convertedPrice = item.Cost.Value;
                             else
-                                convertedPrice = decimal.Round((CurrencyConversion.ToHomeCurrency(item.Cost.Value, cachedVendor.CurrencyId) * this.ExchangeRate), 5);
+                                convertedPrice = decimal.Round((CurrencyConversion.ToHomeCurrency(item.Cost.Value, cachedVendor.CurrencyId) * this.ExchangeRate), Constants.NUMBER_OF_DECIMALS_FOR_UNIT_PRICES);
                             return convertedPrice;
                         }
                     }
@@ -2779,7 +2779,7 @@ namespace Renrenex.Rapid.Module
             // Prices are generally stored in the currency of the vendor. Cached sale vendor could be Home Currency when order currency is not.
             CmdItemCost cic = CmdItemCost.GetFromStoredProcedure(prodId);
                 if(cic.Cost != null)
-                    return decimal.Round(currentQty.ScaleDecimalByUom(cic.Cost.Value) * this.ExchangeRate, 5);
+                    return decimal.Round(currentQty.ScaleDecimalByUom(cic.Cost.Value) * this.ExchangeRate, Constants.NUMBER_OF_DECIMALS_FOR_UNIT_PRICES);
             return 0;
         }
 

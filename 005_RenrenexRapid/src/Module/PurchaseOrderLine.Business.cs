@@ -422,7 +422,7 @@ namespace Renrenex.Rapid.Module
                 {
                     // Rescales the price for the new unit, rounded to 5 places. Example: 2.00 each
                     // with a factor of 12 becomes 24.00.
-                    UnitPrice = Decimal.Round(UnitPrice * (decimal)changeFactor.Value, 5);
+                    UnitPrice = Decimal.Round(UnitPrice * (decimal)changeFactor.Value, Constants.NUMBER_OF_DECIMALS_FOR_UNIT_PRICES);
                 }
             }
         }

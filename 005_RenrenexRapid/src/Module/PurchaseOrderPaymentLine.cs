@@ -353,7 +353,7 @@ namespace Renrenex.Rapid.Module
                 base.QuantityStruct = value;
                 if (unitPriceFactor != null)
                 {
-                    this.UnitPrice = decimal.Round(this.UnitPrice * (decimal)unitPriceFactor.Value, 5);
+                    this.UnitPrice = decimal.Round(this.UnitPrice * (decimal)unitPriceFactor.Value, Constants.NUMBER_OF_DECIMALS_FOR_UNIT_PRICES);
                 }
             }
         }

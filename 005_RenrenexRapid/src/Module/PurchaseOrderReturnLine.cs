@@ -278,7 +278,7 @@ namespace Renrenex.Rapid.Module {
                 var factor = Base.QuantityUomStruct.UpdateUnitPriceFactor(value, this.QuantityStruct, this.ProdId);
                 base.QuantityStruct = value;
                 if (factor != null) {
-                    UnitPrice = Decimal.Round(UnitPrice * (decimal)factor.Value, 5);
+                    UnitPrice = Decimal.Round(UnitPrice * (decimal)factor.Value, Base.Constants.NUMBER_OF_DECIMALS_FOR_UNIT_PRICES);
                 }
             }
         }

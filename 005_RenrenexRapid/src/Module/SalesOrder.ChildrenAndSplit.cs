@@ -414,7 +414,7 @@ namespace Renrenex.Rapid.Module
                 if (uomChangeFactor != null)
                 {
                     // Setting UnitPrice here also runs UpdateSubTotal.
-                    UnitPrice = decimal.Round(UnitPrice*(decimal)uomChangeFactor.Value, 5);
+                    UnitPrice = decimal.Round(UnitPrice*(decimal)uomChangeFactor.Value, Constants.NUMBER_OF_DECIMALS_FOR_UNIT_PRICES);
                 }
             }
         }

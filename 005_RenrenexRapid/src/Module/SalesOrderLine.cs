@@ -427,7 +427,7 @@ namespace Renrenex.Rapid.Module
 
 				if (newUnitFactor != null)
 				{
-					this.UnitPrice = decimal.Round(this.UnitPrice * (decimal)newUnitFactor.Value, 5);
+					this.UnitPrice = decimal.Round(this.UnitPrice * (decimal)newUnitFactor.Value, Constants.NUMBER_OF_DECIMALS_FOR_UNIT_PRICES);
 				}
 
 				this.UpdateQuantityAvailability();

@@ -322,7 +322,7 @@ namespace Renrenex.Rapid.Module
                 double? updateFactor = QuantityUomStruct.UpdateUnitPriceFactor(value, this.QuantityStruct, this.ProdId);
                 base.QuantityStruct = value;
                 if (updateFactor != null)
-                    UnitPrice = Decimal.Round(UnitPrice * (decimal) updateFactor.Value, 5);
+                    UnitPrice = Decimal.Round(UnitPrice * (decimal) updateFactor.Value, Constants.NUMBER_OF_DECIMALS_FOR_UNIT_PRICES);
             }
         }
         
