@@ -723,10 +723,10 @@ namespace Renrenex.Rapid.Module
 		/// </summary>
 		public static bool UnitsCannotBeNumbers(object target, RuleArgs e)
 		{
-			string meuom = (string)Utilities.CallByName(target, e.PropertyName, CallType.Get);
+			string unitName = (string)Utilities.CallByName(target, e.PropertyName, CallType.Get);
 			decimal test = -1;
 
-			if (decimal.TryParse(meuom, out test))
+			if (decimal.TryParse(unitName, out test))
 			{
 				e.Description = "Units cannot be a number.";
 				return false;

@@ -389,7 +389,7 @@ namespace Renrenex.Rapid.Module
 
             // Products whose shortfall has already been added. This set is shared across all
             // vendor groups, so each product's shortfall is added only once in the whole run.
-            HashedSet<int> checkedMatter = new HashedSet<int>();
+            HashedSet<int> checkedProdIds = new HashedSet<int>();
 
             foreach (var linesGroupedByVendor in linesGroupedByVendors)
             {
@@ -407,13 +407,13 @@ namespace Renrenex.Rapid.Module
                 {
                     BOQuantities[soLine.ProdId] = BOQuantities.GetWithDefault(soLine.ProdId) + soLine.Quantity;
 
-                    if (!checkedMatter.Contains(soLine.ProdId))
+                    if (!checkedProdIds.Contains(soLine.ProdId))
                     {
                         // The first line seen for a product carries that product's overall
                         // shortfall. Example: a line of 5 with a shortfall of -3, meaning 3 units
                         // are spare, gives a purchase order line for 2.
                         BOQuantities[soLine.ProdId] += GetQtyToOrder(soLine.ProdId, false);
-                        checkedMatter.Add(soLine.ProdId);
+                        checkedProdIds.Add(soLine.ProdId);
                     }
 
                     // No line is added when the result is zero or negative. The running amount is
