@@ -74,17 +74,17 @@ namespace Renrenex.Rapid.Module
 
       // Both arguments are unboxed as int-backed enums, so they must arrive as boxed enum or int
       // values.
-      var cast1 = (EnumItemTypeForFilters.Enums)itemTypeCriteria;
-      var cast2 = (EnumItemType.Enums)itemTypeValue;
-      if (cast1 == EnumItemTypeForFilters.Enums.StockedAndUnstockedProducts) {
-        if ((cast2 == EnumItemType.Enums.StockedProduct) || (cast2 == EnumItemType.Enums.UnstockedProduct)) {
+      var filterType = (EnumItemTypeForFilters.Enums)itemTypeCriteria;
+      var itemType = (EnumItemType.Enums)itemTypeValue;
+      if (filterType == EnumItemTypeForFilters.Enums.StockedAndUnstockedProducts) {
+        if ((itemType == EnumItemType.Enums.StockedProduct) || (itemType == EnumItemType.Enums.UnstockedProduct)) {
           return true;
         } else {
           return false;
         }
       } else {
         // For single-type filters the numeric codes are shared, e.g. Service is 3 in both enums.
-        return ((int)cast1).Equals((int)cast2);
+        return ((int)filterType).Equals((int)itemType);
       }
     }
 
