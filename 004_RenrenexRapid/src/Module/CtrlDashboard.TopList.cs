@@ -17,7 +17,7 @@ namespace Renrenex.Rapid.Module
     {
         /// <summary>
         /// Runs on a thread-pool thread, so it must not touch controls; all UI work is handed to
-        /// GenerateTopListPostProcess.
+        /// GenerateTopListPostProcess, or on a failed load to the UI thread's enableDropdown.
         /// </summary>
         private void GenerateTopList(object ignored)
         {
@@ -37,7 +37,26 @@ namespace Renrenex.Rapid.Module
             }
 
             IEnumerable returnResult = null;
-            returnResult = GenericDashboardTopList.GetFromStoredProcedure(EnumDashboardTopType.GetStoredProcedureName(topParam.Type), sdFrom, sdTo, topParam.NumRecordReturn, topParam.IsTop);
+            try
+            {
+                returnResult = GenericDashboardTopList.GetFromStoredProcedure(EnumDashboardTopType.GetStoredProcedureName(topParam.Type), sdFrom, sdTo, topParam.NumRecordReturn, topParam.IsTop);
+            }
+            catch (Exception ex)
+            {
+                // An exception left on a pool thread would end the program. The error is logged
+                // and the dropdown enabled again, so the list can be asked for once more.
+                log.Error(ex);
+                MethodInvoker enableDropdown = delegate
+                {
+                    ctrlTopBigTitle.Text = "";
+                    ctrlDropdownHostDashboardTopOptions1.Enabled = true;
+                };
+                if (this.InvokeRequired)
+                    this.BeginInvoke(enableDropdown);
+                else
+                    enableDropdown();
+                return;
+            }
             List<IDashboardTopListObject> result = new List<IDashboardTopListObject>();
             foreach (IDashboardTopListObject obj in returnResult)
             {

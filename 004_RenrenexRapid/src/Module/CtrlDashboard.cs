@@ -288,8 +288,8 @@ namespace Renrenex.Rapid.Module {
         }
         
         private void RefreshToDoList(ToDoMode mode) {
-            // The details/summary link stays disabled until the post process re-enables it, so the
-            // mode cannot be switched again while a load is running.
+            // The details/summary link stays disabled until the post process, or a failed load,
+            // re-enables it, so the mode cannot be switched again while a load is running.
             ctrlToDoDetailsSummary.Enabled = false;
             ctrlToDoDetailsSummary.Text = Renrenex.Rapid.Base.LanguageHelper.GetResource("Refreshing...");
             currentToDoMode = mode;
@@ -305,7 +305,23 @@ namespace Renrenex.Rapid.Module {
         /// argument is unused.
         /// </summary>
         private void GenerateToDoList(object ignored) {
-            var cmd = CmdGetDashboardToDo.GetFromStoredProcedure();
+            CmdGetDashboardToDo cmd;
+            try {
+                cmd = CmdGetDashboardToDo.GetFromStoredProcedure();
+            } catch (System.Exception ex) {
+                // As in GenerateTopList: logged, and the link enabled again with its own text.
+                log.Error(ex);
+                System.Windows.Forms.MethodInvoker enableLink = delegate {
+                    ctrlToDoDetailsSummary.Text = Renrenex.Rapid.Base.LanguageHelper.GetResource(currentToDoMode == ToDoMode.Summary ? "details" : "summary");
+                    ctrlToDoDetailsSummary.Enabled = true;
+                };
+                if (InvokeRequired) {
+                    this.BeginInvoke(enableLink);
+                } else {
+                    enableLink();
+                }
+                return;
+            }
             
             // Update controls in the UI thread
             if (InvokeRequired) {
