@@ -588,7 +588,7 @@ namespace Renrenex.Rapid.Module
                     to = to.AddDays(-1 * (to.Day - 1));
 
                     from = from.AddMonths(-1 * ((from.Month - 1) % 3));
-                    to = to.AddMonths(-1 * ((from.Month - 1) % 3) + 3).AddDays(-1);
+                    to = to.AddMonths(-1 * ((to.Month - 1) % 3) + 3).AddDays(-1);
 
                     pane.XAxis.Scale.Min = new XDate(from.AddMonths(-3));
                     pane.XAxis.Scale.Max = new XDate(to.AddMonths(-1 * ((from.Month - 1) % 3) + 6).AddDays(-1));
