@@ -250,6 +250,9 @@ namespace Renrenex.Rapid.Module {
 			formEntityClearValues.EnableShow = false;
 			formEntityClearValues.ItemType = (int) EnumItemTypeForFilters.Enums.StockedProduct;
 			formEntityClearValues.EnableItemType = false;
+			orderNameColumn.SearchCriteria = formEntityClearValues;
+			pickNameColumn.SearchCriteria = formEntityClearValues;
+			putNameColumn.SearchCriteria = formEntityClearValues;
 		}
 
 		private void InitEntitySpecificUI() {
