@@ -208,12 +208,6 @@ namespace Renrenex.Rapid.Module
             {
                 return;
             }
-            // Returns whenever the list already holds any line, so the default line is added only
-            // to an empty list and the duplicate search below then finds nothing.
-            if (CurrentQtyAdjustmentLineList.Count > 0)
-            {
-                return;
-            }
 
             int intLocationId = locationId.Value;
             foreach (CurrentQtyAdjustmentLine lineItem in CurrentQtyAdjustmentLineList)
