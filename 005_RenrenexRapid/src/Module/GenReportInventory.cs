@@ -573,9 +573,7 @@ namespace Renrenex.Rapid.Module {
             // Fetch marks the row as old before the rules are checked, so a freshly loaded row
             // counts as not new.
             this.MarkOld();
-            // The business rules are added again here, after the constructor has checked them
-            // once, and then checked against the fetched values.
-            this.AddBusinessRules();
+            // The rules that the constructor attached are checked against the fetched values.
             this.ValidationRules.CheckRules();
         }
 

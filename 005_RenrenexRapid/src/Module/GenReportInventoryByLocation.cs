@@ -361,9 +361,8 @@ namespace Renrenex.Rapid.Module {
             this._ProductCustom8 = dr.GetString("ProductCustom8");
             this._ProductCustom9 = dr.GetString("ProductCustom9");
             this._ProductCustom10 = dr.GetString("ProductCustom10");
-            // The row counts as loaded rather than new before its rules are added and checked.
+            // The row counts as loaded rather than new before its rules are checked.
             this.MarkOld();
-            this.AddBusinessRules();
             this.ValidationRules.CheckRules();
         }
 
