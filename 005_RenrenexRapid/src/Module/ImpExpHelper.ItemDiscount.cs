@@ -9,9 +9,11 @@ namespace Renrenex.Rapid.Module
     {
         public static string[] CombineItemDiscountHeaders(System.Collections.Generic.IEnumerable<string> originalHeaders)
         {
-            // The IsPercent column is dropped case-insensitively, but ItemDiscountAmount is
-            // renamed only on an exact match.
-            return originalHeaders.Where(x => !string.Equals(x, "ItemDiscountIsPercent", StringComparison.OrdinalIgnoreCase)).
+            // The columns are merged only where CombineItemDiscountFields merges the rows: all
+            // three names are present, matched exactly as there.
+            var headers = originalHeaders.ToArray();
+            if (!headers.Contains("ItemDiscountAmount") || !headers.Contains("ItemDiscountIsPercent") || !headers.Contains("CurrencyCode")) return headers;
+            return headers.Where(x => !string.Equals(x, "ItemDiscountIsPercent")).
                 Select(x => string.Equals(x, "ItemDiscountAmount") ? "ItemDiscount" : x).ToArray();
         }
 
@@ -33,9 +35,9 @@ namespace Renrenex.Rapid.Module
 
             var newValue = ReplaceItemDiscount(GetCurrencyId(data, currencyIndex), data, data[amountIndex], data[isPercentIndex]);
 
-            // The percent column is removed first, so amountIndex must be less than isPercentIndex
-            // for the merged value to land in the right slot.
-            return data.Where((x, index) => index != isPercentIndex).Select((x, index) => index == amountIndex? newValue: x).ToArray();
+            // The merged value is put in first, so it lands in the amount's slot whichever of the two
+            // columns comes first.
+            return data.Select((x, index) => index == amountIndex? newValue: x).Where((x, index) => index != isPercentIndex).ToArray();
         }
 
         static int GetCurrencyId(string[] data, int currencyIndex)
