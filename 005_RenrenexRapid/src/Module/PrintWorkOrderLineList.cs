@@ -35,9 +35,8 @@ namespace Renrenex.Rapid.Module
 				o.UpdateParentWorkOrderLineId();
 				foreach (WorkOrderLine newo in o.AllWorkOrderLines())
 				{
-					// Lines here are created with AddNew directly, so no Parent is assigned to
-					// them.
 					PrintWorkOrderLine pline = this.AddNew();
+					pline.Parent = this;
 					pline.CopyFromWorkOrderLine(newo);
 				}
 			}
