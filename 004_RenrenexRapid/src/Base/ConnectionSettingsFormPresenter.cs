@@ -135,8 +135,6 @@ namespace Renrenex.Rapid.Base
 
             UsageTracker.Instance.QueueUpPerformedAction(UsageTracker.Module.Settings, UsageTracker.Entity.Settings_ConnectionType, UsageTracker.Action.Change, "Switch back to Single User mode.");
 
-            _view.HideAllWindows();
-
             try
             {
                 Process process = new Process();
@@ -158,8 +156,10 @@ namespace Renrenex.Rapid.Base
                     throw;
                 }
             }
-            // The application exits only after the helper process has started, so the helper runs
-            // with the data no longer in use by this instance.
+            // The windows are hidden and the application exits only after the helper process has
+            // started, so a cancelled start leaves them in view, and the helper runs with the data
+            // no longer in use by this instance.
+            _view.HideAllWindows();
             FmNewRootWindow.ExitApplication(false);
         }
     }
