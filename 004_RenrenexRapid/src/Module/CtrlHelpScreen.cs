@@ -337,10 +337,10 @@ namespace Renrenex.Rapid.Module
 
             if (viewingOnline)
             {
+                // The online address is captured before it is replaced by the offline page.
+                latestOnlineUrl = ctrlBrowser.Url == null ? "" : ctrlBrowser.Url.ToString();
                 SwitchOnlineOffline(false, true);
             }
-            // The browser address is captured before it is replaced by the offline page.
-            latestOnlineUrl = ctrlBrowser.Url == null ? "" : ctrlBrowser.Url.ToString();
             if (!string.IsNullOrEmpty(url))
             {
                 ctrlBrowser.Url = new Uri(url);
