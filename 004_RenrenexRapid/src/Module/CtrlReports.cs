@@ -58,6 +58,7 @@ namespace Renrenex.Rapid.Module
             this.InitReportLinks();
 
             SecurityManager.Instance.RegisterSecuredControls(this);
+            RefreshUIFromSecurityRights();
 
             ResumeLayout(false);
         }
@@ -104,13 +105,12 @@ namespace Renrenex.Rapid.Module
 
         #region Security
         /// <summary>
-        /// Only labels and link labels that are direct children of this control are toggled, and
-        /// only when their state differs from the VIEWRPT right.
+        /// The report links are toggled, each only when its state differs from the VIEWRPT right.
         /// </summary>
         public void RefreshUIFromSecurityRights()
         {
             bool bEnabled = CurrentSession.AppPrincipal.HasAccess(Renrenex.Rapid.Base.Security.AccessRights.RPT_Reports_View);
-            foreach (Control c in this.Controls)
+            foreach (Control c in CurrentLabels.Values)
             {
                 if (c.Enabled != bEnabled)
                 {
