@@ -63,12 +63,17 @@ namespace Renrenex.Rapid.Base
         }
 
         /// <summary>
-        /// GetUserMenuItems must have loaded the cache first, because entries is null until then.
+        /// Records nothing until GetUserMenuItems has loaded the cache: entries is null until then,
+        /// and a write in full from here would drop the items stored in the database.
         /// </summary>
         public void SaveUserMenuItems(int menuItems, DateTime dateTime)
         {
             lock (this)
             {
+                if (entries == null)
+                {
+                    return;
+                }
                 // The first use of an item is stored and saved at once.
                 if (!entries.ContainsKey(menuItems))
                 {
