@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 using Renrenex.Rapid.Base;
@@ -469,6 +470,65 @@ namespace RenrenexRapid.Tests
 					Assert.Equal(new[] { 6 }, products.SelectedProducts);
 				}
 			}));
+		}
+
+		[Fact]
+		public void Dashboard_ListsThatCannotReachTheDatabase_CanBeAskedForAgain_AndAQuarterGraphEndsWithTheRangesQuarter()
+		{
+			TestEnv.Ui(() =>
+			{
+				using (Form form = new Form())
+				{
+					CtrlDashboard dashboard = new CtrlDashboard();
+					form.Controls.Add(dashboard);
+					form.Show();
+					// The lists and the graph load on pool threads, and each load fails here.
+					Control topOptions = TestEnv.Find<Control>(dashboard, "ctrlDropdownHostDashboardTopOptions1");
+					LinkLabel toDoMode = TestEnv.Find<LinkLabel>(dashboard, "ctrlToDoDetailsSummary");
+					Control graphLoading = TestEnv.Find<Control>(dashboard, "ctrlLoadingIcon");
+					for (DateTime end = DateTime.Now.AddSeconds(30); (!topOptions.Enabled || !toDoMode.Enabled || graphLoading.Visible) && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+						Application.DoEvents();
+					Assert.True(topOptions.Enabled);
+					Assert.True(toDoMode.Enabled);
+					Assert.Equal("details", toDoMode.Text);
+
+					// As a graph of 10 Jan to 20 May by quarters is drawn: one point for each quarter.
+					FieldInfo field = typeof(CtrlDashboard).GetField("graphParam", BindingFlags.Instance | BindingFlags.NonPublic);
+					object param = field.GetValue(dashboard);
+					param.GetType().GetField("DateRange").SetValue(param, new DateRange { FromDate = new DateTime(2024, 1, 10), ToDate = new DateTime(2024, 5, 20) });
+					param.GetType().GetField("GroupBy").SetValue(param, EnumDashboardGraphGroupBy.Enums.Quarters);
+					field.SetValue(dashboard, param);
+					ZedGraph.PointPairList points = (ZedGraph.PointPairList)typeof(CtrlDashboard).GetMethod("GetGraphPointPairList", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(dashboard, new object[] { new List<IDashboardGraphListObject>() });
+					Assert.Equal(new[] { new DateTime(2024, 1, 1), new DateTime(2024, 4, 1) }, points.Select(p => ZedGraph.XDate.XLDateToDateTime(p.X)));
+				}
+			});
+		}
+
+		[Fact]
+		public void Reports_ForAUserWithoutTheRightToViewThem_DisableEveryReportLink()
+		{
+			TestEnv.LogInAdministrator();
+			try
+			{
+				AppIdentity identity = (AppIdentity)CurrentSession.AppPrincipal.Identity;
+				((List<Security.AccessRights>)typeof(AppIdentity).GetField("_accessRights", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(identity))
+					.Remove(Security.AccessRights.RPT_Reports_View);
+				TestEnv.Ui(() =>
+				{
+					using (CtrlReports reports = new CtrlReports())
+					{
+						List<LinkLabel> links = new[] { "ctrlSalesPanel", "ctrlPurchasingPanel", "ctrlInventoryPanel" }
+							.SelectMany(panel => TestEnv.Find<Control>(reports, panel).Controls.OfType<LinkLabel>()).ToList();
+						Assert.NotEmpty(links);
+						Assert.All(links, link => Assert.False(link.Enabled, link.Text));
+					}
+				});
+			}
+			finally
+			{
+				CurrentSession.Logout();
+			}
 		}
 	}
 }
