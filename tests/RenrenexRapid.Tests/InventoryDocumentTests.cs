@@ -359,6 +359,14 @@ namespace RenrenexRapid.Tests
 			{
 				List<string> messages = Run(form, () =>
 				{
+					// Each grid looks its products up among the active stocked products alone.
+					foreach (string table in new[] { "ctrlWorkOrderLineTable", "ctrlPickTable", "ctrlPutTable" })
+					{
+						CtrlDGVDropdownProductColumn column = TestEnv.Find<DataGridView>(form, table).Columns.OfType<CtrlDGVDropdownProductColumn>().Single();
+						DlgSearchProduct_SearchCriteria criteria = (DlgSearchProduct_SearchCriteria)column.SearchCriteria;
+						Assert.Equal((int)EnumItemTypeForFilters.Enums.StockedProduct, criteria.ItemType);
+						Assert.Equal((int)EnumActive.Enums.Active, criteria.Show);
+					}
 					Assert.Equal(NavigationResult.OK, form.ShowRecord(order, true, false));
 					Click(form, "ctrlQuickPack");
 					form.SaveRecord();

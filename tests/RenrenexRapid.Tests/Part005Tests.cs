@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -254,6 +256,74 @@ namespace RenrenexRapid.Tests
 			Type attributeValue = typeof(UserAttributeStore).GetNestedType("AttributeValue", BindingFlags.NonPublic);
 			typeof(UserAttributeStore).GetMethod("PersistAttribute", BindingFlags.Instance | BindingFlags.NonPublic)
 				.Invoke(UserAttributeStore.Instance, new[] { Activator.CreateInstance(attributeValue, "Test.Attribute", "1") });
+		}
+
+		[Fact]
+		public void MenuItemUse_AfterTheStoredUsesCouldNotBeLoaded_IsNotWrittenOverThem()
+		{
+			Assert.Empty(UserMenuItemsCache.Instance.GetUserMenuItems());
+			UserMenuItemsCache.Instance.SaveUserMenuItems(1, DateTime.Now);
+		}
+
+		[Fact]
+		public void CurrentStock_GetsALineForTheDefaultLocationBesideTheOthers_UnlessOneMatchesIt()
+		{
+			CurrentQtyAdjustment adjustment = CurrentQtyAdjustment.NewCurrentQtyAdjustment();
+			CurrentQtyAdjustmentLine stocked = adjustment.CurrentQtyAdjustmentLineList.AddNew();
+			stocked.LocationId = 1;
+			stocked.Sublocation = "A1";
+
+			adjustment.EnsureIncludeLocation(2, "");
+			adjustment.EnsureIncludeLocation(1, "a1 ");
+
+			Assert.Equal(new[] { 1, 2 }, adjustment.CurrentQtyAdjustmentLineList.Select(l => l.LocationId));
+		}
+
+		[Fact]
+		public void InventoryReportRows_EachBreakTheRuleOfAnOverPreciseQuantityOnce()
+		{
+			DataTable rows = new DataTable();
+			foreach (string column in new[] { "ItemName", "ItemDescription", "Uom", "Location", "Sublocation" }.Concat(Enumerable.Range(1, 10).Select(i => "ProductCustom" + i)))
+				rows.Columns.Add(column, typeof(string));
+			rows.Columns.Add("CategoryId", typeof(int));
+			rows.Columns.Add("Quantity", typeof(decimal));
+			foreach (string column in new[] { "CuHUnitCost", "CuHTotalCostValue", "CuFUnitPrice", "CuFTotalSalesValue", "CuHUnitPrice", "CuHTotalSalesValue" })
+				rows.Columns.Add(column, typeof(decimal));
+			rows.Columns.Add("CurrencyId", typeof(int));
+			for (int i = 0; i < 3; i++)
+			{
+				DataRow row = rows.NewRow();
+				row["Quantity"] = 1.23456m;
+				rows.Rows.Add(row);
+			}
+
+			// As the two reports read their rows from the stored procedures.
+			foreach (Type list in new[] { typeof(ReportInventoryList), typeof(ReportInventoryByLocationList) })
+			{
+				IEnumerable fetched = (IEnumerable)list.GetMethod("Get" + list.Name, BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(NullableDataReader) }, null)
+					.Invoke(null, new object[] { new NullableDataReader(rows.CreateDataReader()) });
+				Assert.Equal(new[] { 1, 1, 1 }, fetched.Cast<Csla.Core.BusinessBase>().Select(r => r.BrokenRulesCollection.Count));
+			}
+		}
+
+		[Fact]
+		public void OrderExport_MergesTheDiscountColumnsWhicheverComesFirst_AndOnlyWhenAllThreeAreThere()
+		{
+			TestEnv.WithCached(CurrencyCacheListManager.Instance.Cache, new object[] { new CurrencyCacheObject { CurrencyId = 3, Code = "XYZ" } }, () =>
+			{
+				string[] headers = { "ItemDiscountIsPercent", "Memo", "ItemDiscountAmount", "CurrencyCode" };
+				Assert.Equal(new[] { "Memo", "ItemDiscount", "CurrencyCode" }, ImpExpHelper.CombineItemDiscountHeaders(headers));
+				Assert.Equal(new[] { "m", StringUtil.GetPercentageFigure(5m), "XYZ" },
+					ImpExpHelper.CombineItemDiscountFields(headers, new[] { new[] { "True", "m", "5", "XYZ" } }).Single());
+
+				// Without a currency column, or with another letter case, the rows keep their columns
+				// and so do the headers.
+				foreach (string[] other in new[] { new[] { "ItemDiscountAmount", "ItemDiscountIsPercent", "Memo" }, new[] { "ItemDiscountAmount", "itemDiscountIsPercent", "CurrencyCode" } })
+				{
+					Assert.Equal(other, ImpExpHelper.CombineItemDiscountHeaders(other));
+					Assert.Equal(3, ImpExpHelper.CombineItemDiscountFields(other, new[] { new[] { "5", "True", "m" } }).Single().Length);
+				}
+			});
 		}
 	}
 }
